@@ -1,0 +1,90 @@
+using System;
+
+namespace LorlaRel.NDK
+{
+    /// <summary>
+    ///   Class for Position vector transform method.
+    /// </summary>
+    public class DRAROVEL_CSTransformPositionVector7Params : DRAROVEL_CSTransformAbstract
+	{
+        #region PrivateValues
+        /// <summary>
+        /// Offsets are added after scaling; fm is the forward matrix and rm the reverse matrix,
+        /// indexed [input axis, output axis].
+        /// </summary>
+        private double XOffset;
+        private double YOffset;
+        private double ZOffset;
+        private double XRotation;
+        private double YRotation;
+        private double ZRotation;
+        private double ScaleDiff;
+        private double[,] fm;
+        private double[,] rm;
+        #endregion // PrivateValues
+
+        #region Assign
+        /// <inheritdoc/>
+        public override void Assign(Object _source)
+        {
+            base.Assign(_source);
+        }
+        #endregion // Assign
+
+        #region Transformations
+        /// <summary>
+        /// Reads from the copy pt so each output axis uses the original X, Y and Z rather than
+        /// values already overwritten.
+        /// </summary>
+        private void ApplyParams(ref DRAROVEL_Point3D ptg)
+        {
+            DRAROVEL_Point3D pt = ptg;
+
+            ptg.X = ScaleDiff*( pt.X * fm[0,0] + pt.Y * fm[1,0] + pt.Z * fm[2,0]) + XOffset  ;
+            ptg.Y = ScaleDiff*( pt.X * fm[0,1] + pt.Y * fm[1,1] + pt.Z * fm[2,1]) + YOffset;
+            ptg.Z = ScaleDiff*( pt.X * fm[0,2] + pt.Y * fm[1,2] + pt.Z * fm[2,2]) + ZOffset;
+            ptg.M = pt.M;
+        }
+
+        /// <summary>
+        /// Subtracts the offsets first and divides by ScaleDiff last, reversing ApplyParams step by
+        /// step; a ScaleDiff of zero gives infinite or NaN coordinates.
+        /// </summary>
+        private void ApplyParamsRev(ref DRAROVEL_Point3D ptg)
+        {
+            DRAROVEL_Point3D pt = ptg;
+
+            ptg.X = ( (pt.X - XOffset) * rm[0,0] + (pt.Y - YOffset) * rm[1,0] + (pt.Z - ZOffset) * rm[2,0])/ScaleDiff;
+            ptg.Y = ( (pt.X - XOffset) * rm[0,1] + (pt.Y - YOffset) * rm[1,1] + (pt.Z - ZOffset) * rm[2,1])/ScaleDiff;
+            ptg.Z = ( (pt.X - XOffset) * rm[0,2] + (pt.Y - YOffset) * rm[1,2] + (pt.Z - ZOffset) * rm[2,2])/ScaleDiff;
+            ptg.M = pt.M;
+        }
+
+        /// <inheritdoc/>
+        public override void ToWGS3D_Ref(ref DRAROVEL_Point3D _ptg)
+        {
+            //To geocentric
+            oEllipsoid.ToGeocentric_Ref( ref _ptg );
+
+            //transform
+            ApplyParams(ref _ptg);
+
+            //To geodetic (WGS84)
+            oEllipsoidWGS.ToGeodetic_Ref( ref _ptg );
+        }
+
+        /// <inheritdoc/>
+        public override void FromWGS3D_Ref(ref DRAROVEL_Point3D _ptg)
+        {
+            //To geocentric (WGS84)
+            oEllipsoidWGS.ToGeocentric_Ref( ref _ptg );
+
+            //transform
+            ApplyParamsRev(ref _ptg);
+
+            //To geodetic
+            oEllipsoid.ToGeodetic_Ref( ref _ptg );
+        }
+        #endregion // Transformations
+    }
+}

@@ -1,0 +1,475 @@
+using System;
+using System.Collections.Generic;
+using LorlaRel.RTL;
+
+using LorlaRel.NDK;
+
+namespace LorlaRel.NDK {
+    public partial class DRAROVEL_LayerTIFF : DRAROVEL_LayerPixel {
+
+        private string readTagString(int _tag) {
+			byte[] buf=null;
+            if(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count<=4) {
+                __Global.SetLength(ref buf, (int)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count));
+                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 1) buf[0] = (byte)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF);
+                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 2) buf[1] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF00) >> 8);
+                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 3) buf[2] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF0000) >> 16);
+                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 4) buf[3] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF000000) >> 24);
+				string ret = __Global.ConvertAnsiString(buf);
+				return ret;
+			}
+			fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value;
+            __Global.SetLength(ref buf, (int)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count));
+            fileStream.Read(buf, buf != null ? buf.Length : 0);
+			string ret1 = __Global.ConvertAnsiString(buf);
+			return ret1;
+		}
+
+		/*
+		Get max. value from sampled lines.
+		Return scale value for R,G,B data
+		*/
+        private double getMaxValueScale()
+        {
+			float[] buf=null;
+			double min = 255;
+			int step;
+			if (DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA > 200) step = 200; else step = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA;
+			int ss = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA / step;
+
+			int top = 0;
+			int num = FBandsCount * FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD;
+			__Global.SetLength(ref buf, num);
+
+			for (int row = 0, _TV_2468_step__ = step - 1; row <= _TV_2468_step__; row++) {
+
+				if(is48BitsPerPixel) getNativeLine48(ref buf, top, 0, FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD);
+				else getNativeLine(ref buf, top, 0, FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD);
+
+
+				for(int i=0;i<num;i++) {
+					if(buf[i]>=49152) continue;
+
+					if(buf[i]>min) min = buf[i];
+				}
+
+				top += ss;
+			}
+
+			double res = min / 255.0;
+			FMaxZ = (float)min;
+			FMinZ = 0;
+
+			buf=null;
+			return res;
+		}
+
+        private int decodeLine(byte[] _buffer, int _offset, int _line, int _start, int _bytes, int _index = -1) {
+			int _part;
+			if(_index==-1)
+				_part=0;
+			else
+				_part = _index % OBIGDGFNKBCGGKIFCMMMDFCHDHDCJOODJMIE;
+			switch(IMNCAKPCOCMAEGHFGHEIDCPJHKKAENBIEMHD) {
+				case DRAROVEL_CompressionType.CCITTFaxGroup4:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].Group4DecodeLine(_line);
+					break;
+				case DRAROVEL_CompressionType.CCITTFaxGroup3:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].Group3DecodeLine(_line);
+					break;
+				case DRAROVEL_CompressionType.CCITTHuffmanRLE:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].HuffmanRLEDecodeLine(_line);
+					break;
+				case DRAROVEL_CompressionType.LZW:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].LZWDecodeLine(_line, _index);
+					break;
+				case DRAROVEL_CompressionType.JPEG:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].JpegScale(FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL);
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].ComponentsJpeg(ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF);
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].JpegDecodeLine(_line, _index);
+					break;
+				case DRAROVEL_CompressionType.ZLIB:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].ZLIBDecodeLine(_line, _index);
+					break;
+				default:
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].PackBitsDecodeLine(_line, _index);
+					break;
+			}
+
+            int size = _start;
+            byte[] buff = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].DecodeState.LineBuffer;
+			for(int i=0;i<_bytes;i++) 
+				_buffer[_offset+i]=buff[size+i];
+			return _bytes;
+		}
+        
+		private void releasePage() {
+			if(PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF!=null) {
+				var _TV_2249_rangeCounter = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF != null ? PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF.Length : 0;
+				for(int i=_TV_2249_rangeCounter-1; i>=0; i--) {
+					object decoder = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[i];
+					__Global.FreeObject(ref decoder);
+					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[i] = (DRAROVEL_FileTIFFDecoder)decoder;
+				}
+				PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF = null;
+			}
+			OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ = null;
+			DPDGKGDKFKCDAJPENBDGPDDPCOFPDCIIPKEM = null;
+            if (EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH == 1)
+            {
+				scaleX = 0;
+				scaleY = 0;
+            }
+
+			FCellWidth=0;
+			FCellHeight=0;
+			object stream = fileStream;
+			__Global.FreeObject(ref stream);
+			fileStream = (DRAROVEL_BaseStream)stream;
+		}
+
+        private unsafe int readIFDOffsets()
+        {
+			ushort w16=0;
+			uint w32=0;
+			long w64=0;
+			long dt=0;
+			List<long> readL3264=new List<long>();
+			HashSet<long> visited=new HashSet<long>();
+
+			if(this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+						w64 = this.ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG;
+						readL3264.Add(w64);
+						visited.Add(w64);
+			}
+			else {
+						w32 = this.GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ;
+						readL3264.Add(w32);
+						visited.Add(w32);
+			}
+
+            long fileSize = TStreamExtender.Size(fileStream);
+			
+			int count = 1  ;
+
+		   while (true) {		   
+
+		   if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+			   fileStream.Position = w64;
+			   fileStream.Read(ref dt, 8);
+			   w16 = (ushort)(dt);
+			}
+		   else  {
+			   fileStream.Position = w32;
+			   fileStream.Read(ref w16, 2);
+		   }
+
+		   if( this.FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN ) 
+				w16 = __Global.Swap(w16);
+
+		   if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+			   fileStream.Position = w64 + (uint)(w16 * sizeof(DRAROVEL_FileTIFF_Tag64) + 8);
+			   fileStream.Read(ref w64, 8);
+			}
+		   else
+		   {
+			   fileStream.Position = w32 + w16 * sizeof(DRAROVEL_FileTIFF_Tag) + 2 ;
+			   fileStream.Read(ref w32, 4);
+		   }
+
+			if( this.FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN) 
+					   w32 = __Global.SwapLongInt(w32);
+
+				if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+					if (w64 <= 0 || w64 > fileSize || !visited.Add(w64)) {
+                        __Global.SetLength(ref EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM, count);
+		                for (int i = 0, _TV_2072_step__ = count - 1; i <= _TV_2072_step__; i++)
+							EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM[i] = readL3264[i];
+
+						return count;
+					}
+
+					readL3264.Add(w64);
+					count++;
+
+				} else {
+					if (w32 <= 0 || w32 > fileSize || !visited.Add(w32)) {
+                        __Global.SetLength(ref EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM, count);
+		                for (int i = 0, _TV_2205_step__ = count - 1; i <= _TV_2205_step__; i++)
+							EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM[i] = readL3264[i];
+
+						return count;
+					}
+					
+
+					readL3264.Add(w32);
+					count++;
+				}
+		   }
+		}
+        
+		private bool prepareOverviews() {
+			
+			__Global.SetLength(ref MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB, FPagesCount);
+            __Global.SetLength(ref BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ, FPagesCount);
+            __Global.SetLength(ref OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA, FPagesCount);
+				
+
+			MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0] = 1;
+			BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[0] = 1;
+			OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA[0] = true;
+            int cnt = 0, ccnt = 0;
+
+			
+			for (int i = 1, _TV_1022_step__ = FPagesCount - 1; i <= _TV_1022_step__; i++) {
+				setPageInternal(i + 1);
+				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]= ((double)FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD / FBitWidth);
+				BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i]=(ushort)(i + 1);
+
+				if ( FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD > FBitWidth && FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD > cnt ) {
+					cnt = FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD;
+					ccnt = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA;
+				}
+			}
+
+			BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[FPagesCount - 1];
+			while (true) {
+				
+				
+				bool swap = true;
+				for (int i = 0, _TV_1130_step__ = FPagesCount - 2; i <= _TV_1130_step__; i++) {
+					if(MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i] < MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1]) {
+						double swapD= MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i];
+						MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]=MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1];
+						MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1]=swapD;
+
+						int temp = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i];
+						BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i] = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i+1];
+						BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i+1] = (ushort)(temp);
+
+						swap = false;
+
+						break;
+					}
+				}
+				
+				if (swap)  break;
+			}
+
+
+			if (cnt > 0) {
+				double tempS = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0];
+				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0] = 1;
+
+				for (int ik = 1, _TV_1295_step__ = FPagesCount - 1; ik <= _TV_1295_step__; ik++)
+					MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ik] = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ik] / tempS;
+
+				FBitHeight = ccnt;
+				FBitWidth = cnt;
+			}
+
+			bool ret = true; 
+			for (int i = 1, _TV_1314_step__ = FPagesCount - 1; i <= _TV_1314_step__; i++)
+				if (MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i - 1] * 0.8 <= MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]) {
+					if (i >= 3 && MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i - 1] == MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i])
+						continue;
+					BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1;
+					ret = false;
+					break;
+				}
+
+			return ret;
+		}
+
+		protected internal override void prepAltitudeMapTbl() {
+			if (this.CFCDOBMPAOJNKHMFJPOOKEDDKLPCDJLECDLE)
+				this.prepareMinMaxZ(-1);
+			base.prepAltitudeMapTbl();
+		}
+
+
+
+		protected internal override void setLineFuncAddr(ref T_GetLineFunc _func) {
+			if(FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB) {
+				if(JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN) _func=getGridLine64;
+				else
+				_func = getGridLine;
+			}
+			else if(realBitCount==8)
+				_func = get8BLine;
+			else if(FIsGridImage && is48BitsPerPixel) 
+				_func = getGridLine48;
+			else if(CILOMLHMEIEAGGOIGDLDKHNAOIKEEGFNOALH)
+				_func = getLine; 
+			else 
+				_func = getLine2;
+		}
+
+		protected internal override double setFileScale(double _dwidth,double _swidth ) {
+            int pgNie = FCurrentPage;
+
+			if(EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH > 1) {
+				if(_swidth!=0) {
+					double dtu1 = _dwidth/_swidth;
+					if(dtu1>0 && dtu1<1 ) {
+						int ii=0;
+						for(int _TV_1392_step__ = EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH-2; ii<=_TV_1392_step__; ii++) {
+							if(MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ii+1]<dtu1)
+								break;
+						}
+						pgNie = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[ii];
+						BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ii];
+					} else {
+						if(BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF!=1){
+							BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF=1;
+							pgNie = 1;
+						}
+					}
+				}
+			
+				if(FCurrentPage!=pgNie)
+					setPageInternal(pgNie);
+			}else if(IMNCAKPCOCMAEGHFGHEIDCPJHKKAENBIEMHD==DRAROVEL_CompressionType.JPEG) {
+				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL= PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[0].JpegScale((int)__Global.Trunc(_swidth/_dwidth));
+				BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1.0 / FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL;
+			}else {
+				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL=1;
+				BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL;
+			}
+			return BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF;
+
+		}
+		protected internal override void setUp() {
+			fileStream = new DRAROVEL_FileStream(Path, 0);
+
+			fileStream.Read(ref HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE, 2);
+			fileStream.Read(ref ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO, 2);
+
+			if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4949 /* 'II'*/) {
+				FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN = false; // Little-Endian
+				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
+			} else if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4D4D /* 'MM'*/) {
+				FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN = true; // Big-Endian
+				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
+				ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO) ;
+			} else
+				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
+
+			if (EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI) {
+				if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO == 42) //MAGIC
+					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = false;
+				else if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO == 43) //MAGIC
+					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = true;
+				else
+					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = false;
+
+				if (PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+
+					// read 64bit info
+					fileStream.Read(ref HGODGFNOIJBIBHHBIKJLGNDFGKEAGMGHODME, 2); //U16 OffsetSize 
+					fileStream.Read(ref JEDADODALIPBDFBJGNCGKJDPLEJJEAFLMHCH, 2); //U16 (Reserved)
+
+					fileStream.Read(ref ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG, 8); //U64 Offset to IFDs
+
+				} else // read 32bit info
+					fileStream.Read(ref GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ, 4); //DWORD Addres of first IFD
+
+			}
+			
+			if (EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI) {
+				FIsGridImage = false;
+				FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB =
+					false;
+				PODCFKNMLNCOIMOMEKGHIHJKELOOIHBPDOGB = false;
+				NDGJHEENOBDIIBPOCIPMDAPLELGNJGBGOBMK = false;
+				JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN = false;
+			
+				FBandsCount = 3;
+
+				if (FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN) {
+					ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO);
+					GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ = __Global.SwapLongInt(GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ);
+				}
+				if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO !=42 && ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO!=43)
+					EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
+			}
+
+			FPagesCount = readIFDOffsets();
+			EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH =  FPagesCount;
+			BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1;
+
+			FCurrentPage = 1;
+			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(FCurrentPage);
+
+			if (!EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI)
+				return;
+
+			
+
+			IGNNOLHOPBCEPNOGHKNCEOPHAPNKHCGLDJDM = true;
+
+			if (FPagesCount > 1) {
+				if (prepareOverviews())
+					FPagesCount = 1;
+				else {
+					for (int i = 1, _TV_1519_step__ = FPagesCount - 1; i <= _TV_1519_step__; i++) {
+						if (!OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA[i])
+							FPagesCount--;
+					}
+					EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH = 1;
+					setPage(1);
+				}
+			}
+
+			IGNNOLHOPBCEPNOGHKNCEOPHAPNKHCGLDJDM = false;
+
+			if (__Global.SafeFileExists(Path))
+				FAge = __Global.GisFileAge(Path);
+		}
+
+#region setup
+		protected internal override void setupParams() {
+			if (FPagesCount > 1) {
+				if (Params.Pixel.Page > 0 &&
+					Params.Pixel.Page <= FPagesCount &&
+					Params.Pixel.Page != FCurrentPage)
+					setPage(Params.Pixel.Page);
+			}
+
+			base.setupParams();
+		}
+#endregion setup
+
+		protected override void setPage(int _page) {
+			if ((_page > PagesCount) || ( _page < 1 ) || ( FCurrentPage == _page ))
+				return;
+
+			releasePage();
+
+			FBitWidth=0;
+
+			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(_page);
+
+			FCellWidth = FBitWidth;
+			baseCellWidth = FBitWidth;
+			FCellHeight = FBitHeight;
+			baseCellHeight = FBitHeight;
+
+			FCurrentPage = _page;
+
+			RecalcProjectedExtent();
+		}
+
+		protected internal void setPageInternal(int _page) {
+			releasePage();
+
+			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(_page);
+
+			FCurrentPage = _page;
+
+			RecalcProjectedExtent();
+		}
+
+
+    }
+}

@@ -1,0 +1,225 @@
+using LorlaRel.OnlineMpKit;
+
+namespace LorlaRel.NDK {
+	#if SILVERLIGHT && SILVERLIGHT_PPMAGIC
+		using System.Windows;
+		using System.Windows.Controls;
+	#endif
+
+	public static partial class __Global
+	{
+        internal const int MRSID_LIBVERSION       = 4045;
+
+		private static void gp( T_esriNamesMap _cs )
+		{
+			if ( StringResources.Table.IsLoaded( 13712 ) ) {
+				_cs.Add( 3819, StringResources.Table.Get( 489466 ) );
+				_cs.Add( 3821, StringResources.Table.Get( 489490 ) );
+				_cs.Add( 3824, StringResources.Table.Get( 489518 ) );
+				_cs.Add( 3889, StringResources.Table.Get( 489546 ) );
+				_cs.Add( 3906, StringResources.Table.Get( 489566 ) );
+				_cs.Add( 4001, StringResources.Table.Get( 489594 ) );
+				_cs.Add( 4002, StringResources.Table.Get( 489624 ) );
+				_cs.Add( 4003, StringResources.Table.Get( 489662 ) );
+				_cs.Add( 4004, StringResources.Table.Get( 489694 ) );
+				_cs.Add( 4005, StringResources.Table.Get( 489728 ) );
+				_cs.Add( 4006, StringResources.Table.Get( 489770 ) );
+				_cs.Add( 4007, StringResources.Table.Get( 489810 ) );
+				_cs.Add( 4008, StringResources.Table.Get( 489844 ) );
+				_cs.Add( 4009, StringResources.Table.Get( 489878 ) );
+				_cs.Add( 4010, StringResources.Table.Get( 489930 ) );
+				_cs.Add( 4011, StringResources.Table.Get( 489978 ) );
+				_cs.Add( 4012, StringResources.Table.Get( 490020 ) );
+				_cs.Add( 4013, StringResources.Table.Get( 490062 ) );
+				_cs.Add( 4014, StringResources.Table.Get( 490104 ) );
+				_cs.Add( 4015, StringResources.Table.Get( 490146 ) );
+				_cs.Add( 4016, StringResources.Table.Get( 490190 ) );
+				_cs.Add( 4018, StringResources.Table.Get( 490234 ) );
+				_cs.Add( 4019, StringResources.Table.Get( 490278 ) );
+				_cs.Add( 4020, StringResources.Table.Get( 490306 ) );
+				_cs.Add( 4021, StringResources.Table.Get( 490342 ) );
+				_cs.Add( 4022, StringResources.Table.Get( 490374 ) );
+				_cs.Add( 4023, StringResources.Table.Get( 490422 ) );
+				_cs.Add( 4024, StringResources.Table.Get( 490452 ) );
+				_cs.Add( 4025, StringResources.Table.Get( 490492 ) );
+				_cs.Add( 4027, StringResources.Table.Get( 490516 ) );
+				_cs.Add( 4028, StringResources.Table.Get( 490552 ) );
+				_cs.Add( 4029, StringResources.Table.Get( 490586 ) );
+				_cs.Add( 4031, StringResources.Table.Get( 490618 ) );
+				_cs.Add( 4032, StringResources.Table.Get( 490644 ) );
+				_cs.Add( 4033, StringResources.Table.Get( 490670 ) );
+				_cs.Add( 4034, StringResources.Table.Get( 490696 ) );
+				_cs.Add( 4035, StringResources.Table.Get( 490730 ) );
+				_cs.Add( 4036, StringResources.Table.Get( 490754 ) );
+				_cs.Add( 4042, StringResources.Table.Get( 490782 ) );
+				_cs.Add( 4044, StringResources.Table.Get( 490818 ) );
+				_cs.Add( MRSID_LIBVERSION, StringResources.Table.Get( 490862 ) );
+				_cs.Add( 4046, StringResources.Table.Get( 490906 ) );
+				_cs.Add( 4047, StringResources.Table.Get( 490938 ) );
+				_cs.Add( 4052, StringResources.Table.Get( 490998 ) );
+				_cs.Add( 4053, StringResources.Table.Get( 491064 ) );
+				_cs.Add( 4054, StringResources.Table.Get( 491144 ) );
+				_cs.Add( 4075, StringResources.Table.Get( 491178 ) );
+				_cs.Add( 4081, StringResources.Table.Get( 491202 ) );
+				_cs.Add( 4120, StringResources.Table.Get( 491230 ) );
+				_cs.Add( 4121, StringResources.Table.Get( 491252 ) );
+				_cs.Add( 4122, StringResources.Table.Get( 491282 ) );
+				_cs.Add( 4123, StringResources.Table.Get( 491310 ) );
+				_cs.Add( 4124, StringResources.Table.Get( 491328 ) );
+				_cs.Add( 4125, StringResources.Table.Get( 491354 ) );
+				_cs.Add( 4126, StringResources.Table.Get( 491380 ) );
+				_cs.Add( 4127, StringResources.Table.Get( 491408 ) );
+				_cs.Add( 4128, StringResources.Table.Get( 491428 ) );
+				_cs.Add( 4129, StringResources.Table.Get( 491458 ) );
+				_cs.Add( 4130, StringResources.Table.Get( 491494 ) );
+				_cs.Add( 4131, StringResources.Table.Get( 491518 ) );
+				_cs.Add( 4132, StringResources.Table.Get( 491552 ) );
+				_cs.Add( 4133, StringResources.Table.Get( 491578 ) );
+				_cs.Add( 4134, StringResources.Table.Get( 491614 ) );
+				_cs.Add( 4135, StringResources.Table.Get( 491642 ) );
+				_cs.Add( 4136, StringResources.Table.Get( 491678 ) );
+				_cs.Add( 4137, StringResources.Table.Get( 491726 ) );
+				_cs.Add( 4138, StringResources.Table.Get( 491766 ) );
+				_cs.Add( 4139, StringResources.Table.Get( 491810 ) );
+				_cs.Add( 4140, StringResources.Table.Get( 491844 ) );
+				_cs.Add( 4141, StringResources.Table.Get( 491904 ) );
+				_cs.Add( 4142, StringResources.Table.Get( 491928 ) );
+				_cs.Add( 4143, StringResources.Table.Get( 491964 ) );
+				_cs.Add( 4144, StringResources.Table.Get( 492000 ) );
+				_cs.Add( 4145, StringResources.Table.Get( 492040 ) );
+				_cs.Add( 4146, StringResources.Table.Get( 492080 ) );
+				_cs.Add( 4147, StringResources.Table.Get( 492120 ) );
+				_cs.Add( 4148, StringResources.Table.Get( 492152 ) );
+				_cs.Add( 4149, StringResources.Table.Get( 492202 ) );
+				_cs.Add( 4150, StringResources.Table.Get( 492226 ) );
+				_cs.Add( 4151, StringResources.Table.Get( 492252 ) );
+				_cs.Add( 4152, StringResources.Table.Get( 492292 ) );
+				_cs.Add( 4153, StringResources.Table.Get( 492352 ) );
+				_cs.Add( 4154, StringResources.Table.Get( 492384 ) );
+				_cs.Add( 4155, StringResources.Table.Get( 492432 ) );
+				_cs.Add( 4156, StringResources.Table.Get( 492466 ) );
+				_cs.Add( 4157, StringResources.Table.Get( 492490 ) );
+				_cs.Add( 4158, StringResources.Table.Get( 492526 ) );
+				_cs.Add( 4159, StringResources.Table.Get( 492564 ) );
+				_cs.Add( 4160, StringResources.Table.Get( 492628 ) );
+				_cs.Add( 4161, StringResources.Table.Get( 492670 ) );
+				_cs.Add( 4162, StringResources.Table.Get( 492718 ) );
+				_cs.Add( 4163, StringResources.Table.Get( 492764 ) );
+				_cs.Add( 4164, StringResources.Table.Get( 492804 ) );
+				_cs.Add( 4165, StringResources.Table.Get( 492838 ) );
+				_cs.Add( 4166, StringResources.Table.Get( 492862 ) );
+				_cs.Add( 4167, StringResources.Table.Get( 492908 ) );
+				_cs.Add( 4168, StringResources.Table.Get( 492938 ) );
+				_cs.Add( 4169, StringResources.Table.Get( 492960 ) );
+				_cs.Add( 4170, StringResources.Table.Get( 493010 ) );
+				_cs.Add( 4171, StringResources.Table.Get( 493034 ) );
+			}
+		}
+
+		private static void gq( T_esriNamesMap _cs )
+		{
+			if ( StringResources.Table.IsLoaded( 13716 ) ) {
+				_cs.Add( 2007, StringResources.Table.Get( 493062 ) );
+				_cs.Add( 2008, StringResources.Table.Get( 493146 ) );
+				_cs.Add( 2009, StringResources.Table.Get( 493202 ) );
+				_cs.Add( 2010, StringResources.Table.Get( 493258 ) );
+				_cs.Add( 2011, StringResources.Table.Get( 493314 ) );
+				_cs.Add( 2012, StringResources.Table.Get( 493370 ) );
+				_cs.Add( 2013, StringResources.Table.Get( 493426 ) );
+				_cs.Add( 2014, StringResources.Table.Get( 493482 ) );
+				_cs.Add( 2015, StringResources.Table.Get( 493538 ) );
+				_cs.Add( 2016, StringResources.Table.Get( 493594 ) );
+				_cs.Add( 2017, StringResources.Table.Get( 493652 ) );
+				_cs.Add( 2018, StringResources.Table.Get( 493702 ) );
+				_cs.Add( 2019, StringResources.Table.Get( 493752 ) );
+				_cs.Add( 2020, StringResources.Table.Get( 493804 ) );
+				_cs.Add( 2021, StringResources.Table.Get( 493856 ) );
+				_cs.Add( 2022, StringResources.Table.Get( 493908 ) );
+				_cs.Add( 2023, StringResources.Table.Get( 493960 ) );
+				_cs.Add( 2024, StringResources.Table.Get( 494012 ) );
+				_cs.Add( 2025, StringResources.Table.Get( 494064 ) );
+				_cs.Add( 2026, StringResources.Table.Get( 494116 ) );
+				_cs.Add( 2027, StringResources.Table.Get( 494168 ) );
+				_cs.Add( 2028, StringResources.Table.Get( 494232 ) );
+				_cs.Add( 2029, StringResources.Table.Get( 494296 ) );
+				_cs.Add( 2030, StringResources.Table.Get( 494360 ) );
+				_cs.Add( 2031, StringResources.Table.Get( 494424 ) );
+				_cs.Add( 2032, StringResources.Table.Get( 494482 ) );
+				_cs.Add( 2033, StringResources.Table.Get( 494540 ) );
+				_cs.Add( 2034, StringResources.Table.Get( 494598 ) );
+				_cs.Add( 2035, StringResources.Table.Get( 494656 ) );
+				_cs.Add( 2036, StringResources.Table.Get( 494714 ) );
+				_cs.Add( 2037, StringResources.Table.Get( 494800 ) );
+				_cs.Add( 2038, StringResources.Table.Get( 494856 ) );
+				_cs.Add( 2039, StringResources.Table.Get( 494912 ) );
+				_cs.Add( 2040, StringResources.Table.Get( 494944 ) );
+				_cs.Add( 2041, StringResources.Table.Get( 494998 ) );
+				_cs.Add( 2042, StringResources.Table.Get( 495052 ) );
+				_cs.Add( 2043, StringResources.Table.Get( 495106 ) );
+				_cs.Add( 2044, StringResources.Table.Get( 495160 ) );
+				_cs.Add( 2045, StringResources.Table.Get( 495206 ) );
+				_cs.Add( 2058, StringResources.Table.Get( 495252 ) );
+				_cs.Add( 2059, StringResources.Table.Get( 495306 ) );
+				_cs.Add( 2060, StringResources.Table.Get( 495360 ) );
+				_cs.Add( 2061, StringResources.Table.Get( 495414 ) );
+				_cs.Add( 2063, StringResources.Table.Get( 495468 ) );
+				_cs.Add( 2064, StringResources.Table.Get( 495520 ) );
+				_cs.Add( 2065, StringResources.Table.Get( 495572 ) );
+				_cs.Add( 2067, StringResources.Table.Get( 495614 ) );
+				_cs.Add( 2068, StringResources.Table.Get( 495670 ) );
+				_cs.Add( 2069, StringResources.Table.Get( 495706 ) );
+				_cs.Add( 2070, StringResources.Table.Get( 495742 ) );
+				_cs.Add( 2071, StringResources.Table.Get( 495778 ) );
+				_cs.Add( 2072, StringResources.Table.Get( 495814 ) );
+				_cs.Add( 2073, StringResources.Table.Get( 495850 ) );
+				_cs.Add( 2074, StringResources.Table.Get( 495888 ) );
+				_cs.Add( 2075, StringResources.Table.Get( 495926 ) );
+				_cs.Add( 2076, StringResources.Table.Get( 495964 ) );
+				_cs.Add( 2077, StringResources.Table.Get( 496002 ) );
+				_cs.Add( 2078, StringResources.Table.Get( 496048 ) );
+				_cs.Add( 2079, StringResources.Table.Get( 496094 ) );
+				_cs.Add( 2080, StringResources.Table.Get( 496140 ) );
+				_cs.Add( 2084, StringResources.Table.Get( 496186 ) );
+				_cs.Add( 2085, StringResources.Table.Get( 496236 ) );
+				_cs.Add( 2086, StringResources.Table.Get( 496278 ) );
+				_cs.Add( 2087, StringResources.Table.Get( 496316 ) );
+				_cs.Add( 2089, StringResources.Table.Get( 496354 ) );
+				_cs.Add( 2090, StringResources.Table.Get( 496412 ) );
+				_cs.Add( 2091, StringResources.Table.Get( 496470 ) );
+				_cs.Add( 2092, StringResources.Table.Get( 496516 ) );
+				_cs.Add( 2094, StringResources.Table.Get( 496562 ) );
+				_cs.Add( 2095, StringResources.Table.Get( 496608 ) );
+				_cs.Add( 2096, StringResources.Table.Get( 496650 ) );
+				_cs.Add( 2097, StringResources.Table.Get( 496708 ) );
+				_cs.Add( 2098, StringResources.Table.Get( 496772 ) );
+				_cs.Add( 2100, StringResources.Table.Get( 496830 ) );
+				_cs.Add( 2105, StringResources.Table.Get( 496854 ) );
+				_cs.Add( 2106, StringResources.Table.Get( 496914 ) );
+				_cs.Add( 2107, StringResources.Table.Get( 496980 ) );
+				_cs.Add( 2108, StringResources.Table.Get( 497042 ) );
+				_cs.Add( 2109, StringResources.Table.Get( 497102 ) );
+				_cs.Add( 2110, StringResources.Table.Get( 497158 ) );
+				_cs.Add( 2111, StringResources.Table.Get( 497216 ) );
+				_cs.Add( 2112, StringResources.Table.Get( 497272 ) );
+				_cs.Add( 2113, StringResources.Table.Get( 497330 ) );
+				_cs.Add( 2114, StringResources.Table.Get( 497390 ) );
+				_cs.Add( 2115, StringResources.Table.Get( 497452 ) );
+				_cs.Add( 2116, StringResources.Table.Get( 497504 ) );
+				_cs.Add( 2117, StringResources.Table.Get( 497558 ) );
+				_cs.Add( 2118, StringResources.Table.Get( 497610 ) );
+				_cs.Add( 2119, StringResources.Table.Get( 497658 ) );
+				_cs.Add( 2120, StringResources.Table.Get( 497708 ) );
+				_cs.Add( 2121, StringResources.Table.Get( 497770 ) );
+				_cs.Add( 2122, StringResources.Table.Get( 497826 ) );
+				_cs.Add( 2123, StringResources.Table.Get( 497880 ) );
+				_cs.Add( 2124, StringResources.Table.Get( 497944 ) );
+				_cs.Add( 2125, StringResources.Table.Get( 498012 ) );
+				_cs.Add( 2126, StringResources.Table.Get( 498064 ) );
+				_cs.Add( 2127, StringResources.Table.Get( 498116 ) );
+				_cs.Add( 2128, StringResources.Table.Get( 498178 ) );
+				_cs.Add( 2129, StringResources.Table.Get( 498246 ) );
+				_cs.Add( 2130, StringResources.Table.Get( 498306 ) );
+			}
+		}
+	}
+}

@@ -1,0 +1,110 @@
+namespace LorlaRel.NDK
+{
+    public static partial class __Global
+    {
+        private static void AddEsriNames3483( global::LorlaRel.NDK.T_esriNamesMap _cs )
+        {
+            if ( StringResources.Decoder.IsSuppressed( 14076 ) ) { return ; }
+            _cs.Add( 3483 , StringResources.Decoder.GetString( 891928 ) ) ;
+            _cs.Add( 3484 , StringResources.Decoder.GetString( 892050 ) ) ;
+            _cs.Add( 3485 , StringResources.Decoder.GetString( 892160 ) ) ;
+            _cs.Add( 3486 , StringResources.Decoder.GetString( 892282 ) ) ;
+            _cs.Add( 3487 , StringResources.Decoder.GetString( 892392 ) ) ;
+            _cs.Add( 3488 , StringResources.Decoder.GetString( 892514 ) ) ;
+            _cs.Add( 3489 , StringResources.Decoder.GetString( 892600 ) ) ;
+            _cs.Add( 3490 , StringResources.Decoder.GetString( 892706 ) ) ;
+            _cs.Add( 3491 , StringResources.Decoder.GetString( 892824 ) ) ;
+            _cs.Add( 3492 , StringResources.Decoder.GetString( 892932 ) ) ;
+            _cs.Add( 3493 , StringResources.Decoder.GetString( 893052 ) ) ;
+            _cs.Add( 3494 , StringResources.Decoder.GetString( 893162 ) ) ;
+            _cs.Add( 3495 , StringResources.Decoder.GetString( 893284 ) ) ;
+            _cs.Add( 3496 , StringResources.Decoder.GetString( 893392 ) ) ;
+            _cs.Add( 3497 , StringResources.Decoder.GetString( 893512 ) ) ;
+            _cs.Add( 3498 , StringResources.Decoder.GetString( 893618 ) ) ;
+            _cs.Add( 3499 , StringResources.Decoder.GetString( 893736 ) ) ;
+            _cs.Add( 3500 , StringResources.Decoder.GetString( 893844 ) ) ;
+            _cs.Add( 3501 , StringResources.Decoder.GetString( 893964 ) ) ;
+            _cs.Add( 3502 , StringResources.Decoder.GetString( 894078 ) ) ;
+            _cs.Add( 3503 , StringResources.Decoder.GetString( 894204 ) ) ;
+            _cs.Add( 3504 , StringResources.Decoder.GetString( 894314 ) ) ;
+            _cs.Add( 3505 , StringResources.Decoder.GetString( 894436 ) ) ;
+            _cs.Add( 3506 , StringResources.Decoder.GetString( 894546 ) ) ;
+            _cs.Add( 3507 , StringResources.Decoder.GetString( 894668 ) ) ;
+            _cs.Add( 3508 , StringResources.Decoder.GetString( 894772 ) ) ;
+            _cs.Add( 3509 , StringResources.Decoder.GetString( 894888 ) ) ;
+            _cs.Add( 3510 , StringResources.Decoder.GetString( 894986 ) ) ;
+            _cs.Add( 3511 , StringResources.Decoder.GetString( 895096 ) ) ;
+            _cs.Add( 3512 , StringResources.Decoder.GetString( 895202 ) ) ;
+            _cs.Add( 3513 , StringResources.Decoder.GetString( 895320 ) ) ;
+            _cs.Add( 3514 , StringResources.Decoder.GetString( 895396 ) ) ;
+            _cs.Add( 3515 , StringResources.Decoder.GetString( 895504 ) ) ;
+            _cs.Add( 3516 , StringResources.Decoder.GetString( 895624 ) ) ;
+            _cs.Add( 3517 , StringResources.Decoder.GetString( 895730 ) ) ;
+            _cs.Add( 3518 , StringResources.Decoder.GetString( 895848 ) ) ;
+            _cs.Add( 3519 , StringResources.Decoder.GetString( 895954 ) ) ;
+            _cs.Add( 3520 , StringResources.Decoder.GetString( 896072 ) ) ;
+            _cs.Add( 3521 , StringResources.Decoder.GetString( 896178 ) ) ;
+            _cs.Add( 3522 , StringResources.Decoder.GetString( 896296 ) ) ;
+            _cs.Add( 3523 , StringResources.Decoder.GetString( 896404 ) ) ;
+            _cs.Add( 3524 , StringResources.Decoder.GetString( 896524 ) ) ;
+            _cs.Add( 3525 , StringResources.Decoder.GetString( 896626 ) ) ;
+            _cs.Add( 3526 , StringResources.Decoder.GetString( 896740 ) ) ;
+            _cs.Add( 3527 , StringResources.Decoder.GetString( 896842 ) ) ;
+            _cs.Add( 3528 , StringResources.Decoder.GetString( 896956 ) ) ;
+            _cs.Add( 3529 , StringResources.Decoder.GetString( 897064 ) ) ;
+            _cs.Add( 3530 , StringResources.Decoder.GetString( 897184 ) ) ;
+            _cs.Add( 3531 , StringResources.Decoder.GetString( 897292 ) ) ;
+            _cs.Add( 3532 , StringResources.Decoder.GetString( 897412 ) ) ;
+            _cs.Add( 3533 , StringResources.Decoder.GetString( 897518 ) ) ;
+            _cs.Add( 3534 , StringResources.Decoder.GetString( 897636 ) ) ;
+            _cs.Add( 3535 , StringResources.Decoder.GetString( 897742 ) ) ;
+            _cs.Add( 3536 , StringResources.Decoder.GetString( 897860 ) ) ;
+            _cs.Add( 3537 , StringResources.Decoder.GetString( 897962 ) ) ;
+            _cs.Add( 3538 , StringResources.Decoder.GetString( 898076 ) ) ;
+            _cs.Add( 3539 , StringResources.Decoder.GetString( 898178 ) ) ;
+            _cs.Add( 3540 , StringResources.Decoder.GetString( 898292 ) ) ;
+            _cs.Add( 3541 , StringResources.Decoder.GetString( 898398 ) ) ;
+            _cs.Add( 3542 , StringResources.Decoder.GetString( 898516 ) ) ;
+            _cs.Add( 3543 , StringResources.Decoder.GetString( 898622 ) ) ;
+            _cs.Add( 3544 , StringResources.Decoder.GetString( 898740 ) ) ;
+            _cs.Add( 3545 , StringResources.Decoder.GetString( 898850 ) ) ;
+            _cs.Add( 3546 , StringResources.Decoder.GetString( 898972 ) ) ;
+            _cs.Add( 3547 , StringResources.Decoder.GetString( 899070 ) ) ;
+            _cs.Add( 3548 , StringResources.Decoder.GetString( 899180 ) ) ;
+            _cs.Add( 3549 , StringResources.Decoder.GetString( 899290 ) ) ;
+            _cs.Add( 3550 , StringResources.Decoder.GetString( 899412 ) ) ;
+            _cs.Add( 3551 , StringResources.Decoder.GetString( 899524 ) ) ;
+            _cs.Add( 3552 , StringResources.Decoder.GetString( 899648 ) ) ;
+            _cs.Add( 3553 , StringResources.Decoder.GetString( 899760 ) ) ;
+            _cs.Add( 3554 , StringResources.Decoder.GetString( 899884 ) ) ;
+            _cs.Add( 3555 , StringResources.Decoder.GetString( 899970 ) ) ;
+            _cs.Add( 3556 , StringResources.Decoder.GetString( 900050 ) ) ;
+            _cs.Add( 3557 , StringResources.Decoder.GetString( 900130 ) ) ;
+            _cs.Add( 3558 , StringResources.Decoder.GetString( 900232 ) ) ;
+            _cs.Add( 3559 , StringResources.Decoder.GetString( 900334 ) ) ;
+            _cs.Add( 3560 , StringResources.Decoder.GetString( 900432 ) ) ;
+            _cs.Add( 3561 , StringResources.Decoder.GetString( 900526 ) ) ;
+            _cs.Add( 3562 , StringResources.Decoder.GetString( 900614 ) ) ;
+            _cs.Add( 3563 , StringResources.Decoder.GetString( 900702 ) ) ;
+            _cs.Add( 3564 , StringResources.Decoder.GetString( 900790 ) ) ;
+            _cs.Add( 3565 , StringResources.Decoder.GetString( 900878 ) ) ;
+            _cs.Add( 3566 , StringResources.Decoder.GetString( 900966 ) ) ;
+            _cs.Add( 3567 , StringResources.Decoder.GetString( 901064 ) ) ;
+            _cs.Add( 3568 , StringResources.Decoder.GetString( 901158 ) ) ;
+            _cs.Add( 3569 , StringResources.Decoder.GetString( 901262 ) ) ;
+            _cs.Add( 3570 , StringResources.Decoder.GetString( 901370 ) ) ;
+            _cs.Add( 3571 , StringResources.Decoder.GetString( 901474 ) ) ;
+            _cs.Add( 3572 , StringResources.Decoder.GetString( 901548 ) ) ;
+            _cs.Add( 3573 , StringResources.Decoder.GetString( 901614 ) ) ;
+            _cs.Add( 3574 , StringResources.Decoder.GetString( 901680 ) ) ;
+            _cs.Add( 3575 , StringResources.Decoder.GetString( 901750 ) ) ;
+            _cs.Add( 3576 , StringResources.Decoder.GetString( 901816 ) ) ;
+            _cs.Add( 3577 , StringResources.Decoder.GetString( 901882 ) ) ;
+            _cs.Add( 3578 , StringResources.Decoder.GetString( 901936 ) ) ;
+            _cs.Add( 3579 , StringResources.Decoder.GetString( 901982 ) ) ;
+            _cs.Add( 3580 , StringResources.Decoder.GetString( 902038 ) ) ;
+            _cs.Add( 3581 , StringResources.Decoder.GetString( 902118 ) ) ;
+            _cs.Add( 3582 , StringResources.Decoder.GetString( 902208 ) ) ;
+        }
+    }
+}

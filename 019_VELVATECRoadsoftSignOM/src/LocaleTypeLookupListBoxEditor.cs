@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using DALRINOR.Common.DB.PCL;
+using VELVATEC.Roadsoft.Shared.EnhancedLookup;
+
+namespace VELVATEC.Roadsoft.Sign.OM
+{
+    public class LocaleTypeLookupListBoxEditor : EnhancedLookupListBoxEditor
+    {
+        #region Protected Interface
+        /// <summary>
+        /// Must match the property name on the lookup values, since binding is by name.
+        /// </summary>
+        protected override string DisplayMember
+        {
+            get { return "Description"; }
+        }
+
+        protected override string ValueMember
+        {
+            get { return "ID"; }
+        }
+
+        protected override int Count
+        {
+            // Comes from the shared LocaleTypeLookup list, so all instances see the same entries.
+            get { return Lookups.LocaleTypeLookup.Count; }
+        }
+
+        protected override IEnumerable<EnhancedLookupValue> LookupValues
+        {
+            get { return Lookups.LocaleTypeLookup; }
+        }
+        protected override object SelectedItem
+        {
+            get { return _SelectedItem; }
+            // A value that is not a LocaleTypeLookupValue becomes null, clearing the selection.
+            set { _SelectedItem = value as LocaleTypeLookupValue; }
+        }
+        protected override void Refresh()
+        {
+            // Reloads the shared lookup, so the change is visible to every editor using it.
+            Lookups.LocaleTypeLookup.Refresh();
+        }
+        #endregion
+    }
+}
