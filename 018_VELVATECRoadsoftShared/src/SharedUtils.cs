@@ -145,7 +145,7 @@ namespace VELVATEC.Roadsoft.Shared
         public static string CreateTempDirectoryForLDCImportsAndExports(LDCImportExportStep impExpStep, bool justGetPath)
         {
             // get LDC data path in Temp
-            var path = Path.Combine(Path.GetTempPath(), "LDC\\" + impExpStep.GetDescription());
+            var path = Path.Combine(Path.GetTempPath(), "LDC", impExpStep.GetDescription());
             // With justGetPath set, only the path is computed, so nothing on disk is touched and
             // the folder may not exist.
             if (!justGetPath)
