@@ -79,6 +79,7 @@ namespace DALRINOR.Roadsoft.Shared.PCL
 
 		public MapAnnotation()
 		{
+			_NonDirtyingPropertyChangedList.Add("IsDirty");
 			_ID = DEFAULT_MapAnnotation_ID;
 			DateTime now = DateTime.Now;
 			// Drops sub-second ticks but keeps Kind, so 10:15:30.742 becomes 10:15:30.
