@@ -68,10 +68,23 @@ namespace DALRINOR.Common.DB.PCL
 
             private static DataTable Fill(DbCommand command)
             {
+                // Filled by hand, not by DataTable.Load, so the key columns of a joined query
+                // put no unique constraint on the rows.
                 DataTable table = new DataTable();
                 using (DbDataReader reader = command.ExecuteReader())
                 {
-                    table.Load(reader);
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string name = reader.GetName(i);
+                        while (table.Columns.Contains(name)) name += "1";
+                        table.Columns.Add(name, reader.GetFieldType(i));
+                    }
+                    object[] values = new object[reader.FieldCount];
+                    while (reader.Read())
+                    {
+                        reader.GetValues(values);
+                        table.Rows.Add(values);
+                    }
                 }
                 return table;
             }
