@@ -7,8 +7,6 @@ namespace DALRINOR.Common.DB.PCL
     /// </summary>
     public interface IDBConnectionProvider
     {
-        string ConnectionString { get; }
-
         /// <summary>
         /// A new connection, handed back closed: the callers open it themselves (openConnection
         /// says that the caller opens it at once; the provider never opens it for them).

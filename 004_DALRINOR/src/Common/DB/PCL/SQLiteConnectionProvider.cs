@@ -12,11 +12,8 @@ namespace DALRINOR.Common.DB.PCL
     {
         public SQLiteConnectionProvider(string databaseFile)
         {
-            DatabaseFile = databaseFile;
             ConnectionString = new SqliteConnectionStringBuilder { DataSource = databaseFile }.ConnectionString;
         }
-
-        public string DatabaseFile { get; }
 
         public string ConnectionString { get; }
 
