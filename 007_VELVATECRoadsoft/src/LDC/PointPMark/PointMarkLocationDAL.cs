@@ -2,7 +2,7 @@ namespace VELVATEC.Roadsoft.LDC.PointPMark
 {
     using System.Data;
     using DALRINOR.Common.DB.PCL;
-    using DALRINOR.Common.DB.PCL.DALUtils;
+    using static DALRINOR.Common.DB.PCL.DALUtils;
     using DALRINOR.Common.Extensions.PCL;
     using VELVATEC.Roadsoft.PointPMark.OM;
 

@@ -6,7 +6,7 @@ namespace DALRINOR.Common.DB.PCL
     /// <summary>
     /// Base of the data access objects: keeps the connection provider they were made with.
     /// </summary>
-    public abstract class DALBase : IDAL
+    public abstract partial class DALBase : IDAL
     {
         protected DALBase(IDBConnectionProvider connectionProvider)
         {

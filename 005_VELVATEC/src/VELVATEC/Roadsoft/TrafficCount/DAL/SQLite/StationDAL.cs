@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using DALRINOR.Common.DB.PCL;
-using DALRINOR.Common.DB.PCL.DALUtils;
+using static DALRINOR.Common.DB.PCL.DALUtils;
 using DALRINOR.Common.Extensions.PCL;
 using VELVATEC.Roadsoft.TrafficCount.OM;
 
@@ -29,27 +29,27 @@ namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
         public void Delete(Int32 stationID)
         {
             // First try a delete of local records from the database before trying to mark as deleted
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM TCOUNT_Station WHERE ID = @StationID AND IsNew = 1 ",
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM TCOUNT_Station WHERE ID = @StationID AND IsNew = 1 ",
                 parameters: new object[] { "@StationID", stationID });
 
             // Locally deleted station will be deleted from local database.
             // Remote deleted station needs to be marked as deleted.
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: "UPDATE TCOUNT_Station SET IsDeleted=1 WHERE ID = @StationID AND IsNew = 0 ",
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: "UPDATE TCOUNT_Station SET IsDeleted=1 WHERE ID = @StationID AND IsNew = 0 ",
                 parameters: new object[] { "@StationID", stationID });
 
             // Custom field rows are keyed by the station ID and removed in every case, whether the
             // station itself was deleted or only flagged.
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM [dbo.TCOUNT_StationCustomFields] WHERE ID=@StationID ",
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM [dbo.TCOUNT_StationCustomFields] WHERE ID=@StationID ",
                 parameters: new object[] { "@StationID", stationID });
 
             // Feature rows with Status 1 are removed outright, matching the local-station delete
             // above.
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM FS_Features WHERE FeatureID=@FeatureID AND ModuleID = 3 AND Status = 1",
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: "DELETE FROM FS_Features WHERE FeatureID=@FeatureID AND ModuleID = 3 AND Status = 1",
                 parameters: new object[] { "@FeatureID", stationID });
 
             // Feature rows with Status 0 are set to Status 2 instead of being removed, matching
             // the deleted flag on synced stations; rows already at Status 2 are left unchanged.
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: "UPDATE FS_Features SET Status = 2 WHERE FeatureID=@FeatureID AND ModuleID = 3 AND Status = 0",
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: "UPDATE FS_Features SET Status = 2 WHERE FeatureID=@FeatureID AND ModuleID = 3 AND Status = 0",
                 parameters: new object[] { "@FeatureID", stationID });
         }
 
@@ -113,7 +113,7 @@ namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
         {
             // IsNew should not be updated so that the sync process will refresh the data.
 
-            DAL.Inline.ExecuteNonQuery(ConnectionProvider, commandText: @"UPDATE TCOUNT_Station
+            Inline.ExecuteNonQuery(ConnectionProvider, commandText: @"UPDATE TCOUNT_Station
                                           SET ID = @ID, 
                                               PRNo = @PRNo, 
                                               MP = @MP, 

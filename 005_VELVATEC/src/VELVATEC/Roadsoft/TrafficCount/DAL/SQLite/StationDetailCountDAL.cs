@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using DALRINOR.Common.DB.PCL;
-using DALRINOR.Common.DB.PCL.DALUtils;
+using static DALRINOR.Common.DB.PCL.DALUtils;
 using VELVATEC.Roadsoft.TrafficCount.OM;
 
 namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
@@ -38,7 +38,7 @@ namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
         public BindingList<StationDetailCount> GetStationCountDetailList(Int32 stationId, Int32 stationCountId)
         {
             BindingList<StationDetailCount> stationDetailCounts = new BindingList<StationDetailCount>();
-            using (DataTable dt = DAL.Inline.GetDataTable(this.ConnectionProvider, @"SELECT [ID], [StationID], [StationCountID], [CountDate], [CountHour], [TrafficCount] 
+            using (DataTable dt = Inline.GetDataTable(this.ConnectionProvider, @"SELECT [ID], [StationID], [StationCountID], [CountDate], [CountHour], [TrafficCount] 
                                                                                           FROM [TCOUNT_StationCountDetail]
                                                                                           WHERE StationID = @StationID AND StationCountID = @StationCountID",
                                                                                             parameters: new object[] { "@StationID", stationId, "@StationCountID", stationCountId}))
