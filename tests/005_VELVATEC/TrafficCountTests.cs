@@ -12,7 +12,9 @@ namespace Tests.TrafficCount
 {
     /// <summary>
     /// Each test makes its own SQLite file with the schema shipped in the traffic count assembly.
+    /// DAL.OMDAL is process-wide: tests that set it share this collection, so they run one at a time.
     /// </summary>
+    [Collection("TrafficCount.OM.DAL")]
     public class TrafficCountTests
     {
         private readonly IDBConnectionProvider _Db;

@@ -11,7 +11,9 @@ namespace Tests.PointPMark
 {
     /// <summary>
     /// Each test makes its own SQLite file with the schema shipped in the point mark assembly.
+    /// DAL.OMDAL is process-wide: tests that set it share this collection, so they run one at a time.
     /// </summary>
+    [Collection("PointPMark.OM.DAL")]
     public class PointMarkTests
     {
         private readonly IDBConnectionProvider _Db;
