@@ -8,6 +8,16 @@ namespace DALRINOR.AzureStorage
         public const string AZURE_STORAGE_CONNECTION_STRING =
             "DefaultEndpointsProtocol=https;AccountName=examplestorage;AccountKey=<STORAGE_ACCOUNT_KEY>";
 
+        /// <summary>
+        /// The connection string in use: the app setting "AzureStorageConnectionString", else the
+        /// environment variable AZURE_STORAGE_CONNECTION_STRING, else the development storage
+        /// (azurite) on this machine.
+        /// </summary>
+        public static string ConnectionString =>
+            System.Configuration.ConfigurationManager.AppSettings["AzureStorageConnectionString"]
+            ?? System.Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING")
+            ?? "UseDevelopmentStorage=true";
+
         public static AzureStorageHelper CloudHelper { get; private set; }
         public static string DocCloudKey { get; private set; }
         public static BlobServiceClient DocBlobServiceClient { get; private set; }
@@ -23,12 +33,12 @@ namespace DALRINOR.AzureStorage
             // remain in place.
             if (containerKey.IsNullOrEmpty()) return;
 
-            CloudHelper = new AzureStorageHelper(AZURE_STORAGE_CONNECTION_STRING);
+            CloudHelper = new AzureStorageHelper(ConnectionString);
             // this puts docs or inventory docs for a given county into its own container
             DocCloudKey = containerKey + "-docs";
 
 
-            var cstr = AZURE_STORAGE_CONNECTION_STRING;
+            var cstr = ConnectionString;
 
 
             DocBlobServiceClient = new BlobServiceClient(cstr);

@@ -560,7 +560,9 @@ namespace DALRINOR.AzureStorage
 						string agency = string.Empty;
 						string sfURL = string.Empty;
 
-						foreach (var item in cont.Properties.Metadata)
+						// The development storage (azurite) leaves the metadata out of the listing for a
+						// container that has none.
+						foreach (var item in cont.Properties.Metadata ?? new Dictionary<string, string>())
 						{
 							// Metadata keys are matched without regard to case, so "Agency" as
 							// written by CreateContainer is found here as "agency". Missing keys

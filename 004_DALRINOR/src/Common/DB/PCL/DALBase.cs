@@ -15,6 +15,15 @@ namespace DALRINOR.Common.DB.PCL
 
         public IDBConnectionProvider ConnectionProvider { get; }
 
+        [ThreadStatic]
+        private static DbTransaction _CurrentTransaction;
+
+        /// <summary>
+        /// The transaction that ExecuteDbTransaction is running on this thread, or null: statements
+        /// that get only the connection provider (ISchemaDAL) join it.
+        /// </summary>
+        public static DbTransaction CurrentTransaction => _CurrentTransaction;
+
         /// <summary>
         /// Runs the action in one transaction on a new connection: committed when the action
         /// returns, rolled back (and the exception passed on) when it throws.
@@ -26,6 +35,8 @@ namespace DALRINOR.Common.DB.PCL
                 connection.Open();
                 using (DbTransaction transaction = connection.BeginTransaction())
                 {
+                    DbTransaction outer = _CurrentTransaction;
+                    _CurrentTransaction = transaction;
                     try
                     {
                         transactionAction(transaction);
@@ -35,6 +46,10 @@ namespace DALRINOR.Common.DB.PCL
                     {
                         transaction.Rollback();
                         throw;
+                    }
+                    finally
+                    {
+                        _CurrentTransaction = outer;
                     }
                 }
             }
