@@ -16,10 +16,16 @@ namespace DALRINOR.Entity.Storage.TSQL
             ExecuteSqlScriptFile(connectionProvider, new[] { commandText });
         }
 
+        private static bool SameDatabase(DbConnection connection, IDBConnectionProvider connectionProvider)
+        {
+            using (DbConnection other = connectionProvider.CreateConnection())
+                return other.ConnectionString == connection.ConnectionString;
+        }
+
         public void ExecuteSqlScriptFile(IDBConnectionProvider connectionProvider, IEnumerable<string> commands)
         {
             DbTransaction transaction = DALBase.CurrentTransaction;
-            if (transaction != null && transaction.Connection.ConnectionString == connectionProvider.ConnectionString)
+            if (transaction != null && SameDatabase(transaction.Connection, connectionProvider))
             {
                 foreach (string command in commands)
                     DALUtils.Inline.ExecuteNonQuery(transaction, command);
