@@ -6,7 +6,7 @@ using LanraVia.Geo;
 using LanraVia.Navi;
 using LanraVia.Navi.Profiles;
 using LanraVia.Qmv;
-using LanraVia.Qmv.Pois;
+using static LanraVia.Qmv.Pois;
 using LanraVia.Tiles;
 using System;
 using System.Collections.Generic;
