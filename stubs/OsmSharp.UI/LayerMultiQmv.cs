@@ -25,6 +25,7 @@ namespace OsmSharp.UI.Map.Layers
         readonly ReportProgressDelegate _report;
         readonly float _factor;
         bool _needRefresh = true;
+        string _lastView;
         readonly Dictionary<SingleQmv, Dictionary<int, int>> _counts = new Dictionary<SingleQmv, Dictionary<int, int>>();
 
         /// <param name="factor">scales line widths and point sizes (screen density)</param>
@@ -55,10 +56,11 @@ namespace OsmSharp.UI.Map.Layers
         /// <param name="maplayer">the layer that shows the map</param>
         public void AddQmv(VectorMap qmv, Layer maplayer)
         {
-            var names = GetAllRenderThemeNamesDistinct();
             var single = new SingleQmv { _vecMap = qmv, _map = qmv.Map };
-            single._theme = names.Count > 0 ? qmv.GetRenderTheme(names[0]) : null;
             AllQmvs.Add(single);
+            // the new map starts with the theme shown first in the theme list
+            var names = GetAllRenderThemeNamesDistinct();
+            single._theme = qmv.GetRenderTheme(names.FirstOrDefault() ?? "");
             _needRefresh = true;
         }
 
@@ -97,9 +99,11 @@ namespace OsmSharp.UI.Map.Layers
 
         protected internal override void ViewChanged(Map map, float zoom, GeoCoordinate center, View2D view)
         {
-            if (!_needRefresh || DontLoadFromDb)
+            string viewKey = zoom + " " + view.LeftTop[0] + " " + view.LeftTop[1] + " " + view.RightBottom[0] + " " + view.RightBottom[1];
+            if ((!_needRefresh && viewKey == _lastView) || DontLoadFromDb)
                 return;
             _needRefresh = false;
+            _lastView = viewKey;
             var area = new LocationArea
             {
                 West = map.Projection.XToLongitude(view.LeftTop[0]),
