@@ -33,7 +33,7 @@ namespace Tests.QmvViewer
                 c.Open();
                 Exec(c, schema);
                 Exec(c, "INSERT INTO areas VALUES (1, 48.02, 48.0, 11.02, 11.0)");
-                Exec(c, "INSERT INTO styles VALUES (1, 'highway=primary'), (2, 'amenity=fuel'), (3, 'tourism=hotel'), (4, 'highway=track')");
+                Exec(c, "INSERT INTO styles VALUES (1, 'highway=primary'), (2, 'amenity=fuel'), (3, 'tourism=hotel'), (4, 'highway=track'), (5, 'l_roads=1,amenity=parking')");
                 Exec(c, "INSERT INTO pois VALUES (1, 2, 0, 48.010, 11.010, 'Shell', 'open 24h'), (2, 3, 0, 48.015, 11.015, 'Hotel Post', 'rooms and breakfast')");
                 Exec(c, "INSERT INTO lines VALUES (1, 1, 0, 48.02, 48.0, 11.02, 11.0, '48.000,11.000 48.010,11.010 48.020,11.020', 'Main Street'), "
                       + "(2, 4, 0, 48.005, 48.005, 11.02, 11.0, '48.005,11.000 48.005,11.020', 'Field Track')");
@@ -60,6 +60,17 @@ namespace Tests.QmvViewer
             using (var s = zip.CreateEntry("10/" + x + "/" + y + ".png").Open())
             using (var bmp = new Bitmap(256, 256))
                 bmp.Save(s, ImageFormat.Png);
+        }
+
+        public static string EmptyQmz
+        {
+            get
+            {
+                string file = Path.Combine(Dir, "empty.qmz");
+                if (!File.Exists(file))
+                    ZipFile.Open(file, ZipArchiveMode.Create).Dispose();
+                return file;
+            }
         }
 
         static void Exec(SqliteConnection c, string sql)
@@ -101,23 +112,35 @@ namespace Tests.QmvViewer
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
-        /// <summary>Clicks the button and answers the file dialog it opens with the path.</summary>
-        public static void ChooseFile(global::QmvViewer.frmMain f, string button, string path)
+        /// <summary>Clicks the button and answers the file dialog it opens with the path; returns the caption of a message box that follows, closed with OK.</summary>
+        public static string ChooseFile(global::QmvViewer.frmMain f, string button, string path)
         {
+            string message = null;
+            bool chosen = false;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != f && x.Visible);
                 if (dlg == null)
                     return;
-                timer.Stop();
                 var all = Descendants(dlg).ToList();
-                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                if (!chosen)
+                {
+                    chosen = true;
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                }
+                else
+                {
+                    timer.Stop();
+                    message = dlg.Text;
+                    all.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                }
             };
             timer.Start();
             Get<Button>(f, button).PerformClick();
             timer.Dispose();
+            return message;
         }
 
         static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)

@@ -207,5 +207,36 @@ namespace Tests.QmvViewer
                 Assert.EndsWith("town style 1 highway=primary: 1", Status(f).Trim());
             });
         }
+
+        [Fact]
+        public void BadFilesLeaveWhatWasLoaded()
+        {
+            WithForm(f =>
+            {
+                ChooseFile(f, "btnFile1", Qmr);
+                var navi = Get<LanraVia.Navi.INavi>(f, "_naviOsmSharp");
+                Assert.Equal(f.Text, ChooseFile(f, "btnFile1", Qmv)); // the error message box
+                Assert.Same(navi, Get<LanraVia.Navi.INavi>(f, "_naviOsmSharp"));
+                Assert.Equal(4, Get<ComboBox>(f, "cmbRoutingProfile").Items.Count);
+
+                Get<TextBox>(f, "txtInputFile2").Text = EmptyQmz;
+                Call(f, "LoadMaps");
+                Assert.Equal("no tiles in " + EmptyQmz, Status(f));
+                Assert.Empty(Map(f).Map.Layers);
+            });
+        }
+
+        [Fact]
+        public void PoiGroupsSelectStylesByTheirTags()
+        {
+            var map = new VectorMap(new SQLite.SQLiteConnectionEx(Qmv, false));
+            map.OpenForRead();
+            Assert.Equal(new[] { 3 }, Pois.GetStylePoiFilter(Pois.PoiGroup.Accommodation, map));
+            Assert.Equal(new[] { 2 }, Pois.GetStylePoiFilter(Pois.PoiGroup.Amenity, map)); // l_roads styles are never POIs
+            Assert.Empty(Pois.GetStylePoiFilter(Pois.PoiGroup.Parking, map));
+            Assert.Equal(new[] { 1, 4 }, Pois.GetStylePoiFilter(Pois.PoiGroup.AllOthers, map).OrderBy(x => x));
+            Assert.Null(Pois.GetStylePoiFilter(Pois.PoiGroup.All, map));
+            Assert.ThrowsAny<System.Data.Common.DbException>(() => new VectorMap(new SQLite.SQLiteConnectionEx(Path.Combine(Dir, "missing.qmv"), false)).OpenForRead());
+        }
     }
 }
