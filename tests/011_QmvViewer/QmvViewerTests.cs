@@ -148,11 +148,11 @@ namespace Tests.QmvViewer
             WithForm(f =>
             {
                 var map = Map(f);
-                map.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(0, 9);
+                map.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(0, 0);
                 map.MapZoom = 12.4f;
                 Get<Button>(f, "btnZoomIn").PerformClick();
                 Assert.Equal(13, map.MapZoom);
-                Assert.Equal("Zoom 13.00  Center 32N 500000 0 ", Get<Label>(f, "lblZoom").Text);
+                Assert.Equal("Zoom 13.00  Center 31N 166021 0 ", Get<Label>(f, "lblZoom").Text);
                 Get<Button>(f, "btnZoomOut").PerformClick();
                 Get<Button>(f, "btnZoomOut").PerformClick();
                 Assert.Equal(11, map.MapZoom);
