@@ -225,7 +225,7 @@ namespace QmvViewer
                 // A routing database with the same base name next to the map is loaded as well.
                 if (txtInputFile2.Text.ToLower().EndsWith(".qmv"))
                 {
-                    string qmr = txtInputFile2.Text.ToLower().Replace(".qmv", ".qmr");
+                    string qmr = Path.ChangeExtension(txtInputFile2.Text, ".qmr");
                     if (File.Exists(qmr))
                     {
                         txtInputFile1.Text = qmr;

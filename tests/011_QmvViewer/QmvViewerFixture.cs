@@ -17,7 +17,7 @@ namespace Tests.QmvViewer
     /// <summary>A small map (.qmv), tile package (.qmz) and routing file (.qmr) beside it, and helpers to drive frmMain.</summary>
     public static class QmvFiles
     {
-        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "qmvviewer_" + Guid.NewGuid().ToString("N"));
+        public static readonly string Dir = Path.Combine(Path.GetTempPath(), "QmvViewer_" + Guid.NewGuid().ToString("N"));
         public static string Qmv => Path.Combine(Dir, "town.qmv");
         public static string Qmr => Path.Combine(Dir, "town.qmr");
         public static string Qmz => Path.Combine(Dir, "town.qmz");
