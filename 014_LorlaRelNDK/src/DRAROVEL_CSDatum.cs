@@ -39,7 +39,7 @@ namespace LorlaRel.NDK
             // An unknown ellipsoid is fatal, while an unknown transform code below is tolerated
             // and leaves FTransform null.
             if ( FEllipsoid == null)
-                throw new EGIS_Exception(DRAROVEL_Utils._rsrc(ref DRAROVEL_Utils.GIS_RS_ERR_PRJ_ELLIPSOID_NOEXIST), "", _ellipsoid );
+                throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_PRJ_ELLIPSOID_NOEXIST), "", _ellipsoid );
             oEllipsoidWGS = DRAROVEL_CSFactory.CSEllipsoidList().ByEPSG(7030);
             // A null result is kept; callers then get identity transformations rather than an
             // exception.

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using System.Windows;
 using LorlaRel.NDK;
 
 namespace LorlaRel.NDK

@@ -100,9 +100,9 @@ namespace LorlaRel.NDK
         {
             // Delegates to the abstract 3D transform, so the subclass determines how the added
             // third coordinate is treated.
-            DRAROVEL_Point3D pt = DRAROVEL_Utils.GisPoint3DFrom2D( _ptg );
+            DRAROVEL_Point3D pt = __Global.GisPoint3DFrom2D( _ptg );
             ToWGS3D_Ref( ref pt );
-            DRAROVEL_Point result = DRAROVEL_Utils.GisPoint2DFrom3D( pt );
+            DRAROVEL_Point result = __Global.GisPoint2DFrom3D( pt );
             return result;
         }
 
@@ -121,9 +121,9 @@ namespace LorlaRel.NDK
         public DRAROVEL_Point FromWGS( DRAROVEL_Point _ptg )
         {
             // Same 2D wrapper as ToWGS, running the reverse direction.
-            DRAROVEL_Point3D pt = DRAROVEL_Utils.GisPoint3DFrom2D( _ptg );
+            DRAROVEL_Point3D pt = __Global.GisPoint3DFrom2D( _ptg );
             FromWGS3D_Ref( ref pt );
-            DRAROVEL_Point result = DRAROVEL_Utils.GisPoint2DFrom3D( pt );
+            DRAROVEL_Point result = __Global.GisPoint2DFrom3D( pt );
             return result;
         }
 

@@ -6,8 +6,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 
 using LorlaRel.RTL;
-using LorlaRel.NDK.Cache;
-using LorlaRel.NDK.Stfa.SQLAbstract;
 using System.Runtime.InteropServices;
 
 namespace LorlaRel.NDK

@@ -1,6 +1,4 @@
 using System.Text ;
-using System.Windows ;
-using System.Windows.Controls ;
 using System.Windows.Forms ;
 using LorlaRel.RTL ;
 namespace LorlaRel.NDK

@@ -194,11 +194,11 @@ namespace LorlaRel.NDK {
             }
 
             private void AddBulgeSegment(
-                    LorlaRel.RTL.DRAROVEL_Point3D a,
-                    LorlaRel.RTL.DRAROVEL_Point3D b
+                    LorlaRel.NDK.DRAROVEL_Point3D a,
+                    LorlaRel.NDK.DRAROVEL_Point3D b
                     )
             {
-                LorlaRel.RTL.DRAROVEL_Point3D cp = default( LorlaRel.RTL.DRAROVEL_Point3D );
+                LorlaRel.NDK.DRAROVEL_Point3D cp = default( LorlaRel.NDK.DRAROVEL_Point3D );
                 double r = 0, s = 0, t = 0, u = 0, v = 0;
 
                 // When CalculateBulge returns false the segment stays a straight line from a to b.
@@ -227,7 +227,7 @@ namespace LorlaRel.NDK {
             /// along Y, from angle d through sweep e.
             /// </summary>
             private void AddArcSegments(
-                    LorlaRel.RTL.DRAROVEL_Point3D a,
+                    LorlaRel.NDK.DRAROVEL_Point3D a,
                     double                    b,
                     double                    c,
                     double                    d,
@@ -235,7 +235,7 @@ namespace LorlaRel.NDK {
                     )
             {
                 int a1, b1 ;
-                LorlaRel.RTL.DRAROVEL_Point3D p = __Global.GisPoint3D(0, 0, 0) ;
+                LorlaRel.NDK.DRAROVEL_Point3D p = __Global.GisPoint3D(0, 0, 0) ;
 
                 // Points per quarter turn are half of b, rounded and kept within 6..256. b = 100
                 // gives 50, b = 4 gives 6, and b = 1000 gives 256.

@@ -445,7 +445,7 @@ namespace LorlaRel.NDK
 		//     stream    - file
 		//     value     - value
 		//
-		private void WriteValue(LorlaRel.RTL.DRAROVEL_BufferedStream stream, string value)
+		private void WriteValue(LorlaRel.NDK.DRAROVEL_BufferedStream stream, string value)
 		{
 			stream.WriteLine(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311120));
 			stream.WriteLine(value);
@@ -455,7 +455,7 @@ namespace LorlaRel.NDK
 		/// Writes the colour group code followed by either the caller's value or a palette index. A
 		/// non-empty cv overrides the colour, except when it equals the marker checked here.
 		/// </summary>
-		private void WriteColor(System.Drawing.Color clr, string cv, LorlaRel.RTL.DRAROVEL_BufferedStream str)
+		private void WriteColor(System.Drawing.Color clr, string cv, LorlaRel.NDK.DRAROVEL_BufferedStream str)
 		{
 			string sclr = eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311130);
 			str.WriteLine(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311136));
@@ -494,7 +494,7 @@ namespace LorlaRel.NDK
 		/// otherwise a fixed field and the first vertex of the first part.
 		/// </summary>
 		private void WriteText(bool useCentroid,
-			LorlaRel.RTL.DRAROVEL_BufferedStream stream, LorlaRel.NDK.DRAROVEL_Shape shape)
+			LorlaRel.NDK.DRAROVEL_BufferedStream stream, LorlaRel.NDK.DRAROVEL_Shape shape)
 		{
 			DRAROVEL_LayerDXF me = this;
 			stream.WriteLine(LorlaRel.RTL.__Global.IntToStr(0));
@@ -580,7 +580,7 @@ namespace LorlaRel.NDK
 		/// Writes a block of per-feature attributes. A layer with no fields writes nothing at all,
 		/// not even the block header or trailer.
 		/// </summary>
-		private void WriteAttributes(LorlaRel.NDK.DRAROVEL_Shape shape, LorlaRel.RTL.DRAROVEL_BufferedStream stream)
+		private void WriteAttributes(LorlaRel.NDK.DRAROVEL_Shape shape, LorlaRel.NDK.DRAROVEL_BufferedStream stream)
 		{
 			DRAROVEL_LayerDXF me = this;
 			if (shape.Layer.Fields.Count == 0)

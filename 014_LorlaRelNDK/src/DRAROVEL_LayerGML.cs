@@ -8,7 +8,6 @@ using System.Xml.Schema;
 using System.Xml.Schema;
 #endif
 using System.Reflection;
-using System.Windows;
 
 using System.Diagnostics.CodeAnalysis;
 using LorlaRel.RTL;

@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 namespace LorlaRel.NDK
 {
     using LorlaRel.RTL;
-    using LorlaRel.NDK.GDI;
 
     /// <summary>
     /// Pixel layer (raster) - implementation.

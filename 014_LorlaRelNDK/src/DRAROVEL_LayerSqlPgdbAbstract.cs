@@ -10,7 +10,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 
 using LorlaRel.RTL;
-using LorlaRel.DK;
 
 namespace LorlaRel.NDK
 {
@@ -3746,7 +3745,7 @@ namespace LorlaRel.NDK
     // static constructor
     static DRAROVEL_LayerSqlPgdbAbstract()
     {
-      LorlaRel.NDK.DRAROVEL_Utils.SGIS_Assert_License();
+      LorlaRel.NDK.__Global.SGIS_Assert_License();
     }
   }//<----- class DRAROVEL_LayerSqlPgdbAbstract
 }//<----- namespace LorlaRel.NDK

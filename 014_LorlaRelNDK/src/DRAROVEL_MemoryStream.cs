@@ -1,6 +1,4 @@
 using System;
-using System.Windows;
-using System.Windows.Controls;
 using atl = LorlaRel.RTL;
 using LorlaRel.RTL;
 

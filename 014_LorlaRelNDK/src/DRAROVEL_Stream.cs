@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using System.Windows;
-using System.Windows.Controls;
 using atl = LorlaRel.RTL;
 using LorlaRel.RTL;
 

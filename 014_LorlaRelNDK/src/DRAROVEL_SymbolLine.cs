@@ -2,10 +2,6 @@ namespace LorlaRel.NDK
 {
 	using System;
 	using LorlaRel.RTL;
-	using LorlaRel.VCL;
-	using LorlaRel.Types;
-	using LorlaRel.Rebex;
-	using LorlaRel.DM;
 
 	[global::System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
 	public class DRAROVEL_SymbolLine : DRAROVEL_SymbolAbstract

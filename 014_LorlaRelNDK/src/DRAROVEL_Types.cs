@@ -28,7 +28,7 @@ namespace LorlaRel.NDK {
     /// Base class for all LorlaRel GIS Exceptions.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    public class EGIS_Exception : System.Exception
+    public partial class EGIS_Exception : System.Exception
     {
         /// <summary>
         /// Error number accordingly to error resource.
@@ -310,7 +310,7 @@ namespace LorlaRel.NDK {
             // If that directory exists, isMac is set while isUnix stays true, so a Mac reports
             // both IsUnix and IsMac.
             if ( isUnix
-                 && System.IO.Directory.Exists(DRAROVEL_Utils.GisFromHex( "2F 53 79 73 74 65 6D 2F 4C 69 62 72 61 72 79 2F 46 72 61 6D 65 77 6F 72 6B 73" ))
+                 && System.IO.Directory.Exists(__Global.GisFromHex( "2F 53 79 73 74 65 6D 2F 4C 69 62 72 61 72 79 2F 46 72 61 6D 65 77 6F 72 6B 73" ))
             )
                 isMac = true ;
         }
@@ -327,7 +327,7 @@ namespace LorlaRel.NDK {
                 // Mono is detected by asking for a type whose name is passed hex-encoded.
                 // Type.GetType returns null when the type cannot be found, so a missing type means
                 // isMono is false. isMsNet is then always the opposite of isMono.
-                var t = System.Type.GetType(DRAROVEL_Utils.GisFromHex( "4D 6F 6E 6F 2E 52 75 6E 74 69 6D 65" )) ;
+                var t = System.Type.GetType(__Global.GisFromHex( "4D 6F 6E 6F 2E 52 75 6E 74 69 6D 65" )) ;
                 if( t != null )
                     isMono = true ;
                 else

@@ -1,10 +1,7 @@
 using System;
-using System.Windows;
 using System.Runtime.InteropServices;
 
 using LorlaRel.NDK;
-using LorlaRel.Runtime;
-using _PushPin = System.Windows.Controls.Primitives.Popup;
 
 namespace LorlaRel.NDK
 {

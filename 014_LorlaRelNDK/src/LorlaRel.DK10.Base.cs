@@ -1,14 +1,9 @@
 namespace LorlaRel.NDK
 {
-	using System.Windows;
-	using System.Windows.Threading;
-	using System.Windows.Controls;
 	using System.Security.Permissions;
 	using System.IO.Compression;
 	using System.Reflection.Emit;
 	using LorlaRel.NDK;
-	using LorlaRel.NDK.Ado;
-	using LorlaRel.NDK.Dao;
 	
 	#region T_java_like
 	

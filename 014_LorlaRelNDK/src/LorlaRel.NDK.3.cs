@@ -4,8 +4,7 @@ namespace LorlaRel.NDK
         /// Auto layout has no effect on a static class with no instance fields, so this attribute
         /// can be left as it is without changing behaviour.
         /// </summary>
-        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-        public static class __Global
+        public static partial class __Global
         {
             /// <summary>
             /// Adds one block of datum definitions and their alternative names to the given list.

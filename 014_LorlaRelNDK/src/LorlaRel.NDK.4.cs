@@ -2,8 +2,7 @@ using System.Windows.Forms;
 using System.IO.Compression;
 namespace LorlaRel.NDK
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    public static class __Global
+    public static partial class __Global
     {
         /// <summary>
         /// Registers grid areas 1324 to 1423 in ascending code order, one Add per area. Each

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using System.Windows;
 using System.Data.Common;
-using System.Windows.Forms.Integration;
-using System.Windows.Threading;
 using System.Resources;
 using System.Data.OleDb;
 using System.Security;

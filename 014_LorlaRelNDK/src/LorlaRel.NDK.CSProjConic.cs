@@ -4,9 +4,6 @@ namespace LorlaRel.NDK
     using System.Runtime.InteropServices;
 
     using LorlaRel.RTL;
-    using LorlaRel.RTL.Native;
-    using System.Windows ;
-    using System.Windows.Controls ;
 
     #region DRAROVEL_CSProjTissot
     /// <summary>

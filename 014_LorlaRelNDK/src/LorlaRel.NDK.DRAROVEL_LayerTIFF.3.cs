@@ -5,8 +5,6 @@ using System.Text;
 
 using LorlaRel .RTL ;
 using LorlaRel .NDK ;
-using LorlaRel .RTL.Native .Win ;
-using LorlaRel .RTL.Native .LibTiffNet ;
 
 namespace LorlaRel.NDK
 {

@@ -1,7 +1,6 @@
 using System;
 
 using System.Drawing;
-using System.Windows;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Microsoft.SqlServer.Types;
 using LorlaRel.RTL;
 using LorlaRel.NDK;
 

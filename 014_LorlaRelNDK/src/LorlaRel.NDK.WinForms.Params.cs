@@ -2,9 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Media;
 using LorlaRel.NDK;
 using tk = LorlaRel.NDK;
 

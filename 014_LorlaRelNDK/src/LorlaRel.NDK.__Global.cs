@@ -2,7 +2,7 @@ namespace LorlaRel.NDK
 {
 	#region Global
 
-	public static class __Global
+	public static partial class __Global
 	{
 		private static void InitializeCSAliases(
 			DRAROVEL_CSProjectedCoordinateSystemList _cs

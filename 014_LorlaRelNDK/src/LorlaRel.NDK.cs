@@ -2,19 +2,12 @@ using System;
 
 using System.Windows.Forms;
 
-using GisControl = LorlaRel.NDK.LorlaRel_NDK_CONTROL ;
 
 using System.Xml.Xsl;
 using System.Security.Cryptography;
-using System.Windows;
 
-using ADODB;
-using ADOX;
-using DAO;
 
-using Microsoft.SqlServer.Types;
 
-using  PdfSharp.Pdf;
 
 namespace LorlaRel.NDK
 {

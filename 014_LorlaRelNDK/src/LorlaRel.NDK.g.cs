@@ -1,9 +1,6 @@
-using LorlaRel.OnlineMpKit;
 
 namespace LorlaRel.NDK {
 	#if SILVERLIGHT && SILVERLIGHT_PPMAGIC
-		using System.Windows;
-		using System.Windows.Controls;
 	#endif
 
 	public static partial class __Global

@@ -1,6 +1,4 @@
 namespace LorlaRel.NDK {
-	using System.Windows ;
-	using System.Windows.Controls ;
 
 	#pragma warning disable 1591
 

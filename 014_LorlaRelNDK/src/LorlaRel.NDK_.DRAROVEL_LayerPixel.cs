@@ -550,7 +550,7 @@ namespace LorlaRel.NDK
         ///   Draw given part of a layer.
         /// </summary>
         /// <param name="_extent">
-        ///   map extent to draw in projected coordinates (can be DRAROVEL_Utils.GisWholeWorld)
+        ///   map extent to draw in projected coordinates (can be __Global.GisWholeWorld)
         /// </param>
         /// <returns>
         ///   true if anything was drawn

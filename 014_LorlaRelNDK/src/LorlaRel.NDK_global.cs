@@ -2,15 +2,13 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using LorlaRel.NDK;
 using LorlaRel.RTL;
-using System.Windows.Threading;
 
 /// <summary>
 /// NDK namespace.
 /// </summary>
 namespace LorlaRel.NDK
 {
-	[StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-	public static class __Global
+	public static partial class __Global
 	{
 		internal const int PRINTER_TILE_SIZE = 2700;
 		

@@ -7,12 +7,6 @@ namespace LorlaRel.NDK
 
 	public static partial class __Global
 	{
-		/// <summary>
-		/// Area-of-use code passed as the last argument for entry 4253. It is declared as a named
-		/// constant while every other entry uses a literal, so changing its value changes only that
-		/// one registration.
-		/// </summary>
-		internal const int GIS_DGNLT_SECONDARY = 3969;
 
 		/// <summary>
 		/// Adds a fixed block of geographic coordinate systems, codes 4168 to 4271, to the given

@@ -1,21 +1,15 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Controls;
 using System.Drawing.Printing;
 using Microsoft.Win32;
-using LorlaRel.NDK.MySQL;
-using LorlaRel.NDK.SQLite;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Types;
 using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Data.Common;
 using System.Threading;
 using System.Xml.Serialization;
-using ADODB;
 
 #pragma warning disable 10169,162,1591,1718,219,3021,414,649,692,168
 

@@ -1,10 +1,6 @@
 using System.Runtime.InteropServices;
 #if !COCOA
 #else
-using MonoTouch.Foundation;
-using MonoTouch.UIKit;
-using MonoTouch.ObjCRuntime;
-using MonoMobile.Graphics;
 #endif
 
 namespace LorlaRel.NDK

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 #if !COCOA
 #else
-using MonoTouch.Foundation;
-using MonoTouch.UIKit;
-using MonoTouch.ObjCRuntime;
-using MonoMobile.Graphics;
 #endif
 
 namespace LorlaRel.NDK

@@ -7,7 +7,6 @@ namespace LorlaRel.NDK {
     using System.Security;
     using System.Security.Cryptography;
     using LorlaRel.RTL;
-    using LorlaRel.RTL.VCL;
 
             /// <summary>
             /// Holds one feature type's name, title, coordinate systems and WGS84 bounding box. It

@@ -1,8 +1,6 @@
 #if ADODOTNET||FIREDAC||ODBCDIRECT
 #if ADODOTNET
-using LorlaRel.DAX;
 #else
-using LorlaRel.NDK.FireDAC;
 #endif
 namespace LorlaRel.NDK
 {

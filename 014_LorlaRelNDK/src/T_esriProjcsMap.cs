@@ -6,15 +6,7 @@ using Microsoft.Win32;
 
 using System.Data.Common;
 
-using System.Windows;
 
-using Inherit = System.Windows.Forms;
-using Inherit2 = System.Windows.Controls;
-using Inherit21 = System.Windows.Controls.Primitives;
-using Inherit6 = System.Windows.Documents;
-using Inherit7 = System.Windows.Input;
-using Inherit8 = System.Windows.Ink;
-using Inherit9 = System.Windows.Shapes;
 
 namespace LorlaRel.NDK
 {

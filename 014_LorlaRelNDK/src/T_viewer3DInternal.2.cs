@@ -378,7 +378,7 @@
             }
 
             if (__Global.GisIsContainExtent(exExtent,
-                DRAROVEL_Utils.GisExtent(-180,-90,180,90)))
+                __Global.GisExtent(-180,-90,180,90)))
             {
                 result = true;
                 return result;

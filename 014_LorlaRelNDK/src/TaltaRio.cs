@@ -2,8 +2,6 @@ using System;
 using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.OleDb;
-using System.Windows;
-using System.Windows.Controls;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Windows.Forms;

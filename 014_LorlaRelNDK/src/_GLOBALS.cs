@@ -6,8 +6,7 @@ namespace LorlaRel.NDK
     /// The attribute does not change how this class behaves: the class is static and has no
     /// instance fields, so a layout setting has nothing to order and no strings to marshal.
     /// </summary>
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    public static class __Global
+    public static partial class __Global
     {
         /// <summary>
         /// Adds the fixed run of codes 2730 through 2829 to the table passed in, one entry per

@@ -2,8 +2,7 @@ namespace LorlaRel.NDK
 {
     using System.Runtime.InteropServices;
 
-    [StructLayout( LayoutKind.Auto, CharSet = CharSet.Auto )]
-    public static class __Global
+    public static partial class __Global
     {
         /// <summary>
         /// Adds one block of datum codes and names to the map it is given. Keys here run upward

@@ -11,7 +11,6 @@ namespace LorlaRel.NDK
     public static partial class __Global
     {
         //Krovak
-        public const Int32 CSPROJ_Krovak_North_Oriented = 1041 ;
 
         /// <summary>
         /// Adds every entry in the block below to _cs, in the order listed. Each call takes: code,

@@ -1,18 +1,12 @@
 using System.Collections.Generic;
 using System.Text;
 using System.Runtime.CompilerServices;
-using systemUI = System.Windows;
 using systemDrawing = System.Drawing;
 namespace LorlaRel.NDK
 {
 	public static partial class __Global
 	{
 		
-		/// <summary>
-		/// This value is also used in addEsriPrjNames as the key for code 2700, so changing it
-		/// moves that table entry to a different key as well as changing the printer tile size.
-		/// </summary>
-		internal const int PRINTER_TILE_SIZE = 2700;
 		
 		/// <summary>
 		/// Fills _cs with projected coordinate system codes mapped to their names, taken from the

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace LorlaRel.NDK
 {
-    [StructLayout( LayoutKind.Auto,CharSet=System.Runtime.InteropServices.CharSet.Auto )]
     public static partial class __Global
     {
         /// <summary>

@@ -1,9 +1,7 @@
 namespace LorlaRel.NDK
 {
-using System.Xaml ;
 using System.Drawing.Drawing2D ;
 using System.Windows.Forms ;
-using System.Windows.Threading ;
 
     public static partial  class __Global
     {

@@ -7,11 +7,6 @@ namespace LorlaRel.NDK {
         /// </summary>
         public const int PS_ENDCAP_MASK = 3840;
         /// <summary>
-        /// Its value 3969 is also used as a code key in kw, so any change here shifts that table
-        /// entry too.
-        /// </summary>
-        internal const int GIS_DGNLT_SECONDARY = 3969;
-        /// <summary>
         /// Fills the area list with one name per code for the block 2400 to 2499, each code
         /// consecutive with no gaps. Entries are added in rising code order, so a new code belongs
         /// where its number falls and must not repeat an existing key.

@@ -2,24 +2,16 @@ namespace LorlaRel.NDK
 {
 #pragma warning disable 1591
 
-using System.Windows;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 
 using LorlaRel.RTL;
 using LorlaRel.NDK;
-using LorlaRel.DK.WPF;
-using LorlaRel.DK.CS; 
-using LorlaRel.DK;
-using LorlaRel.DK.WinForms;
-using LorlaRel.RTL.WinForms;
-using K=LorlaRel.DK.CS;
 
 
 
-	[StructLayout( LayoutKind.Auto, CharSet = CharSet.Auto )]
-	public static class __Global
+	public static partial class __Global
 	{
 		internal const int ESCCHECK_INTERVAL    = 2500      ;
 		/// <summary>

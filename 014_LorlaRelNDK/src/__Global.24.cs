@@ -8,16 +8,10 @@ namespace LorlaRel.NDK
     /// Global class with global scope methods.
     /// </summary>
 
-	[StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-	public static class __Global
+	public static partial class __Global
 	{
 		#region Internal
 
-		/// <summary>
-		/// This value is also the first key that lf adds, so changing it moves that entry away from
-		/// 2701 and breaks the contiguous run of codes.
-		/// </summary>
-		internal const int PRINTER_TILE_SIZE = 2700 ;
 		#endregion
 
 		/// <summary>

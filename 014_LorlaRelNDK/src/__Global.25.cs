@@ -5,7 +5,6 @@ namespace LorlaRel.NDK
   /// <summary>
   ///   Global variables and functions.
   /// </summary>
-  [StructLayout( LayoutKind.Auto, CharSet = CharSet.Auto )]
   public static partial class __Global
   {
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Windows;
 using System.Data.SqlTypes;
 using LorlaRel.NDK;
 
@@ -11,8 +10,7 @@ namespace LorlaRel.NDK
   /// The class holds only static members, so the layout attribute has no instance fields to
   /// arrange.
   /// </summary>
-  [StructLayout( LayoutKind.Auto , CharSet = CharSet.Auto )]
-  public static class __Global
+  public static partial class __Global
 	{
 		#region private
 		/// <summary>

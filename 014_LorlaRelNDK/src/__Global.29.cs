@@ -4,16 +4,6 @@ namespace LorlaRel.NDK
     {
         #region
 
-        /// <summary>
-        /// Doubles as the key for code 3428 in the database-name table, so changing this value
-        /// moves that entry and leaves a gap in the 3400–3499 run.
-        /// </summary>
-        internal const int FIRST_REC_OFFSET = 3428;
-        /// <summary>
-        /// Doubles as the key for code 29179 in the FIPS-name table, so changing this value re-keys
-        /// that entry and breaks the 29177–29185 St Lucia and St Vincent run.
-        /// </summary>
-        internal const int GIS_DGNLT_RIS = 29179;
 
         #region CS_DatabaseNames
         /// <summary>

@@ -4,14 +4,8 @@ namespace LorlaRel.NDK
   using System.Runtime.InteropServices;
 
   /// <exclude />
-  [StructLayout( LayoutKind.Auto, CharSet = CharSet.Auto )]
-  public static class __Global
+  public static partial class __Global
   {
-    /// <summary>
-    /// Besides its own use, this value is the first area code in addAreaNames, so changing it also
-    /// moves that entry away from the run that continues with 3601.
-    /// </summary>
-    internal const int     PDF_TILE_SIZE      = 3600;
     /// <summary>
     /// Besides its own use, this value is the projection code between 32046 and 32048 in
     /// addEsriNames, so changing it also changes which code that name is filed under.

@@ -7,18 +7,12 @@ namespace LorlaRel.NDK
 	/// </summary>
     public static partial class __Global
     {
-        /// <summary>
-        /// 3840 is 0x0F00, so ANDing a Win32 GDI pen style with this keeps only bits 8 to 11, the
-        /// field that holds the end-cap kind. The value has to match the GDI one for that masking
-        /// to select the right bits.
-        /// </summary>
-        public const int PS_ENDCAP_MASK = 3840;
 
         /// <summary>
         /// Fills the area list with one PROJ-style definition per code, 3824 through 3923 with no
         /// gaps: 100 entries in ascending order. _cs must not be null, since Add is called on it
         /// with no check. The text for codes 3824 to 3907 also appears under Esri codes in
-        /// AddEsriNames, so an edit to one copy is not seen by the other.
+        /// AddEsriNames32237To32616, so an edit to one copy is not seen by the other.
         /// </summary>
         private static void AddAreaNames(DRAROVEL_CSAreaList _cs)
         {
@@ -129,7 +123,7 @@ namespace LorlaRel.NDK
             _cs.Add(3906, "+proj=tmerc +lat_0=40 +lat_ts=39.9999472222222 +lon_0=-100.25 +k=0.999933333 +x_0=500000 +y_0=0 +ellps=GRS80 +units=m +no_defs ");
             _cs.Add(3907, "+proj=tmerc +lat_0=39.3333334138861 +lat_ts=39.3333187630487 +lon_0=-98 +k=0.999933333 +x_0=499999.999999 +y_0=2.53613279031869e-6 +ellps=GRS80 +units=m +no_defs ");
             // Codes 3908 to 3923 have no counterpart among the Esri codes filled in by
-            // AddEsriNames.
+            // AddEsriNames32237To32616.
             _cs.Add(3908, "+proj=lcc +lat_1=38.75 +lat_0=38.75 +lon_0=-105.5 +k_0=0.999944 +x_0=109271.522968636 +y_0=82131.2220960956 +datum=NAD83 +units=m +no_defs ");
             _cs.Add(3909, "+proj=tmerc +lat_0=37.831910481362 +lat_ts=37.8383166685184 +lon_0=-105.5 +k=0.999942 +x_0=99999.9999999999 +y_0=1280000.00000002 +ellps=GRS80 +units=m +no_defs ");
             _cs.Add(3910, "+proj=lcc +lat_1=38.4333333333333 +lat_2=39.7166666680503 +lat_0=37.8333333333333 +lon_0=-84.25 +x_0=500000.0001016 +y_0=0 +ellps=GRS80 +units=m +no_defs ");
@@ -152,7 +146,7 @@ namespace LorlaRel.NDK
         /// 32601–32616. Codes 32261–32300 and 32361–32600 are not added here. _cs must not be null,
         /// since Add is called on it with no check.
         /// </summary>
-        private static void AddEsriNames(T_esriNamesMap _cs)
+        private static void AddEsriNames32237To32616(T_esriNamesMap _cs)
         {
             // 32237 to 32260 carry the text of area codes 3824 to 3847 in the same order, so Esri
             // code = area code + 28413. For example, 32237 matches 3824 and 32260 matches 3847.

@@ -12,20 +12,8 @@ namespace LorlaRel.NDK
 		{
 			#region Constants
 
-			/// <summary>
-      /// LibVersion field.
-			/// </summary>
-			internal const Int32 MRSID_LIBVERSION = 4045;
 
-			/// <summary>
-			/// EPSG 4326 field.
-			/// </summary>
-			public const Int32 GIS_EPSG_WGS84 = 4326;
 
-			/// <summary>
-			/// EPSG 4322 field.
-			/// </summary>
-			public const Int32 GIS_EPSG_WGS72 = 4322;
 
 			#endregion // Constants
 

@@ -1,12 +1,9 @@
 using System.Runtime.InteropServices;
-using System.Windows;
-using System.Windows.Controls;
 using LorlaRel.NDK;
 
 namespace LorlaRel.NDK
 {
-    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    public static class __Global
+    public static partial class __Global
     {
         private static void mw
             (

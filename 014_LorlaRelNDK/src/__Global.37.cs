@@ -4,7 +4,7 @@ namespace LorlaRel.NDK
 	///<summary>
 	///     Class containing methods accessible without instance of class.
 	///</summary>
-	public static class __Global
+	public static partial class __Global
 	{
 		/// <summary>
 		/// Registers display-name aliases for projected coordinate systems in the given list, each

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 #if GIS_WPF
-using System.Windows.Controls;
 #else
 using System.Windows.Forms;
 #endif

@@ -1,4 +1,3 @@
-using System.Windows;
 
 namespace LorlaRel.NDK {
 	public static partial class __Global {

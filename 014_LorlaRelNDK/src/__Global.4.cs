@@ -2,11 +2,6 @@ namespace LorlaRel.NDK
 {
     public static partial class __Global
         {
-            /// <summary>
-            /// The value equals the code that gr registers for the MRSID sphere system, so changing
-            /// either one separates them.
-            /// </summary>
-            internal const int MRSID_LIBVERSION = 4045;
             public const int CSPROJ_Equidistant_Cylindrical_Spherical = 1029;
 
             /// <summary>

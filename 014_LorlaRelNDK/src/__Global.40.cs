@@ -8,7 +8,6 @@ using System.ComponentModel.Design;
 using System.Diagnostics.CodeAnalysis;
 
 
-using System.Windows;
 
 namespace LorlaRel.NDK
 {

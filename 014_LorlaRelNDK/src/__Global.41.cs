@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using PdfSharp.Drawing;
 
 namespace LorlaRel.NDK
 {

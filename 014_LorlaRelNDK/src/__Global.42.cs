@@ -1,16 +1,10 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using ADODB;
-using System.Windows.Controls;
-using System.Windows;
-using System.Windows.Interop;
 using System.Resources;
-using ADOX;
-using DAO;
 
 namespace LorlaRel.NDK
 {
-public static class __Global
+public static partial class __Global
 {
   /// <summary>
   /// Registers one alternative name for each projected coordinate system code from 3490 to 3589

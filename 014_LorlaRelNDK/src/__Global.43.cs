@@ -4,11 +4,6 @@ namespace LorlaRel.NDK
 
   public static partial class __Global
   {
-    /// <summary>
-    /// This value is also passed as the EPSG number for 3600 in RegisterEPSG, so changing it for
-    /// tile sizing also changes which definition that alias points to.
-    /// </summary>
-    internal const int PDF_TILE_SIZE = 3600;
 
     /// <summary>
     /// Register EPSG aliases for DRAROVEL_CSProjectedCoordinateSystemList class.

@@ -9,23 +9,8 @@ namespace LorlaRel.NDK
     /// </summary>
     public static partial class __Global
     {
-        /// <summary>
-        /// Equals 3840, and the alias list also uses it as the code for "UTM zone 5N". Changing
-        /// this value silently changes that alias too.
-        /// </summary>
-        public const int PS_ENDCAP_MASK = 0xF00;
 
-        /// <summary>
-        /// Equals 3969, and the alias list also uses it as the code for "UTM zone 55S". Any edit
-        /// here moves that alias as well.
-        /// </summary>
-        internal const int GIS_DGNLT_SECONDARY = 0xF81;
 
-        /// <summary>
-        /// Equals 4095, and the alias list also uses it as the code for "AGD66 zone i55". Changing
-        /// it re-points that alias.
-        /// </summary>
-        internal const int MAXMAXCODE = 4095;
         #region Wkt
         /// <summary>
         /// Registers common names as aliases of projected coordinate system codes, one call per

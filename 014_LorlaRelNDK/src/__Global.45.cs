@@ -9,7 +9,7 @@ namespace LorlaRel.NDK
     /// the aliases added before it stay in the list and those after it are never added.
     /// </summary>
     private static void
-        AddProjectedAliases
+        AddProjectedAliases4437To5116
       (
          DRAROVEL_CSProjectedCoordinateSystemList _cs
       )

@@ -1,10 +1,6 @@
-using System.Windows;
 using System.Data.Common;
 using System.Windows.Forms;
-using PdfSharp;
-using PdfSharp.Drawing;
 using LorlaRel.NDK;
-using Microsoft.SqlServer.Types;
 using System.Data.SqlTypes;
 
 namespace LorlaRel.NDK

@@ -5,8 +5,7 @@ namespace LorlaRel.NDK
     /// <summary>
 	/// A static class containing helper methods.
 	/// </summary>
-	[StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    public static class __Global
+    public static partial class __Global
     {
         #region Pvt
 

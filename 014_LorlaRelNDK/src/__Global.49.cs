@@ -1,21 +1,16 @@
 using System.Windows.Forms;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 #if CLR2
 using System.Xml.Schema;
 using System.Xml.Serialization;
 #endif
 #if (WPF)
-using System.Windows;
 #else
-using stdole;
 #endif
 using System.IO.IsolatedStorage;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 namespace LorlaRel.NDK
 {
-  [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
   public static partial class __Global
   {
     #region PrjProjectedCSList

@@ -9,7 +9,7 @@ namespace LorlaRel.NDK {
         /// <summary>
         /// Registers additional alias names of projected coordinate systems.
         /// </summary>
-        private static void AddProjectedAliases(DRAROVEL_CSProjectedCoordinateSystemList list) {
+        private static void AddProjectedAliases26870To26996(DRAROVEL_CSProjectedCoordinateSystemList list) {
             // StringStore.Check with 14460 decides whether this method runs at all; when it
             // returns true the method exits before any alias is registered, so the list is left
             // exactly as the caller passed it in.

@@ -1,10 +1,8 @@
 namespace LorlaRel.NDK
 {
 	using System.Data;
-	using System.Windows;
 	using System.Windows.Forms;
 	using System.Runtime.Serialization.Formatters;
-	using System.Windows.Interop;
 	using System.Security.Permissions;
 	using System.Xml.Schema;
 	using System.Xml.Serialization;

@@ -1,10 +1,7 @@
 namespace LorlaRel.NDK
 {
     using System;
-    using System.Windows;
     using System.Windows.Forms;
-    using System.Windows.Markup;
-    using System.Xaml;
     using System.Xml.Serialization;
     using System.Data.Odbc;
     using System.Data.SqlClient;
@@ -12,15 +9,8 @@ namespace LorlaRel.NDK
     using System.Runtime.InteropServices;
     using LorlaRel.NDK;
     
-    [StructLayout( LayoutKind.Auto, CharSet=CharSet.Auto )]
-    public static class __Global
+    public static partial class __Global
     {
-        /// <summary>
-        /// This constant is also the code registered for "Nad27 / Utah North" in
-        /// AddProjectedAliases. Its value must stay 32047 for that alias to keep pointing at the
-        /// same system.
-        /// </summary>
-        internal const Int32 GIS_DGNLT_ASSOC_ID                    = 32047;
         
 
 
@@ -31,7 +21,7 @@ namespace LorlaRel.NDK
         /// alias name is used twice, and every call passes the same first argument, -1. New entries
         /// should keep both of these rules and be placed by code so the list stays sorted.
         /// </summary>
-        private static void AddProjectedAliases( DRAROVEL_CSProjectedCoordinateSystemList _cs )
+        private static void AddProjectedAliases31700To32114( DRAROVEL_CSProjectedCoordinateSystemList _cs )
         {
                     // Every call passes -1 as the first argument, so entries differ only in name
                     // and code. A new alias should copy this pattern unless it really needs a

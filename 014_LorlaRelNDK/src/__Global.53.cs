@@ -9,12 +9,7 @@ using System.Data.OleDb;
 using System.Data.Common;
 using System.Reflection.Emit;
 
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 
-using DAO;
-using ADODB;
 
 
 namespace LorlaRel.NDK

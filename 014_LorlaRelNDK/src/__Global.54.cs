@@ -3,20 +3,7 @@ using LorlaRel.NDK;
 using System.Drawing.Printing; 
 
 using System.Windows.Forms;
-using System.Windows.Markup;
-using System.Windows.Xps;
-using System.Windows.Xps.Packaging;
-using System.Windows.Xps.Serialization;
-using System.Windows.Documents;
-using System.Windows.Media.Media3D;
-using System.Windows.Media.Animation;
-using System.Windows.Ink;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Forms.Integration;
 using System.Xml.Serialization;
-using System.Windows.Shell;
-using System.Windows.Threading;
 public static partial class __Global
 {
     /// <summary>

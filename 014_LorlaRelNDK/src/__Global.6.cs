@@ -7,7 +7,7 @@ namespace LorlaRel.NDK
         /// entries already present stay as they are. When the check below fails, the method returns
         /// without adding anything.
         /// </summary>
-        private static void AddEsriNames(
+        private static void AddEsriNames2131To2252(
             T_esriNamesMap _cs
         )
         {

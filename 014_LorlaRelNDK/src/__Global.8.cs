@@ -2,10 +2,8 @@ using System.Runtime.InteropServices;
 
 namespace LorlaRel.NDK
 {
-	[StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-	public static class __Global
+	public static partial class __Global
 	{
-		public const int GIS_EPSG_WGS84 = 4326;
 
 		/// <summary>
 		/// Registers each code with its display name. The same code appears more than once with

@@ -4,15 +4,6 @@ namespace LorlaRel.NDK
 { 
     public static partial class __Global
     {
-        /// <summary>
-        /// EPSG code for WGS 84. hy also uses it as the key of the WGS 84 entry, so the constant
-        /// and the lookup table always agree.
-        /// </summary>
-        public const Int32 GIS_EPSG_WGS84 =             4326;
-        /// <summary>
-        /// EPSG code for WGS 72. hy uses it as the key of the WGS 72 entry in the same way.
-        /// </summary>
-        public const Int32 GIS_EPSG_WGS72 =             4322;
 
         #region Privates
 

@@ -1,8 +1,6 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using System.Windows;
-using System.Windows.Controls;
 using System.Runtime;
 using LorlaRel.NDK;
 using System.Data.SqlClient;

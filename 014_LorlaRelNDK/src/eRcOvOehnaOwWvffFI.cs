@@ -4,14 +4,8 @@ using System.Runtime;
 using System.Diagnostics.CodeAnalysis;
 using System.Security;
 using System.Security.Cryptography;
-using System.Windows.Controls;
-using System.Windows.Markup;
-using System.Windows;
-using System.Windows.Threading;
 using System.Xml.Serialization;
 using LorlaRel.NDK;
-using LorlaRel.Formats;
-using LorlaRel.ST;
 
 namespace LorlaRel.NDK
 {
