@@ -113,7 +113,7 @@ namespace LorlaRel.NDK
 			// The WebTiles flag is added to the inherited subtype set, not set in place of it.
 			FSubType            = __Global.ConvertSubTypeSet(
                                     __Global.ConvertSubTypeSet( FSubType ) +
-                                    new l.Set<DRAROVEL_LayerSubType>(
+                                    new SetTypes.Set<DRAROVEL_LayerSubType>(
                                       new byte[] { (byte)( 1 << (int)DRAROVEL_LayerSubType.WebTiles ) }
                                     )
                                   ) ;
@@ -157,7 +157,7 @@ namespace LorlaRel.NDK
             // Every occurrence of the tag is replaced, regardless of case.
             return RtlGlobal.StringReplace(
                      _src, _tag, _value,
-                     new l.Set<TReplaceFlag>(
+                     new SetTypes.Set<TReplaceFlag>(
                        new byte[] { (byte)( ( 1 << (int)TReplaceFlag.ReplaceAll ) |
                                             ( 1 << (int)TReplaceFlag.IgnoreCase ) ) }
                      )

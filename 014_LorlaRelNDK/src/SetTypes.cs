@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using LorlaRel.NDK;
 
 public static partial class SetTypes
 {

@@ -282,8 +282,8 @@ namespace LorlaRel.NDK
 			sLayer.Name = "Surfaces" ;
 			sLayer.Caption = "Surfaces group" ;
 			sLayer.Viewer = layers.Viewer ;
-			sLayer.SupportedShapes = __Global.ConvertShapeSet(new l.Set<DRAROVEL_ShapeType>(new byte[]{0,0,0,0,1}));
-			sLayer.SupportedDimensions = __Global.ConvertDimensionSet(new l.Set<DRAROVEL_DimensionType>(new byte[]{16}));
+			sLayer.SupportedShapes = __Global.ConvertShapeSet(new SetTypes.Set<DRAROVEL_ShapeType>(new byte[]{0,0,0,0,1}));
+			sLayer.SupportedDimensions = __Global.ConvertDimensionSet(new SetTypes.Set<DRAROVEL_DimensionType>(new byte[]{16}));
 			sLayer.SubLayersField = "Name" ;
 			sLayer.ParentLayer = layers ;
 			sLayer.Params.Assign(layers.Params);
@@ -437,8 +437,8 @@ namespace LorlaRel.NDK
 			it.Name = "CgPoints" ;
 			it.Caption = "CgPoint group" ;
 			it.Viewer = layers.Viewer ;
-			it.SupportedShapes = __Global.ConvertShapeSet(new l.Set<DRAROVEL_ShapeType>(new byte[]{16}));
-			it.SupportedDimensions = __Global.ConvertDimensionSet(new l.Set<DRAROVEL_DimensionType>(new byte[]{16}));
+			it.SupportedShapes = __Global.ConvertShapeSet(new SetTypes.Set<DRAROVEL_ShapeType>(new byte[]{16}));
+			it.SupportedDimensions = __Global.ConvertDimensionSet(new SetTypes.Set<DRAROVEL_DimensionType>(new byte[]{16}));
 			it.SubLayersField = "Name" ;
 			it.ParentLayer = layers ;
 			it.Params.Assign(layers.Params);
@@ -536,8 +536,8 @@ namespace LorlaRel.NDK
 			it.Name = "Parcels" ;
 			it.Caption = "Parcels group" ;
 			it.Viewer = layers.Viewer ;
-			it.SupportedShapes = __Global.ConvertShapeSet(new l.Set<DRAROVEL_ShapeType>(new byte[]{0,0,0,0,1}));
-			it.SupportedDimensions = __Global.ConvertDimensionSet(new l.Set<DRAROVEL_DimensionType>(new byte[]{16}));
+			it.SupportedShapes = __Global.ConvertShapeSet(new SetTypes.Set<DRAROVEL_ShapeType>(new byte[]{0,0,0,0,1}));
+			it.SupportedDimensions = __Global.ConvertDimensionSet(new SetTypes.Set<DRAROVEL_DimensionType>(new byte[]{16}));
 			it.SubLayersField = "Name" ;
 			it.ParentLayer = layers ;
 			it.Params.Assign(layers.Params);
@@ -620,8 +620,8 @@ namespace LorlaRel.NDK
 			it.Name = "Alignments" ;
 			it.Caption = "Alignments group" ;
 			it.Viewer = layers.Viewer ;
-			it.SupportedShapes = __Global.ConvertShapeSet(new l.Set<DRAROVEL_ShapeType>(new byte[]{0,0,1}));
-			it.SupportedDimensions = __Global.ConvertDimensionSet(new l.Set<DRAROVEL_DimensionType>(new byte[]{16}));
+			it.SupportedShapes = __Global.ConvertShapeSet(new SetTypes.Set<DRAROVEL_ShapeType>(new byte[]{0,0,1}));
+			it.SupportedDimensions = __Global.ConvertDimensionSet(new SetTypes.Set<DRAROVEL_DimensionType>(new byte[]{16}));
 			it.SubLayersField = "Name" ;
 			it.ParentLayer = layers ;
 			it.Params.Assign(layers.Params);
@@ -702,8 +702,8 @@ namespace LorlaRel.NDK
 			it.Name = "PlanFeatures" ;
 			it.Caption = "Plan features group" ;
 			it.Viewer = layers.Viewer ;
-			it.SupportedShapes = __Global.ConvertShapeSet(new l.Set<DRAROVEL_ShapeType>(new byte[]{0,0,1}));
-			it.SupportedDimensions = __Global.ConvertDimensionSet(new l.Set<DRAROVEL_DimensionType>(new byte[]{16}));
+			it.SupportedShapes = __Global.ConvertShapeSet(new SetTypes.Set<DRAROVEL_ShapeType>(new byte[]{0,0,1}));
+			it.SupportedDimensions = __Global.ConvertDimensionSet(new SetTypes.Set<DRAROVEL_DimensionType>(new byte[]{16}));
 			it.SubLayersField = "Name" ;
 			it.ParentLayer = layers ;
 			it.Params.Assign(layers.Params);

@@ -49,7 +49,7 @@ namespace LorlaRel.NDK
           // Only an underscore at the very first position is dropped; later ones are kept.
           if (i == StringFirst() && _name[i] == '_')
             continue;
-          if ( !CharInSet( _name[i], new l.Set<char>( new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 254, 255, 255, 135, 254, 255, 255, 7 } ) ) )
+          if ( !CharInSet( _name[i], new SetTypes.Set<char>( new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 254, 255, 255, 135, 254, 255, 255, 7 } ) ) )
             continue;
 
           dest += new string(_name[i], 1);

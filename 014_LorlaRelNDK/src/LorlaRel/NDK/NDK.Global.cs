@@ -147,7 +147,12 @@ namespace LorlaRel.NDK
     /// <summary>The name the previous copy of _path is kept under.</summary>
     public static string GetBackupName(string _path) { return (_path ?? "") + ".bak"; }
 
+    public static bool CharInSet(char _c, SetTypes.Set<char> _set) { return _set.Get(_c); }
+
     // --- resource strings (set by the localisation tables) ------------------------------
+    // These two also stand in LorlaRel.NDK.Shapes.cs (out of the build): drop them here when it comes in.
+    public static string GIS_RS_ERR_UNSUPPORTEDWKB;
+    public static string GIS_RS_ERR_UNSUPPORTEDEWKB;
     public static string GIS_RS_3D_BASEPLANE;
     public static string GIS_RS_3D_CAMERA_ANGLE;
     public static string GIS_RS_3D_COORDINATE_DISTANCE;
@@ -1012,4 +1017,5 @@ namespace LorlaRel.NDK
     public static string GIS_RS_PREVIEW_PRINTERSETUP;
     public static string GIS_RS_SHOULD_NOT_BE_CALLED;
   }
+
 }

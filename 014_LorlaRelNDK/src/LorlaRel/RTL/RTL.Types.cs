@@ -92,4 +92,34 @@ namespace LorlaRel.RTL
 
   [StructLayout(LayoutKind.Sequential, Pack = 1)]
   public struct TRGBQuad { public byte rgbBlue; public byte rgbGreen; public byte rgbRed; public byte rgbReserved; }
+
+  /// <summary>Stream helpers of the runtime: whole-buffer writes, copies, sizes.</summary>
+  public static class TStreamExtender
+  {
+    public static void WriteBuffer(Stream _stream, byte[] _buf, int _count) { _stream.Write(_buf, 0, _count); }
+    public static int Read(Stream _stream, byte[] _buf, int _count) { return _stream.Read(_buf, 0, _count); }
+    public static Int64 Size(Stream _stream) { return _stream.Length; }
+    /// <summary>Copies _count bytes of _src from its position into _dst (all of _src, from its start, when _count is 0).</summary>
+    public static Int64 CopyFrom(Stream _dst, Stream _src, Int64 _count)
+    {
+      if (_count == 0) { _src.Position = 0; _count = _src.Length; }
+      var buf = new byte[81920];
+      Int64 left = _count;
+      while (left > 0)
+      {
+        int n = _src.Read(buf, 0, (int)Math.Min(buf.Length, left));
+        if (n <= 0) throw new EndOfStreamException("Stream read error");
+        _dst.Write(buf, 0, n); left -= n;
+      }
+      return _count;
+    }
+  }
+
+  public static class SystemUnit
+  {
+    public static void SetLength<T>(ref T[] _arr, int _len) { __Global.SetLength(ref _arr, _len); }
+  }
 }
+
+/// <summary>The element conversions of SetTypes.Set.</summary>
+public delegate R SetFunc<T, R>(T _arg);
