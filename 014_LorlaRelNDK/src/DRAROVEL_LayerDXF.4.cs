@@ -209,16 +209,16 @@ namespace LorlaRel.NDK {
                     // gives a limit of about 0.785. The 1e-15 margin sends a span lying a hair
                     // below the limit to the arc path.
                     if ( d + 1e-15 < ( Math.PI / 2 / angleStep ) ) {
-                        currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG( a ) ) ;
-                        currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG( b ) ) ;
+                        currentShape.AddPoint3D( this.TransformPoint( a ) ) ;
+                        currentShape.AddPoint3D( this.TransformPoint( b ) ) ;
                     }
                     else {
-                        EONJFDNKHIOPGJCMNKDILFGJKKFGKCPJBIJA( cp, r, s, t, u, v , 90 ) ;
+                        AddEllipseArc( cp, r, s, t, u, v , 90 ) ;
                         }
                 }
                 else {
-                    currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG( a ) ) ;
-                    currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG( b ) ) ;
+                    currentShape.AddPoint3D( this.TransformPoint( a ) ) ;
+                    currentShape.AddPoint3D( this.TransformPoint( b ) ) ;
                 }
             }
 
@@ -245,11 +245,11 @@ namespace LorlaRel.NDK {
                 a1 = ( int ) LorlaRel.RTL.__Global.Trunc( e / ( Math.PI / 2 ) * b1 ) ;
                 double a2 = __Global.Sign( e ) * ftmp1 ;
                 p = __Global.GisPoint3D( b * LorlaRel.RTL.__Global.Cos( d ) + a.X, c * LorlaRel.RTL.__Global.Sin( d ) + a.Y, a.Z ) ;
-                currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(p) );
+                currentShape.AddPoint3D( this.TransformPoint(p) );
                 // A sweep of exactly one step needs only its end point.
                 if( LorlaRel.RTL.__Global.Abs( LorlaRel.RTL.__Global.Abs( e ) - ftmp1 ) < 1e-10 ) {
                     p = __Global.GisPoint3D( b * LorlaRel.RTL.__Global.Cos( d + e ) + a.X, c * LorlaRel.RTL.__Global.Sin( d + e ) + a.Y, a.Z ) ;
-                    currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(p) );
+                    currentShape.AddPoint3D( this.TransformPoint(p) );
                     return;
                     }
                 int i = 1;
@@ -258,12 +258,12 @@ namespace LorlaRel.NDK {
                 double ang=d+a2/2;
                 while( i<a1 ) {
                     p = __Global.GisPoint3D( b * LorlaRel.RTL.__Global.Cos( ang ) + a.X, c * LorlaRel.RTL.__Global.Sin( ang ) + a.Y, a.Z ) ;
-                    currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(p) );
+                    currentShape.AddPoint3D( this.TransformPoint(p) );
                     ang+=a2;
                     i++;
                     }
                 p = __Global.GisPoint3D( b * LorlaRel.RTL.__Global.Cos( d + e ) + a.X, c * LorlaRel.RTL.__Global.Sin( d + e ) + a.Y, a.Z ) ;
-                currentShape.AddPoint3D( this.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(p) ) ;
+                currentShape.AddPoint3D( this.TransformPoint(p) ) ;
             }
 
             /// <summary>
@@ -431,27 +431,27 @@ namespace LorlaRel.NDK {
                 // doubles, 60-74, 90 and 231-369 are integers, and the rest is text in CodePage.
                 // Numbers become dot-decimal strings so every value compares as text.
                 if ( isBinary ) {
-                    groupCode = __Global.VarToInt32( GGBAPINELDIGINOBKIDMEGILLMMNOHFACNAA() ) ;
+                    groupCode = __Global.VarToInt32( ReadBinaryWord() ) ;
                     code = groupCode ;
 
                     // double
                     if ( ( code == 79 ) || ( code >= 10 && code <= 59 ) || ( code >= 210 && code <= 230 ) )
-                        currentValue = __Global.DotFloatToStr( EDNOAJOHPOBCBDMLAFOMIMIGDGEFDPDPLKJJ( LOCNEIJNODOFOMAFALLHFCCIDEPHPEMEBMDD( ref len ), len ) ) ;
+                        currentValue = __Global.DotFloatToStr( BytesToNumber( ReadBinaryDouble( ref len ), len ) ) ;
                     // integer
                     else if ( ( code == 90 ) || ( code >= 60 && code <= 74 ) || ( code > 230 && code < 370 ) )
-                        currentValue = __Global.DotFloatToStr( EDNOAJOHPOBCBDMLAFOMIMIGDGEFDPDPLKJJ( OBILFGFILDAHDKLNFFBFCLFAMGAHJHLPILKK( ref len ), len ) ) ;
+                        currentValue = __Global.DotFloatToStr( BytesToNumber( ReadBinaryString( ref len ), len ) ) ;
                     // other
                     else
-                        currentValue = __Global.ConvertAnsiString( OBILFGFILDAHDKLNFFBFCLFAMGAHJHLPILKK( ref len ), len, CodePage, OutCodePage ) ;
+                        currentValue = __Global.ConvertAnsiString( ReadBinaryString( ref len ), len, CodePage, OutCodePage ) ;
                     }
                 else
                 {
                     // At end of data the previous code and value stay in place.
                     if ( !endOfData )
-                        groupCode = FKENMHAGICKFMIPAIKPIJGEEGLNENHKEOJMM() ;
+                        groupCode = ReadTextInteger() ;
 
                     if ( !endOfData )
-                        currentValue = JNOMBAHIICPIDOADAIMALCJOAMAIEDEENIPP() ;
+                        currentValue = ReadTextLine() ;
                     }
 
                 // Keeping maxima means the position reported to the viewer never moves backwards.

@@ -10,10 +10,10 @@ namespace LorlaRel.NDK
 		{
 			string Result = default(string);
 			int fposspace;
-			if (LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310918), AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL) > 0 ||
-				LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310924), AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL) > 0)
+			if (LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310918), currentValue) > 0 ||
+				LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310924), currentValue) > 0)
 			{
-				string tmpStr = LorlaRel.RTL.__Global.StringReplace(AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310930),
+				string tmpStr = LorlaRel.RTL.__Global.StringReplace(currentValue, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310930),
 					eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310938), new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
 				tmpStr = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310950), eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310958),
 					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
@@ -38,7 +38,7 @@ namespace LorlaRel.NDK
 			}
 			else
 			{
-				Result = AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL;
+				Result = currentValue;
 			}
 			return Result;
 		}
@@ -159,7 +159,7 @@ namespace LorlaRel.NDK
 				pt_p.Y = -height * LorlaRel.RTL.__Global.Sin(ang) * cosa + width * LorlaRel.RTL.__Global.Cos(ang) * sina + pt.Y;
 				pt_p.X = width * LorlaRel.RTL.__Global.Cos(ang) * cosa + height * LorlaRel.RTL.__Global.Sin(ang) * sina + pt.X;
 				pt_p.Z = pt.Z;
-				JBMMMKBDDOBEIKBPMMIFAKAFOGMAKHGAHFOG.AddPoint3D(me.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(pt_p));
+				currentShape.AddPoint3D(me.TransformPoint(pt_p));
 				ang += ica;
 			}
 		}
@@ -183,10 +183,10 @@ namespace LorlaRel.NDK
 		/// </summary>
 		private string ReadTextLine()
 		{
-			string Result = LorlaRel.RTL.__Global.TrimRight(FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.ReadLine());
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			string Result = LorlaRel.RTL.__Global.TrimRight(dataStream.ReadLine());
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		
@@ -251,7 +251,7 @@ namespace LorlaRel.NDK
 			Result[0] = 0;
 			do
 			{
-				tmpByte = (byte)FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.ReadByte();
+				tmpByte = (byte)dataStream.ReadByte();
 				i++;
 				if (tmpByte != 0)
 				{
@@ -275,16 +275,16 @@ namespace LorlaRel.NDK
 			{
 				tmp = LorlaRel.RTL.__Global.Copy(Result, 0, 1);
 			}
-			if (GPODBOMDJHAMMJNEFADHAHABGGAGGKBDEIPO == 1 && (tmp != null
+			if (groupCode == 1 && (tmp != null
 				? ((System.Array)tmp).Length
 				: 0) == 0)
 			{
 				tmp = me.ReadBinaryString(ref tmpBytesSize);
 			}
 			tmpBytesSize = Index;
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return tmp;
 		}
 		
@@ -296,11 +296,11 @@ namespace LorlaRel.NDK
 		{
 			byte[] Result = default(byte[]);
 			LorlaRel.RTL.__Global.SetLength<byte>(ref Result, 8);
-			FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Result, 0, 8);
+			dataStream.Read(Result, 0, 8);
 			tmpBytesSize = 8;
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		
@@ -312,15 +312,15 @@ namespace LorlaRel.NDK
 		{
 			byte[] Bytes = default(byte[]);
 			Bytes = new byte[2];
-			FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Bytes, 2);
-			if (GPODBOMDJHAMMJNEFADHAHABGGAGGKBDEIPO == 90)
+			dataStream.Read(Bytes, 2);
+			if (groupCode == 90)
 			{
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Bytes, 2);
+				dataStream.Read(Bytes, 2);
 			}
 			object Result = LorlaRel.RTL.__Global.IntToStr(Bytes[1] + Bytes[0]);
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		

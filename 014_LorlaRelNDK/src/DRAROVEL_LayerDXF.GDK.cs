@@ -76,24 +76,24 @@ namespace LorlaRel.NDK {
                 // while the plain entity with X/Y/Z is written only when neither text source is
                 // present.
                 if( !LorlaRel.RTL.__Global.IsStringEmpty( __Global.VarToString( shape.GetField( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308230) ) ) ) ) {
-                    self.MJMCFNDCMHOCJCMCIOIBJBKHFAHMDAOBNADL(
+                    self.WriteText(
                        false ,
                        stream ,
                        shape
                    ) ;
-                    self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                    self.WriteValue(
                        stream ,
                        layerName
                    ) ;
                 }
                 else
                 if  ( !LorlaRel.RTL.__Global.IsStringEmpty( shape.Params.Labels.Field ) ) {
-                    self.MJMCFNDCMHOCJCMCIOIBJBKHFAHMDAOBNADL(
+                    self.WriteText(
                        true ,
                        stream ,
                        shape
                    ) ;
-                    self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                    self.WriteValue(
                        stream ,
                        layerName
                    ) ;
@@ -102,7 +102,7 @@ namespace LorlaRel.NDK {
                 {
                     stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308252) ) ;
                     stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308262) ) ;
-                    self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                    self.WriteValue(
                        stream ,
                        layerName
                    ) ;
@@ -119,12 +119,12 @@ namespace LorlaRel.NDK {
                 // Colour and the trailing attribute block are written after each of the three
                 // point variants, so every point entity ends with the same tail whichever branch
                 // produced it.
-                self.BKEONADNNJACPKPMBBPGPAJCHDGLKBJBEHKC(
+                self.WriteColor(
                    shape.Params.Marker.Color ,
                    __Global.VarToString( shape.GetField( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308306) ) ) ,
                    stream
                ) ;
-                self.ANBJFIFPKAFIPOHOKLNLJOGMNIIGHCCGOBAI(
+                self.WriteAttributes(
                    shape ,
                    stream
                ) ;
@@ -140,11 +140,11 @@ namespace LorlaRel.NDK {
                     do {
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308328) ) ;
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308338) ) ;
-                        self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                        self.WriteValue(
                            stream ,
                            layerName
                        ) ;
-                        self.BKEONADNNJACPKPMBBPGPAJCHDGLKBJBEHKC(
+                        self.WriteColor(
                            shape.Params.Marker.Color ,
                            __Global.VarToString( shape.GetField( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308352) ) ) ,
                            stream
@@ -156,7 +156,7 @@ namespace LorlaRel.NDK {
                         stream.WriteLine( __Global.DotFloatToStr(ptg.Y));
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308394) ) ;
                         stream.WriteLine( __Global.DotFloatToStr(ptg.Z));
-                        self.ANBJFIFPKAFIPOHOKLNLJOGMNIIGHCCGOBAI(
+                        self.WriteAttributes(
                            shape ,
                            stream
                        ) ;
@@ -177,11 +177,11 @@ namespace LorlaRel.NDK {
                         // and terminator must stay in this order for each part.
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308404) ) ;
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308414) ) ;
-                        self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                        self.WriteValue(
                            stream ,
                            layerName
                        ) ;
-                        self.BKEONADNNJACPKPMBBPGPAJCHDGLKBJBEHKC(
+                        self.WriteColor(
                            shape.Params.Line.Color ,
                            __Global.VarToString( shape.GetField( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308434) ) ) ,
                            stream
@@ -196,7 +196,7 @@ namespace LorlaRel.NDK {
                         stream.WriteLine( __Global.DotFloatToStr( 0.0d));
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308512) ) ;
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308522) ) ;
-                        self.ANBJFIFPKAFIPOHOKLNLJOGMNIIGHCCGOBAI(
+                        self.WriteAttributes(
                            shape ,
                            stream
                        ) ;
@@ -207,7 +207,7 @@ namespace LorlaRel.NDK {
                             do {
                                 stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308538) ) ;
                                 stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308548) ) ;
-                                self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                                self.WriteValue(
                                    stream ,
                                    layerName
                                ) ;
@@ -247,11 +247,11 @@ namespace LorlaRel.NDK {
                     do {
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308660) ) ;
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308670) ) ;
-                        self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                        self.WriteValue(
                            stream ,
                            layerName
                        ) ;
-                        self.BKEONADNNJACPKPMBBPGPAJCHDGLKBJBEHKC(
+                        self.WriteColor(
                            shape.Params.Area.OutlineColor ,
                            __Global.VarToString( shape.GetField( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308690) ) ) ,
                            stream
@@ -266,7 +266,7 @@ namespace LorlaRel.NDK {
                         stream.WriteLine( __Global.DotFloatToStr( 0.0d));
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308768) ) ;
                         stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308778) ) ;
-                        self.ANBJFIFPKAFIPOHOKLNLJOGMNIIGHCCGOBAI(
+                        self.WriteAttributes(
                            shape ,
                            stream
                        ) ;
@@ -277,7 +277,7 @@ namespace LorlaRel.NDK {
                             do {
                                 stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308794) ) ;
                                 stream.WriteLine( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(308804) ) ;
-                                self.HLBAMFMCMCANHBJMHHKPAMJGHMGCHDIDHGJB(
+                                self.WriteValue(
                                    stream ,
                                    layerName
                                ) ;
@@ -307,7 +307,7 @@ namespace LorlaRel.NDK {
                 // A polygon's label is written once after all its parts, and only when the label
                 // field resolves to a non-empty value on this shape.
                 if  ( !LorlaRel.RTL.__Global.IsStringEmpty( __Global.VarToString( shape.GetField( shape.Params.Labels.Field ) ) ) ) {
-                    self.MJMCFNDCMHOCJCMCIOIBJBKHFAHMDAOBNADL(
+                    self.WriteText(
                        true ,
                        stream ,
                        shape
@@ -472,7 +472,7 @@ namespace LorlaRel.NDK {
                 sublayer = new DRAROVEL_SubLayerVector() ;
                 sublayer.Name = name ;
                 sublayer.Caption = name ;
-                sublayer.Active = self.CMPKDPEMOJFPMJPFNOIIJAMAGBHHGFGJBOGK(
+                sublayer.Active = self.ShouldPassBlock(
                     name
                     ) ;
                 sublayer.Viewer = self.Viewer ;

@@ -9,17 +9,17 @@ namespace LorlaRel.NDK {
 
         private string readTagString(int _tag) {
 			byte[] buf=null;
-            if(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count<=4) {
-                __Global.SetLength(ref buf, (int)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count));
-                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 1) buf[0] = (byte)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF);
-                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 2) buf[1] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF00) >> 8);
-                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 3) buf[2] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF0000) >> 16);
-                if (OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count >= 4) buf[3] = (byte)((OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value & 0xFF000000) >> 24);
+            if(FTags[_tag].Count<=4) {
+                __Global.SetLength(ref buf, (int)(FTags[_tag].Count));
+                if (FTags[_tag].Count >= 1) buf[0] = (byte)(FTags[_tag].Value & 0xFF);
+                if (FTags[_tag].Count >= 2) buf[1] = (byte)((FTags[_tag].Value & 0xFF00) >> 8);
+                if (FTags[_tag].Count >= 3) buf[2] = (byte)((FTags[_tag].Value & 0xFF0000) >> 16);
+                if (FTags[_tag].Count >= 4) buf[3] = (byte)((FTags[_tag].Value & 0xFF000000) >> 24);
 				string ret = __Global.ConvertAnsiString(buf);
 				return ret;
 			}
-			fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Value;
-            __Global.SetLength(ref buf, (int)(OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[_tag].Count));
+			fileStream.Position = FTags[_tag].Value;
+            __Global.SetLength(ref buf, (int)(FTags[_tag].Count));
             fileStream.Read(buf, buf != null ? buf.Length : 0);
 			string ret1 = __Global.ConvertAnsiString(buf);
 			return ret1;
@@ -69,51 +69,51 @@ namespace LorlaRel.NDK {
 			if(_index==-1)
 				_part=0;
 			else
-				_part = _index % OBIGDGFNKBCGGKIFCMMMDFCHDHDCJOODJMIE;
-			switch(IMNCAKPCOCMAEGHFGHEIDCPJHKKAENBIEMHD) {
+				_part = _index % FDecodersCount;
+			switch(FCompression) {
 				case DRAROVEL_CompressionType.CCITTFaxGroup4:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].Group4DecodeLine(_line);
+					FDecoders[_part].Group4DecodeLine(_line);
 					break;
 				case DRAROVEL_CompressionType.CCITTFaxGroup3:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].Group3DecodeLine(_line);
+					FDecoders[_part].Group3DecodeLine(_line);
 					break;
 				case DRAROVEL_CompressionType.CCITTHuffmanRLE:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].HuffmanRLEDecodeLine(_line);
+					FDecoders[_part].HuffmanRLEDecodeLine(_line);
 					break;
 				case DRAROVEL_CompressionType.LZW:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].LZWDecodeLine(_line, _index);
+					FDecoders[_part].LZWDecodeLine(_line, _index);
 					break;
 				case DRAROVEL_CompressionType.JPEG:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].JpegScale(FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL);
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].ComponentsJpeg(ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF);
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].JpegDecodeLine(_line, _index);
+					FDecoders[_part].JpegScale(FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL);
+					FDecoders[_part].ComponentsJpeg(ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF);
+					FDecoders[_part].JpegDecodeLine(_line, _index);
 					break;
 				case DRAROVEL_CompressionType.ZLIB:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].ZLIBDecodeLine(_line, _index);
+					FDecoders[_part].ZLIBDecodeLine(_line, _index);
 					break;
 				default:
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].PackBitsDecodeLine(_line, _index);
+					FDecoders[_part].PackBitsDecodeLine(_line, _index);
 					break;
 			}
 
             int size = _start;
-            byte[] buff = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[_part].DecodeState.LineBuffer;
+            byte[] buff = FDecoders[_part].DecodeState.LineBuffer;
 			for(int i=0;i<_bytes;i++) 
 				_buffer[_offset+i]=buff[size+i];
 			return _bytes;
 		}
         
 		private void releasePage() {
-			if(PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF!=null) {
-				var _TV_2249_rangeCounter = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF != null ? PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF.Length : 0;
+			if(FDecoders!=null) {
+				var _TV_2249_rangeCounter = FDecoders != null ? FDecoders.Length : 0;
 				for(int i=_TV_2249_rangeCounter-1; i>=0; i--) {
-					object decoder = PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[i];
+					object decoder = FDecoders[i];
 					__Global.FreeObject(ref decoder);
-					PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[i] = (DRAROVEL_FileTIFFDecoder)decoder;
+					FDecoders[i] = (DRAROVEL_FileTIFFDecoder)decoder;
 				}
-				PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF = null;
+				FDecoders = null;
 			}
-			OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ = null;
+			FTags = null;
 			DPDGKGDKFKCDAJPENBDGPDDPCOFPDCIIPKEM = null;
             if (EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH == 1)
             {
@@ -164,7 +164,7 @@ namespace LorlaRel.NDK {
 			   fileStream.Read(ref w16, 2);
 		   }
 
-		   if( this.FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN ) 
+		   if( this.FSwapBytes ) 
 				w16 = __Global.Swap(w16);
 
 		   if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
@@ -177,7 +177,7 @@ namespace LorlaRel.NDK {
 			   fileStream.Read(ref w32, 4);
 		   }
 
-			if( this.FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN) 
+			if( this.FSwapBytes) 
 					   w32 = __Global.SwapLongInt(w32);
 
 				if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
@@ -329,8 +329,8 @@ namespace LorlaRel.NDK {
 			
 				if(FCurrentPage!=pgNie)
 					setPageInternal(pgNie);
-			}else if(IMNCAKPCOCMAEGHFGHEIDCPJHKKAENBIEMHD==DRAROVEL_CompressionType.JPEG) {
-				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL= PECLNAHEIBHCCIOGJIEIGJKEDOEKFBDNNNEF[0].JpegScale((int)__Global.Trunc(_swidth/_dwidth));
+			}else if(FCompression==DRAROVEL_CompressionType.JPEG) {
+				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL= FDecoders[0].JpegScale((int)__Global.Trunc(_swidth/_dwidth));
 				BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1.0 / FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL;
 			}else {
 				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL=1;
@@ -346,10 +346,10 @@ namespace LorlaRel.NDK {
 			fileStream.Read(ref ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO, 2);
 
 			if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4949 /* 'II'*/) {
-				FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN = false; // Little-Endian
+				FSwapBytes = false; // Little-Endian
 				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
 			} else if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4D4D /* 'MM'*/) {
-				FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN = true; // Big-Endian
+				FSwapBytes = true; // Big-Endian
 				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
 				ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO) ;
 			} else
@@ -386,7 +386,7 @@ namespace LorlaRel.NDK {
 			
 				FBandsCount = 3;
 
-				if (FBAINEHDCLMHLGDBCEPLAAEEBJPDPKBFCNDN) {
+				if (FSwapBytes) {
 					ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO);
 					GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ = __Global.SwapLongInt(GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ);
 				}

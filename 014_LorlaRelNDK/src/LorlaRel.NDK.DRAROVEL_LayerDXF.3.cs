@@ -37,7 +37,7 @@ namespace LorlaRel.NDK
 			points = null;
 			edgeIndices = null;
 
-			if( ( IsGroupCodeValue( 8, "" ) == true ) && ( CMPKDPEMOJFPMJPFNOIIJAMAGBHHGFGJBOGK( currentValue ) == false ) )
+			if( ( IsGroupCodeValue( 8, "" ) == true ) && ( ShouldPassBlock( currentValue ) == false ) )
 				return;
 
 			ReadNextGroup();
@@ -139,7 +139,7 @@ namespace LorlaRel.NDK
 				ReadNextGroup();
 			}
 
-			OKODNEHJHEEPAGKBJNAGPINAIGGFICBEOIAP(p);
+			PrepareEntityMatrix(p);
 
 			while ( endOfData == false && IsGroupCodeValue( 0,
 					AliasResources.KeyVerifier.eRBOVaylL( 307304 )
@@ -191,12 +191,12 @@ namespace LorlaRel.NDK
 							if ( i < pPolyMeshMCount - 1 )
 							{
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount + j]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[(i + 1) * pPolyMeshNCount + j]
 									)
 								);
@@ -205,12 +205,12 @@ namespace LorlaRel.NDK
 							if ( ( flags & 1 ) == 1 )
 							{
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount + j]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[j]
 									)
 								);
@@ -218,12 +218,12 @@ namespace LorlaRel.NDK
 							if ( j < pPolyMeshNCount - 1 )
 							{
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount + j]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount + j + 1]
 									)
 								);
@@ -232,12 +232,12 @@ namespace LorlaRel.NDK
 							if ( ( flags & 32 ) == 32 )
 							{
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount + j]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i * pPolyMeshNCount]
 									)
 								);
@@ -283,12 +283,12 @@ namespace LorlaRel.NDK
 							currentShape.AddPart();
 
 							currentShape.AddPoint3D(
-								KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+								TransformPoint(
 									points[edgeIndices[i][0] - 1]
 								)
 							);
 							currentShape.AddPoint3D(
-								KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+								TransformPoint(
 									points[LorlaRel.RTL.__Global.Abs(edgeIndices[i][1]) - 1]
 								)
 							);
@@ -304,12 +304,12 @@ namespace LorlaRel.NDK
 							currentShape.AddPart();
 
 							currentShape.AddPoint3D(
-								KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+								TransformPoint(
 									points[edgeIndices[i][1] - 1]
 								)
 							);
 							currentShape.AddPoint3D(
-								KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+								TransformPoint(
 									points[LorlaRel.RTL.__Global.Abs(edgeIndices[i][2]) - 1]
 								)
 							);
@@ -322,12 +322,12 @@ namespace LorlaRel.NDK
 								currentShape.AddPart();
 
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[edgeIndices[i][2] - 1]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[LorlaRel.RTL.__Global.Abs(edgeIndices[i][0]) - 1]
 									)
 								);
@@ -340,12 +340,12 @@ namespace LorlaRel.NDK
 								currentShape.AddPart();
 
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[edgeIndices[i][2] - 1]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[LorlaRel.RTL.__Global.Abs(edgeIndices[i][3]) - 1]
 									)
 								);
@@ -356,12 +356,12 @@ namespace LorlaRel.NDK
 								currentShape.AddPart();
 
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[edgeIndices[i][3] - 1]
 									)
 								);
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[LorlaRel.RTL.__Global.Abs(edgeIndices[i][0]) - 1]
 									)
 								);
@@ -384,7 +384,7 @@ namespace LorlaRel.NDK
 						if ( points[i].M == 0 )
 						{
 							currentShape.AddPoint3D(
-								KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+								TransformPoint(
 									points[i]
 								)
 							);
@@ -394,7 +394,7 @@ namespace LorlaRel.NDK
 							if ( i >= ( points?.Length ?? 0 ) - 1 )
 							{
 								currentShape.AddPoint3D(
-									KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(
+									TransformPoint(
 										points[i]
 									)
 								);
@@ -415,7 +415,7 @@ namespace LorlaRel.NDK
 			{
 				currentShape.Unlock();
 				currentShape.Layer =
-					LLCFPFDHEOMOGMHJEDNOEKEOLEKOKFPDDNGI( lname );
+					findSubLayer( lname );
 			}
 		}
 

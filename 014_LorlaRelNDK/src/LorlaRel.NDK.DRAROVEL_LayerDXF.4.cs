@@ -36,13 +36,13 @@ namespace LorlaRel.NDK
 
             // The stream is opened read-only and given the layer's code pages before any line is
             // read, so text is decoded with those code pages.
-            FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG = new DRAROVEL_BufferedFileStream(
+            dataStream = new DRAROVEL_BufferedFileStream(
                                                 Path ,
                                                 DRAROVEL_StreamMode.gisStreamRead
                                                ) ;
 
-            FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.CodePage    = CodePage    ;
-            FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.OutCodePage = OutCodePage ;
+            dataStream.CodePage    = CodePage    ;
+            dataStream.OutCodePage = OutCodePage ;
 
             // BusyPrepare is only called with a viewer, and BusyRelease in the finally block is
             // guarded the same way, so the two stay paired.
@@ -55,26 +55,26 @@ namespace LorlaRel.NDK
             try {
                 // Parser state is reset here, before the first read. The end-of-stream flag starts
                 // true for an empty file, so both loops are skipped at once.
-                GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH = 0 ;
-                KLPPIIEPLEAMJBFOMOKIKNFFKNOPKMKCKBDO = 0 ;
-                LDLOALFPCPGDADELNNMNMCKKJCOJANKADGAI = 0 ;
-                LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >= FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size  ;
-                AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL = "";
-                AHCAEILKMFNOEINNPNJDOGMKLFAEBHNPPAAA = false ;
+                progressValue = 0 ;
+                maxProgress = 0 ;
+                maxPosition = 0 ;
+                endOfData = dataStream.Position >= dataStream.Size  ;
+                currentValue = "";
+                isBinary = false ;
                 CHOJFLIFHIBGHJPILJIKIKNEBLJAEBJKGBMN = GIS_RESERVED_KEYWORD_DXF_ASCII ;
-                EDPLDBONKCOJPPOFGPJDKCAFBKHJAMJANHDD = __Global.mtrx_fill()        ;
-                KKGMIGEDPNMGCELHIMPOGNBIKBHFBAIMAOFF = __Global.mtrx_fill()        ;
-                NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB = __Global.GisNoWorld3D();
+                entityMatrix = __Global.mtrx_fill()        ;
+                transformMatrix = __Global.mtrx_fill()        ;
+                headerExtent = __Global.GisNoWorld3D();
 
                 // The first line decides the format: if it matches the binary marker, the binary
                 // flag is set and reading continues from byte offset 32; otherwise the stream is
                 // rewound to 0 so the text parser sees the first line again.
-                if ( FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.ReadLine( ) == GIS_RESERVED_KEYWORD_DXF_BINARY ) {
-                    AHCAEILKMFNOEINNPNJDOGMKLFAEBHNPPAAA = true ;
-                    FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position = 32 ;
+                if ( dataStream.ReadLine( ) == GIS_RESERVED_KEYWORD_DXF_BINARY ) {
+                    isBinary = true ;
+                    dataStream.Position = 32 ;
                  }
                 else
-                    FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position = 0  ;
+                    dataStream.Position = 0  ;
 
                 try {
                     Boolean _eof = false;
@@ -83,7 +83,7 @@ namespace LorlaRel.NDK
                     // section marker is reached. Each branch hands the stream to a handler, and
                     // findNextSection then skips whatever the handler left, so unknown sections
                     // are passed over rather than failing.
-                    while ( !LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH && !fileId( 0, GIS_RESERVED_KEYWORD_DXF_SECTION ) ) {
+                    while ( !endOfData && !fileId( 0, GIS_RESERVED_KEYWORD_DXF_SECTION ) ) {
                         if ( fileId( 9,
                                         GIS_RESERVED_KEYWORD_DXF_ACADVER
                                       ) ) {
@@ -140,7 +140,7 @@ namespace LorlaRel.NDK
                     // go to doLine; any other name is skipped with findNextSection.
                     if ( _eof ) {
                         findNextSection(  ) ;
-                        while ( !LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH && !fileId( 0,
+                        while ( !endOfData && !fileId( 0,
                                                     GIS_RESERVED_KEYWORD_DXF_ENTITIES
                                                    ) ) {
                             if ( fileId( 0,
@@ -247,21 +247,21 @@ namespace LorlaRel.NDK
                     // The layer extent is narrowed to the 2D part of that extent only if the two
                     // overlap. Shapes that no longer touch the narrowed extent are then deleted.
                     if ( FANPKOEIICDPOLGOEHJKKFNOHMNGEFNOFCHP )  {
-                        if ( !__Global.GisIsNoWorld3D( NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB ) ) {
+                        if ( !__Global.GisIsNoWorld3D( headerExtent ) ) {
                             if ( __Global.GisIsCommonExtent(Extent,
                                                             __Global.GisExtent(
-                                                                               NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.XMin ,
-                                                                               NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.YMin ,
-                                                                               NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.XMax ,
-                                                                               NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.YMax
+                                                                               headerExtent.XMin ,
+                                                                               headerExtent.YMin ,
+                                                                               headerExtent.XMax ,
+                                                                               headerExtent.YMax
                                                                               )
                                                              ) )
                                 Extent
                                           = __Global.GisCommonExtent(Extent,
-                                                                         __Global.GisExtent( NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.XMin ,
-                                                                                             NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.YMin ,
-                                                                                             NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.XMax ,
-                                                                                             NHHHCLPHMJDMKIBCOCMNNDMNBMIBINOMNAAB.YMax
+                                                                         __Global.GisExtent( headerExtent.XMin ,
+                                                                                             headerExtent.YMin ,
+                                                                                             headerExtent.XMax ,
+                                                                                             headerExtent.YMax
                                                                                             )
                                                                         ) ;
                             // This walks backwards so deleting at i does not shift the indexes
@@ -293,7 +293,7 @@ namespace LorlaRel.NDK
                     throw new  LorlaRel.NDK.EGIS_Exception(
                                                     __Global._rsrc( ref __Global.GIS_RS_ERR_TXTFILESTRUCT ),
                                                     Path,
-                                                    GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH
+                                                    progressValue
                                                    ) ;
                 }
             }
@@ -312,9 +312,9 @@ namespace LorlaRel.NDK
                 // FreeObject takes a ref object, so each field is passed through __OBJ and then
                 // assigned back. The lists freed here are only needed while reading. The two lists
                 // freed in doDestroy are kept because they outlive setUp.
-                object __OBJ = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG;
+                object __OBJ = dataStream;
                 __Global.FreeObject( ref __OBJ );
-                FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG = (DRAROVEL_BufferedStream)__OBJ;
+                dataStream = (DRAROVEL_BufferedStream)__OBJ;
                 __OBJ = JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK;
                 __Global.FreeObject( ref __OBJ );
                 JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK = (DRAROVEL_StringList)__OBJ;
@@ -382,9 +382,9 @@ namespace LorlaRel.NDK
             __OBJ = GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE;
             __Global.FreeObject( ref __OBJ );
             GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE = (DRAROVEL_StringList)__OBJ;
-            __OBJ = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG;
+            __OBJ = dataStream;
             __Global.FreeObject( ref __OBJ );
-            FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG = (DRAROVEL_BufferedStream)__OBJ;
+            dataStream = (DRAROVEL_BufferedStream)__OBJ;
             __OBJ = JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK;
             __Global.FreeObject( ref __OBJ );
             JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK = (DRAROVEL_StringList)__OBJ;

@@ -13,8 +13,8 @@ namespace LorlaRel.NDK {
 	        /// Check whether the values of a tag fit inside the file.
 	        /// </summary>
 	        private bool tagFitsInStream( int idx, int elementSize ) {
-				long count = (long)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count ;
-				long start = (long)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
+				long count = (long)FTags[idx].Count ;
+				long start = (long)FTags[idx].Value ;
 				long size  = fileStream.Length ;
 				// Rejects counts that cannot be an array length, since the caller casts Count to
 				// int for SetLength.
@@ -101,77 +101,77 @@ namespace LorlaRel.NDK {
 
 				// 34735 holds the GeoKey directory as 16-bit values, hence an element size of 2 in
 				// the bounds check.
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 34735 ) ;
+				idx = findTagIndex( 34735 ) ;
 				if ( ( idx != -1 ) && tagFitsInStream( idx, 2 ) ) {
 					// File information is started only when the key directory is present and fits
 					// in the file; later entries are recorded against it.
 					FFileInfoGeoTIFF = eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121112) ;
 					// The stored tag Value is used as the file offset of the tag data.
-					fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
-					LorlaRel.RTL.__Global.SetLength( ref tagKeys, (int)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count );
+					fileStream.Position = FTags[idx].Value ;
+					LorlaRel.RTL.__Global.SetLength( ref tagKeys, (int)FTags[idx].Count );
 					for ( int index = 0; index <= tagKeys.Length - 1 ; index++ )
 					{
-						tagKeys[index] = JNLDEKAGKJPMKBKAMKILIKPMCOANNICHGDKO()	;
+						tagKeys[index] = readWord()	;
 					}
 				}
 
 				// The tags 33922, 34264 and 33550 hold doubles, so each is checked with an element
 				// size of 8 and then recorded in the file information as a whole list.
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 33922 ) ;
+				idx = findTagIndex( 33922 ) ;
 				if ( ( idx != -1 ) && tagFitsInStream( idx, 8 ) )
 				{
-					fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
-					LorlaRel.RTL.__Global.SetLength( ref tagList_33922, (int)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count );
+					fileStream.Position = FTags[idx].Value ;
+					LorlaRel.RTL.__Global.SetLength( ref tagList_33922, (int)FTags[idx].Count );
 					for ( int index = 0; index <= tagList_33922.Length - 1 ; index++ )
 					{
-						tagList_33922[index] = JLPIADLFMMKIKHJMOEEMAJGECOJMFHMKFCJN()	;
+						tagList_33922[index] = readDouble()	;
 					}
 
-					GPIDLDFFGFFCFODAOFHAHJEICMGGFCENMKCH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121140), tagList_33922 );
+					PrepareParamEx( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121140), tagList_33922 );
 				}
 
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 34264 ) ;
+				idx = findTagIndex( 34264 ) ;
 				if ( ( idx != -1 ) && tagFitsInStream( idx, 8 ) )
 				{
-					fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
-					LorlaRel.RTL.__Global.SetLength( ref tagList_34264, (int)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count );
+					fileStream.Position = FTags[idx].Value ;
+					LorlaRel.RTL.__Global.SetLength( ref tagList_34264, (int)FTags[idx].Count );
 					for ( int index = 0; index <= tagList_34264.Length - 1 ; index++ )
 					{
-						tagList_34264[index] = JLPIADLFMMKIKHJMOEEMAJGECOJMFHMKFCJN()	;
+						tagList_34264[index] = readDouble()	;
 					}
-					GPIDLDFFGFFCFODAOFHAHJEICMGGFCENMKCH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121176), tagList_34264 );
+					PrepareParamEx( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121176), tagList_34264 );
 				}
 
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 33550 ) ;
+				idx = findTagIndex( 33550 ) ;
 				if ( ( idx != -1 ) && tagFitsInStream( idx, 8 ) )
 				{
-					fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
-					LorlaRel.RTL.__Global.SetLength( ref tagList_33550, (int)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count );
+					fileStream.Position = FTags[idx].Value ;
+					LorlaRel.RTL.__Global.SetLength( ref tagList_33550, (int)FTags[idx].Count );
 					for ( int index = 0; index <= tagList_33550.Length - 1 ; index++ )
 					{
-						tagList_33550[index] = JLPIADLFMMKIKHJMOEEMAJGECOJMFHMKFCJN()	;
+						tagList_33550[index] = readDouble()	;
 					}
-					GPIDLDFFGFFCFODAOFHAHJEICMGGFCENMKCH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121224), tagList_33550 );
+					PrepareParamEx( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121224), tagList_33550 );
 				}
 
 				// 34737 is read without a bounds check. The resulting string is passed to every
 				// citation key, which takes its text from it.
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 34737 ) ;
+				idx = findTagIndex( 34737 ) ;
 				if ( idx != -1 )
 				{
-					citation = JHAGPBCOHJIANCGOPFKABHNNMMNGCKNOEFAD(idx) ;
+					citation = readTagString(idx) ;
 				}
 
 				// 34736 holds the double parameters that double-valued GeoKeys refer to. It is
 				// read but not recorded in full; each key that uses it records its own value.
-				idx = NDHGHEKGMEEJHHIEDEDCCGJBMKAGLEGAPJIJ( 34736 ) ;
+				idx = findTagIndex( 34736 ) ;
 				if ( ( idx != -1 ) && tagFitsInStream( idx, 8 ) )
 				{
-					fileStream.Position = OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Value ;
-					LorlaRel.RTL.__Global.SetLength( ref tagList_34736, (int)OBMJKODOKGBBMHNLLLDNGENPNOCHIFKCFEJJ[idx].Count );
+					fileStream.Position = FTags[idx].Value ;
+					LorlaRel.RTL.__Global.SetLength( ref tagList_34736, (int)FTags[idx].Count );
 					for ( int index = 0; index <= tagList_34736.Length - 1 ; index++ )
 					{
-						tagList_34736[index] = JLPIADLFMMKIKHJMOEEMAJGECOJMFHMKFCJN()	;
+						tagList_34736[index] = readDouble()	;
 					}
 				}
 
@@ -245,20 +245,20 @@ namespace LorlaRel.NDK {
 						#region Configuration
 							#region GTModelType
 								case 1024:
-									valModelType = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121264), valModelType )  ;
+									valModelType = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121264), valModelType )  ;
 								break ;
 							#endregion
 							#region GTRasterType
 								case 1025:
-									valRasterType = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121302), valRasterType ) ;
+									valRasterType = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121302), valRasterType ) ;
 								break;
 							#endregion
 							#region GTCitation
 								case 1026:
-									valCitation = NDKOMKHDNDEKGHPAHNPLNPAJJMMMLMIIKHGC( citation, tagKeys, CurIdx ) ;
-									DEIHDONEKKCOIFMGBIFCOGFFMEFEACFEPEDH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121342), valCitation );
+									valCitation = getAsciiParam( citation, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121342), valCitation );
 								break;
 							#endregion
 						#endregion
@@ -266,80 +266,80 @@ namespace LorlaRel.NDK {
 						#region GeogCS
 							#region GeographicType
 								case 2048 :
-									valGCS = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121378), valGCS )  ;
+									valGCS = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121378), valGCS )  ;
 								break;
 							#endregion
 							#region GeogCitation
 								case 2049 :
-									valGeogCitation = NDKOMKHDNDEKGHPAHNPLNPAJJMMMLMIIKHGC( citation, tagKeys, CurIdx ) ;
-									DEIHDONEKKCOIFMGBIFCOGFFMEFEACFEPEDH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121422), valGeogCitation )  ;
+									valGeogCitation = getAsciiParam( citation, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121422), valGeogCitation )  ;
 								break ;
 							#endregion
 							#region GeogGeodeticDatum
 								case 2050 :
-									valDAT = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121462), valDAT ) ;
+									valDAT = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121462), valDAT ) ;
 								break ;
 							#endregion
 							#region GeogPrimeMeridian
 								case 2051 :
-									valPM = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121512), valPM ) ;
+									valPM = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121512), valPM ) ;
 								break;
 							#endregion
 							#region GeogPrimeMeridianLongitude
 								case 2061 :
-									valPMLon = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121556), valPMLon )  ;
+									valPMLon = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121556), valPMLon )  ;
 								break ;
 							#endregion
 							#region GeogLinearUnits
 								case 2052 :
-									valGeogUNIT = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121614), valGeogUNIT ) ;
+									valGeogUNIT = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121614), valGeogUNIT ) ;
 								break;
 							#endregion
 							#region GeogLinearUnitSize
 								case 2053 :
-									valGeogUNITFact = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121660), valGeogUNITFact ) ;
+									valGeogUNITFact = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121660), valGeogUNITFact ) ;
 								break ;
 							#endregion
 							#region GeogAngularUnits
 								case 2054 :
-									valPPUNIT = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121712), valPPUNIT ) ;
+									valPPUNIT = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121712), valPPUNIT ) ;
 								break ;
 							#endregion
 							#region GeogAngularUnitSize
 								case 2055 :
-									valPPUNITFact = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121760), valPPUNITFact ) ;
+									valPPUNITFact = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121760), valPPUNITFact ) ;
 								break;
 							#endregion
 							#region GeogEllipsoid
 								case 2056 :
-									valELL = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121808), valELL ) ;
+									valELL = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121808), valELL ) ;
 								break;
 							#endregion
 							#region GeogSemiMajorAxis
 								case 2057 :
-									valELLa = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121850), valELLa ) ;
+									valELLa = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121850), valELLa ) ;
 								break ;
 							#endregion
 							#region GeogSemiMinorAxis
 								case 2058 :
-									valELLi = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121900), valELLi ) ;
+									valELLi = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121900), valELLi ) ;
 								break ;
 							#endregion
 							#region GeogInvFlattening
 								case 2059 :
-									valELLinv = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121950), valELLinv ) ;
+									valELLinv = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(121950), valELLinv ) ;
 								break ;
 							#endregion
 							#region GeogAzimuthUnits
@@ -352,26 +352,26 @@ namespace LorlaRel.NDK {
 						#region ProjCS
 							#region ProjectedCSType
 								case 3072 :
-									valPRJ = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122000), valPRJ ) ;
+									valPRJ = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122000), valPRJ ) ;
 								break ;
 							#endregion
 							#region PCSCitation
 								case 3073 :
-									valPCSCitation = NDKOMKHDNDEKGHPAHNPLNPAJJMMMLMIIKHGC( citation, tagKeys, CurIdx ) ;
-									DEIHDONEKKCOIFMGBIFCOGFFMEFEACFEPEDH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122046), valPCSCitation ) ;
+									valPCSCitation = getAsciiParam( citation, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122046), valPCSCitation ) ;
 								break ;
 							#endregion
 							#region Projection
 								case 3074 :
-									valProjection = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122084), valProjection ) ;
+									valProjection = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122084), valProjection ) ;
 								break ;
 							#endregion
 							#region ProjCoordTrans
 								case 3075 :
-									valCL = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122118), valCL ) ;
+									valCL = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122118), valCL ) ;
 									// A user-defined coordinate transformation stops processing at
 									// once. Keys after it in the directory are not read, and CS is
 									// left as it was.
@@ -380,122 +380,122 @@ namespace LorlaRel.NDK {
 							#endregion
 							#region ProjLinearUnits
 								case 3076 :
-									valUNIT = GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122162), valUNIT ) ;
+									valUNIT = getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122162), valUNIT ) ;
 								break ;
 							#endregion
 							#region ProjLinearUnitSize
 								case 3077 :
-									valUNITFact = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122208), valUNITFact ) ;
+									valUNITFact = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122208), valUNITFact ) ;
 								break ;
 							#endregion
 							#region ProjStdParallel1
 								case 3078 :
-									valCGStdParall1 = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122260), valCGStdParall1 ) ;
+									valCGStdParall1 = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122260), valCGStdParall1 ) ;
 							break ;
 							#endregion
 							#region ProjStdParallel2
 								case 3079 :
-									valCGStdParall2 = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122308), valCGStdParall2 ) ;
+									valCGStdParall2 = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122308), valCGStdParall2 ) ;
 								break ;
 							#endregion
 							#region ProjNatOriginLong
 								case 3080 :
-									valCGNatOriginLon = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122356), valCGNatOriginLon ) ;
+									valCGNatOriginLon = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122356), valCGNatOriginLon ) ;
 								break ;
 							#endregion
 							#region ProjNatOriginLat
 								case 3081 :
-									valCGNatOriginLat = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122406), valCGNatOriginLat ) ;
+									valCGNatOriginLat = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122406), valCGNatOriginLat ) ;
 								break ;
 								#endregion
 							#region ProjFalseEasting
 								case 3082 :
-									valCGFalseEasting = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122454), valCGFalseEasting ) ;
+									valCGFalseEasting = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122454), valCGFalseEasting ) ;
 								break ;
 							#endregion
 							#region ProjFalseNorthing
 								case 3083 :
-									valCGFalseNorthing = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122502), valCGFalseNorthing ) ;
+									valCGFalseNorthing = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122502), valCGFalseNorthing ) ;
 								break;
 							#endregion
 							#region ProjFalseOriginLong
 								case 3084 :
-									valCGFalseOriginLon = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122552), valCGFalseOriginLon ) ;
+									valCGFalseOriginLon = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122552), valCGFalseOriginLon ) ;
 								break;
 							#endregion
 							#region ProjFalseOriginLat
 								case 3085 :
-									valCGFalseOriginLat = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122606), valCGFalseOriginLat ) ;
+									valCGFalseOriginLat = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122606), valCGFalseOriginLat ) ;
 								break ;
 							#endregion
 							#region ProjFalseOriginEasting
 								case 3086 :
-									valCGFalseOriginEasting = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122654), valCGFalseOriginEasting ) ;
+									valCGFalseOriginEasting = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122654), valCGFalseOriginEasting ) ;
 								break;
 							#endregion
 							#region ProjFalseOriginNorthing
 								case 3087 :
-									valCGFalseOriginNorthing = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122714), valCGFalseOriginNorthing ) ;
+									valCGFalseOriginNorthing = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122714), valCGFalseOriginNorthing ) ;
 								break ;
 							#endregion
 							#region ProjCenterLong
 								case 3088 :
-									valCGCenterLon = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122776), valCGCenterLon ) ;
+									valCGCenterLon = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122776), valCGCenterLon ) ;
 								break ;
 							#endregion
 							#region ProjCenterLat
 								case 3089 :
-									valCGCenterLat = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122820), valCGCenterLat ) ;
+									valCGCenterLat = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122820), valCGCenterLat ) ;
 								break ;
 							#endregion
 							#region ProjCenterEasting
 								case 3090 :
-									valCGCenterEasting = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122862), valCGCenterEasting ) ;
+									valCGCenterEasting = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122862), valCGCenterEasting ) ;
 								break ;
 							#endregion
 							#region ProjCenterNorthing
 								case 3091 :
-									valCGCenterNorthing = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI( tagList_34736, tagKeys, CurIdx ) ;
-									GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122912), valCGCenterNorthing ) ;
+									valCGCenterNorthing = getDoubleParam( tagList_34736, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122912), valCGCenterNorthing ) ;
 								break;
 							#endregion
 							#region ProjScaleAtNatOrigin
 							case 3092:
-								valCGScaleAtNatOrigin = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI(tagList_34736, tagKeys, CurIdx);
-								GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122972), valCGScaleAtNatOrigin);
+								valCGScaleAtNatOrigin = getDoubleParam(tagList_34736, tagKeys, CurIdx);
+								PrepareParam(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(122972), valCGScaleAtNatOrigin);
 								break;
 							#endregion
 							#region ProjScaleAtCenter
 							case 3093:
-								valCGScaleAtCenter = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI(tagList_34736, tagKeys, CurIdx);
-								GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123028), valCGScaleAtCenter);
+								valCGScaleAtCenter = getDoubleParam(tagList_34736, tagKeys, CurIdx);
+								PrepareParam(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123028), valCGScaleAtCenter);
 								break;
 							#endregion
 							#region ProjAzimuthAngle
 							case 3094:
-								valCGAzimuth = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI(tagList_34736, tagKeys, CurIdx);
-								GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123078), valCGAzimuth);
+								valCGAzimuth = getDoubleParam(tagList_34736, tagKeys, CurIdx);
+								PrepareParam(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123078), valCGAzimuth);
 								break;
 							#endregion
 							#region ProjStraightVertPoleLong
 							case 3095:
-								valCGStraightVertPoleLon = KBMIHHNPFBILCAIGEICDANAGHACBIOCKABMI(tagList_34736, tagKeys, CurIdx);
-								GMNIPNBAJIHILMFJNCMBDAMNHNEIHNIBJGFB(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123126), valCGStraightVertPoleLon);
+								valCGStraightVertPoleLon = getDoubleParam(tagList_34736, tagKeys, CurIdx);
+								PrepareParam(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123126), valCGStraightVertPoleLon);
 								break;
 							#endregion
 						#endregion
@@ -505,26 +505,26 @@ namespace LorlaRel.NDK {
 								case 4096 :
 									// The vertical keys are narrowed to short before they are
 									// stored and recorded.
-									valVerCS = (short)GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123190), valVerCS ) ;
+									valVerCS = (short)getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123190), valVerCS ) ;
 								break;
 							#endregion
 							#region VerticalCitation := 4097
 								case 4097 :
-									valVerCitation = NDKOMKHDNDEKGHPAHNPLNPAJJMMMLMIIKHGC( citation, tagKeys, CurIdx ) ;
-									DEIHDONEKKCOIFMGBIFCOGFFMEFEACFEPEDH( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123234), valVerCitation ) ;
+									valVerCitation = getAsciiParam( citation, tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123234), valVerCitation ) ;
 								break;
 							#endregion
 							#region VerticalDatum := 4098
 								case 4098 :
-									valVerDatum = (short)GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123282), valVerDatum ) ;
+									valVerDatum = (short)getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123282), valVerDatum ) ;
 								break;
 							#endregion
 							#region VerticalUnits := 4099
 								case 4099 :
-									valVerUnits = (short)GPIDDKFDDJJJBNAFIPDLEDOIPJMALFBIDAPL( tagKeys, CurIdx ) ;
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123324), valVerUnits ) ;
+									valVerUnits = (short)getIntParam( tagKeys, CurIdx ) ;
+									PrepareParam( eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123324), valVerUnits ) ;
 								break;
 							#endregion
 						#endregion
@@ -535,7 +535,7 @@ namespace LorlaRel.NDK {
 								// with its id. Id 0 is skipped so that padding entries leave no
 								// record.
 								if ( id_tag != 0 )
-									JOMBLMGLBAFLDOBLKEJOOOFOEBHNFOLAMFAE(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123362), (int)id_tag);
+									PrepareParam(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123362), (int)id_tag);
 								break;
 							#endregion
 					}
@@ -652,7 +652,7 @@ namespace LorlaRel.NDK {
 					// Parameters the file omits are passed as NaN.
 					if ( prjcs == null ) {
 						if ( ( geocs != null ) && ( units != null ) ) {
-							prjcs = FGICJKEEFCEBEIIBFGADGBALMCLDDEFGMGEE( geocs, units, valCL, valCGNatOriginLon, valCGNatOriginLat,
+							prjcs = BuildProjectedSystem( geocs, units, valCL, valCGNatOriginLon, valCGNatOriginLat,
 								  valCGScaleAtNatOrigin, valCGFalseEasting, valCGFalseNorthing, valCGCenterLon, valCGCenterLat, valCGAzimuth,
 								  valCGScaleAtCenter, valCGStdParall1, valCGCenterEasting, valCGCenterNorthing, valCGFalseOriginLon, valCGFalseOriginLat,
 								  valCGStdParall2, valCGStraightVertPoleLon, valPCSCitation, valProjection
@@ -663,7 +663,7 @@ namespace LorlaRel.NDK {
 					// The citation is tried last, only for a user-defined projected code when
 					// nothing else produced a system.
 					if ( ( prjcs == null ) && ( valPRJ == 32767 ) ) {
-						prjcs = JEJNCCDMGCEMHJMJBBJGKAFONENBICNCPHHH( valPCSCitation );
+						prjcs = ExtractCSFromInfo( valPCSCitation );
 					}
 					#endregion
 

@@ -72,12 +72,19 @@ namespace LorlaRel.NDK
     public int Write(ref char _v, int _count) { return put(_count == 1 ? new[] { (byte)_v } : BitConverter.GetBytes(_v), _count); }
   }
 
-  /// <summary>Compression of pixel data in a store.</summary>
+  /// <summary>Compression of pixel data: the kinds of a pixel store and of a TIFF file.</summary>
   public enum DRAROVEL_CompressionType
   {
     gisCompressionTypeNone,
     gisCompressionTypeJPEG,
     gisCompressionTypePNG,
-    gisCompressionTypeJPEGPlus
+    gisCompressionTypeJPEGPlus,
+    CCITTHuffmanRLE,
+    CCITTFaxGroup3,
+    CCITTFaxGroup4,
+    LZW,
+    JPEG,
+    ZLIB,
+    Pack32000
   }
 }
