@@ -32,6 +32,10 @@ namespace LorlaRel.NDK
     public override void Write(byte[] _buffer, int _offset, int _count) { ee.Write(_buffer, _offset, _count); }
     public override void Flush() { if (ee != null) ee.Flush(); }
     public virtual bool Eof() { return Position >= Length; }
+    /// <summary>Reads _count bytes into the start of _buf.</summary>
+    public int Read(byte[] _buf, int _count) { return Read(_buf, 0, _count); }
+    /// <summary>Writes the first _count bytes of _buf.</summary>
+    public int Write(byte[] _buf, int _count) { Write(_buf, 0, _count); return _count; }
 
     /// <summary>Releases what the stream holds; runs once.</summary>
     protected virtual void doDestroy() { if (ee != null) { ee.Dispose(); ee = null; } }

@@ -147,7 +147,20 @@ namespace LorlaRel.NDK
     /// <summary>The name the previous copy of _path is kept under.</summary>
     public static string GetBackupName(string _path) { return (_path ?? "") + ".bak"; }
 
+    /// <summary>The ANSI code page of the system.</summary>
+    public static int GisSystemCodePage() { return CultureInfo.CurrentCulture.TextInfo.ANSICodePage; }
     public static bool CharInSet(char _c, SetTypes.Set<char> _set) { return _set.Get(_c); }
+
+    // --- patrol-read logging: the files whose reads are traced -------------------------
+    static readonly System.Collections.Generic.HashSet<string> patrolled = new System.Collections.Generic.HashSet<string>();
+    public static void patrol_read(string _path)
+    {
+      lock (patrolled) if (patrolled.Add(_path ?? "")) System.Diagnostics.Trace.WriteLine("patrol read start: " + _path);
+    }
+    public static void patrol_read_kill(string _path)
+    {
+      lock (patrolled) if (patrolled.Remove(_path ?? "")) System.Diagnostics.Trace.WriteLine("patrol read stop: " + _path);
+    }
 
     // --- resource strings (set by the localisation tables) ------------------------------
     // These two also stand in LorlaRel.NDK.Shapes.cs (out of the build): drop them here when it comes in.
