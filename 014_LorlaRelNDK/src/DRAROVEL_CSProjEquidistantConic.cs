@@ -230,11 +230,11 @@ namespace LorlaRel.NDK
                 lam = 0.0;
                 if (Q_n > 0.0)
                 {
-                    phi = LorlaRel.Utils.__Global.GIS_HALF_PI;
+                    phi = __Global.GIS_HALF_PI;
                 }
                 else
                 {
-                    phi = -LorlaRel.Utils.__Global.GIS_HALF_PI;
+                    phi = -__Global.GIS_HALF_PI;
                 }
             }
 

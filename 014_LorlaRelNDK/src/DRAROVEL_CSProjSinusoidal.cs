@@ -201,13 +201,13 @@ namespace LorlaRel.NDK
                 anph = Math.Abs(phi);
                 // Within the pole the inverse radius is finite; exactly at the pole, within 1e-10,
                 // longitude is forced to zero.
-                if (anph < LorlaRel.Utils.__Global.GIS_HALF_PI)
+                if (anph < __Global.GIS_HALF_PI)
                 {
                     anph = __Global.Sin(phi);
                     lp   = x * __Global.Sqrt(1 - P_es * anph * anph)
                             / __Global.Cos( phi );
                 }
-                else if (anph - 1e-10 < LorlaRel.Utils.__Global.GIS_HALF_PI)
+                else if (anph - 1e-10 < __Global.GIS_HALF_PI)
                 {
                     lp = 0;
                 }

@@ -158,8 +158,8 @@ namespace LorlaRel.NDK
             return RtlGlobal.StringReplace(
                      _src, _tag, _value,
                      new SetTypes.Set<TReplaceFlag>(
-                       new byte[] { (byte)( ( 1 << (int)TReplaceFlag.ReplaceAll ) |
-                                            ( 1 << (int)TReplaceFlag.IgnoreCase ) ) }
+                       new byte[] { (byte)( ( 1 << (int)TReplaceFlag.rfReplaceAll ) |
+                                            ( 1 << (int)TReplaceFlag.rfIgnoreCase ) ) }
                      )
                    ) ;
         }

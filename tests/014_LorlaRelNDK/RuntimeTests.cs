@@ -68,8 +68,9 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(1, Rtl.Pos("bc", "abc"));
             Assert.Equal("bc", Rtl.Copy("abc", 1, 10));
             Assert.Equal("", Rtl.Copy("abc", 5, 1));
-            Assert.Equal("a-b-c", Rtl.StringReplace("a.b.c", ".", "-", LorlaRel.RTL.TReplaceFlags.rfReplaceAll));
-            Assert.Equal("a-b.c", Rtl.StringReplace("a.b.c", ".", "-", LorlaRel.RTL.TReplaceFlags.rfNone));
+            var all = new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new byte[] { 3 });
+            Assert.Equal("x-y-z", Rtl.StringReplace("xAyaz", "a", "-", all));
+            Assert.Equal("xAy-z", Rtl.StringReplace("xAyaz", "a", "-", new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new byte[0])));
         }
 
         [Fact]

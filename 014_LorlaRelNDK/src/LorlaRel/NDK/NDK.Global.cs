@@ -38,7 +38,7 @@ namespace LorlaRel.NDK
     public static int StringLast(string _s) { return (_s ?? "").Length - 1; }
     public static string Trim(string _s) { return LorlaRel.RTL.__Global.Trim(_s); }
     public static string IntToStr(Int64 _v) { return LorlaRel.RTL.__Global.IntToStr(_v); }
-    public static string StringReplace(string _s, string _old, string _new, LorlaRel.RTL.TReplaceFlags _flags)
+    public static string StringReplace(string _s, string _old, string _new, System.Collections.Generic.ICollection<LorlaRel.RTL.TReplaceFlag> _flags)
     { return LorlaRel.RTL.__Global.StringReplace(_s, _old, _new, _flags); }
     public static string _rsrc(ref string _s) { return _s ?? ""; }
     public static string VarToString(object _v) { return _v == null || _v is DBNull ? "" : Convert.ToString(_v, dot); }
@@ -58,6 +58,8 @@ namespace LorlaRel.NDK
 
     /// <summary>The licence assertion: no licence is present here, so it refuses.</summary>
     public static void SGIS_Assert_License() { throw new EGIS_Exception(_rsrc(ref GIS_RS_ERR_NOTLICENSED), "", 0); }
+
+    public const double GIS_HALF_PI = Math.PI / 2;
 
     // --- maths --------------------------------------------------------------------------
     public static void SetLength<T>(ref T[] _arr, int _len) { LorlaRel.RTL.__Global.SetLength(ref _arr, _len); }

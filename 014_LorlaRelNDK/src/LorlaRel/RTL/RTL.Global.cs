@@ -166,14 +166,18 @@ namespace LorlaRel.RTL
     public static string TrimRight(string _s) { return (_s ?? "").TrimEnd(); }
     public static string UpperCase(string _s) { return (_s ?? "").ToUpperInvariant(); }
     public static int CompareText(string _a, string _b) { return string.Compare(_a ?? "", _b ?? "", StringComparison.OrdinalIgnoreCase); }
-    public static string StringReplace(string _s, string _old, string _new, TReplaceFlags _flags)
+    /// <summary>Replaces _old by _new: the first one, or all with rfReplaceAll; any case with rfIgnoreCase.</summary>
+    public static string StringReplace(string _s, string _old, string _new, ICollection<TReplaceFlag> _flags)
     {
       if (string.IsNullOrEmpty(_s) || string.IsNullOrEmpty(_old)) return _s ?? "";
-      var opt = (_flags & TReplaceFlags.rfIgnoreCase) != 0 ? RegexOptions.IgnoreCase : RegexOptions.None;
+      var opt = _flags.Contains(TReplaceFlag.rfIgnoreCase) ? RegexOptions.IgnoreCase : RegexOptions.None;
       var rx = new Regex(Regex.Escape(_old), opt);
-      return (_flags & TReplaceFlags.rfReplaceAll) != 0
-        ? rx.Replace(_s, _new.Replace("$", "$$"))
-        : rx.Replace(_s, _new.Replace("$", "$$"), 1);
+      string rep = (_new ?? "").Replace("$", "$$");
+      return _flags.Contains(TReplaceFlag.rfReplaceAll) ? rx.Replace(_s, rep) : rx.Replace(_s, rep, 1);
+    }
+    public static string StringReplace(string _s, string _old, string _new, SetTypes.Set<TReplaceFlag> _flags)
+    {
+      return StringReplace(_s, _old, _new, new HashSet<TReplaceFlag>(_flags));
     }
 
     // --- files --------------------------------------------------------------------------
@@ -230,9 +234,6 @@ namespace LorlaRel.RTL
     // An on/off switch of the hidden-string tables (see HiddenStrings.cs).
     public static bool IsAutoTestActive(int _key) { return LorlaRel.NDK.HiddenSwitches.On(_key); }
   }
-
-  [Flags]
-  public enum TReplaceFlags { rfNone = 0, rfReplaceAll = 1, rfIgnoreCase = 2 }
 
   /// <summary>Silent exception raised by Abort.</summary>
   public class EAbort : Exception { public EAbort() : base("Operation aborted") { } }
