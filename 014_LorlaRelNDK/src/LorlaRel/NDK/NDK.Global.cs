@@ -151,6 +151,17 @@ namespace LorlaRel.NDK
 
     /// <summary>The ANSI code page of the system.</summary>
     public static int GisSystemCodePage() { return CultureInfo.CurrentCulture.TextInfo.ANSICodePage; }
+    /// <summary>Text of ANSI bytes in the system code page, up to the first zero byte.</summary>
+    public static string ConvertAnsiString(byte[] _buf) { return ConvertAnsiString(_buf, _buf == null ? 0 : _buf.Length, 0, 0); }
+    /// <summary>Text of the first _len ANSI bytes (up to a zero byte) in code page _cp (0: the system's).</summary>
+    public static string ConvertAnsiString(byte[] _buf, int _len, int _cp, int _outCp)
+    {
+      if (_buf == null) return "";
+      int n = Math.Min(Math.Max(_len, 0), _buf.Length);
+      int z = Array.IndexOf(_buf, (byte)0, 0, n);
+      if (z >= 0) n = z;
+      return System.Text.Encoding.GetEncoding(_cp > 0 ? _cp : GisSystemCodePage()).GetString(_buf, 0, n);
+    }
     public static bool CharInSet(char _c, SetTypes.Set<char> _set) { return _set.Get(_c); }
 
     // --- patrol-read logging: the files whose reads are traced -------------------------
