@@ -25,6 +25,29 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void LinesWrittenToAFileAreReadBackWhateverTheLineEnd()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            try
+            {
+                using (var w = new DRAROVEL_FileStream(path, 0x01))
+                {
+                    w.WriteLine("first");
+                    var tail = new byte[] { (byte)'2', 13, (byte)'3', 10 };
+                    w.WriteBytes(tail);
+                }
+                using (var r = new DRAROVEL_FileStream(path, 0x00))
+                {
+                    Assert.Equal("first", r.ReadLine());
+                    Assert.Equal("2", r.ReadLine());
+                    Assert.Equal("3", r.ReadLine());
+                    Assert.True(r.Eof());
+                }
+            }
+            finally { System.IO.File.Delete(path); }
+        }
+
+        [Fact]
         public void NumbersConvertWithTheDotWhateverTheCulture()
         {
             var old = Thread.CurrentThread.CurrentCulture;
