@@ -49,6 +49,7 @@ namespace VisualHint.SmartPropertyGrid
             _Comments = new Label { Dock = DockStyle.Bottom, Height = 70, Visible = false, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(3) };
             Controls.Add(_Rows);
             Controls.Add(_Comments);
+            Dock = DockStyle.Fill;
         }
 
         public int CommentsHeight { get { return _Comments.Height; } set { _Comments.Height = value; } }
