@@ -4,7 +4,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using DALRINOR.Common.DB.PCL;
 using VisualHint.SmartPropertyGrid;
-using DAL = VELVATEC.Roadsoft.Sign.DAL;
+using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {
@@ -34,7 +34,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
         /// </summary>
         public void Load(SignType signType, MUTCD mutcd)
         {
-            using (DataTable dt = global::VELVATEC.Roadsoft.Sign.DAL.OMDAL.SignDefault.GetSignDefault(signType, mutcd))
+            using (DataTable dt = global::VELVATEC.Roadsoft.Sign.OM.DAL.OMDAL.SignDefault.GetSignDefault(signType, mutcd))
             {
                 if (dt.Rows.Count > 0)
                 {
@@ -121,7 +121,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
         internal void Save(SignDefaultHierarchy level, SignType signType, MUTCD mutcd, bool useDefaults)
         {
             // The DAL reads the values to store from this object.
-            global::VELVATEC.Roadsoft.Sign.DAL.OMDAL.SignDefault.Save(level, signType, mutcd, useDefaults, this);
+            global::VELVATEC.Roadsoft.Sign.OM.DAL.OMDAL.SignDefault.Save(level, signType, mutcd, useDefaults, this);
         }
 
         public void Delete()

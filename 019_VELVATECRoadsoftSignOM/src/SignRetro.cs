@@ -7,7 +7,7 @@ using DALRINOR.Common.PCL.Entities;
 using DALRINOR.Common.PCL.ProxyAdapter;
 using DALRINOR.Common.Extensions.PCL.Entities;
 using DALRINOR.Common.PCL.Validator.Validators;
-using DAL = VELVATEC.Roadsoft.DataAccessLayer;
+using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {
