@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VELVATEC.Roadsoft.Shared.EnhancedLookup;
 using System.ComponentModel.DataAnnotations;
-using DALRINOR.Common.Extensions.PCL.Reflection;
 using DALRINOR.Common.DB.PCL;
 
 namespace VELVATEC.Roadsoft.Sign.OM

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using VELVATEC.Roadsoft.Shared.EnhancedLookup;
 using System.ComponentModel.DataAnnotations;
-using DALRINOR.Common.Extensions.PCL.Reflection;
 using DALRINOR.Common.DB.PCL;
 using System.Windows.Forms;
 

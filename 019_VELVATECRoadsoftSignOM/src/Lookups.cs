@@ -7,7 +7,6 @@ using System.Linq;
 using DALRINOR.Common.DB.PCL;
 using DALRINOR.Roadsoft.Shared.PCL;
 using VELVATEC.Roadsoft.Shared.EnhancedLookup;
-using VELVATEC.Common.DB;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {

@@ -61,10 +61,10 @@ namespace VELVATEC.Roadsoft.Sign.OM
                     // Size, retroreflectivity and day and night visibility are not stored in the
                     // row and always start empty or Undefined after a load.
                     _Size = "";
-                    _SignData.RetroReflectivity = DALRINOR.Common.DB.PCL.Visibility.Undefined;
+                    _SignData.RetroReflectivity = Visibility.Undefined;
                     _SignData.SightDistance = toRead["SightDist"].ToString();
-                    _DayVisibility = DALRINOR.Common.DB.PCL.Visibility.Undefined;
-                    _NightVisibility = DALRINOR.Common.DB.PCL.Visibility.Undefined;
+                    _DayVisibility = Visibility.Undefined;
+                    _NightVisibility = Visibility.Undefined;
                     _SignData.Memo = toRead["Memo"].ToString();
                     _UseDefaults = (bool) toRead["fUseDefaults"];
                     // Read as Int32, unlike the Int16 columns around it.

@@ -3,10 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.ComponentModel;
 
-using DALRINOR.Common.PCL.Entities;
-using DALRINOR.Common.PCL.ProxyAdapter;
-using DALRINOR.Common.Extensions.PCL.Entities;
-using DALRINOR.Common.PCL.Validator.Validators;
 using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM

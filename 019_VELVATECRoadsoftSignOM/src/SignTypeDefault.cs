@@ -1,8 +1,5 @@
 using System;
-using DALRINOR.Roadsoft.Shared.Common;
 using System.ComponentModel;
-using DALRINOR.Roadsoft.Shared.Common.Logging;
-using VELVATEC.Roadsoft.Sign.OM.Properties;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {

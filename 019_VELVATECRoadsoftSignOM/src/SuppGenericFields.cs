@@ -3,9 +3,6 @@ using System.Data;
 using System.ComponentModel;
 
 using DALRINOR.Common.DB.PCL;
-using DALRINOR.Common.PCL.Entities;
-using DALRINOR.Common.PCL.ProxyAdapter;
-using DALRINOR.Common.Extensions.PCL.Entities;
 using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM

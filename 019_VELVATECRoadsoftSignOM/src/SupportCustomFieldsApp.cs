@@ -5,6 +5,7 @@ using System.Linq;
 using DALRINOR.Common.DB.PCL;
 using DALRINOR.Common.DB.PCL.CustomFields;
 using DALRINOR.Entity.Storage;
+using DALRINOR.Entity.Storage.Core;
 using VELVATEC.Roadsoft.Shared;
 
 namespace VELVATEC.Roadsoft.Sign.OM

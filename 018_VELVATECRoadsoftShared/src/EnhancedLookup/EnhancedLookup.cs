@@ -64,7 +64,7 @@ namespace VELVATEC.Roadsoft.Shared.EnhancedLookup
             string columns = HasAbbreviation ? "[ID], [Abbreviation], [Description]" : "[ID], [Description]";
             using (DataTable dt = DALUtils.Inline.GetDataTable(EnhancedLookupDAL.ConnectionProvider, "SELECT " + columns + " FROM [" + _LookupName + "]" + SortClause))
             {
-                return dt.AsEnumerable().Select(row => new T
+                return dt.Rows.Cast<DataRow>().Select(row => new T
                 {
                     ID = Convert.ToInt32(row["ID"]),
                     Abbreviation = HasAbbreviation ? row["Abbreviation"].ToString() : "",

@@ -58,3 +58,7 @@ CREATE TABLE IF NOT EXISTS [SIGN_SuppGeneric] ([SupportID] INT PRIMARY KEY, [Gen
 CREATE TABLE IF NOT EXISTS [SIGN_MaintCrew] ([sCrew] VARCHAR(50), [dDate] DATETIME);
 CREATE TABLE IF NOT EXISTS [SIGN_InspCrew] ([sInspectors] VARCHAR(50), [dDate] DATETIME);
 CREATE TABLE IF NOT EXISTS [SIGN_WorkAuthorization] ([WorkAuthorization] VARCHAR(50), [dDate] DATETIME);
+
+-- Custom fields of supports (SupportCustomFieldsAddOn): their names, and each support's values by its Guid.
+CREATE TABLE IF NOT EXISTS [SIGN_Support_CustomFieldDefs] ([Name] VARCHAR(50) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS [SIGN_Support_CustomFields] ([Guid] VARCHAR(36) NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([Guid], [Name]));
