@@ -257,7 +257,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
                 if (_SignRetroData.UseMeasurement != value)
                 {
                     _SignRetroData.UseMeasurement = value;
-                    OnPropertyChanged("UseMeasured");
+                    OnPropertyChanged("UseMeasurement");
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
                         Int32 measurementID = (Int32)dr["LastMeasurementID"];
                     }
 
-                    RetroMeasurement measurment = RetroMeasurement.GetRetroMeasurement(_RetroID);
+                    _LastMeasurement = RetroMeasurement.GetRetroMeasurement(_RetroID);
 
                     // A null LastVisualID leaves _LastVisual as it was, which is null for a new
                     // instance.

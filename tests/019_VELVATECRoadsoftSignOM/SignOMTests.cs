@@ -187,6 +187,26 @@ namespace Tests.SignOM
             Assert.Equal(loaded.RetroID, again.RetroID);
             Assert.True(again.UseVisual);
             Assert.Equal("checked", again.OtherField);
+            Assert.Null(again.LastMeasurement);
+        }
+
+        [Fact]
+        public void RetroLoadsItsLatestMeasurementAndAnnouncesUseMeasurement()
+        {
+            Func<SignRetro> stop = () => new SignRetro(11, 1, "R1-1", "Stop", null, SignType.Regulatory, FunctionalClass.Category1, BackgroundColor.Red, LegendColor.White, LegendColor.Undefined, LegendColor.Undefined, false, SheetShape.Octagon);
+            var retro = stop();
+            retro.BeginEdit();
+            retro.EndEdit();
+            int retroID = stop().RetroID;
+            _Db.Exec("INSERT INTO SIGN_RetroMeasurement VALUES (1, @R, '2023-04-01', 3), (2, @R, '2024-04-01', 1)", "@R", retroID);
+            var loaded = stop();
+            Assert.Equal(2, loaded.LastMeasurement.ID);
+            Assert.Equal(RetroCondition.OK, loaded.LastMeasurement.Condition);
+
+            string announced = null;
+            loaded.PropertyChanged += (s, e) => announced = e.PropertyName;
+            loaded.UseMeasurement = true;
+            Assert.Equal(nameof(SignRetro.UseMeasurement), announced);
         }
 
         [Fact]
