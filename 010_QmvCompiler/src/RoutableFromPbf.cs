@@ -34,15 +34,15 @@ namespace QmvCompiler
                 var router_db = new RouterDb(5000);
 
                 // lua file loaden.
-                var file_car = new FileStream(@"vehicles\car.lua", FileMode.Open, FileAccess.Read);
+                var file_car = new FileStream(Path.Combine("vehicles", "car.lua"), FileMode.Open, FileAccess.Read);
                 // These script streams are never disposed, so the files stay open until the
                 // finalizer runs.
                 var car_veh = DynamicVehicle.LoadFromStream(file_car);
 
-                var file_bicycle = new FileStream(@"vehicles\bicycle.lua", FileMode.Open, FileAccess.Read);
+                var file_bicycle = new FileStream(Path.Combine("vehicles", "bicycle.lua"), FileMode.Open, FileAccess.Read);
                 var bicycle_veh = DynamicVehicle.LoadFromStream(file_bicycle);
 
-                var file_pedestrian = new FileStream(@"vehicles\pedestrian.lua", FileMode.Open, FileAccess.Read);
+                var file_pedestrian = new FileStream(Path.Combine("vehicles", "pedestrian.lua"), FileMode.Open, FileAccess.Read);
                 var pedestrian_veh = DynamicVehicle.LoadFromStream(file_pedestrian);
 
                 // what profiles to compile?
@@ -73,10 +73,8 @@ namespace QmvCompiler
                 // using an input file stream
                 using (var stream = new FileInfo(sourcefile).OpenRead())
                 {
-                    // is_pbf is false, so the stream is read as XML even though only .pbf sources
-                    // are passed in here.
                     var read_relations = true;
-                    var is_pbf = false;
+                    var is_pbf = true;
                     router_db.LoadOsmData(stream, is_pbf, read_relations, ss.ToArray());
                 }
 

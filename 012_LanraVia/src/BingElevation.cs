@@ -10,11 +10,14 @@ namespace LanraVia
 {
 	public class BingElevation
 	{
+		/// <summary>The elevation server (scheme and host).</summary>
+		public static string Server { get; set; } = "http://dev.virtualearth.net";
+
 		public static async Task<bool> GetElevation(params Coordinate[] coo)
 		{
 			try
 			{
-				string url = "http://dev.virtualearth.net/REST/v1/Elevation/List?points={0}&key=YOUR_BING_MAPS_KEY";
+				string url = Server + "/REST/v1/Elevation/List?points={0}&key=YOUR_BING_MAPS_KEY";
 
 				IEnumerable<string> latlonlist = from c in coo select Units.FormatLatLon5US(c);
 				string latlon = string.Join(",", latlonlist);

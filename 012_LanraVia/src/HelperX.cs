@@ -1,6 +1,6 @@
 namespace LanraVia
 {
-    public static class HelperX
+    public static partial class HelperX
     {
         /// <summary>Appends text, with the separator only between parts.</summary>
         public static void AddToString(ref string text, string separator, string add)

@@ -8,7 +8,8 @@ namespace LanraVia
         Progress,
         Finished,
         Done,
-        Error
+        Error,
+        CancelPlease
     }
 
     /// <summary>Reports a step of a longer job; a false return asks the job to stop.</summary>

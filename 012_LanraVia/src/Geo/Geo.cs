@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace LanraVia.Geo
 {
-    public class Coordinate
+    public partial class Coordinate
     {
         public double Lat;
         public double Lon;
@@ -76,7 +76,7 @@ namespace LanraVia.Geo
         }
     }
 
-    public static class Units
+    public static partial class Units
     {
         public enum eCoordinatesystem
         {

@@ -57,11 +57,14 @@ namespace LanraVia.Xml
 		private void ParseDoc(XDocument doc)
 		{
             string strverion = "http://earth.google.com/kml/2.1";
+			_marks = new List<IMarkEx>();
 			IEnumerable<XElement> placemarks = doc.Descendants(("{" + strverion + "}Placemark"));
 
 			foreach (var plmk in placemarks)
 			{
 				var p = HelperX.DeserialiseXmlString<LanraVia.Xml.Kml.v2_1.PlacemarkType>(plmk.ToString(), out _ex);
+				if (p?.Point != null)
+					_marks.Add(new Waypoint { Name = p.name, Description = p.description, Position = ConvertCoordinates(p.Point.coordinates)[0] });
 			}
 		}
 
