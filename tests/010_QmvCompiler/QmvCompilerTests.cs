@@ -13,7 +13,7 @@ using OsmSharp.Tags;
 using QmvCompiler;
 using Xunit;
 
-namespace Tests.QmvCompiler
+namespace Tests.QmvCompilerPart
 {
     /// <summary>Tests that need the working folder: the compiler loads its vehicles from "vehicles" there.</summary>
     [CollectionDefinition("WorkingFolder", DisableParallelization = true)]

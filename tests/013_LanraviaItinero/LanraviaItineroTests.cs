@@ -11,7 +11,7 @@ using Xunit;
 using Cars = Itinero.Osm.Vehicles.Vehicle;
 using Coordinate = NetTopologySuite.Geometries.Coordinate;
 
-namespace Tests.LanraviaItinero
+namespace Tests.LanraviaItineroPart
 {
     public class ItineroExtensionsTests
     {
