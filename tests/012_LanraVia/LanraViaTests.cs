@@ -40,8 +40,8 @@ namespace Tests.LanraViaPart
             Assert.False(manager.IsModuleUnlocked("PRO"));
 
             var written = new MemoryStream();
-            manager.WriteToDisk(written, "other");
-            Assert.True(new Manager("user.ini", written.ToArray(), "other").IsModuleUnlocked("NAVI"));
+            manager.WriteToDisk(written, "pw");
+            Assert.True(new Manager("user.ini", written.ToArray(), "pw").IsModuleUnlocked("NAVI"));
 
             var wrong = new Manager("user.ini", written.ToArray(), "secret");
             Assert.ThrowsAny<Exception>(() => wrong.IsModuleUnlocked("NAVI"));

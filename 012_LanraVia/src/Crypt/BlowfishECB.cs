@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using Org.BouncyCastle.Crypto.Engines;
 using Org.BouncyCastle.Crypto.Parameters;
@@ -26,8 +27,13 @@ namespace LanraVia.Crypt.Blowfish
 
         static byte[] Run(bool encrypt, string password, byte[] data)
         {
+            // Blowfish takes the key bytes cyclically, so a short key repeated to the engine's
+            // four-byte minimum is the same key.
+            byte[] key = Encoding.UTF8.GetBytes(password);
+            while (key.Length > 0 && key.Length < 4)
+                key = key.Concat(Encoding.UTF8.GetBytes(password)).ToArray();
             var engine = new BlowfishEngine();
-            engine.Init(encrypt, new KeyParameter(Encoding.UTF8.GetBytes(password)));
+            engine.Init(encrypt, new KeyParameter(key));
             var result = new byte[data.Length];
             for (int i = 0; i < data.Length; i += 8)
                 engine.ProcessBlock(data, i, result, i);
