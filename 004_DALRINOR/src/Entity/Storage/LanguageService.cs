@@ -1,5 +1,3 @@
-using DALRINOR.Common.DB.PCL;
-
 namespace DALRINOR.Entity.Storage
 {
     /// <summary>
@@ -13,16 +11,5 @@ namespace DALRINOR.Entity.Storage
     public class SQLiteLanguageService : ILanguageService
     {
         public string QuoteName(string name) => "[" + name.Replace("]", "]]") + "]";
-    }
-
-    public static class DBConnectionProviderLanguage
-    {
-        extension(IDBConnectionProvider connectionProvider)
-        {
-            /// <summary>
-            /// The dialect of the provider's database (the providers here are SQLite).
-            /// </summary>
-            public ILanguageService LanguageService => new SQLiteLanguageService();
-        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Data.Common;
+using DALRINOR.Entity.Storage;
 
 namespace DALRINOR.Common.DB.PCL
 {
@@ -12,5 +13,10 @@ namespace DALRINOR.Common.DB.PCL
         /// says that the caller opens it at once; the provider never opens it for them).
         /// </summary>
         DbConnection CreateConnection(bool openConnection = false);
+
+        /// <summary>
+        /// The SQL dialect of the database.
+        /// </summary>
+        ILanguageService LanguageService { get; }
     }
 }

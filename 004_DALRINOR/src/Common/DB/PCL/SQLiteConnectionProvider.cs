@@ -1,4 +1,5 @@
 using System.Data.Common;
+using DALRINOR.Entity.Storage;
 using Mono.Data.Sqlite;
 
 namespace DALRINOR.Common.DB.PCL
@@ -21,5 +22,7 @@ namespace DALRINOR.Common.DB.PCL
         {
             return new SqliteConnection(ConnectionString);
         }
+
+        public ILanguageService LanguageService { get; } = new SQLiteLanguageService();
     }
 }
