@@ -1,0 +1,351 @@
+// The layer bases the kit's files derive from and call: DRAROVEL_LayerAbstract and the in-memory
+// DRAROVEL_LayerVector (shapes, uids, fields, cursor, extent, merge and direct write).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace LorlaRel.NDK
+{
+  public enum DRAROVEL_FieldType { gisFieldTypeString, gisFieldTypeNumber, gisFieldTypeFloat, gisFieldTypeBoolean, gisFieldTypeDate }
+
+  public enum DRAROVEL_FieldFlags { gisFieldFlagVisible, gisFieldFlagSaveable, gisFieldFlagExportable }
+
+  /// <summary>A layer's field: its name, type and size, and their pending new values.</summary>
+  public class DRAROVEL_FieldInfo
+  {
+    public string Name, NewName;
+    public DRAROVEL_FieldType FieldType;
+    public int Width, NewWidth, Decimal, NewDecimal;
+    public bool Deleted, Temporary;
+  }
+
+  /// <summary>Field values kept with a mapped shape.</summary>
+  public class DRAROVEL_FieldList : List<object>
+  {
+    public void CopyTo(DRAROVEL_FieldList _target) { _target.Clear(); _target.AddRange(this); }
+  }
+
+  public abstract class DRAROVEL_LayerAbstract : DRAROVEL_BaseObjectDisposable
+  {
+    private DRAROVEL_Extent FExtent = __Global.GisNoWorld();
+    private DRAROVEL_CSCoordinateSystem FCS;
+
+    public string Name = "";
+    public string Caption = "";
+    public string Path = "";
+    public bool Active = true;
+    public bool IsModified;
+    public DRAROVEL_Viewer Viewer;
+    public DRAROVEL_LayerAbstract ParentLayer;
+    public DRAROVEL_LayerTransform Transform;
+    public readonly List<DRAROVEL_LayerAbstract> SubLayers = new List<DRAROVEL_LayerAbstract>();
+    public DRAROVEL_ParamsSectionVector Params = new DRAROVEL_ParamsSectionVector();
+
+    public DRAROVEL_CSCoordinateSystem CS
+    {
+      get { if (FCS == null) FCS = new DRAROVEL_CSCoordinateSystem(); return FCS; }
+      set { FCS = value; }
+    }
+
+    public virtual DRAROVEL_Extent Extent { get { return FExtent; } set { FExtent = value; } }
+
+    public virtual DRAROVEL_Extent3D Extent3D
+    {
+      get { return new DRAROVEL_Extent3D(FExtent.XMin, FExtent.YMin, 0, 0, FExtent.XMax, FExtent.YMax, 0, 0); }
+      set { FExtent = __Global.GisExtent(value.XMin, value.YMin, value.XMax, value.YMax); }
+    }
+
+    public virtual void Open() { }
+
+    /// <summary>Writes what changed (overridden by layers that have a store).</summary>
+    public virtual void SaveData() { IsModified = false; }
+
+    /// <summary>Saves this layer and its sublayers.</summary>
+    public virtual void SaveAll()
+    {
+      SaveData();
+      foreach (DRAROVEL_LayerAbstract l in SubLayers) l.SaveAll();
+    }
+
+    public virtual void RecalcExtent() { }
+
+    // layer units <-> viewer units, through WGS84 when the two systems differ
+    public DRAROVEL_Point Project(DRAROVEL_Point _ptg)
+    {
+      if (Viewer == null || Viewer.CS == null || Viewer.CS == CS) return _ptg;
+      return Viewer.CS.FromWGS(CS.ToWGS(_ptg));
+    }
+    public void Project_Ref(ref DRAROVEL_Point _ptg) { _ptg = Project(_ptg); }
+    public DRAROVEL_Point Unproject(DRAROVEL_Point _ptg)
+    {
+      if (Viewer == null || Viewer.CS == null || Viewer.CS == CS) return _ptg;
+      return CS.FromWGS(Viewer.CS.ToWGS(_ptg));
+    }
+    public void Project3D_Ref(ref DRAROVEL_Point3D _ptg)
+    {
+      DRAROVEL_Point p = Project(__Global.GisPoint2DFrom3D(_ptg)); _ptg.X = p.X; _ptg.Y = p.Y;
+    }
+    public DRAROVEL_Point3D Unproject3D(DRAROVEL_Point3D _ptg)
+    {
+      DRAROVEL_Point p = Unproject(__Global.GisPoint2DFrom3D(_ptg)); _ptg.X = p.X; _ptg.Y = p.Y; return _ptg;
+    }
+
+    public virtual MetaClass GetMetaClass() { return MetaClass.Instance; }
+
+    public new class MetaClass : DRAROVEL_BaseObject.MetaClass
+    {
+      internal static new readonly MetaClass fInstance = new MetaClass();
+      public static new MetaClass Instance { get { return fInstance; } }
+      public override Type ActualType { get { return typeof(DRAROVEL_LayerAbstract); } }
+    }
+  }
+
+  /// <summary>A layer's own transformation of coordinates (on when Active).</summary>
+  public class DRAROVEL_LayerTransform { public bool Active; }
+
+  public partial class DRAROVEL_LayerVector : DRAROVEL_LayerAbstract
+  {
+    private int lastUid;
+    private int cursorPos = -1;
+    private DRAROVEL_Extent cursorExtent;
+    private DRAROVEL_ShapeType directType;
+    private DRAROVEL_DimensionType directDim;
+
+    /// <summary>The shapes of the layer, in the order added.</summary>
+    public readonly List<DRAROVEL_Shape> Items = new List<DRAROVEL_Shape>();
+    public readonly List<DRAROVEL_FieldInfo> Fields = new List<DRAROVEL_FieldInfo>();
+    public bool DirectMode;
+    public bool IgnoreShapeParams;
+    public DRAROVEL_DimensionType DefaultDimension = DRAROVEL_DimensionType.gisDimensionType2D;
+
+    public DRAROVEL_LayerVector() { }
+
+    protected override void doDestroy() { Items.Clear(); base.doDestroy(); }
+
+    public virtual int GetLastUid() { return lastUid; }
+
+    public int FindField(string _name)
+    {
+      for (int i = 0; i < Fields.Count; i++)
+        if (!Fields[i].Deleted && string.Equals(Fields[i].NewName, _name, StringComparison.OrdinalIgnoreCase)) return i;
+      return -1;
+    }
+
+    public DRAROVEL_FieldInfo FieldInfo(int _idx) { return Fields[_idx]; }
+
+    public void AddField(string _name, DRAROVEL_FieldType _type, int _width, int _decimal) { AddFieldInternal(_name, _type, _width, _decimal); }
+
+    public void AddFieldInternal(string _name, DRAROVEL_FieldType _type, int _width, int _decimal)
+    {
+      if (FindField(_name) >= 0) throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_FIELDNOEXIST), _name, 0);
+      Fields.Add(new DRAROVEL_FieldInfo { Name = _name, NewName = _name, FieldType = _type, Width = _width, NewWidth = _width, Decimal = _decimal, NewDecimal = _decimal });
+      IsModified = true;
+    }
+
+    /// <summary>Takes the field structure of another layer.</summary>
+    public virtual void ImportStructure(DRAROVEL_LayerVector _layer)
+    {
+      foreach (DRAROVEL_FieldInfo f in _layer.Fields)
+        if (!f.Deleted && FindField(f.NewName) < 0) AddFieldInternal(f.NewName, f.FieldType, f.NewWidth, f.NewDecimal);
+    }
+
+    /// <summary>A new empty shape of a kind, added to the layer.</summary>
+    public DRAROVEL_Shape CreateShape(DRAROVEL_ShapeType _type) { return CreateShape(_type, DefaultDimension); }
+
+    public virtual DRAROVEL_Shape CreateShape(DRAROVEL_ShapeType _type, DRAROVEL_DimensionType _dim)
+    {
+      DRAROVEL_Shape shp;
+      switch (_type)
+      {
+        case DRAROVEL_ShapeType.gisShapeTypePoint: shp = new DRAROVEL_ShapePoint(null, null, false, ++lastUid, this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeMultiPoint: shp = new DRAROVEL_ShapeMultiPoint(null, null, false, ++lastUid, this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeArc: shp = new DRAROVEL_ShapeArc(null, null, false, ++lastUid, this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypePolygon: shp = new DRAROVEL_ShapePolygon(null, null, false, ++lastUid, this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeMultiPatch: shp = new DRAROVEL_ShapeMultiPatch(null, null, false, ++lastUid, this, _dim); break;
+        default: return null;
+      }
+      Items.Add(shp);
+      IsModified = true;
+      return shp;
+    }
+
+    /// <summary>Adds a copy of a shape, with a new uid and the values of the fields both layers have.</summary>
+    public DRAROVEL_Shape AddShape(DRAROVEL_Shape _shp) { return AddShape(_shp, true); }
+
+    public virtual DRAROVEL_Shape AddShape(DRAROVEL_Shape _shp, bool _copy)
+    {
+      if (_shp == null) return null;
+      DRAROVEL_Shape shp = _copy ? _shp.CreateCopy() : _shp;
+      DRAROVEL_LayerVector src = _shp.Layer;
+      shp.fieldValues = new List<object>();
+      shp.FUid = ++lastUid;
+      shp.FLayer = this;
+      shp.FIsDeleted = false;
+      if (src != null && src != this) { shp.CopyFields(_shp); }
+      else shp.fieldValues.AddRange(_shp.fieldValues);
+      Items.Add(shp);
+      if (!shp.IsEmpty) Extent = __Global.GisMaxExtent(Extent, shp.Extent);
+      IsModified = true;
+      return shp;
+    }
+
+    public virtual DRAROVEL_Shape GetShape(int _uid)
+    {
+      foreach (DRAROVEL_Shape s in Items) if (s.Uid == _uid) return s;
+      return null;
+    }
+
+    /// <summary>Marks the shape of a uid deleted; SaveData drops it.</summary>
+    public virtual void Delete(int _uid)
+    {
+      DRAROVEL_Shape shp = GetShape(_uid);
+      if (shp != null) shp.IsDeleted = true;
+    }
+
+    public override void SaveData()
+    {
+      Items.RemoveAll(s => s.IsDeleted);
+      foreach (DRAROVEL_Shape s in Items) s.FIsModified = false;
+      base.SaveData();
+    }
+
+    /// <summary>Drops every shape that SaveData has not kept (for this in-memory layer: all of them).</summary>
+    public virtual void RevertShapes()
+    {
+      Items.Clear();
+      IsModified = false;
+    }
+
+    public override void RecalcExtent()
+    {
+      DRAROVEL_Extent ext = __Global.GisNoWorld();
+      foreach (DRAROVEL_Shape s in Items) if (!s.IsDeleted && !s.IsEmpty) ext = __Global.GisMaxExtent(ext, s.Extent);
+      Extent = ext;
+    }
+
+    // ---- cursor
+    public virtual DRAROVEL_Shape FindFirst(DRAROVEL_Extent _extent) { return FindFirst(_extent, ""); }
+
+    public virtual DRAROVEL_Shape FindFirst(DRAROVEL_Extent _extent, string _query)
+    {
+      cursorExtent = _extent;
+      cursorPos = -1;
+      return FindNext();
+    }
+
+    public virtual DRAROVEL_Shape FindNext()
+    {
+      while (++cursorPos < Items.Count)
+      {
+        DRAROVEL_Shape s = Items[cursorPos];
+        if (s.IsDeleted || s.IsEmpty) continue;
+        if (__Global.GisIsCommonExtent(s.Extent, cursorExtent)) return s;
+      }
+      return null;
+    }
+
+    public DRAROVEL_LayerVectorEnumeratorFactoryLinq Loop() { return Loop(__Global.GisWholeWorld(), ""); }
+
+    public DRAROVEL_LayerVectorEnumeratorFactoryLinq Loop(DRAROVEL_Extent _extent, string _query)
+    {
+      return new DRAROVEL_LayerVectorEnumeratorFactoryLinq(new DRAROVEL_LayerVectorEnumerator(this, _extent, _query));
+    }
+
+    /// <summary>The nearest shape closer than _prec to a point; _dist gets its distance, _part its part.</summary>
+    public virtual DRAROVEL_Shape LocateEx(DRAROVEL_Point _ptg, double _prec, int _uid, ref double _dist, ref int _part, ref DRAROVEL_Point _proj)
+    {
+      DRAROVEL_Shape best = null;
+      double bd = _prec;
+      foreach (DRAROVEL_Shape s in Items)
+      {
+        if (s.IsDeleted || s.IsEmpty || (_uid >= 0 && s.Uid != _uid)) continue;
+        int part = -1;
+        double d = s.Distance(_ptg, ref part);
+        if (d <= bd) { bd = d; best = s; _part = part; }
+      }
+      if (best != null) _dist = bd;
+      return best;
+    }
+
+    public DRAROVEL_Shape Locate(DRAROVEL_Point _ptg, double _prec)
+    {
+      double d = 0; int p = 0; DRAROVEL_Point pr = _ptg;
+      return LocateEx(_ptg, _prec, -1, ref d, ref p, ref pr);
+    }
+
+    /// <summary>Adds (copies of) the shapes of another layer that lie in an extent and are of a type (Unknown = any).</summary>
+    public virtual void ImportLayer(DRAROVEL_LayerVector _layer, DRAROVEL_Extent _extent, DRAROVEL_ShapeType _type, string _query, bool _truncated)
+    {
+      ImportStructure(_layer);
+      MergeLayer(_layer, _extent, _type, _query, _truncated, false);
+    }
+
+    public virtual void MergeLayer(DRAROVEL_LayerVector _layer, DRAROVEL_Extent _extent, DRAROVEL_ShapeType _type, string _query, bool _truncated, bool _restrict)
+    {
+      foreach (DRAROVEL_Shape s in _layer.Loop(_extent, _query))
+      {
+        if (_type != DRAROVEL_ShapeType.gisShapeTypeUnknown && s.ShapeType != _type) continue;
+        DRAROVEL_Shape shp = _truncated ? s.GetIntersect(_extent) : s;
+        if (shp == null) continue;
+        if (shp != s) { shp.FLayer = _layer; shp.fieldValues = new List<object>(s.fieldValues); }
+        AddShape(shp);
+      }
+    }
+
+    // ---- direct write (DRAROVEL_LayerVectorDirectWriteHelper)
+    public virtual void InitializeDirectWrite(string _path, DRAROVEL_Extent _extent, DRAROVEL_ShapeType _type, DRAROVEL_DimensionType _dim)
+    {
+      Build(_path, _extent, _type, _dim);
+      directType = _type; directDim = _dim;
+    }
+
+    public virtual void Build(string _path, DRAROVEL_Extent _extent, DRAROVEL_ShapeType _type, DRAROVEL_DimensionType _dim)
+    {
+      if (!string.IsNullOrEmpty(_path)) Path = _path;
+      Items.Clear();
+      lastUid = 0;
+      Extent = _extent;
+      DefaultDimension = _dim;
+    }
+
+    public virtual void WriteShapeDirect(DRAROVEL_Shape _shape) { AddShape(_shape); }
+
+    public virtual void FinalizeDirectWrite() { RecalcExtent(); SaveData(); }
+
+    public new class MetaClass : DRAROVEL_LayerAbstract.MetaClass
+    {
+      internal static new readonly MetaClass fInstance = new MetaClass();
+      public static new MetaClass Instance { get { return fInstance; } }
+      public override Type ActualType { get { return typeof(DRAROVEL_LayerVector); } }
+      public override object @new() { return new DRAROVEL_LayerVector(); }
+    }
+
+    public override DRAROVEL_LayerAbstract.MetaClass GetMetaClass() { return MetaClass.Instance; }
+  }
+
+  /// <summary>Walks the shapes of a layer in an extent.</summary>
+  public class DRAROVEL_LayerVectorEnumerator : IEnumerator
+  {
+    private readonly DRAROVEL_LayerVector FLayer;
+    private readonly DRAROVEL_Extent FExtent;
+    private readonly string FQuery;
+    private DRAROVEL_Shape FCurrent;
+    private bool started;
+
+    public DRAROVEL_LayerVectorEnumerator(DRAROVEL_LayerVector _layer, DRAROVEL_Extent _extent, string _query)
+    {
+      FLayer = _layer; FExtent = _extent; FQuery = _query;
+    }
+
+    public object Current { get { return FCurrent; } }
+
+    public bool MoveNext()
+    {
+      FCurrent = started ? FLayer.FindNext() : FLayer.FindFirst(FExtent, FQuery);
+      started = true;
+      return FCurrent != null;
+    }
+
+    public void Reset() { started = false; }
+  }
+}

@@ -1,0 +1,67 @@
+// The viewer that shapes and layers refer to: its coordinate system, extents, zoom, editor state and
+// canvas (a System.Drawing surface), with only the members the kit's files call.
+using System;
+using System.Drawing;
+
+namespace LorlaRel.NDK
+{
+  public class DRAROVEL_Viewer
+  {
+    public DRAROVEL_CSCoordinateSystem CS;
+    public DRAROVEL_Extent Extent = __Global.GisNoWorld();
+    public DRAROVEL_Extent VisibleExtent = __Global.GisNoWorld();
+    public double Zoom = 1;
+    public DRAROVEL_Point Viewport;
+    public Point ViewportOffset;
+    public Point PrintShiftPt;
+    public int PPI = 96;
+    public readonly DRAROVEL_ViewerEditor Editor = new DRAROVEL_ViewerEditor();
+    public DRAROVEL_ViewerCanvas Canvas;
+    /// <summary>Raised when the whole map must be drawn again.</summary>
+    public event EventHandler Invalidated;
+
+    public int TwipsToPixels(int _twips) { return (int)Math.Round(_twips * PPI / 1440.0); }
+
+    public void InvalidateWholeMap() { if (Invalidated != null) Invalidated(this, EventArgs.Empty); }
+  }
+
+  /// <summary>The state of the shape editor: active part and point, and what it shows.</summary>
+  public class DRAROVEL_ViewerEditor
+  {
+    public int Part;
+    public int PointPos = -1;
+    public bool ShowPointsNumbers;
+    public bool ShowPoints3D;
+  }
+
+  /// <summary>A drawing surface over System.Drawing.Graphics.</summary>
+  public class DRAROVEL_ViewerCanvas
+  {
+    public class TFont { public string Name = "Arial"; public float Size = 8; public Color Color = Color.Black; public int Height { get { return -(int)Math.Round(Size * 96 / 72); } } }
+    public class TBrush { public Color Color = Color.White; }
+
+    private readonly Graphics FGraphics;
+    public readonly TFont Font = new TFont();
+    public readonly TBrush Brush = new TBrush();
+
+    public DRAROVEL_ViewerCanvas(Graphics _graphics) { FGraphics = _graphics; }
+
+    private Font font() { return new Font(Font.Name, Font.Size); }
+
+    public void Ellipse(int _x1, int _y1, int _x2, int _y2)
+    {
+      using (SolidBrush b = new SolidBrush(Brush.Color)) FGraphics.FillEllipse(b, _x1, _y1, _x2 - _x1, _y2 - _y1);
+      using (Pen p = new Pen(Font.Color)) FGraphics.DrawEllipse(p, _x1, _y1, _x2 - _x1, _y2 - _y1);
+    }
+
+    public void TextOut(int _x, int _y, string _text)
+    {
+      using (Font f = font()) using (SolidBrush b = new SolidBrush(Font.Color)) FGraphics.DrawString(_text, f, b, _x, _y);
+    }
+
+    public int TextWidth(string _text)
+    {
+      using (Font f = font()) return (int)Math.Ceiling(FGraphics.MeasureString(_text, f).Width);
+    }
+  }
+}

@@ -1,0 +1,87 @@
+using System.Linq;
+using LorlaRel.NDK;
+using Xunit;
+using Ndk = LorlaRel.NDK.__Global;
+
+namespace Tests.LorlaRelNDK
+{
+    public class VectorLayerTests
+    {
+        // The move of a station as the traffic-count module does it: copy, delete by uid, add, set the ID field, save.
+        [Fact]
+        public void PointIsMovedByDeleteAndAddWithItsFieldAndSaved()
+        {
+            var lv = new DRAROVEL_LayerVector();
+            lv.AddField("ID", DRAROVEL_FieldType.gisFieldTypeNumber, 10, 0);
+            DRAROVEL_Shape old = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
+            old.AddPoint(Ndk.GisPoint(10, 20));
+            old.SetField("ID", 7);
+
+            DRAROVEL_Shape moved = new DRAROVEL_ShapePoint();
+            moved.AddPoint(Ndk.GisPoint(11, 21));
+            DRAROVEL_Shape copy = moved.CreateCopy();
+
+            lv.Delete(old.Uid);
+            var added = (DRAROVEL_ShapePoint)lv.AddShape(copy);
+            added.SetField("ID", 7);
+            lv.SaveAll();
+
+            Assert.NotEqual(old.Uid, added.Uid);
+            Assert.Same(added, lv.GetShape(added.Uid));
+            Assert.Null(lv.GetShape(old.Uid));
+            Assert.Equal(7, added.GetField("ID"));
+            Assert.Equal(11, added.GetPoint(0, 0).X);
+            Assert.False(lv.IsModified);
+        }
+
+        [Fact]
+        public void CursorFindsOnlyShapesInTheExtentAndNearestShapeIsLocated()
+        {
+            var lv = new DRAROVEL_LayerVector();
+            var arc = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypeArc);
+            arc.AddPoint(Ndk.GisPoint(0, 0));
+            arc.AddPoint(Ndk.GisPoint(10, 0));
+            var pt = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
+            pt.AddPoint(Ndk.GisPoint(50, 50));
+
+            Assert.Equal(Ndk.GisExtent(0, 0, 50, 50), lv.Extent);
+            var inside = lv.Loop(Ndk.GisExtent(40, 40, 60, 60), "").Cast<DRAROVEL_Shape>().ToList();
+            Assert.Equal(new[] { pt }, inside);
+
+            int part = -1;
+            Assert.Equal(3, arc.Distance(Ndk.GisPoint(5, 3), ref part), 9);
+            Assert.Same(arc, lv.Locate(Ndk.GisPoint(5, 3), 4));
+            Assert.Null(lv.Locate(Ndk.GisPoint(5, 30), 4));
+        }
+
+        [Fact]
+        public void SettingAFieldTheLayerLacksFails()
+        {
+            var lv = new DRAROVEL_LayerVector();
+            var pt = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
+            Assert.Throws<EGIS_Exception>(() => pt.SetField("NOPE", 1));
+        }
+
+        [Fact]
+        public void PolygonIsClosedOnUnlockAndPartsKeepTheirPoints()
+        {
+            var shp = new DRAROVEL_ShapePolygon();
+            shp.Lock(DRAROVEL_Lock.gisLockExtent);
+            shp.AddPart();
+            shp.AddPoint(Ndk.GisPoint(0, 0));
+            shp.AddPoint(Ndk.GisPoint(4, 0));
+            shp.AddPoint(Ndk.GisPoint(4, 4));
+            shp.AddPart();
+            shp.AddPoint(Ndk.GisPoint(1, 1));
+            shp.AddPoint(Ndk.GisPoint(2, 1));
+            shp.AddPoint(Ndk.GisPoint(2, 2));
+            shp.Unlock();
+
+            Assert.Equal(2, shp.GetNumParts());
+            Assert.Equal(4, shp.GetPartSize(0));
+            Assert.Equal(4, shp.GetPartSize(1));
+            Assert.Equal(Ndk.GisPoint(1, 1), shp.GetPoint(1, 3));
+            Assert.Equal(Ndk.GisExtent(0, 0, 4, 4), shp.Extent);
+        }
+    }
+}
