@@ -85,3 +85,44 @@ namespace Tests.LorlaRelNDK
         }
     }
 }
+
+namespace Tests.LorlaRelNDK
+{
+    public class LayerBuildAndMergeTests
+    {
+        [Fact]
+        public void LayerIsBuiltByDirectWriteAndShapesAreMergedThroughTheHelper()
+        {
+            var target = new DRAROVEL_LayerVector();
+            target.AddField("NAME", DRAROVEL_FieldType.gisFieldTypeString, 20, 0);
+
+            var src = new DRAROVEL_LayerVector();
+            var dw = new DRAROVEL_LayerVectorDirectWriteHelper(src);
+            dw.Build("", Ndk.GisExtent(0, 0, 10, 10), DRAROVEL_ShapeType.gisShapeTypePoint, DRAROVEL_DimensionType.gisDimensionType2D);
+            for (int i = 0; i < 3; i++)
+            {
+                var p = new DRAROVEL_ShapePoint();
+                p.AddPoint(Ndk.GisPoint(i, i));
+                dw.AddShape(p);
+            }
+            dw.Close();
+            Assert.Equal(3, src.Items.Count);
+            Assert.Equal(Ndk.GisExtent(0, 0, 2, 2), src.Extent);
+
+            var merge = new DRAROVEL_LayerVectorMergeHelper(target, 2);
+            foreach (DRAROVEL_Shape s in src.Loop())
+            {
+                var shp = merge.AddShape(s);
+                shp.SetField("NAME", "p" + s.Uid);
+                merge.Commit();
+            }
+            Assert.Equal(2, target.Items.Count);
+            Assert.Single(merge.Items);
+            merge.SaveData();
+
+            Assert.Equal(3, target.Items.Count);
+            Assert.Empty(merge.Items);
+            Assert.Equal("p3", target.Items[2].GetField("NAME"));
+        }
+    }
+}

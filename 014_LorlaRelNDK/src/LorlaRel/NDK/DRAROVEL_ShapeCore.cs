@@ -369,7 +369,7 @@ namespace LorlaRel.NDK
       : base(_source, _ptr, _mapped, _uid, _layer, _dim) { FShapeType = DRAROVEL_ShapeType.gisShapeTypePolygon; }
   }
 
-  public class DRAROVEL_ShapeMultiPatch : DRAROVEL_Shape
+  public partial class DRAROVEL_ShapeMultiPatch : DRAROVEL_Shape
   {
     public DRAROVEL_ShapeMultiPatch() : this(DRAROVEL_DimensionType.gisDimensionTypeZ) { }
     public DRAROVEL_ShapeMultiPatch(DRAROVEL_DimensionType _dim) : this(null, null, false, -1, null, _dim) { }

@@ -14,6 +14,11 @@ namespace LorlaRel.NDK
 
     public double ReadDouble(int _off) { return BitConverter.ToDouble(Memory, Position + _off); }
     public int ReadInt32(int _off) { return BitConverter.ToInt32(Memory, Position + _off); }
+    public uint ReadUInt32(int _off) { return BitConverter.ToUInt32(Memory, Position + _off); }
+    public float ReadSingle(int _off) { return BitConverter.ToSingle(Memory, Position + _off); }
+    public byte ReadByte(int _off) { return Memory[Position + _off]; }
+    public ushort ReadWord(int _off) { return BitConverter.ToUInt16(Memory, Position + _off); }
+    public void CopyTo(byte[] _dst, int _dstOff, int _off, int _count) { Array.Copy(Memory, Position + _off, _dst, _dstOff, _count); }
     public void WriteDouble(int _off, double _v) { Array.Copy(BitConverter.GetBytes(_v), 0, Memory, Position + _off, 8); }
     public void WriteInt32(int _off, int _v) { Array.Copy(BitConverter.GetBytes(_v), 0, Memory, Position + _off, 4); }
     public void Inc(int _off) { WriteInt32(_off, ReadInt32(_off) + 1); }
