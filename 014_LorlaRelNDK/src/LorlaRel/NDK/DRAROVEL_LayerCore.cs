@@ -164,6 +164,7 @@ namespace LorlaRel.NDK
         case DRAROVEL_ShapeType.gisShapeTypeMultiPatch: shp = new DRAROVEL_ShapeMultiPatch(null, null, false, ++lastUid, this, _dim); break;
         default: return null;
       }
+      shp.inLayerItems = true;
       Items.Add(shp);
       IsModified = true;
       return shp;
@@ -183,13 +184,17 @@ namespace LorlaRel.NDK
       shp.FIsDeleted = false;
       if (src != null && src != this) { shp.CopyFields(_shp); }
       else shp.fieldValues.AddRange(_shp.fieldValues);
+      shp.inLayerItems = true;
       Items.Add(shp);
       if (!shp.IsEmpty) Extent = __Global.GisMaxExtent(Extent, shp.Extent);
       IsModified = true;
       return shp;
     }
 
-    public virtual DRAROVEL_Shape GetShape(int _uid)
+    public DRAROVEL_Shape GetShape(int _uid) { return GetShape(_uid, 0); }
+
+    /// <summary>The shape of a uid as the layer serves it (an edited copy first).</summary>
+    public virtual DRAROVEL_Shape GetShape(int _uid, int _cursor)
     {
       foreach (DRAROVEL_Shape s in Items) if (s.Uid == _uid) return s;
       return null;
@@ -219,29 +224,107 @@ namespace LorlaRel.NDK
     public override void RecalcExtent()
     {
       DRAROVEL_Extent ext = __Global.GisNoWorld();
-      foreach (DRAROVEL_Shape s in Items) if (!s.IsDeleted && !s.IsEmpty) ext = __Global.GisMaxExtent(ext, s.Extent);
+      foreach (DRAROVEL_Shape s in Loop()) ext = __Global.GisMaxExtent(ext, s.Extent);
       Extent = ext;
     }
 
-    // ---- cursor
+    // ---- cursors: the in-memory shapes (Items) walked by numbered cursors; file layers override
+    // cursorFirst/Next/Eof/Shape to serve their own shapes and fall back on the *Internal ones.
+    public struct T_cursorState
+    {
+      public bool curInUse, curViewerCS, curSkipDeleted;
+      public DRAROVEL_Extent curExtent;
+      public string curQuery;
+      public int curPos;
+    }
+    protected internal T_cursorState[] cursorState = new T_cursorState[1];
+    public string Scope = "";
+    protected internal DRAROVEL_LayerSubType FSubType;
+    protected internal HashSet<DRAROVEL_ShapeType> FSupportedShapes;
+    protected internal HashSet<DRAROVEL_DimensionType> FSupportedDimensions;
+    protected internal DateTime FAge;
+    protected internal string FFileInfo = "";
+    protected internal bool smartSizePointsDrawing;
+
+    protected internal virtual void setUp() { }
+    protected internal virtual void setUseRTree(bool _value) { }
+
+    /// <summary>True when the user asked to stop a long walk (through the viewer).</summary>
+    public bool HourglassShake() { return Viewer != null && Viewer.HourglassShake(); }
+
+    protected internal virtual int cursorOpen()
+    {
+      for (int i = 1; i < cursorState.Length; i++)
+        if (!cursorState[i].curInUse) { cursorState[i].curInUse = true; return i; }
+      Array.Resize(ref cursorState, cursorState.Length + 1);
+      cursorState[cursorState.Length - 1].curInUse = true;
+      return cursorState.Length - 1;
+    }
+
+    protected internal virtual void cursorClose(int _cursor) { if (_cursor > 0) cursorState[_cursor].curInUse = false; }
+
+    protected internal void cursorFirstInternal(int _cursor, bool _viewerCS, DRAROVEL_Extent _extent, string _query, DRAROVEL_Shape _shape, string _de9i, bool _skipDeleted)
+    {
+      cursorState[_cursor].curViewerCS = _viewerCS;
+      cursorState[_cursor].curExtent = _extent;
+      cursorState[_cursor].curQuery = _query;
+      cursorState[_cursor].curSkipDeleted = _skipDeleted;
+      cursorState[_cursor].curPos = 0;
+    }
+    protected internal void cursorNextInternal(int _cursor) { cursorState[_cursor].curPos++; }
+    protected internal bool cursorEofInternal(int _cursor) { return cursorState[_cursor].curPos >= Items.Count; }
+    protected internal DRAROVEL_Shape cursorShapeInternal(int _cursor) { return Items[cursorState[_cursor].curPos]; }
+
+    /// <summary>Whether a shape lies in the cursor's extent and the layer's scope.</summary>
+    protected internal bool isInScope(DRAROVEL_Shape _shp, int _cursor)
+    {
+      if (_shp == null || _shp.IsEmpty) return false;
+      return __Global.GisIsCommonExtent(_shp.Extent, cursorState[_cursor].curExtent);
+    }
+
+    /// <summary>The edited copy of a shape when the layer holds one, else the shape itself.</summary>
+    protected internal DRAROVEL_Shape getEdited(DRAROVEL_Shape _shp)
+    {
+      if (_shp == null) return null;
+      foreach (DRAROVEL_Shape s in Items) if (s.Uid == _shp.Uid) return s;
+      return _shp;
+    }
+
+    private void skipOutOfScope(int _cursor)
+    {
+      while (!cursorEofInternal(_cursor))
+      {
+        DRAROVEL_Shape s = cursorShapeInternal(_cursor);
+        if (!(cursorState[_cursor].curSkipDeleted && s.IsDeleted) && isInScope(s, _cursor)) return;
+        cursorNextInternal(_cursor);
+      }
+    }
+
+    protected internal virtual void cursorFirst(int _cursor, bool _viewerCS, DRAROVEL_Extent _extent, string _query, DRAROVEL_Shape _shape, string _de9i, bool _skipDeleted)
+    {
+      cursorFirstInternal(_cursor, _viewerCS, _extent, _query, _shape, _de9i, _skipDeleted);
+      skipOutOfScope(_cursor);
+    }
+    protected internal virtual void cursorNext(int _cursor) { cursorNextInternal(_cursor); skipOutOfScope(_cursor); }
+    protected internal virtual bool cursorEof(int _cursor) { return cursorEofInternal(_cursor); }
+    protected internal virtual DRAROVEL_Shape cursorShape(int _cursor) { return cursorEofInternal(_cursor) ? null : cursorShapeInternal(_cursor); }
+
+    /// <summary>Value of a field of a shape the layer serves from its store (none here).</summary>
+    protected internal virtual object getFieldInternal(int _uid, string _field, int _cursor) { return null; }
+    protected internal virtual object getBindedFieldInternal(object _shape, int _field, int _cursor) { return null; }
+
     public virtual DRAROVEL_Shape FindFirst(DRAROVEL_Extent _extent) { return FindFirst(_extent, ""); }
 
     public virtual DRAROVEL_Shape FindFirst(DRAROVEL_Extent _extent, string _query)
     {
-      cursorExtent = _extent;
-      cursorPos = -1;
-      return FindNext();
+      cursorFirst(0, false, _extent, _query, null, "", true);
+      return cursorEof(0) ? null : cursorShape(0);
     }
 
     public virtual DRAROVEL_Shape FindNext()
     {
-      while (++cursorPos < Items.Count)
-      {
-        DRAROVEL_Shape s = Items[cursorPos];
-        if (s.IsDeleted || s.IsEmpty) continue;
-        if (__Global.GisIsCommonExtent(s.Extent, cursorExtent)) return s;
-      }
-      return null;
+      cursorNext(0);
+      return cursorEof(0) ? null : cursorShape(0);
     }
 
     public DRAROVEL_LayerVectorEnumeratorFactoryLinq Loop() { return Loop(__Global.GisWholeWorld(), ""); }
@@ -256,9 +339,9 @@ namespace LorlaRel.NDK
     {
       DRAROVEL_Shape best = null;
       double bd = _prec;
-      foreach (DRAROVEL_Shape s in Items)
+      foreach (DRAROVEL_Shape s in Loop(__Global.GisExtent(_ptg.X - _prec, _ptg.Y - _prec, _ptg.X + _prec, _ptg.Y + _prec), ""))
       {
-        if (s.IsDeleted || s.IsEmpty || (_uid >= 0 && s.Uid != _uid)) continue;
+        if (_uid >= 0 && s.Uid != _uid) continue;
         int part = -1;
         double d = s.Distance(_ptg, ref part);
         if (d <= bd) { bd = d; best = s; _part = part; }
@@ -323,14 +406,15 @@ namespace LorlaRel.NDK
     public override DRAROVEL_LayerAbstract.MetaClass GetMetaClass() { return MetaClass.Instance; }
   }
 
-  /// <summary>Walks the shapes of a layer in an extent.</summary>
+  /// <summary>Walks the shapes of a layer in an extent, on a cursor of its own.</summary>
   public class DRAROVEL_LayerVectorEnumerator : IEnumerator
   {
     private readonly DRAROVEL_LayerVector FLayer;
     private readonly DRAROVEL_Extent FExtent;
     private readonly string FQuery;
     private DRAROVEL_Shape FCurrent;
-    private bool started;
+    private int FCursor = -1;
+    private bool started, done;
 
     public DRAROVEL_LayerVectorEnumerator(DRAROVEL_LayerVector _layer, DRAROVEL_Extent _extent, string _query)
     {
@@ -341,11 +425,18 @@ namespace LorlaRel.NDK
 
     public bool MoveNext()
     {
-      FCurrent = started ? FLayer.FindNext() : FLayer.FindFirst(FExtent, FQuery);
+      if (done) return false;
+      if (FCursor < 0) FCursor = FLayer.cursorOpen();
+      if (started) FLayer.cursorNext(FCursor); else FLayer.cursorFirst(FCursor, false, FExtent, FQuery, null, "", true);
       started = true;
+      FCurrent = FLayer.cursorEof(FCursor) ? null : FLayer.cursorShape(FCursor);
+      if (FCurrent == null) { FLayer.cursorClose(FCursor); FCursor = -1; done = true; }
       return FCurrent != null;
     }
 
-    public void Reset() { started = false; }
+    public void Reset() { started = false; done = false; }
   }
+
+  [Flags]
+  public enum DRAROVEL_LayerSubType { None = 0, Persistent = 1, Importable = 2, Exportable = 4, Vertices = 8, WebTiles = 16, gisLayerSubTypeDB = 32 }
 }

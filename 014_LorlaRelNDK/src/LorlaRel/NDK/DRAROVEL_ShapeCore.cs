@@ -33,6 +33,8 @@ namespace LorlaRel.NDK
     protected internal bool lockModified;
     /// <summary>Field values, by the layer's field index.</summary>
     protected internal List<object> fieldValues = new List<object>();
+    /// <summary>True for the shapes the layer holds in memory; others read their fields from the layer's store.</summary>
+    protected internal bool inLayerItems;
 
     public int Tag;
     public IntPtr TagPointer;
@@ -74,6 +76,8 @@ namespace LorlaRel.NDK
     {
       DRAROVEL_Shape shp = (DRAROVEL_Shape)Activator.CreateInstance(GetType(), new object[] { this, null, false, 0, null, FDimension });
       shp.fieldValues = new List<object>(fieldValues);
+      if (!inLayerItems && FLayer != null)
+        for (int i = fieldValues.Count; i < FLayer.Fields.Count; i++) shp.fieldValues.Add(FLayer.getFieldInternal(FUid, FLayer.Fields[i].NewName, 0));
       return shp;
     }
 
@@ -313,6 +317,7 @@ namespace LorlaRel.NDK
     {
       int idx = FLayer == null ? -1 : FLayer.FindField(_name);
       if (idx < 0) throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_FIELDNOEXIST), _name, 0);
+      if (!inLayerItems && idx >= fieldValues.Count) return FLayer.getFieldInternal(FUid, _name, 0);
       return idx < fieldValues.Count ? fieldValues[idx] : null;
     }
 

@@ -22,6 +22,13 @@ namespace LorlaRel.NDK
 
     public int TwipsToPixels(int _twips) { return (int)Math.Round(_twips * PPI / 1440.0); }
 
+    /// <summary>Set to ask a long operation to stop; HourglassShake answers it.</summary>
+    public bool CancelRequested;
+    private int hourglass;
+    public void HourglassPrepare() { hourglass++; }
+    public void HourglassRelease() { if (hourglass > 0) hourglass--; if (hourglass == 0) CancelRequested = false; }
+    public bool HourglassShake() { return CancelRequested; }
+
     public void InvalidateWholeMap() { if (Invalidated != null) Invalidated(this, EventArgs.Empty); }
   }
 
