@@ -126,3 +126,46 @@ namespace Tests.LorlaRelNDK
         }
     }
 }
+
+namespace Tests.LorlaRelNDK
+{
+    public class XyzLayerTests
+    {
+        private static string WriteFile(string _ext, string _text)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + _ext);
+            System.IO.File.WriteAllText(path, _text);
+            return path;
+        }
+
+        [Fact]
+        public void XyzPointsWithColoursAreReadWithUidsExtentAndRgbField()
+        {
+            string path = WriteFile(".xyz", "1.5 2.5 10 255 0 0\n3 4 UNASSIGNED 0 0 255\n-1,0.5,7,0,255,0\n");
+            var lx = new DRAROVEL_LayerXYZ { Path = path };
+            lx.Open();
+
+            var pts = lx.Loop().Cast<DRAROVEL_Shape>().Select(s => s.GetPoint3D(0, 0)).ToList();
+            Assert.Equal(new[] { 10.0, 0.0, 7.0 }, pts.Select(p => p.Z));
+            Assert.Equal(Ndk.GisExtent(-1, 0.5, 3, 4), lx.Extent);
+            Assert.Equal(3, lx.GetLastUid());
+
+            var second = lx.FindFirst(Ndk.GisExtent(2.9, 3.9, 3.1, 4.1));
+            Assert.Equal(2, second.Uid);
+            Assert.Equal(0xFF0000, second.GetField("RGB"));
+            lx.Free();
+        }
+
+        [Fact]
+        public void XybHeaderNamesTheColumns()
+        {
+            string path = WriteFile(".xyb", "# 1 Z\n# 2 X\n# 3 Y\n#ENDHEADER\n9 1 2\n8 3 4\n");
+            var lx = new DRAROVEL_LayerXYZ { Path = path };
+            lx.Open();
+            var first = lx.FindFirst(Ndk.GisWholeWorld());
+            Assert.Equal(Ndk.GisPoint3D(1, 2, 9), first.GetPoint3D(0, 0));
+            Assert.Equal(Ndk.GisExtent(1, 2, 3, 4), lx.Extent);
+            lx.Free();
+        }
+    }
+}

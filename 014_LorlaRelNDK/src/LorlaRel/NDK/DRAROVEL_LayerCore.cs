@@ -118,7 +118,8 @@ namespace LorlaRel.NDK
     public bool IgnoreShapeParams;
     public DRAROVEL_DimensionType DefaultDimension = DRAROVEL_DimensionType.gisDimensionType2D;
 
-    public DRAROVEL_LayerVector() { }
+    /// <summary>Cursor 0, the layer's own (FindFirst/FindNext), is opened here.</summary>
+    public DRAROVEL_LayerVector() { cursorOpen(); }
 
     protected override void doDestroy() { Items.Clear(); base.doDestroy(); }
 
@@ -237,7 +238,7 @@ namespace LorlaRel.NDK
       public string curQuery;
       public int curPos;
     }
-    protected internal T_cursorState[] cursorState = new T_cursorState[1];
+    protected internal T_cursorState[] cursorState = new T_cursorState[0];
     public string Scope = "";
     protected internal DRAROVEL_LayerSubType FSubType;
     protected internal HashSet<DRAROVEL_ShapeType> FSupportedShapes;
@@ -247,6 +248,16 @@ namespace LorlaRel.NDK
     protected internal bool smartSizePointsDrawing;
 
     protected internal virtual void setUp() { }
+
+    private bool FIsOpened;
+    /// <summary>Sets the layer up from its Path once; the extent is counted when setUp gives none.</summary>
+    public override void Open()
+    {
+      if (FIsOpened) return;
+      setUp();
+      FIsOpened = true;
+      if (__Global.GisIsNoWorld(Extent)) RecalcExtent();
+    }
     protected internal virtual void setUseRTree(bool _value) { }
 
     /// <summary>True when the user asked to stop a long walk (through the viewer).</summary>
@@ -254,14 +265,14 @@ namespace LorlaRel.NDK
 
     protected internal virtual int cursorOpen()
     {
-      for (int i = 1; i < cursorState.Length; i++)
+      for (int i = 0; i < cursorState.Length; i++)
         if (!cursorState[i].curInUse) { cursorState[i].curInUse = true; return i; }
       Array.Resize(ref cursorState, cursorState.Length + 1);
       cursorState[cursorState.Length - 1].curInUse = true;
       return cursorState.Length - 1;
     }
 
-    protected internal virtual void cursorClose(int _cursor) { if (_cursor > 0) cursorState[_cursor].curInUse = false; }
+    protected internal virtual void cursorClose(int _cursor) { cursorState[_cursor].curInUse = false; }
 
     protected internal void cursorFirstInternal(int _cursor, bool _viewerCS, DRAROVEL_Extent _extent, string _query, DRAROVEL_Shape _shape, string _de9i, bool _skipDeleted)
     {
@@ -439,4 +450,13 @@ namespace LorlaRel.NDK
 
   [Flags]
   public enum DRAROVEL_LayerSubType { None = 0, Persistent = 1, Importable = 2, Exportable = 4, Vertices = 8, WebTiles = 16, gisLayerSubTypeDB = 32 }
+
+  public static partial class __Global
+  {
+    public static HashSet<DRAROVEL_ShapeType> ConvertShapeSet(HashSet<DRAROVEL_ShapeType> _set) { return _set; }
+    public static HashSet<DRAROVEL_DimensionType> ConvertDimensionSet(HashSet<DRAROVEL_DimensionType> _set) { return _set; }
+    public static DateTime GisFileAge(string _path) { return System.IO.File.GetLastWriteTime(_path); }
+    /// <summary>A colour as 0x00BBGGRR.</summary>
+    public static int RGBToColor(byte _r, byte _g, byte _b) { return _r | (_g << 8) | (_b << 16); }
+  }
 }
