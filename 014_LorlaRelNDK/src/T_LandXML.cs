@@ -249,7 +249,7 @@ namespace LorlaRel.NDK
 		{
 				this.layers = vector;
 					this.layers.AddFieldInternal( "Name", DRAROVEL_FieldType.gisFieldTypeString, 1, 0 );
-					this.layers.AddFieldInternal( "Type", DRAROVEL_FieldType.gisFieldTypeString, 1, 0 );
+					this.layers.AddFieldInternal( "NodeName", DRAROVEL_FieldType.gisFieldTypeString, 1, 0 );
 					this.layers.AddFieldInternal( "Legend", DRAROVEL_FieldType.gisFieldTypeString, 1, 0 );
 					
 					if ( layers.SubLayers == null )

@@ -38,7 +38,10 @@ namespace LorlaRel.NDK
     public DRAROVEL_Viewer Viewer;
     public DRAROVEL_LayerAbstract ParentLayer;
     public DRAROVEL_LayerTransform Transform;
-    public readonly List<DRAROVEL_LayerAbstract> SubLayers = new List<DRAROVEL_LayerAbstract>();
+    public DRAROVEL_ObjectList SubLayers = new DRAROVEL_ObjectList(false);
+    /// <summary>The field whose value names the sublayer a shape is drawn with.</summary>
+    public string SubLayersField = "";
+    public readonly DRAROVEL_Layer3D View3D = new DRAROVEL_Layer3D();
     public DRAROVEL_ParamsSectionVector Params = new DRAROVEL_ParamsSectionVector();
 
     public DRAROVEL_CSCoordinateSystem CS
@@ -64,7 +67,7 @@ namespace LorlaRel.NDK
     public virtual void SaveAll()
     {
       SaveData();
-      foreach (DRAROVEL_LayerAbstract l in SubLayers) l.SaveAll();
+      if (SubLayers != null) foreach (object l in SubLayers) if (l is DRAROVEL_LayerAbstract) ((DRAROVEL_LayerAbstract)l).SaveAll();
     }
 
     public virtual void RecalcExtent() { }
@@ -100,6 +103,33 @@ namespace LorlaRel.NDK
     }
   }
 
+  /// <summary>A list of objects that frees them on Clear when it owns them.</summary>
+  public class DRAROVEL_ObjectList : List<object>
+  {
+    private readonly bool FOwnsObjects;
+    public DRAROVEL_ObjectList(bool _ownsObjects) { FOwnsObjects = _ownsObjects; }
+    public new void Clear()
+    {
+      if (FOwnsObjects) foreach (object o in this) { object x = o; __Global.FreeObject(ref x); }
+      base.Clear();
+    }
+  }
+
+  public enum DRAROVEL_3DLayerType { gis3DLayerTypeOff, gis3DLayerTypeShapes, gis3DLayerTypeDem }
+
+  /// <summary>How a layer shows in the 3D view.</summary>
+  public class DRAROVEL_Layer3D { public DRAROVEL_3DLayerType Mode = DRAROVEL_3DLayerType.gis3DLayerTypeShapes; }
+
+  /// <summary>A layer inside another: its own name and params, the shapes and fields of its parent.</summary>
+  public class DRAROVEL_SubLayerVector : DRAROVEL_LayerVector
+  {
+    public override int FindField(string _name)
+    {
+      DRAROVEL_LayerVector parent = ParentLayer as DRAROVEL_LayerVector;
+      return parent == null ? base.FindField(_name) : parent.FindField(_name);
+    }
+  }
+
   /// <summary>A layer's own transformation of coordinates (on when Active).</summary>
   public class DRAROVEL_LayerTransform { public bool Active; }
 
@@ -125,7 +155,7 @@ namespace LorlaRel.NDK
 
     public virtual int GetLastUid() { return lastUid; }
 
-    public int FindField(string _name)
+    public virtual int FindField(string _name)
     {
       for (int i = 0; i < Fields.Count; i++)
         if (!Fields[i].Deleted && string.Equals(Fields[i].NewName, _name, StringComparison.OrdinalIgnoreCase)) return i;
@@ -241,8 +271,10 @@ namespace LorlaRel.NDK
     protected internal T_cursorState[] cursorState = new T_cursorState[0];
     public string Scope = "";
     protected internal DRAROVEL_LayerSubType FSubType;
-    protected internal HashSet<DRAROVEL_ShapeType> FSupportedShapes;
-    protected internal HashSet<DRAROVEL_DimensionType> FSupportedDimensions;
+    protected internal SetTypes.Set<DRAROVEL_ShapeType> FSupportedShapes;
+    protected internal SetTypes.Set<DRAROVEL_DimensionType> FSupportedDimensions;
+    public SetTypes.Set<DRAROVEL_ShapeType> SupportedShapes { get { return FSupportedShapes; } set { FSupportedShapes = value; } }
+    public SetTypes.Set<DRAROVEL_DimensionType> SupportedDimensions { get { return FSupportedDimensions; } set { FSupportedDimensions = value; } }
     protected internal DateTime FAge;
     protected internal string FFileInfo = "";
     protected internal bool smartSizePointsDrawing;
@@ -453,8 +485,10 @@ namespace LorlaRel.NDK
 
   public static partial class __Global
   {
-    public static HashSet<DRAROVEL_ShapeType> ConvertShapeSet(HashSet<DRAROVEL_ShapeType> _set) { return _set; }
-    public static HashSet<DRAROVEL_DimensionType> ConvertDimensionSet(HashSet<DRAROVEL_DimensionType> _set) { return _set; }
+    public static SetTypes.Set<DRAROVEL_ShapeType> ConvertShapeSet(HashSet<DRAROVEL_ShapeType> _set) { var r = new SetTypes.Set<DRAROVEL_ShapeType>(); foreach (var t in _set) r.Add(t); return r; }
+    public static SetTypes.Set<DRAROVEL_ShapeType> ConvertShapeSet(SetTypes.Set<DRAROVEL_ShapeType> _set) { return _set; }
+    public static SetTypes.Set<DRAROVEL_DimensionType> ConvertDimensionSet(HashSet<DRAROVEL_DimensionType> _set) { var r = new SetTypes.Set<DRAROVEL_DimensionType>(); foreach (var t in _set) r.Add(t); return r; }
+    public static SetTypes.Set<DRAROVEL_DimensionType> ConvertDimensionSet(SetTypes.Set<DRAROVEL_DimensionType> _set) { return _set; }
     public static DateTime GisFileAge(string _path) { return System.IO.File.GetLastWriteTime(_path); }
     /// <summary>A colour as 0x00BBGGRR.</summary>
     public static int RGBToColor(byte _r, byte _g, byte _b) { return _r | (_g << 8) | (_b << 16); }

@@ -29,6 +29,14 @@ namespace LorlaRel.NDK
     public void HourglassRelease() { if (hourglass > 0) hourglass--; if (hourglass == 0) CancelRequested = false; }
     public bool HourglassShake() { return CancelRequested; }
 
+    /// <summary>Progress of a long operation (_pos of _end); _abort turns true when asked to stop.</summary>
+    public event EventHandler<int> Busy;
+    public void BusyShake(object _sender, int _pos, int _end, ref bool _abort)
+    {
+      if (Busy != null) Busy(_sender, _end == 0 ? 0 : _pos * 100 / _end);
+      _abort = CancelRequested;
+    }
+
     public void InvalidateWholeMap() { if (Invalidated != null) Invalidated(this, EventArgs.Empty); }
   }
 

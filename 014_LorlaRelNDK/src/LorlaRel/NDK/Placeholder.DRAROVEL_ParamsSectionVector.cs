@@ -7,12 +7,21 @@ namespace LorlaRel.NDK
     public class TParamsField { public string Field = ""; }
     public class TParamsMarker { public int Size, OutlineWidth; public readonly TParamsField ColorEx = new TParamsField(); }
     public readonly TParamsMarker Marker = new TParamsMarker();
+    public class TParamsArea { public DRAROVEL_BrushStyle Pattern = DRAROVEL_BrushStyle.gisBsSolid; public System.Drawing.Color OutlineColor = System.Drawing.Color.Black; }
+    public class TParamsLine { public System.Drawing.Color Color = System.Drawing.Color.Black; }
+    public readonly TParamsLine Line = new TParamsLine();
+    public readonly TParamsArea Area = new TParamsArea();
+    public class TParamsLabel { public string Field = ""; }
+    public readonly TParamsLabel Labels = new TParamsLabel();
 
     public virtual void Assign(object _source)
     {
       DRAROVEL_ParamsSectionVector src = _source as DRAROVEL_ParamsSectionVector;
       if (src == null) return;
       Marker.Size = src.Marker.Size; Marker.OutlineWidth = src.Marker.OutlineWidth; Marker.ColorEx.Field = src.Marker.ColorEx.Field;
+      Area.Pattern = src.Area.Pattern; Area.OutlineColor = src.Area.OutlineColor; Line.Color = src.Line.Color; Labels.Field = src.Labels.Field;
     }
   }
+
+  public enum DRAROVEL_BrushStyle { gisBsSolid, gisBsClear, gisBsHorizontal, gisBsVertical, gisBsFDiagonal, gisBsBDiagonal, gisBsCross, gisBsDiagCross }
 }

@@ -29,3 +29,17 @@ namespace LorlaRel.NDK
     }
   }
 }
+
+namespace LorlaRel.NDK
+{
+  /// <summary>Objects by name (last added wins).</summary>
+  public class DRAROVEL_HashList
+  {
+    private readonly Dictionary<string, object> items = new Dictionary<string, object>();
+    public bool FastAdding;
+    public void Add(object _name, object _obj) { Add(System.Convert.ToString(_name, System.Globalization.CultureInfo.InvariantCulture), _obj); }
+    public void Add(string _name, object _obj) { items[_name ?? ""] = _obj; }
+    public bool Find(object _name, out object _obj) { return items.TryGetValue(System.Convert.ToString(_name, System.Globalization.CultureInfo.InvariantCulture) ?? "", out _obj); }
+    public void ClearAndFree() { items.Clear(); }
+  }
+}

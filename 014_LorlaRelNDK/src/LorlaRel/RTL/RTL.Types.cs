@@ -49,6 +49,9 @@ namespace LorlaRel.RTL
     public string LocalName { get { return node.LocalName; } }
     /// <summary>The text of the node (its inner text).</summary>
     public string Text { get { return node.InnerText; } set { node.InnerText = value; } }
+    public object NodeValue { get { return node.Value ?? node.InnerText; } }
+    /// <summary>The value of an attribute (null when absent).</summary>
+    public object this[string _attr] { get { var a = node.Attributes == null ? null : node.Attributes[_attr]; return a == null ? null : a.Value; } }
     public IXMLNodeList ChildNodes { get { return new IXMLNodeList(node.ChildNodes); } }
     public IXMLNodeList AttributeNodes { get { return new IXMLNodeList(node.Attributes); } }
     public bool HasAttribute(string _name) { return node.Attributes != null && node.Attributes[_name] != null; }
