@@ -650,8 +650,7 @@ namespace LorlaRel.NDK
             result = null;
 
             try {
-                // This pattern matches on the type name shown, not on a single line string.
-                if ( JSONObjectFindFirst( "type:MultiLineString|coordinates:vector", _obj, ref json_it ) ) {
+                if ( JSONObjectFindFirst( "type:LineString|coordinates:vector", _obj, ref json_it ) ) {
                     // With no points the dimension stays at its default value.
                     if ( json_it.val.AsArray.Count > 0 )
                         dim = jsonDimensionType( json_it.val.AsArray[0] as DRAROVEL_JSONObject );
@@ -686,9 +685,8 @@ namespace LorlaRel.NDK
             int i, j;
 
             try {
-                // Uses the pattern string shown. Each inner array becomes one part of an arc
-                // shape.
-                if( JSONObjectFindFirst( "type:MultiPolygon|coordinates:vector", _obj, ref json_it ) ) {
+                // Each inner array becomes one part of an arc shape.
+                if( JSONObjectFindFirst( "type:MultiLineString|coordinates:vector", _obj, ref json_it ) ) {
                     if( ( JSONObjectGetType( json_it.val ) == DRAROVEL_JSONObjectType.jsonArray ) &&
                         ( json_it.val.AsArray.Count > 0 ) &&
                         ( ( json_it.val.AsArray[0] as DRAROVEL_JSONObject ).AsArray.Count > 0 )
@@ -728,7 +726,7 @@ namespace LorlaRel.NDK
             try {
                 // Every ring becomes a part as it stands. Unlike the binary reader, ring
                 // orientation is not adjusted here.
-                if ( JSONObjectFindFirst( "type:MultiPolygon|coordinates:vector", _obj, ref json_it ) ) {
+                if ( JSONObjectFindFirst( "type:Polygon|coordinates:vector", _obj, ref json_it ) ) {
                     if ( ( JSONObjectGetType( json_it.val ) == DRAROVEL_JSONObjectType.jsonArray ) &&
                          ( json_it.val.AsArray.Count > 0 ) &&
                          ( ( json_it.val.AsArray[0] as DRAROVEL_JSONObject ).AsArray.Count > 0 )

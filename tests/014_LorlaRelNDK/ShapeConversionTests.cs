@@ -71,3 +71,73 @@ namespace Tests.LorlaRelNDK
         }
     }
 }
+
+namespace Tests.LorlaRelNDK
+{
+    public class WkbGeoJsonTests
+    {
+        private static byte[] BigEndian(params object[] _parts)
+        {
+            var ms = new MemoryStream();
+            foreach (var p in _parts)
+            {
+                byte[] b = p is byte ? new[] { (byte)p } : p is uint ? BitConverter.GetBytes((uint)p) : BitConverter.GetBytes((double)p);
+                if (!(p is byte)) Array.Reverse(b);
+                ms.Write(b, 0, b.Length);
+            }
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public void BigEndianLineStringZIsReadAsA3DArc()
+        {
+            byte[] wkb = BigEndian((byte)0, 1002u, 2u, 1.0, 2.0, 3.0, 4.0, 5.0, 6.0);
+            DRAROVEL_Shape shp = Ndk.GisCreateShapeFromWKB(wkb);
+            Assert.IsType<DRAROVEL_ShapeArc>(shp);
+            Assert.Equal(DRAROVEL_DimensionType.gisDimensionTypeZ, shp.Dimension);
+            Assert.Equal(Ndk.GisPoint3D(4, 5, 6), shp.GetPoint3D(0, 1));
+        }
+
+        [Fact]
+        public void WrittenWkbOfAPolygonWithAHoleReadsBackWithBothRings()
+        {
+            var shp = new DRAROVEL_ShapePolygon();
+            foreach (var ring in new[] { new[] { 0.0, 0, 10, 0, 10, 10, 0, 10, 0, 0 }, new[] { 2.0, 2, 2, 4, 4, 4, 2, 2 } })
+            {
+                shp.AddPart();
+                for (int i = 0; i < ring.Length; i += 2) shp.AddPoint(Ndk.GisPoint(ring[i], ring[i + 1]));
+            }
+            object data = null;
+            shp.ExportToWKB(ref data);
+
+            DRAROVEL_Shape back = Ndk.GisCreateShapeFromWKB((byte[])data);
+            Assert.IsType<DRAROVEL_ShapePolygon>(back);
+            Assert.Equal(2, back.GetNumParts());
+            Assert.Equal(4, back.GetPartSize(1));
+            Assert.Equal(Ndk.GisExtent(0, 0, 10, 10), back.Extent);
+        }
+
+        [Fact]
+        public void UnknownWkbTypeIsRefused()
+        {
+            Assert.Throws<EGIS_Exception>(() => Ndk.GisCreateShapeFromWKB(new byte[] { 1, 99, 0, 0, 0, 0, 0, 0, 0 }));
+        }
+
+        [Fact]
+        public void GeoJsonGeometriesAreReadByTheirOwnType()
+        {
+            DRAROVEL_Shape line = Ndk.GisCreateShapeFromJSON("{\"type\":\"LineString\",\"coordinates\":[[1,2],[3,4],[5,6]]}");
+            DRAROVEL_Shape poly = Ndk.GisCreateShapeFromJSON("{\"type\":\"Polygon\",\"coordinates\":[[[0,0],[4,0],[4,4],[0,0]]]}");
+            DRAROVEL_Shape multi = Ndk.GisCreateShapeFromJSON("{\"type\":\"MultiPolygon\",\"coordinates\":[[[[0,0],[1,0],[1,1],[0,0]]],[[[5,5],[6,5],[6,6],[5,5]]]]}");
+            DRAROVEL_Shape pt = Ndk.GisCreateShapeFromJSON("{\"type\":\"Point\",\"coordinates\":[7.5,8.5,9]}");
+
+            Assert.IsType<DRAROVEL_ShapeArc>(line);
+            Assert.Equal(3, line.GetPartSize(0));
+            Assert.IsType<DRAROVEL_ShapePolygon>(poly);
+            Assert.Equal(1, poly.GetNumParts());
+            Assert.IsType<DRAROVEL_ShapePolygon>(multi);
+            Assert.Equal(2, multi.GetNumParts());
+            Assert.Equal(Ndk.GisPoint3D(7.5, 8.5, 9), pt.GetPoint3D(0, 0));
+        }
+    }
+}

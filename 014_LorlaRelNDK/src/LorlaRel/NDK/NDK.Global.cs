@@ -177,8 +177,6 @@ namespace LorlaRel.NDK
 
     // --- resource strings (set by the localisation tables) ------------------------------
     // These two also stand in LorlaRel.NDK.Shapes.cs (out of the build): drop them here when it comes in.
-    public static string GIS_RS_ERR_UNSUPPORTEDWKB;
-    public static string GIS_RS_ERR_UNSUPPORTEDEWKB;
     public static string GIS_RS_3D_BASEPLANE;
     public static string GIS_RS_3D_CAMERA_ANGLE;
     public static string GIS_RS_3D_COORDINATE_DISTANCE;
