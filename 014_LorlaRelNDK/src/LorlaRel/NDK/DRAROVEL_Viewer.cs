@@ -61,6 +61,11 @@ namespace LorlaRel.NDK
 
     public DRAROVEL_ViewerCanvas(Graphics _graphics) { FGraphics = _graphics; }
 
+    /// <summary>The Graphics drawn on (none: a device context handle would be used).</summary>
+    public bool AssignedGraphics { get { return FGraphics != null; } }
+    public Graphics Canvas { get { return FGraphics; } }
+    public IntPtr Handle { get { return IntPtr.Zero; } }
+
     private Font font() { return new Font(Font.Name, Font.Size); }
 
     public void Ellipse(int _x1, int _y1, int _x2, int _y2)
