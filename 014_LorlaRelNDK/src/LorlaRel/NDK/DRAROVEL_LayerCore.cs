@@ -153,7 +153,14 @@ namespace LorlaRel.NDK
 
     protected override void doDestroy() { Items.Clear(); base.doDestroy(); }
 
-    public virtual int GetLastUid() { return lastUid; }
+    /// <summary>The highest uid in the layer (a layer over a store answers for the store).</summary>
+    public virtual int GetLastUid()
+    {
+      foreach (DRAROVEL_Shape s in Items) if (s.Uid > lastUid) lastUid = s.Uid;
+      return lastUid;
+    }
+
+    private int newUid() { lastUid = GetLastUid() + 1; return lastUid; }
 
     public virtual int FindField(string _name)
     {
@@ -188,11 +195,11 @@ namespace LorlaRel.NDK
       DRAROVEL_Shape shp;
       switch (_type)
       {
-        case DRAROVEL_ShapeType.gisShapeTypePoint: shp = new DRAROVEL_ShapePoint(null, null, false, ++lastUid, this, _dim); break;
-        case DRAROVEL_ShapeType.gisShapeTypeMultiPoint: shp = new DRAROVEL_ShapeMultiPoint(null, null, false, ++lastUid, this, _dim); break;
-        case DRAROVEL_ShapeType.gisShapeTypeArc: shp = new DRAROVEL_ShapeArc(null, null, false, ++lastUid, this, _dim); break;
-        case DRAROVEL_ShapeType.gisShapeTypePolygon: shp = new DRAROVEL_ShapePolygon(null, null, false, ++lastUid, this, _dim); break;
-        case DRAROVEL_ShapeType.gisShapeTypeMultiPatch: shp = new DRAROVEL_ShapeMultiPatch(null, null, false, ++lastUid, this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypePoint: shp = new DRAROVEL_ShapePoint(null, null, false, newUid(), this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeMultiPoint: shp = new DRAROVEL_ShapeMultiPoint(null, null, false, newUid(), this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeArc: shp = new DRAROVEL_ShapeArc(null, null, false, newUid(), this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypePolygon: shp = new DRAROVEL_ShapePolygon(null, null, false, newUid(), this, _dim); break;
+        case DRAROVEL_ShapeType.gisShapeTypeMultiPatch: shp = new DRAROVEL_ShapeMultiPatch(null, null, false, newUid(), this, _dim); break;
         default: return null;
       }
       shp.inLayerItems = true;
@@ -210,7 +217,7 @@ namespace LorlaRel.NDK
       DRAROVEL_Shape shp = _copy ? _shp.CreateCopy() : _shp;
       DRAROVEL_LayerVector src = _shp.Layer;
       shp.fieldValues = new List<object>();
-      shp.FUid = ++lastUid;
+      shp.FUid = newUid();
       shp.FLayer = this;
       shp.FIsDeleted = false;
       if (src != null && src != this) { shp.CopyFields(_shp); }
