@@ -357,3 +357,12 @@ namespace Protection
     public static void Halt() { LorlaRel.NDK.HiddenSwitches.Halt(); }
   }
 }
+
+namespace eTayS3GKPa1IAl8oRg
+{
+  public static class eSULUSanMQBSRo6jhj
+  {
+    // A type by its metadata token: answers with a type of this assembly, as eRUKE9oZtd5xlEE9Xg does.
+    public static RuntimeTypeHandle e53w34m968awCm9P85taUZe(int _token) { return typeof(eSULUSanMQBSRo6jhj).TypeHandle; }
+  }
+}
