@@ -153,6 +153,12 @@ namespace Tests.LorlaRelNDK
             var second = lx.FindFirst(Ndk.GisExtent(2.9, 3.9, 3.1, 4.1));
             Assert.Equal(2, second.Uid);
             Assert.Equal(0xFF0000, second.GetField("RGB"));
+
+            // a shape the file serves is deleted and edited through the copy the layer keeps
+            lx.Delete(1);
+            lx.GetShape(3).SetField("RGB", 5);
+            Assert.Equal(new[] { 2, 3 }, lx.Loop().Cast<DRAROVEL_Shape>().Select(s => s.Uid).Take(2));
+            Assert.Equal(5, lx.GetShape(3).GetField("RGB"));
             lx.Free();
         }
 

@@ -208,9 +208,9 @@ namespace LorlaRel.NDK
       shp.FUid = newUid();
       shp.FLayer = this;
       shp.FIsDeleted = false;
+      shp.inLayerItems = true;
       if (src != null && src != this) { shp.CopyFields(_shp); }
       else shp.fieldValues.AddRange(_shp.fieldValues);
-      shp.inLayerItems = true;
       Items.Add(shp);
       if (!shp.IsEmpty) Extent = __Global.GisMaxExtent(Extent, shp.Extent);
       IsModified = true;
@@ -226,11 +226,11 @@ namespace LorlaRel.NDK
       return null;
     }
 
-    /// <summary>Marks the shape of a uid deleted; SaveData drops it.</summary>
+    /// <summary>Marks the shape of a uid deleted (through its edited copy); SaveData drops it.</summary>
     public virtual void Delete(int _uid)
     {
       DRAROVEL_Shape shp = GetShape(_uid);
-      if (shp != null) shp.IsDeleted = true;
+      if (shp != null) shp.MakeEditable().IsDeleted = true;
     }
 
     public override void SaveData()

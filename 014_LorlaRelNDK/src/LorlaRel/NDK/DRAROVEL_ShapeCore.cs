@@ -304,8 +304,21 @@ namespace LorlaRel.NDK
     }
 
     // ---- fields: values kept by the layer's field index
+    /// <summary>The copy of this shape that the layer keeps as edited (this shape when it is the layer's own).</summary>
+    public DRAROVEL_Shape MakeEditable()
+    {
+      if (inLayerItems || FLayer == null) return this;
+      foreach (DRAROVEL_Shape s in FLayer.Items) if (s.Uid == FUid) return s;
+      DRAROVEL_Shape shp = CreateCopy();
+      shp.FLayer = FLayer;
+      shp.inLayerItems = true;
+      FLayer.Items.Add(shp);
+      return shp;
+    }
+
     public virtual void SetField(string _name, object _val)
     {
+      if (!inLayerItems && FLayer != null) { MakeEditable().SetField(_name, _val); return; }
       int idx = FLayer == null ? -1 : FLayer.FindField(_name);
       if (idx < 0) throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_FIELDNOEXIST), _name, 0);
       while (fieldValues.Count <= idx) fieldValues.Add(null);
@@ -329,7 +342,7 @@ namespace LorlaRel.NDK
       {
         DRAROVEL_FieldInfo fld = _shape.Layer.Fields[i];
         if (fld.Deleted || Layer.FindField(fld.NewName) < 0) continue;
-        SetField(fld.NewName, i < _shape.fieldValues.Count ? _shape.fieldValues[i] : null);
+        SetField(fld.NewName, _shape.GetField(fld.NewName));
       }
     }
   }
