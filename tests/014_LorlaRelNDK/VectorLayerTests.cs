@@ -55,6 +55,22 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void ShapesPutInTheLayerWithTheirOwnUidsKeepThemAndNewOnesFollow()
+        {
+            var lv = new DRAROVEL_LayerVector();
+            lv.AddField("ID", DRAROVEL_FieldType.gisFieldTypeNumber, 10, 0);
+            var stored = new DRAROVEL_ShapePoint(null, null, false, 41, lv, DRAROVEL_DimensionType.gisDimensionType2D);
+            stored.AddPoint(Ndk.GisPoint(1, 1));
+            lv.Items.Add(stored);
+            stored.SetField("ID", 9);
+
+            var added = lv.AddShape(stored);
+            Assert.Equal(42, added.Uid);
+            Assert.Equal(9, added.GetField("ID"));
+            Assert.Equal(2, lv.Items.Count);
+        }
+
+        [Fact]
         public void SettingAFieldTheLayerLacksFails()
         {
             var lv = new DRAROVEL_LayerVector();

@@ -308,7 +308,7 @@ namespace LorlaRel.NDK
     public DRAROVEL_Shape MakeEditable()
     {
       if (inLayerItems || FLayer == null) return this;
-      foreach (DRAROVEL_Shape s in FLayer.Items) if (s.Uid == FUid) return s;
+      foreach (DRAROVEL_Shape s in FLayer.Items) if (s.Uid == FUid) { if (s == this) inLayerItems = true; return s; }
       DRAROVEL_Shape shp = CreateCopy();
       shp.FLayer = FLayer;
       shp.inLayerItems = true;
