@@ -1,14 +1,15 @@
 // Stand-in for VisualHint SmartPropertyGrid (commercial, not available): a Windows Forms control
 // that shows categories and properties in two columns (label, value) with a comments pane,
 // expands and collapses rows, edits values in place (text, list, masked, multi-line, the
-// property's UITypeEditor, an in-place button) and raises the grid events. Only the members that
-// 006, 016 and 019 call.
+// property's UITypeEditor with its drop-down or dialog, an in-place button) and raises the grid
+// events. Only the members that 006, 016 and 019 call.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 
 namespace VisualHint.SmartPropertyGrid
 {
@@ -283,7 +284,10 @@ namespace VisualHint.SmartPropertyGrid
                 button = new Button { Text = "..." };
                 button.Click += (s, e) =>
                 {
-                    property.Value.SetValue(property.Editor.EditValue(null, null, property.Value.GetValue()));
+                    EditorService service = new EditorService(this, property);
+                    property.Value.SetValue(property.Editor.EditValue(service, service, property.Value.GetValue()));
+                    foreach (Control editor in _InPlaceControls)
+                        if (editor.Tag == property) editor.Text = property.Value.DisplayString;
                     OnPropertyChanged(current);
                 };
             }
@@ -366,6 +370,62 @@ namespace VisualHint.SmartPropertyGrid
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyEnum));
             _Rows.Invalidate();
+        }
+
+        /// <summary>
+        /// What a property's UITypeEditor is handed: the property edited, and the service that drops
+        /// a control down under the value cell or shows a dialog.
+        /// </summary>
+        private class EditorService : ITypeDescriptorContext, IWindowsFormsEditorService
+        {
+            private readonly PropertyGrid _Grid;
+            private readonly Property _Property;
+            private Form _DropDown;
+
+            public EditorService(PropertyGrid grid, Property property)
+            {
+                _Grid = grid;
+                _Property = property;
+            }
+
+            public IContainer Container { get { return null; } }
+            public object Instance { get { return _Property.Value.Target; } }
+            public PropertyDescriptor PropertyDescriptor { get { return _Property.Value.Descriptor; } }
+            public bool OnComponentChanging() { return true; }
+            public void OnComponentChanged() { }
+
+            public object GetService(Type serviceType)
+            {
+                return serviceType == typeof(IWindowsFormsEditorService) ? this : null;
+            }
+
+            /// <summary>Shows the control under the value cell until CloseDropDown or a click elsewhere.</summary>
+            public void DropDownControl(Control control)
+            {
+                int left = _Grid.LabelWidth + 1;
+                Rectangle cell = _Grid._Rows.RectangleToScreen(new Rectangle(left, _Grid.Top(_Property), _Grid._Rows.ClientSize.Width - left, _Grid.RowHeight(_Property)));
+                using (_DropDown = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual })
+                {
+                    _DropDown.Bounds = new Rectangle(cell.Left, cell.Bottom, Math.Max(cell.Width, control.Width), control.Height);
+                    control.Dock = DockStyle.Fill;
+                    _DropDown.Controls.Add(control);
+                    _DropDown.Deactivate += (s, e) => CloseDropDown();
+                    _DropDown.ShowDialog(_Grid);
+                    _DropDown.Controls.Remove(control);
+                }
+                _DropDown = null;
+            }
+
+            public void CloseDropDown()
+            {
+                if (_DropDown != null)
+                    _DropDown.DialogResult = DialogResult.OK;
+            }
+
+            public DialogResult ShowDialog(Form dialog)
+            {
+                return dialog.ShowDialog(_Grid);
+            }
         }
 
         /// <summary>The rows area: paints the rows and takes the clicks.</summary>

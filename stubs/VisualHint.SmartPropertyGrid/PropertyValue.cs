@@ -30,6 +30,10 @@ namespace VisualHint.SmartPropertyGrid
 
         internal Type ValueType { get; private set; }
 
+        internal object Target { get { return _Target; } }
+
+        internal PropertyDescriptor Descriptor { get { return _Descriptor; } }
+
         public bool ReadOnly { get; set; }
 
         public PropertyValidatorBase Validator { get; set; }

@@ -114,6 +114,42 @@ namespace Tests.SignOM
         }
 
         [Fact]
+        public void GridDropsDownTheLookupListAndSetsThePickedValue()
+        {
+            var defaults = new SignDefault();
+            using (var form = new Form())
+            {
+                var grid = new VisualHint.SmartPropertyGrid.PropertyGrid();
+                form.Controls.Add(grid);
+                form.Show();
+                var row = grid.AppendProperty(grid.AppendRootCategory(1, "Substrate Material"), 2, "Substrate Material", defaults, nameof(SignDefault.SubstrateMaterial), "");
+                grid.SelectProperty(row);
+                Form dropDown = null;
+                string[] shown = null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    dropDown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<ListBox>().Any());
+                    if (dropDown == null) return;
+                    timer.Stop();
+                    var list = dropDown.Controls.OfType<ListBox>().Single();
+                    shown = list.Items.Cast<object>().Select(list.GetItemText).ToArray();
+                    list.SelectedIndex = Array.IndexOf(shown, "Aluminum");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                };
+                timer.Start();
+                grid.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single().PerformClick();
+                timer.Dispose();
+
+                Assert.Equal(new[] { "Aluminum", "Plywood", "Unknown", "Undefined" }, shown);
+                Assert.True(dropDown.IsDisposed);
+                Assert.Same(Lookups.SubstrateMaterialLookup.GetByID(1), defaults.SubstrateMaterial);
+                // The cell shows the value picked.
+                Assert.Equal("Aluminum", grid.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<TextBox>().Single().Text);
+            }
+        }
+
+        [Fact]
         public void SignDefaultsSaveLoadAndDelete()
         {
             var global = new SignDefault();
