@@ -112,22 +112,23 @@ namespace Tests.QmvViewer
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
-        /// <summary>Clicks the button and answers the file dialog it opens with the path; returns the caption of a message box that follows, closed with OK.</summary>
+        /// <summary>Clicks the button and answers the file dialog it opens with the path; returns the caption of a message box that follows, closed with OK.
+        /// The dialog is first sent to the path's folder: Mono's dialog starts in the folder last used by any program (~/.mono/mwf_config),
+        /// or in ~/Desktop when that is gone, and refuses even a full path with a warning while its folder is missing.</summary>
         public static string ChooseFile(global::QmvViewer.frmMain f, string button, string path)
         {
             string message = null;
-            bool chosen = false;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int step = 0;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 var dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != f && x.Visible);
                 if (dlg == null)
                     return;
                 var all = Descendants(dlg).ToList();
-                if (!chosen)
+                if (step < 2)
                 {
-                    chosen = true;
-                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = step++ == 0 ? Path.GetDirectoryName(path) : path;
                     all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                 }
                 else
