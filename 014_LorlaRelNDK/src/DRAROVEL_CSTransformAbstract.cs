@@ -6,7 +6,7 @@ namespace LorlaRel.NDK
 	/// <summary>
 	/// Abstract class for a transformation methods.
 	/// </summary>
-	public abstract class DRAROVEL_CSTransformAbstract : DRAROVEL_CSAbstract
+	public abstract partial class DRAROVEL_CSTransformAbstract : DRAROVEL_CSAbstract
 	{
 	    #region PrivateValues
 	    /// <summary>

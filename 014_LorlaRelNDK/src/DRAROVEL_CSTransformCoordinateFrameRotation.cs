@@ -5,7 +5,7 @@ namespace LorlaRel.NDK
     /// <summary>
     ///   Class for Coordinate frame rotation transform method.
     /// </summary>
-    public class DRAROVEL_CSTransformCoordinateFrameRotation : DRAROVEL_CSTransformAbstract
+    public partial class DRAROVEL_CSTransformCoordinateFrameRotation : DRAROVEL_CSTransformAbstract
 	{
         #region PrivateValues
         /// <summary>

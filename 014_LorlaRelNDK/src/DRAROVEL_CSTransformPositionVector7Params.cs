@@ -5,7 +5,7 @@ namespace LorlaRel.NDK
     /// <summary>
     ///   Class for Position vector transform method.
     /// </summary>
-    public class DRAROVEL_CSTransformPositionVector7Params : DRAROVEL_CSTransformAbstract
+    public partial class DRAROVEL_CSTransformPositionVector7Params : DRAROVEL_CSTransformAbstract
 	{
         #region PrivateValues
         /// <summary>

@@ -103,18 +103,6 @@ namespace LorlaRel.NDK
     }
   }
 
-  /// <summary>A list of objects that frees them on Clear when it owns them.</summary>
-  public class DRAROVEL_ObjectList : List<object>
-  {
-    private readonly bool FOwnsObjects;
-    public DRAROVEL_ObjectList(bool _ownsObjects) { FOwnsObjects = _ownsObjects; }
-    public new void Clear()
-    {
-      if (FOwnsObjects) foreach (object o in this) { object x = o; __Global.FreeObject(ref x); }
-      base.Clear();
-    }
-  }
-
   public enum DRAROVEL_3DLayerType { gis3DLayerTypeOff, gis3DLayerTypeShapes, gis3DLayerTypeDem }
 
   /// <summary>How a layer shows in the 3D view.</summary>

@@ -278,7 +278,7 @@ namespace LorlaRel.NDK
     public void Dispose() { Clear(); }
   }
 
-  /// <summary>Objects found by a string key (case-sensitive).</summary>
+  /// <summary>Objects found by a key (its text, case-sensitive): a number finds what its digits were added under.</summary>
   public class DRAROVEL_HashList : IDisposable
   {
     private readonly Dictionary<string, object> FItems = new Dictionary<string, object>();
@@ -287,15 +287,10 @@ namespace LorlaRel.NDK
     public bool FastAdding { get; set; }
     public int Count { get { return FItems.Count; } }
 
-    public void Add(string _key, object _obj) { FItems[_key] = _obj; }
-    public bool Find(string _key, out object _obj) { return FItems.TryGetValue(_key, out _obj); }
+    static string key(object _key) { return Convert.ToString(_key, System.Globalization.CultureInfo.InvariantCulture) ?? ""; }
 
-    public bool Find<T>(string _key, out T _obj)
-    {
-      object o; bool found = FItems.TryGetValue(_key, out o);
-      _obj = found ? (T)o : default(T);
-      return found;
-    }
+    public void Add(object _key, object _obj) { FItems[key(_key)] = _obj; }
+    public bool Find(object _key, out object _obj) { return FItems.TryGetValue(key(_key), out _obj); }
 
     public void Clear() { FItems.Clear(); }
 

@@ -366,3 +366,12 @@ namespace eTayS3GKPa1IAl8oRg
     public static RuntimeTypeHandle e53w34m968awCm9P85taUZe(int _token) { return typeof(eSULUSanMQBSRo6jhj).TypeHandle; }
   }
 }
+
+namespace ejPcHDdlodh07NoeFn
+{
+  public static class eRcFPtYr3upGjy7X7U
+  {
+    // The entry hook the constructors call first: nothing to do here.
+    public static void SLV0fFIsptsZtjvFft17() { }
+  }
+}

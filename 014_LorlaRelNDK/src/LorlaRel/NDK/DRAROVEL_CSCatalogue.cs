@@ -1,0 +1,121 @@
+// The Init of each coordinate-system catalogue: joins the __Global tables of its kind, after the entries
+// that no table holds (linear units, ellipsoids, prime meridians; the WGS84 UTM zones and the web
+// Mercator), in EPSG's values. An entry whose ellipsoid, datum or units the catalogue lacks is left out.
+using System;
+
+namespace LorlaRel.NDK
+{
+  public static partial class __Global
+  {
+    internal static void fillCSUnits(DRAROVEL_CSUnitsList _cs)
+    {
+      _cs.Add(9001, "Meter", "m", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1);
+      _cs.Add(9002, "Foot", "ft", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 0.3048);
+      _cs.Add(9003, "Foot_US", "ftUS", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1200.0 / 3937.0);
+      _cs.Add(9036, "Kilometer", "km", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1000);
+      _cs.Add(9030, "Nautical_Mile", "nmi", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1852);
+      _cs.Add(9093, "Statute_Mile", "mi", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1609.344);
+      __handle_csunits(_cs);
+      __handle_csareaunits(_cs);
+    }
+
+    internal static void fillCSEllipsoids(DRAROVEL_CSEllipsoidList _cs)
+    {
+      _cs.Add(7001, "Airy_1830", 6377563.396, 299.3249646);
+      _cs.Add(7002, "Airy_Modified_1849", 6377340.189, 299.3249646);
+      _cs.Add(7003, "Australian_National_Spheroid", 6378160, 298.25);
+      _cs.Add(7004, "Bessel_1841", 6377397.155, 299.1528128);
+      _cs.Add(7005, "Bessel_Modified", 6377492.018, 299.1528128);
+      _cs.Add(7006, "Bessel_Namibia", 6377483.865, 299.1528128);
+      _cs.Add(7008, "Clarke_1866", 6378206.4, 294.978698213898);
+      _cs.Add(7011, "Clarke_1880_IGN", 6378249.2, 293.466021293627);
+      _cs.Add(7012, "Clarke_1880_RGS", 6378249.145, 293.465);
+      _cs.Add(7013, "Clarke_1880_Arc", 6378249.145, 293.4663077);
+      _cs.Add(7014, "Clarke_1880_SGA_1922", 6378249.2, 293.46598);
+      _cs.Add(7015, "Everest_Adjustment_1937", 6377276.345, 300.8017);
+      _cs.Add(7016, "Everest_Definition_1967", 6377298.556, 300.8017);
+      _cs.Add(7018, "Everest_Modified", 6377304.063, 300.8017);
+      _cs.Add(7019, "GRS_1980", 6378137, 298.257222101);
+      _cs.Add(7020, "Helmert_1906", 6378200, 298.3);
+      _cs.Add(7021, "Indonesian_National_Spheroid", 6378160, 298.247);
+      _cs.Add(7022, "International_1924", 6378388, 297);
+      _cs.Add(7024, "Krassowsky_1940", 6378245, 298.3);
+      _cs.Add(7025, "NWL_9D", 6378145, 298.25);
+      _cs.Add(7027, "Plessis_1817", 6376523, 308.64);
+      _cs.Add(7028, "Struve_1860", 6378298.3, 294.73);
+      _cs.Add(7029, "War_Office", 6378300, 296);
+      _cs.Add(7030, "WGS_1984", 6378137, 298.257223563);
+      _cs.Add(7035, "Sphere", 6371000, 0);
+      _cs.Add(7036, "GRS_1967", 6378160, 298.247167427);
+      _cs.Add(7041, "Average_Terrestrial_System_1977", 6378135, 298.257);
+      _cs.Add(7043, "WGS_1972", 6378135, 298.26);
+      _cs.Add(7048, "GRS_1980_Authalic_Sphere", 6371007, 0);
+      _cs.Add(7049, "IAG_1975", 6378140, 298.257);
+      _cs.Add(7050, "GRS_1967_Modified", 6378160, 298.25);
+      _cs.Add(7052, "Clarke_1866_Authalic_Sphere", 6370997, 0);
+      _cs.Add(7053, "Hough_1960", 6378270, 297);
+      _cs.Add(7054, "PZ_1990", 6378136, 298.257839303);
+      _cs.Add(7057, "International_1924_Authalic_Sphere", 6371228, 0);
+      _cs.Add(7059, "Popular_Visualisation_Sphere", 6378137, 0);
+    }
+
+    internal static void fillCSPrimeMeridians(DRAROVEL_CSPrimeMeridianList _cs)
+    {
+      double d = Math.PI / 180;
+      _cs.Add(8901, "Greenwich", 0);
+      _cs.Add(8902, "Lisbon", -9.0754862 * d);
+      _cs.Add(8903, "Paris", 2.33722917 * d);
+      _cs.Add(8904, "Bogota", -74.08091667 * d);
+      _cs.Add(8905, "Madrid", -3.687938889 * d);
+      _cs.Add(8906, "Rome", 12.45233333 * d);
+      _cs.Add(8907, "Bern", 7.439583333 * d);
+      _cs.Add(8908, "Jakarta", 106.8077194 * d);
+      _cs.Add(8909, "Ferro", -17.66666667 * d);
+      _cs.Add(8910, "Brussels", 4.367975 * d);
+      _cs.Add(8911, "Stockholm", 18.05827778 * d);
+      _cs.Add(8912, "Athens", 23.7163375 * d);
+      _cs.Add(8913, "Oslo", 10.72291667 * d);
+    }
+
+    internal static void fillCSTransforms(DRAROVEL_CSTransformList _cs) { }
+
+    internal static void fillCSDatums(DRAROVEL_CSDatumList _cs)
+    {
+      _cs.Add(6326, "WGS_1984", 7030, 0);
+      _cs.Add(6258, "European_Terrestrial_Reference_System_1989", 7019, 0);
+      _cs.Add(6269, "North_American_Datum_1983", 7019, 0);
+    }
+
+    internal static void fillCSGeographic(DRAROVEL_CSGeographicCoordinateSystemList _cs)
+    {
+    }
+
+    internal static void fillCSProjected(DRAROVEL_CSProjectedCoordinateSystemList _cs)
+    {
+      // WGS84 / UTM zones north (326zz) and south (327zz)
+      for (int zone = 1; zone <= 60; zone++)
+      {
+        var p = DRAROVEL_CSProjParameters.Empty();
+        p.CentralMeridian = LorlaRel.RTL.__Global.DegToRad(-183 + 6 * zone);
+        p.ScaleFactor = 0.9996;
+        p.FalseEasting = 500000;
+        p.Zone = zone;
+        _cs.Add(32600 + zone, "WGS_1984_UTM_Zone_" + zone + "N", 4326, 9001, 9807, p);
+        p.FalseNorthing = 10000000;
+        _cs.Add(32700 + zone, "WGS_1984_UTM_Zone_" + zone + "S", 4326, 9001, 9807, p);
+      }
+      _cs.Add(3857, "WGS_1984_Web_Mercator_Auxiliary_Sphere", 4326, 9001, 1024, DRAROVEL_CSProjParameters.Empty());
+    }
+
+    internal static void fillCSAreas(DRAROVEL_CSAreaList _cs)
+    {
+    }
+
+    internal static void fillEsriNames(T_esriNamesMap _cs)
+    {
+    }
+
+    /// <summary>The ESRI names of the projected systems.</summary>
+    internal static void Init_EsriProjectedCoordinateSystemList(T_esriNamesMap _cs) { fillEsriNames(_cs); }
+  }
+}

@@ -1,0 +1,13 @@
+// PLACEHOLDER until step 3 (branch t014c) brings the shapes' topology: Intersection, as the projected system's
+// extent conversion calls it, gives this shape clipped to the other shape's extent (GetIntersect).
+namespace LorlaRel.NDK
+{
+  public abstract partial class DRAROVEL_Shape
+  {
+    public DRAROVEL_Shape Intersection(DRAROVEL_Shape _shape, bool _fixShape)
+    {
+      if (_shape == null) return null;
+      return GetIntersect(_shape.Extent);
+    }
+  }
+}
