@@ -18,7 +18,7 @@ namespace LorlaRel.NDK
   ///   Implementation of GML layer.
   ///   <see cref="LorlaRel.NDK.DRAROVEL_LayerAbstract">DRAROVEL_LayerAbstract</see>
   /// </summary>
-  public class DRAROVEL_LayerGML : DRAROVEL_LayerVector
+  public partial class DRAROVEL_LayerGML : DRAROVEL_LayerVector
   {
     /// <summary>
     ///   MetaFactory class for DRAROVEL_LayerGML.
@@ -1526,7 +1526,7 @@ namespace LorlaRel.NDK
         for (int i = 0; i < FSchemaTypes.Count; i++)
         {
           AddFieldInternal( FSchemaTypes[i],
-                            (DRAROVEL_FieldType)FSchemaTypes.get_Objects( i ),
+                            (DRAROVEL_FieldType)FSchemaTypes.Objects[ i ],
                             1, 0 );
         }
       }
@@ -2463,7 +2463,7 @@ namespace LorlaRel.NDK
             if (isThisMemory)
                 _layer.Scope = "";
 
-            en = _layer.Loop( rect, _scope ).GetEnumerator();
+            en = (DRAROVEL_LayerVectorEnumerator)_layer.Loop( rect, _scope ).GetEnumerator();
             try
             {
               while ( en.MoveNext() )

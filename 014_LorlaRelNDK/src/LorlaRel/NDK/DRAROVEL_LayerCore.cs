@@ -17,6 +17,8 @@ namespace LorlaRel.NDK
     public DRAROVEL_FieldType FieldType;
     public int Width, NewWidth, Decimal, NewDecimal;
     public bool Deleted, Temporary;
+    /// <summary>The name the field is written under (PrepareExportFieldNames).</summary>
+    public string ExportName;
   }
 
   /// <summary>Field values kept with a mapped shape.</summary>
@@ -275,17 +277,69 @@ namespace LorlaRel.NDK
     protected internal bool smartSizePointsDrawing;
 
     protected internal virtual void setUp() { }
+    /// <summary>The last step of Open, after setUp (layers set their shapes' params here).</summary>
+    protected internal virtual void setUp3() { }
 
-    private bool FIsOpened;
+    protected internal bool FIsOpened;
+    protected internal bool FIsModified { get { return IsModified; } set { IsModified = value; } }
+    /// <summary>A stream the layer reads instead of Path.</summary>
+    public System.IO.Stream Stream;
+    /// <summary>The format the layer's file was read in.</summary>
+    public string FileInfo { get { return FFileInfo; } }
+
+    /// <summary>Whether the layer or one of its shapes was changed since it was read or saved.</summary>
+    public bool MustSave()
+    {
+      if (IsModified) return true;
+      foreach (DRAROVEL_Shape s in Items) if (s.IsModified || s.IsDeleted) return true;
+      return false;
+    }
+
+    /// <summary>Gives each field the name it is written under: the name cut to _maxLength, made unique.</summary>
+    public void PrepareExportFieldNames(int _maxLength)
+    {
+      var used = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+      foreach (DRAROVEL_FieldInfo f in Fields)
+      {
+        if (f.Deleted) continue;
+        string n = f.NewName.Length > _maxLength ? f.NewName.Substring(0, _maxLength) : f.NewName;
+        for (int i = 1; used.Contains(n); i++)
+        {
+          string sfx = i.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          n = (f.NewName.Length + sfx.Length > _maxLength ? f.NewName.Substring(0, Math.Max(0, _maxLength - sfx.Length)) : f.NewName) + sfx;
+        }
+        used.Add(n);
+        f.ExportName = n;
+      }
+    }
+
+    /// <summary>Writes the field structure beside the layer's file (name.fld: one line a field:
+    /// name, type, width, decimals), for formats that hold no field types of their own.</summary>
+    public void ExportStructureToFLD()
+    {
+      if (string.IsNullOrEmpty(Path)) return;
+      var sb = new System.Text.StringBuilder();
+      foreach (DRAROVEL_FieldInfo f in Fields)
+      {
+        if (f.Deleted || f.Temporary) continue;
+        sb.Append(string.IsNullOrEmpty(f.ExportName) ? f.NewName : f.ExportName).Append('=')
+          .Append(f.FieldType).Append(',').Append(f.NewWidth).Append(',').Append(f.NewDecimal).Append("\r\n");
+      }
+      System.IO.File.WriteAllText(__Global.GetPathNoExt(Path) + ".fld", sb.ToString());
+    }
     /// <summary>Sets the layer up from its Path once; the extent is counted when setUp gives none.</summary>
     public override void Open()
     {
       if (FIsOpened) return;
       setUp();
+      setUp3();
       FIsOpened = true;
       if (__Global.GisIsNoWorld(Extent)) RecalcExtent();
     }
     protected internal virtual void setUseRTree(bool _value) { }
+
+    /// <summary>Whether a path may be opened by this kind of layer (format layers look at the file).</summary>
+    public virtual bool PreRecognize(string _path, ref string _newPath) { return !string.IsNullOrEmpty(_path); }
 
     /// <summary>True when the user asked to stop a long walk (through the viewer).</summary>
     public bool HourglassShake() { return Viewer != null && Viewer.HourglassShake(); }
@@ -461,6 +515,7 @@ namespace LorlaRel.NDK
 
     public object Current { get { return FCurrent; } }
 
+    public DRAROVEL_Shape GetCurrent() { return (DRAROVEL_Shape)Current; }
     public bool MoveNext()
     {
       if (done) return false;

@@ -37,6 +37,11 @@ namespace LorlaRel.NDK
       _abort = CancelRequested;
     }
 
+    /// <summary>A long operation starts (with its caption) and ends: the hourglass is shown meanwhile.</summary>
+    public string BusyText = "";
+    public void BusyPrepare(object _sender, string _text) { BusyText = _text; HourglassPrepare(); }
+    public void BusyRelease(object _sender) { BusyText = ""; HourglassRelease(); }
+
     public void InvalidateWholeMap() { if (Invalidated != null) Invalidated(this, EventArgs.Empty); }
   }
 
