@@ -44,6 +44,14 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void BrokenXmlIsAFileStructureError()
+        {
+            string path = WriteFile(".gml", "<Collection><_28604><NAME>Road</_28604></Collection>");
+            var gml = new DRAROVEL_LayerGML { Path = path };
+            Assert.Throws<EGIS_Exception>(() => gml.Open());
+        }
+
+        [Fact]
         public void LayerIsWrittenAsAnXmlDocumentWithItsFieldsAndCoordinates()
         {
             var src = new DRAROVEL_LayerVector();
