@@ -471,10 +471,6 @@ namespace LorlaRel.NDK {
                 Db.sqlTransactGlobalUpdateCommit();
             }
 
-            __self.logBegin( @"Indexing extent" );
-            Db.sqlExec( @"CREATE INDEX IDX_LINEEXT ON LINES ( EXTENT_Z1 COLLATE NOCASE, EXTENT_Z2 COLLATE NOCASE );" );
-            __self.logEnd( 0 );
-
             __self.busyShakeEx();
 
             #endregion Members
@@ -1444,8 +1440,6 @@ namespace LorlaRel.NDK {
                 __self.indexRelations(  );
                 __self.busyShake( (int)( __self.lastPos ), (int)( 14 ) );
 
-                // indexExtents creates IDX_LINEEXT before computeExtents runs, and computeExtents
-                // issues the same CREATE INDEX again at its end.
                 __self.indexExtents(  );
                 __self.busyShake( (int)( __self.lastPos ), (int)( 14 ) );
 

@@ -41,10 +41,10 @@ namespace LorlaRel.NDK
                 double val_lon  = __Global.DotStrToFloat( _oattributes.GetValueFromQName( "lon"    ) );
                 ip.ObjectType   = 0;
                 ip.ObjectId     = val_id;
-                ip.Db.sqlTableAppend( 0 , "OSM_POINTS" ) ;
+                ip.Db.sqlTableAppend( 0 , "NODES" ) ;
                 ip.Db.sqlTableSetField( 0 , "ID"    , val_id     ) ;
-                ip.Db.sqlTableSetField( 0 , "POS_X" , val_lat    ) ;
-                ip.Db.sqlTableSetField( 0 , "POS_Y" , val_lon    ) ;
+                ip.Db.sqlTableSetField( 0 , "LON_X" , val_lon    ) ;
+                ip.Db.sqlTableSetField( 0 , "LAT_Y" , val_lat    ) ;
                 ip.Db.sqlTablePost( 0 );
 
                 cnt_node++ ;
@@ -62,7 +62,7 @@ namespace LorlaRel.NDK
                 ip.PosId        = 1;
                 ip.FirstId      = -1;
                 ip.ObjectType   = 1;
-                ip.Db.sqlTableAppend( 1 , "OSM_WAYS" ) ;
+                ip.Db.sqlTableAppend( 1 , "LINES" ) ;
                 ip.Db.sqlTableSetField( 1 , "ID" , val_id     ) ;
                 if (  way_started )
                 {
@@ -87,7 +87,8 @@ namespace LorlaRel.NDK
                 ip.ObjectId     = val_id;
                 ip.PosId        = 1;
                 ip.ObjectType   = 2;
-                ip.Db.sqlTableAppend( 2 , "OSM_RELATIONS" ) ;
+                ip.RelType      = "";
+                ip.Db.sqlTableAppend( 2 , "RELATION" ) ;
                 ip.Db.sqlTableSetField( 2 , "ID" , val_id     ) ;
 
                 if ( relation_started ) {
@@ -111,33 +112,26 @@ namespace LorlaRel.NDK
                     ip.FirstId = val_ref ;
                 ip.LastId = val_ref ;
 
-                ip.Db.sqlTableAppend( 4 , "OSM_LINES"    );
-                ip.Db.sqlTableSetField( 4 , "OLI_WAY_ID" , ip.ObjectId    );
-                ip.Db.sqlTableSetField( 4 , "OLI_POS_ID" , ip.PosId       );
-                ip.Db.sqlTableSetField( 4 , "OLI_ID"     , val_ref       );
-                ip.Db.sqlTablePost( 4 );
-
                 ip.PosId++ ;
             }
             else
             if ( _strlocalname == "member" )  {
                 long val_ref = LorlaRel.RTL.__Global.StrToInt64( _oattributes.GetValueFromQName( "ref") );
                 string val_type  = _oattributes.GetValueFromQName( "type" );
-                int out_type;
+                string out_type;
 
-                if ( val_type == "node" )       out_type = 0;
-                else if ( val_type == "way" )   out_type = 1;
-                else if ( val_type == "relation" ) out_type = 2;
-                else                            out_type = -1;
+                if ( val_type == "node" )       out_type = "N";
+                else if ( val_type == "way" )   out_type = "C";
+                else if ( val_type == "relation" ) out_type = "R";
+                else                            out_type = "";
 
                 val_type  = _oattributes.GetValueFromQName( "role" ) ;
 
-                ip.Db.sqlTableAppend( 5 , "OSM_RLINES"    );
-                ip.Db.sqlTableSetField( 5 , "ORE_PARENT_ID" , ip.ObjectId     );
-                ip.Db.sqlTableSetField( 5 , "ORE_POS_ID" , ip.PosId     );
-                ip.Db.sqlTableSetField( 5 , "ORE_CHILD_ID" , val_ref       );
-                ip.Db.sqlTableSetField( 5 , "ORE_PARENT_TYPE" , out_type    );
-                ip.Db.sqlTableSetField( 5 , "ORE_ROLE" , val_type     );
+                ip.Db.sqlTableAppend( 5 , "RELATION_MEMBERS"    );
+                ip.Db.sqlTableSetField( 5 , "ID" , ip.ObjectId     );
+                ip.Db.sqlTableSetField( 5 , "MEMBER_ID" , val_ref       );
+                ip.Db.sqlTableSetField( 5 , "MEMBER_TYPE" , out_type    );
+                ip.Db.sqlTableSetField( 5 , "MEMBER_ROLE" , val_type     );
                 ip.Db.sqlTablePost( 5 );
 
                 ip.PosId++ ;
@@ -147,11 +141,10 @@ namespace LorlaRel.NDK
                 string val_key   = _oattributes.GetValueFromQName( "k" );
                 string val_value = _oattributes.GetValueFromQName( "v" );
 
-                ip.Db.sqlTableAppend( 3 , "OSM_TAGS"    );
-                ip.Db.sqlTableSetField( 3 , "OTA_OBJ_ID" , ip.ObjectId     );
-                ip.Db.sqlTableSetField( 3 , "OTA_OBJ_TYPE" , ip.ObjectType    );
-                ip.Db.sqlTableSetField( 3 , "OTA_KEY" , val_key       );
-                ip.Db.sqlTableSetField( 3 , "OTA_VAL" , val_value     );
+                ip.Db.sqlTableAppend( 3 , "RELATION_TAGS"    );
+                ip.Db.sqlTableSetField( 3 , "ID" , ip.ObjectId     );
+                ip.Db.sqlTableSetField( 3 , "TAG_NAME" , val_key       );
+                ip.Db.sqlTableSetField( 3 , "TAG_VALUE" , val_value     );
                 ip.Db.sqlTablePost( 3 );
 
                 if ( ( ip.ObjectType == 2 ) && ( val_key == "type" ) )
@@ -173,10 +166,16 @@ namespace LorlaRel.NDK
 
             if ( _strlocalname == "way" )  {
 
-                if ( ip.FirstId == ip.LastId )
-                    ip.Db.sqlTableSetField( 1 , "CLOSED"     , 1 ) ;
-                else
-                    ip.Db.sqlTableSetField( 1 , "CLOSED"     , 0 ) ;
+                ip.Db.sqlTableSetField( 1 , "ID_FIRST_NODE" , ip.FirstId ) ;
+                ip.Db.sqlTableSetField( 1 , "ID_LAST_NODE"  , ip.LastId  ) ;
+                // A closed way is an area: drawn as a polygon (TYP) and written to the polygon layer (ISAREA).
+                if ( ip.FirstId == ip.LastId ) {
+                    ip.Db.sqlTableSetField( 1 , "TYP"    , 1 ) ;
+                    ip.Db.sqlTableSetField( 1 , "ISAREA" , 1 ) ;
+                } else {
+                    ip.Db.sqlTableSetField( 1 , "TYP"    , 0 ) ;
+                    ip.Db.sqlTableSetField( 1 , "ISAREA" , 0 ) ;
+                }
 
                 ip.Db.sqlTablePost( 1 );
                 
@@ -186,7 +185,8 @@ namespace LorlaRel.NDK
             }
             else
             if ( _strlocalname == "relation" )  {
-                ip.Db.sqlTableSetField( 2 , "TYPE" , ip.RelType ) ;
+                // Multipolygon relations are areas ('A'), the others lines ('L').
+                ip.Db.sqlTableSetField( 2 , "REL" , ip.RelType == "multipolygon" ? "A" : "L" ) ;
                 ip.Db.sqlTablePost( 2 );
 
                 cnt_rel++ ;

@@ -26,7 +26,7 @@ namespace LorlaRel.NDK
     string getValue(int _index);
   }
 
-  public class SAXAttributes : IVBSAXAttributes
+  public partial class SAXAttributes : IVBSAXAttributes
   {
     private readonly List<string[]> items = new List<string[]>();
     public int length { get { return items.Count; } }
@@ -42,7 +42,7 @@ namespace LorlaRel.NDK
   }
 
   /// <summary>The SAX reader and writer pair of an XML layer.</summary>
-  public class DRAROVEL_XML : IDisposable
+  public partial class DRAROVEL_XML : IDisposable
   {
     public readonly T_SAXReader SAX;
     public readonly T_SAXWriter Writer = new T_SAXWriter();
@@ -58,7 +58,9 @@ namespace LorlaRel.NDK
     {
       private readonly DRAROVEL_XML owner;
       private readonly DRAROVEL_LayerGML handler;
+      private readonly T_SaxHandler saxHandler;
       internal T_SAXReader(DRAROVEL_XML _owner, DRAROVEL_LayerGML _handler) { owner = _owner; handler = _handler; }
+      internal T_SAXReader(DRAROVEL_XML _owner, T_SaxHandler _handler) { owner = _owner; saxHandler = _handler; }
 
       public void ParseURL(string _url)
       {
@@ -96,16 +98,18 @@ namespace LorlaRel.NDK
                   _r.MoveToElement();
                 }
                 string uri = _r.NamespaceURI, ln = _r.LocalName, qn = _r.Name;
-                handler.startElement(uri, ln, qn, attr);
-                if (empty) handler.endElement(uri, ln, qn);
+                if (saxHandler != null) saxHandler.StartElement(ref uri, ref ln, ref qn, attr); else handler.startElement(uri, ln, qn, attr);
+                if (empty) { if (saxHandler != null) saxHandler.EndElement(ref uri, ref ln, ref qn); else handler.endElement(uri, ln, qn); }
                 break;
               case XmlNodeType.EndElement:
-                handler.endElement(_r.NamespaceURI, _r.LocalName, _r.Name);
+                string euri = _r.NamespaceURI, eln = _r.LocalName, eqn = _r.Name;
+                if (saxHandler != null) saxHandler.EndElement(ref euri, ref eln, ref eqn); else handler.endElement(euri, eln, eqn);
                 break;
               case XmlNodeType.Text:
               case XmlNodeType.CDATA:
               case XmlNodeType.SignificantWhitespace:
-                handler.characters(_r.Value);
+                string text = _r.Value;
+                if (saxHandler != null) saxHandler.Characters(ref text); else handler.characters(text);
                 break;
             }
           }

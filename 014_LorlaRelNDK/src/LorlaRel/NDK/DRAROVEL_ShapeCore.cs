@@ -318,7 +318,7 @@ namespace LorlaRel.NDK
 
     public virtual void SetField(string _name, object _val)
     {
-      if (!inLayerItems && FLayer != null) { MakeEditable().SetField(_name, _val); return; }
+      if (!inLayerItems && FLayer != null && FUid > 0) { MakeEditable().SetField(_name, _val); return; }
       int idx = FLayer == null ? -1 : FLayer.FindField(_name);
       if (idx < 0) throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_FIELDNOEXIST), _name, 0);
       while (fieldValues.Count <= idx) fieldValues.Add(null);
