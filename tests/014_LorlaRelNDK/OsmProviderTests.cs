@@ -47,6 +47,15 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(new double[] { 10, 1, 2, 0, 10, 12, 49, 50 }, ways[0]);
                 Assert.Equal(new double[] { 11, 1, 1, 1, 10, 10, 50, 50 }, ways[1]);
 
+                // The way's geometry (its two end nodes) as computeExtents stored it.
+                osm.Db.sqlQueryOpen("SELECT THE_GEOM FROM LINES WHERE ID = 10", 0);
+                object geom = osm.Db.sqlQueryGetGeomVAR("THE_GEOM", "", 0, false);
+                osm.Db.sqlQueryClose(0);
+                var arc = new DRAROVEL_ShapeArc();
+                arc.ImportFromVAR(ref geom);
+                Assert.Equal(Ndk.GisPoint3D(10, 50, 0), arc.GetPoint3D(0, 0));
+                Assert.Equal(Ndk.GisPoint3D(12, 49, 0), arc.GetPoint3D(0, 1));
+
                 var lv = new DRAROVEL_LayerVector { Path = System.IO.Path.ChangeExtension(path, ".pts") };
                 osm.buildPoints(lv);
 
@@ -56,6 +65,28 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal("Well", well.GetField("name"));
                 Assert.Equal("amenity=water;", well.GetField("TAGS"));
                 Assert.True(System.IO.File.Exists(lv.Path + ".ini"));
+            }
+            finally
+            {
+                osm.CloseDatabase();
+            }
+        }
+
+        // A broken document ends the import with the file-structure error and its line; nothing parsed is committed.
+        [Fact]
+        public void BrokenOsmFileIsAStructureErrorAndLeavesNoRows()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".osm");
+            System.IO.File.WriteAllText(path, "<osm>\n<node id=\"1\" lat=\"50\" lon=\"10\"/>\n<way id=\"2\"></osm>");
+            var osm = new T_OsmProvider(path, null, null);
+            try
+            {
+                var e = Assert.Throws<EGIS_Exception>(() => osm.LoadOSMFile());
+                Assert.Equal(3, e.RefCode);
+                Assert.StartsWith(Ndk._rsrc(ref Ndk.GIS_RS_ERR_TXTFILESTRUCT), e.Message);
+                osm.CloseDatabase();
+                Assert.True(osm.OpenDatabase());
+                Assert.Equal(0, osm.getElementsCount("SELECT count(*) FROM NODES;"));
             }
             finally
             {
