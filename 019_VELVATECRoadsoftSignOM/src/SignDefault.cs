@@ -4,7 +4,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using DALRINOR.Common.DB.PCL;
 using VisualHint.SmartPropertyGrid;
-using DAL = VELVATEC.Roadsoft.Sign.DAL;
+using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {
@@ -34,7 +34,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
         /// </summary>
         public void Load(SignType signType, MUTCD mutcd)
         {
-            using (DataTable dt = global::VELVATEC.Roadsoft.Sign.DAL.OMDAL.SignDefault.GetSignDefault(signType, mutcd))
+            using (DataTable dt = global::VELVATEC.Roadsoft.Sign.OM.DAL.OMDAL.SignDefault.GetSignDefault(signType, mutcd))
             {
                 if (dt.Rows.Count > 0)
                 {
@@ -61,10 +61,10 @@ namespace VELVATEC.Roadsoft.Sign.OM
                     // Size, retroreflectivity and day and night visibility are not stored in the
                     // row and always start empty or Undefined after a load.
                     _Size = "";
-                    _SignData.RetroReflectivity = DALRINOR.Common.DB.PCL.Visibility.Undefined;
+                    _SignData.RetroReflectivity = Visibility.Undefined;
                     _SignData.SightDistance = toRead["SightDist"].ToString();
-                    _DayVisibility = DALRINOR.Common.DB.PCL.Visibility.Undefined;
-                    _NightVisibility = DALRINOR.Common.DB.PCL.Visibility.Undefined;
+                    _DayVisibility = Visibility.Undefined;
+                    _NightVisibility = Visibility.Undefined;
                     _SignData.Memo = toRead["Memo"].ToString();
                     _UseDefaults = (bool) toRead["fUseDefaults"];
                     // Read as Int32, unlike the Int16 columns around it.
@@ -121,7 +121,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
         internal void Save(SignDefaultHierarchy level, SignType signType, MUTCD mutcd, bool useDefaults)
         {
             // The DAL reads the values to store from this object.
-            global::VELVATEC.Roadsoft.Sign.DAL.OMDAL.SignDefault.Save(level, signType, mutcd, useDefaults, this);
+            global::VELVATEC.Roadsoft.Sign.OM.DAL.OMDAL.SignDefault.Save(level, signType, mutcd, useDefaults, this);
         }
 
         public void Delete()

@@ -3,11 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.ComponentModel;
 
-using DALRINOR.Common.PCL.Entities;
-using DALRINOR.Common.PCL.ProxyAdapter;
-using DALRINOR.Common.Extensions.PCL.Entities;
-using DALRINOR.Common.PCL.Validator.Validators;
-using DAL = VELVATEC.Roadsoft.DataAccessLayer;
+using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM
 {
@@ -261,7 +257,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
                 if (_SignRetroData.UseMeasurement != value)
                 {
                     _SignRetroData.UseMeasurement = value;
-                    OnPropertyChanged("UseMeasured");
+                    OnPropertyChanged("UseMeasurement");
                 }
             }
         }
@@ -339,7 +335,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
                         Int32 measurementID = (Int32)dr["LastMeasurementID"];
                     }
 
-                    RetroMeasurement measurment = RetroMeasurement.GetRetroMeasurement(_RetroID);
+                    _LastMeasurement = RetroMeasurement.GetRetroMeasurement(_RetroID);
 
                     // A null LastVisualID leaves _LastVisual as it was, which is null for a new
                     // instance.
