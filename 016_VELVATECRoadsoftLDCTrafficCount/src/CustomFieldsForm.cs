@@ -11,7 +11,6 @@ using DALRINOR.Common.DB.PCL;
 using DALRINOR.Common.PCL;
 using DALRINOR.SmartPropertyGrid;
 
-using DALRINOR.ExceptionHandling;
 using W = DALRINOR.WinForms.Controls;
 
 namespace VELVATEC.Roadsoft.LDC.TrafficCount

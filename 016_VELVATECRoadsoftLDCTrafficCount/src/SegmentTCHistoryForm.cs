@@ -12,7 +12,6 @@ using DALRINOR.Common.DB.PCL;
 using DALRINOR.Common.PCL;
 using DALRINOR.SmartPropertyGrid;
 using VELVATEC.Roadsoft.TrafficCount.OM;
-using DALRINOR.ExceptionHandling;
 using W = DALRINOR.WinForms.Controls;
 
 namespace VELVATEC.Roadsoft.LDC.TrafficCount

@@ -4,13 +4,12 @@ using System.Windows.Forms;
 using VELVATEC.LDC;
 using VELVATEC.Roadsoft.Shared;
 using VELVATEC.Roadsoft.TrafficCount.OM;
-using VELVATEC.Roadsoft.TrafficCount.OM.DAL;
+using static VELVATEC.Roadsoft.TrafficCount.OM.DAL;
 using VisualHint;
 using VisualHint.SmartPropertyGrid;
 using DALRINOR.Common.Utils;
 using DALRINOR.Common.DB.PCL;
 using DALRINOR.SmartPropertyGrid;
-using DALRINOR.ExceptionHandling.WinForms;
 using System.ComponentModel;
 
 namespace VELVATEC.Roadsoft.LDC.TrafficCount

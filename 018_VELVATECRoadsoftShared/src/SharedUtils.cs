@@ -185,6 +185,15 @@ namespace VELVATEC.Roadsoft.Shared
         }
 
         /// <summary>
+        /// The name of the map (Tatuk) layer that holds the features of a Roadsoft layer: its
+        /// features are in the table of that name with _FEA after it.
+        /// </summary>
+        public static string GetTatukLayerNameForLayer(RoadsoftLayerType layerType)
+        {
+            return "TTK_" + layerType.ToString();
+        }
+
+        /// <summary>
         /// Determine the percentage that the milepoint is within the beginning and 
         /// ending milepoints of the segment
         /// </summary>

@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using DALRINOR.Common.DB.PCL;
 using VisualHint.SmartPropertyGrid;
+using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM

@@ -10,8 +10,7 @@ namespace VisualHint.SmartPropertyGrid
     public class PropertyFeelAttribute : Attribute { public PropertyFeelAttribute(string feel) { } }
     public class SortedPropertyAttribute : Attribute { public SortedPropertyAttribute(int order) { } }
     public class PropertyHeightMultiplierAttribute : Attribute { public PropertyHeightMultiplierAttribute(int multiplier) { } }
-    public class PropertyUnitLook { }
-    public class PropertyMultilineEditLook { }
+    public class PropertyUnitLook : PropertyLook { }
 }
 
 // Temporary as well: DALRINOR.SmartPropertyGrid is the program's own, written by the dialogs branch.

@@ -8,7 +8,7 @@ namespace DALRINOR.Common.Utils
         /// <summary>
         /// Shows the exception's message (and those of its inner exceptions) in a message box.
         /// </summary>
-        public static void DisplayException(Exception exception, IWin32Window owner = null)
+        public static void DisplayException(this Exception exception, IWin32Window owner = null)
         {
             string message = exception.Message;
             for (Exception inner = exception.InnerException; inner != null; inner = inner.InnerException)

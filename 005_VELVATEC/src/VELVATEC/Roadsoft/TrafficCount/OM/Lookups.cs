@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -26,26 +27,41 @@ namespace VELVATEC.Roadsoft.TrafficCount.OM
     /// <summary>
     /// The values of one look-up table, read through DAL.OMDAL on first use and kept after that.
     /// </summary>
-    public class Lookup<T> where T : LookupValue, new()
+    public class Lookup<T> : IEnumerable<T> where T : LookupValue, new()
     {
         private readonly string _Table;
         private List<T> _Values;
 
         public Lookup(string table) { _Table = table; }
 
+        private List<T> Values
+        {
+            get
+            {
+                if (_Values == null)
+                {
+                    _Values = new List<T>();
+                    using (DataTable dt = DALUtils.Inline.GetDataTable(DAL.OMDAL.ConnectionProvider, "SELECT ID, Description FROM " + _Table + " ORDER BY ID"))
+                    {
+                        foreach (DataRow row in dt.Rows)
+                            _Values.Add(new T { ID = int.Parse(row["ID"].ToString()), Description = row["Description"].ToString() });
+                    }
+                }
+                return _Values;
+            }
+        }
+
         public T GetByID(int id)
         {
-            if (_Values == null)
-            {
-                _Values = new List<T>();
-                using (DataTable dt = DALUtils.Inline.GetDataTable(DAL.OMDAL.ConnectionProvider, "SELECT ID, Description FROM " + _Table + " ORDER BY ID"))
-                {
-                    foreach (DataRow row in dt.Rows)
-                        _Values.Add(new T { ID = int.Parse(row["ID"].ToString()), Description = row["Description"].ToString() });
-                }
-            }
-            return _Values.FirstOrDefault(v => v.ID == id);
+            return Values.FirstOrDefault(v => v.ID == id);
         }
+
+        /// <summary>
+        /// The values in ID order, for lists to choose from.
+        /// </summary>
+        public IEnumerator<T> GetEnumerator() => Values.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public static class Lookups

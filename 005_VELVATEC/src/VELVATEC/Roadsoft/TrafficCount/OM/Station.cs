@@ -12,6 +12,7 @@ namespace VELVATEC.Roadsoft.TrafficCount.OM
     public class Station
     {
         private BindingList<StationSummaryCount> _SummaryCounts;
+        private TrafficCountCustomFieldsAddOn _CustomFields;
 
         /// <summary>
         /// Loads the station with the given ID through DAL.OMDAL.
@@ -88,6 +89,14 @@ namespace VELVATEC.Roadsoft.TrafficCount.OM
             }
         }
 
+        /// <summary>
+        /// The station's custom field values, read on first use; Save writes them.
+        /// </summary>
+        public TrafficCountCustomFieldsAddOn CustomFields
+        {
+            get { return _CustomFields ?? (_CustomFields = new TrafficCountCustomFieldsAddOn(ID)); }
+        }
+
         public void RefreshSummaryCounts()
         {
             _SummaryCounts = DAL.OMDAL.StationSummaryCountDAL.GetStationSummaryCountByStation(ID);
@@ -96,6 +105,7 @@ namespace VELVATEC.Roadsoft.TrafficCount.OM
         public void Save()
         {
             DAL.OMDAL.Station.Save(this);
+            _CustomFields?.Save();
         }
 
         public void Delete()

@@ -2,7 +2,7 @@
 -- casts to: INT is Int32, SMALLINT Int16, DECIMAL Decimal, BIT Boolean, DATETIME DateTime.
 
 CREATE TABLE IF NOT EXISTS FWPRNames (PRNo INT PRIMARY KEY, Name TEXT);
-CREATE TABLE IF NOT EXISTS FWIntersection (PtID TEXT, PRNo INT, Name TEXT);
+CREATE TABLE IF NOT EXISTS FWIntersection (PtID TEXT, PRNo INT, Name TEXT, MP DECIMAL);
 CREATE TABLE IF NOT EXISTS FWSegMst (FWSegID INT PRIMARY KEY, PRNo INT, Bmp DECIMAL, Emp DECIMAL, CityTwpL INT);
 CREATE TABLE IF NOT EXISTS zlkROAD_Ownership (Code INT PRIMARY KEY, Description TEXT);
 CREATE TABLE IF NOT EXISTS FS_Features (FeatureID INT, ModuleID INT, Status INT);
@@ -45,3 +45,7 @@ CREATE TABLE IF NOT EXISTS zlkTCOUNT_CountHour (ID INT PRIMARY KEY, Description 
 INSERT OR IGNORE INTO zlkTCOUNT_CountHour VALUES (0, '00:00'), (1, '01:00'), (2, '02:00'), (3, '03:00'), (4, '04:00'), (5, '05:00'),
     (6, '06:00'), (7, '07:00'), (8, '08:00'), (9, '09:00'), (10, '10:00'), (11, '11:00'), (12, '12:00'), (13, '13:00'), (14, '14:00'),
     (15, '15:00'), (16, '16:00'), (17, '17:00'), (18, '18:00'), (19, '19:00'), (20, '20:00'), (21, '21:00'), (22, '22:00'), (23, '23:00');
+
+-- Custom fields of stations (TrafficCountCustomFieldsAddOn): their names, and each station's values by its ID.
+CREATE TABLE IF NOT EXISTS [TCOUNT_Station_CustomFieldDefs] ([Name] VARCHAR(50) PRIMARY KEY);
+CREATE TABLE IF NOT EXISTS [TCOUNT_Station_CustomFields] ([Guid] VARCHAR(36) NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([Guid], [Name]));
