@@ -266,7 +266,7 @@ namespace VisualHint.SmartPropertyGrid
         }
 
         internal PropertyGrid Grid { get; }
-        internal PropertyEnumerator Enumerator { get; }
+        public PropertyEnumerator Enumerator { get; }
         internal bool IsCategory { get; set; }
         internal bool IsHyperLink { get; set; }
 

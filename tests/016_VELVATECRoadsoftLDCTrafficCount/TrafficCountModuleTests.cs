@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DALRINOR.Common.DB.PCL;
+using VELVATEC.Roadsoft.LDC.Core;
+using VELVATEC.Roadsoft.LDC.TrafficCount;
+using VELVATEC.Roadsoft.TrafficCount.DAL.SQLite;
+using VELVATEC.Roadsoft.TrafficCount.OM;
+using VisualHint.SmartPropertyGrid;
+using PropertyGrid = VisualHint.SmartPropertyGrid.PropertyGrid;
+using Timer = System.Windows.Forms.Timer;
+using Xunit;
+
+namespace Tests.TrafficCountModule
+{
+    /// <summary>
+    /// The module's panes on the host stand-in over a SQLite file made here. DAL.OMDAL is
+    /// process-wide, so these share the traffic count collection.
+    /// </summary>
+    [Collection("TrafficCount.OM.DAL")]
+    public class TrafficCountModuleTests : IDisposable
+    {
+        private readonly IDBConnectionProvider _Db;
+        private readonly LDCManager _Host;
+        private readonly StationDataManager _DataManager;
+        private readonly List<Form> _Forms = new List<Form>();
+
+        public TrafficCountModuleTests()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "tcmodule-" + Guid.NewGuid().ToString("N") + ".db");
+            _Db = new SQLiteConnectionProvider(file);
+            using (var reader = new StreamReader(typeof(Station).Assembly.GetManifestResourceStream("TrafficCountSchema.sql")))
+                Exec(reader.ReadToEnd());
+            Exec("INSERT INTO FWPRNames (PRNo, Name) VALUES (100, 'Main St')");
+            Exec("INSERT INTO FWSegMst (FWSegID, PRNo, Bmp, Emp, CityTwpL) VALUES (7, 100, 0, 2, 3)");
+            Exec("INSERT INTO zlkROAD_Ownership (Code, Description) VALUES (3, 'Lansing')");
+            Exec("INSERT INTO FWIntersection (PtID, PRNo, Name, MP) VALUES ('P1', 100, 'Oak Rd', 1.0)");
+            Exec(@"INSERT INTO TCOUNT_Station (ID, PRNo, MP, RefMiles, PtID, FWSegID, HPMS, Memo, GPSLocation, Latitude, Longitude, UserStationID, Commercial, IsNew)
+                   VALUES (1, 100, 1.25, 0.25, 'P1', 7, 0, 'north of bridge', 1, 42.7, -84.5, 'TC-1', 12.5, 0)");
+            Exec("INSERT INTO TTK_TrafficCount_FEA (UID, ID) VALUES (51, 1)");
+
+            _Host = new LDCManager(_Db);
+            DAL.OMDAL = new TrafficCountSQLiteDataAccessLayer(_Host.ConnectionInfo, false);
+            _DataManager = new StationDataManager(_Host);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in _Forms) form.Dispose();
+        }
+
+        private void Exec(string sql, params object[] parameters) => DALUtils.Inline.ExecuteNonQuery(_Db, sql, parameters);
+
+        private object Scalar(string sql, params object[] parameters) => DALUtils.Inline.GetScalar(_Db, sql, parameters);
+
+        private T Show<T>(T form) where T : Form
+        {
+            _Forms.Add(form);
+            form.Show();
+            return form;
+        }
+
+        private static PropertyGrid Grid(Control form) => form.Controls.OfType<PropertyGrid>().Single();
+
+        private static IEnumerable<Property> All(IEnumerable<Property> properties) => properties.SelectMany(p => new[] { p }.Concat(All(p.Children)));
+
+        private static PropertyEnumerator Row(PropertyGrid grid, string label) => All(grid.RootProperties).Last(p => p.Name.StartsWith(label)).Enumerator;
+
+        /// <summary>
+        /// Runs the action on the next dialog of type T once it shows (the modal loop keeps the
+        /// timer running).
+        /// </summary>
+        private static void OnDialog<T>(Action<T> action) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                timer.Dispose();
+                action(dialog);
+            };
+            timer.Start();
+        }
+
+        private static TControl Find<TControl>(Form form, string name) where TControl : Control => (TControl)form.Controls.Find(name, true).Single();
+
+        private static void Choose(Form form, string combo, string description)
+        {
+            ComboBox box = Find<ComboBox>(form, combo);
+            box.SelectedItem = box.Items.Cast<LookupValue>().Single(v => v.Description == description);
+        }
+
+        private static void ClickOK(Form form) => Find<Button>(form, "_OKButton").PerformClick();
+
+        private StationForm ShowStation()
+        {
+            StationForm form = Show(new StationForm(_DataManager));
+            _DataManager.CurrentStation = new Station(1);
+            return form;
+        }
+
+        private void AddCount(int countID, string duration, int countType, int traffic)
+        {
+            Exec(@"INSERT INTO TCOUNT_StationCount (ID, StationID, CountType, CounterType, CountDate, NumberOfLanes, CountLane, TrafficCount, StartTime, EndTime,
+                   Duration, Interval, LaneOfTravel, Source, PeakAMHour, PeakAMCount, PeakPMHour, PeakPMCount, IsNew)
+                   VALUES (@ID, 1, @Type, 1, '2021-05-03', 2, 1, @Traffic, '2021-05-03 07:00:00', '2021-05-04 07:00:00', @Duration, 2, 1, 'County', 730, 310, 1645, 420, 1)",
+                "@ID", countID, "@Type", countType, "@Traffic", traffic, "@Duration", Lookups.CountDurationLookup.Single(d => d.Description == duration).ID);
+        }
+
+        [Fact]
+        public void EditStation_ThroughThePropertyGrid_IsSavedWithTheStation()
+        {
+            PropertyGrid grid = Grid(ShowStation());
+
+            Assert.True(Row(grid, "Station ID").Property.Value.SetValue("TC-77"));
+            Assert.True(Row(grid, "Percent Commercial").Property.Value.SetValue("33.3"));
+            _DataManager.CurrentStation.Save();
+
+            Assert.Equal("TC-77", Scalar("SELECT UserStationID FROM TCOUNT_Station WHERE ID = 1"));
+            Assert.Equal(33.3m, Scalar("SELECT Commercial FROM TCOUNT_Station WHERE ID = 1"));
+        }
+
+        [Fact]
+        public void StationGrid_Validators_RefuseTooLongIDsAndPercentsOver100()
+        {
+            PropertyGrid grid = Grid(ShowStation());
+
+            Assert.False(Row(grid, "Station ID").Property.Value.SetValue(new string('x', 51)));
+            Assert.False(Row(grid, "Percent Commercial").Property.Value.SetValue("100.1"));
+            Assert.Equal("TC-1", _DataManager.CurrentStation.UserStationID);
+            Assert.Equal(12.5m, _DataManager.CurrentStation.Commercial);
+        }
+
+        [Fact]
+        public void AddCountSummary_FromItsDialog_IsStoredAndListed()
+        {
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<SummaryCountAddEditForm>(dialog =>
+            {
+                Find<DateTimePicker>(dialog, "_StartTime").Value = new DateTime(2022, 6, 1, 8, 0, 0);
+                Choose(dialog, "_CountDurationLookupValue", "3 Day");
+                Find<NumericUpDown>(dialog, "_TrafficCount").Value = 1500;
+                Find<TextBox>(dialog, "_Source").Text = "Region";
+                ClickOK(dialog);
+            });
+            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary..."));
+
+            Assert.Equal(1500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
+            Assert.Equal("Region", Scalar("SELECT Source FROM TCOUNT_StationCount WHERE StationID = 1"));
+            Assert.Equal(new DateTime(2022, 6, 4, 8, 0, 0), DateTime.Parse(Scalar("SELECT EndTime FROM TCOUNT_StationCount WHERE StationID = 1").ToString()));
+            Assert.Equal("1500", Row(grid, "Number of Vehicles").Property.Value.DisplayString);
+        }
+
+        [Fact]
+        public void EditCount_FromItsButton_SavesTheCount()
+        {
+            AddCount(1, "3 Day", 1, 900);
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<SummaryCountAddEditForm>(dialog =>
+            {
+                Find<NumericUpDown>(dialog, "_TrafficCount").Value = 950;
+                ClickOK(dialog);
+            });
+            grid.PerformButtonClick(Row(grid, "Number of Vehicles"));
+
+            Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal("950", Row(grid, "Number of Vehicles").Property.Value.DisplayString);
+        }
+
+        [Fact]
+        public void AddCountWithDetail_SumsTheHoursEntered()
+        {
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<DetailCountAddForm>(dialog =>
+            {
+                Find<DateTimePicker>(dialog, "_StartTime").Value = new DateTime(2022, 6, 1, 22, 0, 0);
+                Choose(dialog, "_CountTypeLookupValue", "Estimated");
+                Choose(dialog, "_CountDurationLookupValue", "24 Hour");
+                ClickOK(dialog);
+                OnDialog<StationCountDetailForm>(details =>
+                {
+                    DataGridView hours = Find<DataGridView>(details, "_DetailGrid");
+                    Assert.Equal(24, hours.Rows.Count);
+                    hours.Rows[0].Cells["Count"].Value = 10;
+                    hours.Rows[2].Cells["Count"].Value = 30;
+                    ClickOK(details);
+                });
+            });
+            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary with Detail..."));
+
+            Assert.Equal(40, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
+            Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail WHERE StationID = 1"));
+            Assert.Equal(0, Scalar("SELECT CountHour FROM TCOUNT_StationCountDetail WHERE TrafficCount = 30"));
+            Assert.Equal(2, Row(grid, "Number of Vehicles").Property.Children.Count(c => (string)c.Tag == "Detail"));
+        }
+
+        [Fact]
+        public void AddADT_ForA48HourCount_ProposesHalfTheCountAndStoresIt()
+        {
+            AddCount(1, "48 Hour", 1, 4801);
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<ADTAddEditForm>(dialog =>
+            {
+                Assert.Equal(2400, Find<NumericUpDown>(dialog, "_ADT").Value);
+                ClickOK(dialog);
+            });
+            grid.PerformHyperLinkClick(Row(grid, "Add ADT..."));
+
+            Assert.Equal(2400, Scalar("SELECT ADT FROM TCOUNT_StationADT WHERE StationID = 1 AND StationCountID = 1"));
+            Assert.Equal(2400, _DataManager.CurrentStation.LatestADT.ADT);
+            Assert.Contains(Row(grid, "ADT").Property.Name, new[] { "ADT  - 5/3/2021" });
+        }
+
+        [Fact]
+        public void SegmentCountHistory_ListsTheCountsOfTheSegment()
+        {
+            AddCount(1, "24 Hour", 1, 777);
+            Exec("INSERT INTO TCOUNT_StationROADSegs (StationID, PRNo, Bmp, Emp) VALUES (1, 100, 0, 2)");
+            var history = Show(new SegmentTCHistoryForm(_DataManager));
+            _DataManager.CurrentStation = new Station(1);
+
+            history.UpdateData(1);
+
+            PropertyGrid grid = Grid(history);
+            Assert.StartsWith("Count History: Main St (0-2)", grid.RootProperties.Single().Name);
+            Assert.Equal("5/3/2021 (24 Hour - 1 Hour) Count: 777", grid.RootProperties.Single().Children.Single().Name);
+        }
+
+        [Fact]
+        public void CustomFields_EditedInTheirPane_AreSavedWithTheStation()
+        {
+            TrafficCountCustomFieldsAddOn.DBContext.StationCustomFields.CustomFieldHelper.AddField("Contractor");
+            var form = Show(new CustomFieldsForm(_DataManager));
+            bool changed = false;
+            form.PropertyGrid.PropertyChanged += (s, e) => changed = true;
+            _DataManager.CurrentStation = new Station(1);
+
+            Assert.True(Row(form.PropertyGrid, "Contractor").Property.Value.SetValue("Acme"));
+            _DataManager.CurrentStation.Save();
+
+            Assert.True(changed);
+            Assert.Equal("Acme", Scalar("SELECT Value FROM TCOUNT_Station_CustomFields WHERE Guid = '1' AND Name = 'Contractor'"));
+        }
+    }
+}
