@@ -72,18 +72,24 @@ namespace Tests.TrafficCountModule
         /// Runs the action on the next dialog of type T once it shows (the modal loop keeps the
         /// timer running).
         /// </summary>
-        private static void OnDialog<T>(Action<T> action) where T : Form
+        private static void OnDialog<T>(Action<T> action, string typeName = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
                 if (dialog == null) return;
                 timer.Stop();
                 timer.Dispose();
                 action(dialog);
             };
             timer.Start();
+        }
+
+        /// <summary>Answers the next message box with the button of that text.</summary>
+        private static void Answer(string button)
+        {
+            OnDialog<Form>(box => box.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == button).PerformClick(), "MessageBoxForm");
         }
 
         private static TControl Find<TControl>(Form form, string name) where TControl : Control => (TControl)form.Controls.Find(name, true).Single();
@@ -103,12 +109,12 @@ namespace Tests.TrafficCountModule
             return form;
         }
 
-        private void AddCount(int countID, string duration, int countType, int traffic)
+        private void AddCount(int countID, string duration, int countType, int traffic, int isNew = 1)
         {
             Exec(@"INSERT INTO TCOUNT_StationCount (ID, StationID, CountType, CounterType, CountDate, NumberOfLanes, CountLane, TrafficCount, StartTime, EndTime,
                    Duration, Interval, LaneOfTravel, Source, PeakAMHour, PeakAMCount, PeakPMHour, PeakPMCount, IsNew)
-                   VALUES (@ID, 1, @Type, 1, '2021-05-03', 2, 1, @Traffic, '2021-05-03 07:00:00', '2021-05-04 07:00:00', @Duration, 2, 1, 'County', 730, 310, 1645, 420, 1)",
-                "@ID", countID, "@Type", countType, "@Traffic", traffic, "@Duration", Lookups.CountDurationLookup.Single(d => d.Description == duration).ID);
+                   VALUES (@ID, 1, @Type, 1, '2021-05-03', 2, 1, @Traffic, '2021-05-03 07:00:00', '2021-05-04 07:00:00', @Duration, 2, 1, 'County', 730, 310, 1645, 420, @IsNew)",
+                "@IsNew", isNew, "@ID", countID, "@Type", countType, "@Traffic", traffic, "@Duration", Lookups.CountDurationLookup.Single(d => d.Description == duration).ID);
         }
 
         [Fact]
@@ -248,6 +254,57 @@ namespace Tests.TrafficCountModule
 
             Assert.True(changed);
             Assert.Equal("Acme", Scalar("SELECT Value FROM TCOUNT_Station_CustomFields WHERE Guid = '1' AND Name = 'Contractor'"));
+        }
+    
+        [Fact]
+        public void AddActual48HourCountWithDetail_OffersAnADTOfHalfTheSum()
+        {
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<DetailCountAddForm>(dialog =>
+            {
+                Find<DateTimePicker>(dialog, "_StartTime").Value = new DateTime(2022, 6, 1, 0, 0, 0);
+                Choose(dialog, "_CountDurationLookupValue", "48 Hour");
+                ClickOK(dialog);
+                OnDialog<StationCountDetailForm>(details =>
+                {
+                    DataGridView hours = Find<DataGridView>(details, "_DetailGrid");
+                    hours.Rows[0].Cells["Count"].Value = 4000;
+                    hours.Rows[47].Cells["Count"].Value = 801;
+                    Answer("Yes");
+                    OnDialog<ADTAddEditForm>(adt =>
+                    {
+                        Assert.Equal(2400, Find<NumericUpDown>(adt, "_ADT").Value);
+                        ClickOK(adt);
+                    });
+                    ClickOK(details);
+                });
+            });
+            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary with Detail..."));
+
+            Assert.Equal(4801, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
+            Assert.Equal(2400, Scalar("SELECT ADT FROM TCOUNT_StationADT WHERE StationID = 1"));
+        }
+
+        [Fact]
+        public void DeleteCountSummaryAndDetail_AfterTheirPrompts_RemoveTheRows()
+        {
+            AddCount(1, "24 Hour", 1, 100);
+            AddCount(2, "3 Day", 1, 200, isNew: 0);
+            Exec("INSERT INTO TCOUNT_StationCountDetail (StationID, StationCountID, CountDate, CountHour, TrafficCount) VALUES (1, 2, '2021-05-03', 7, 200)");
+            PropertyGrid grid = Grid(ShowStation());
+
+            Property detail = All(grid.RootProperties).Single(p => (string)(p.Tag as string) == "Detail");
+            Answer("OK");
+            grid.PerformButtonClick(detail.Enumerator);
+            Property delete = All(grid.RootProperties).Single(p => p.Name == "Delete..." && (p.Tag as int?) == 1);
+            Answer("Yes");
+            grid.PerformHyperLinkClick(delete.Enumerator);
+
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail"));
+            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Single(_DataManager.CurrentStation.SummaryCounts);
+            Assert.Single(All(grid.RootProperties), p => p.Name == "Delete...");
         }
     }
 }
