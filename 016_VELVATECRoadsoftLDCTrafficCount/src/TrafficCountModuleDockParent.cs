@@ -409,8 +409,8 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
             {                
                 List<Type> loadedFormTypes = new List<Type>();
 
-                // Only StationForm is restored from saved XML. Every other persist string returns
-                // null, so the dock panel skips that content.
+                // Each pane of the module is restored from saved XML. Any other persist string
+                // returns null, so the dock panel skips that content.
                 WeifenLuo.WinFormsUI.Docking.DeserializeDockContent deserializer = (persistString) =>
                 {
                     if(persistString == typeof(StationForm).ToString())
@@ -418,6 +418,9 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
                         loadedFormTypes.Add(typeof(StationForm));
                         return StationForm;
                     }
+                    if(persistString == typeof(DocsForm).ToString()) { loadedFormTypes.Add(typeof(DocsForm)); return DocsForm; }
+                    if(persistString == typeof(CustomFieldsForm).ToString()) { return CustomFieldsForm; }
+                    if(persistString == typeof(SegmentTCHistoryForm).ToString()) { return TrafficCountHistoryForm; }
 
                     return null;
                 };
@@ -582,7 +585,7 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
                     {
                         try
                         {
-                            DALUtils.Inline.ExecuteNonQuery(transaction, @"UPDATE [dbo.TCOUNT_Station] 
+                            DALUtils.Inline.ExecuteNonQuery(transaction, @"UPDATE TCOUNT_Station 
                           SET ID = @ID,
                               PRNo = @PRNo,
                               MP = @MP,

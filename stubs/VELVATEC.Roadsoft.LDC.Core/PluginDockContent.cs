@@ -12,9 +12,14 @@ namespace VELVATEC.Roadsoft.LDC.Core
     {
         protected PluginDockContent() { }
 
+        /// <summary>
+        /// The host makes a module's dock window while the module's layer is the active layer of
+        /// its map, and hands that layer on.
+        /// </summary>
         protected PluginDockContent(LDCManager ldcManager)
         {
             LDCManager = ldcManager;
+            PluginMapLayer = ldcManager.ActiveLayer;
         }
 
         public LDCManager LDCManager { get; }
