@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using DALRINOR.Common.DB.PCL;
 using VisualHint.SmartPropertyGrid;
-using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using DAL = VELVATEC.Roadsoft.Sign.OM.DAL;
 
 namespace VELVATEC.Roadsoft.Sign.OM
@@ -151,7 +150,7 @@ namespace VELVATEC.Roadsoft.Sign.OM
             PropertyChangedEventHandler handler = PropertyChanged;
             if (handler != null)
             {
-                handler(this, new PropertyChangedEventArgs(propertyName));
+                handler(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
             }
         }
 

@@ -1,416 +1,473 @@
-// Stands in for the VisualHint SmartPropertyGrid control (commercial, can't be had): a grid of
-// categories and properties bound to objects' properties by name, with hyperlink rows, button
-// rows, read-only values, validators, and the events the modules subscribe to. It draws plain rows
-// (category, label, value); a click on a value edits it in place, a click on a hyperlink raises
-// HyperLinkPropertyClicked, a click on a button row's button raises PropertyButtonClicked.
+// Stand-in for VisualHint SmartPropertyGrid (commercial, not available): a Windows Forms control
+// that shows categories and properties in two columns (label, value) with a comments pane,
+// expands and collapses rows, edits values in place (text, list, masked, multi-line, the
+// property's UITypeEditor, an in-place button) and raises the grid events. Only the members that
+// 006, 016 and 019 call.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using System.Reflection;
+using System.Drawing.Design;
 using System.Windows.Forms;
 
 namespace VisualHint.SmartPropertyGrid
 {
-    public class PropertyGrid : Control, ISupportInitialize
+    public class PropertyGrid : UserControl, ISupportInitialize
     {
         public enum NavigationKeyModes { Standard, TabKey }
         public enum TabKeyNavigationModes { NonProperty, TabKeyWithAutoFocus }
-        public enum ToolTipModes { ToolTipsOnLabelsAndValues, AlwaysVisible }
+        public enum ToolTipModes { AlwaysVisible, ToolTipsOnLabelsAndValues }
         public enum ReadOnlyVisuals { Gray }
 
-        public delegate void HyperLinkPropertyClickedEventHandler(object sender, PropertyHyperLinkClickedEventArgs e);
+        public delegate void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e);
+        public delegate void PropertyExpandedEventHandler(object sender, PropertyExpandedEventArgs e);
+        public delegate void PropertySelectedEventHandler(object sender, PropertySelectedEventArgs e);
         public delegate void InPlaceCtrlVisibleEventHandler(object sender, InPlaceCtrlVisibleEventArgs e);
         public delegate void PropertyButtonClickedEventHandler(object sender, PropertyButtonClickedEventArgs e);
-        public delegate void PropertyExpandedEventHandler(object sender, PropertyExpandedEventArgs e);
-        public delegate void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e);
+        public delegate void HyperLinkPropertyClickedEventHandler(object sender, PropertyHyperLinkClickedEventArgs e);
 
-        private const int RowHeight = 20;
-        private const int ButtonWidth = 50;
+        public event PropertyChangedEventHandler PropertyChanged;
+        public event PropertyExpandedEventHandler PropertyExpanded;
+        public event PropertySelectedEventHandler PropertySelected;
+        public event InPlaceCtrlVisibleEventHandler InPlaceCtrlVisible;
+        public event PropertyButtonClickedEventHandler PropertyButtonClicked;
+        public event HyperLinkPropertyClickedEventHandler HyperLinkPropertyClicked;
+
         private readonly List<Property> _Roots = new List<Property>();
         private readonly Dictionary<string, PropertyFeel> _Feels = new Dictionary<string, PropertyFeel>();
-        private readonly TextBox _Editor = new TextBox { Visible = false };
-        private readonly PropInPlaceButton _Button = new PropInPlaceButton { Visible = false };
-        private Property _Editing;
+        private readonly Rows _Rows;
+        private readonly Label _Comments;
+        private readonly List<Control> _InPlaceControls = new List<Control>();
+        private Property _Selected;
+        private bool _CommentsVisibility;
 
         public PropertyGrid()
         {
-            _Feels["button"] = new PropertyFeel("button");
-            _Editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) EndEdit(true); else if (e.KeyCode == Keys.Escape) EndEdit(false); };
-            _Editor.LostFocus += (s, e) => EndEdit(true);
-            _Button.Click += (s, e) => { if (_Button.Tag is Property p) PerformButtonClick(p.Enumerator); };
-            Controls.Add(_Editor);
-            Controls.Add(_Button);
-            DoubleBuffered = true;
+            foreach (string feel in new[] { "button", "editunit", "multilineedit" })
+                _Feels[feel] = new PropertyFeel(feel);
+            _Rows = new Rows(this) { Dock = DockStyle.Fill };
+            _Comments = new Label { Dock = DockStyle.Bottom, Height = 70, Visible = false, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(3) };
+            Controls.Add(_Rows);
+            Controls.Add(_Comments);
+            Dock = DockStyle.Fill;
         }
 
-        public BorderStyle BorderStyle { get; set; }
-        public int CommentsHeight { get; set; }
-        public bool CommentsVisibility { get; set; }
-        public Color DisabledForeColor { get; set; }
-        public Color GridColor { get; set; }
+        public int CommentsHeight { get { return _Comments.Height; } set { _Comments.Height = value; } }
+        public bool CommentsVisibility { get { return _CommentsVisibility; } set { _CommentsVisibility = _Comments.Visible = value; } }
         public double LabelColumnWidthRatio { get; set; } = 0.4;
-        public NavigationKeyModes NavigationKeyMode { get; set; }
-        public Color PropertyLabelBackColor { get; set; }
-        public Color PropertyValueBackColor { get; set; }
+        public bool ColumnsLock { get; set; }
+        public Color GridColor { get; set; } = SystemColors.ControlLight;
+        public Color DisabledForeColor { get; set; } = SystemColors.GrayText;
         public Color ReadOnlyForeColor { get; set; } = SystemColors.GrayText;
-        public Color SelectedNotFocusedBackColor { get; set; }
-        public Color SelectedBackColor { get; set; }
+        public Color PropertyLabelBackColor { get; set; } = SystemColors.Window;
+        public Color PropertyValueBackColor { get; set; } = SystemColors.Window;
+        public Color SelectedBackColor { get; set; } = SystemColors.Highlight;
+        public Color SelectedNotFocusedBackColor { get; set; } = SystemColors.ControlDark;
+        public NavigationKeyModes NavigationKeyMode { get; set; }
         public TabKeyNavigationModes TabKeyNavigationMode { get; set; }
         public ToolTipModes ToolTipMode { get; set; }
         public ReadOnlyVisuals ReadOnlyVisual { get; set; }
-        public bool ColumnsLock { get; set; }
 
-        public event HyperLinkPropertyClickedEventHandler HyperLinkPropertyClicked;
-        public event InPlaceCtrlVisibleEventHandler InPlaceCtrlVisible;
-        public event PropertyButtonClickedEventHandler PropertyButtonClicked;
-        public event PropertyExpandedEventHandler PropertyExpanded;
-        public event PropertyChangedEventHandler PropertyChanged;
+        public PropertyEnumerator FirstProperty
+        {
+            get { return _Roots.Count == 0 ? null : new PropertyEnumerator(this, _Roots[0]); }
+        }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public PropertyEnumerator LastProperty
+        {
+            get { List<Property> all = AllProperties(); return all.Count == 0 ? null : new PropertyEnumerator(this, all[all.Count - 1]); }
+        }
 
-        /// <summary>The root categories, in the order they were appended.</summary>
-        public IList<Property> RootProperties => _Roots.AsReadOnly();
+        public PropertyEnumerator SelectedPropertyEnumerator
+        {
+            get { return new PropertyEnumerator(this, _Selected); }
+        }
 
         public void Clear()
         {
-            EndEdit(false);
+            HideInPlaceControls();
             _Roots.Clear();
-            Invalidate();
+            _Selected = null;
+            _Comments.Text = "";
+            Changed();
         }
 
         public PropertyEnumerator AppendRootCategory(int id, string name)
         {
-            return Add(null, new Property(this, id, name) { IsCategory = true });
+            return Append(null, new Property(this, id, name, null) { IsCategory = true });
         }
 
         public PropertyEnumerator AppendSubCategory(PropertyEnumerator parent, int id, string name)
         {
-            return Add(parent, new Property(this, id, name) { IsCategory = true });
+            return Append(parent, new Property(this, id, name, null) { IsCategory = true });
         }
 
         public PropertyEnumerator AppendProperty(PropertyEnumerator parent, int id, string label, object target, string propertyName, string comment, params Attribute[] attributes)
         {
-            PropertyInfo info = target.GetType().GetProperty(propertyName);
-            var property = new Property(this, id, label) { Comment = comment };
-            property.Value = new PropertyValue(property, () => info.GetValue(target), v => info.SetValue(target, v), info.PropertyType)
+            PropertyDescriptor descriptor = TypeDescriptor.GetProperties(target)[propertyName];
+            if (descriptor == null)
+                throw new ArgumentException("No property " + propertyName + " on " + target.GetType().Name + ".");
+            Property property = new Property(this, id, label, new PropertyValue(target, descriptor)) { Comment = comment };
+            List<Attribute> all = new List<Attribute>(attributes);
+            foreach (Attribute attribute in descriptor.Attributes) all.Add(attribute);
+            foreach (Attribute attribute in all)
             {
-                ReadOnly = info.SetMethod == null || !info.SetMethod.IsPublic
-            };
-            return Add(parent, property);
+                if (attribute is EditorAttribute && property.Editor == null && Type.GetType(((EditorAttribute)attribute).EditorBaseTypeName) == typeof(UITypeEditor))
+                    property.Editor = (UITypeEditor)Activator.CreateInstance(Type.GetType(((EditorAttribute)attribute).EditorTypeName, true));
+                else if (attribute is PropertyFeelAttribute) property.Feel = GetRegisteredFeel(((PropertyFeelAttribute)attribute).FeelName);
+                else if (attribute is PropertyLookAttribute) property.Look = (PropertyLook)Activator.CreateInstance(((PropertyLookAttribute)attribute).LookType);
+                else if (attribute is PropertyHeightMultiplierAttribute) property.HeightMultiplier = ((PropertyHeightMultiplierAttribute)attribute).Multiplier;
+            }
+            return Append(parent, property);
         }
 
-        public PropertyEnumerator AppendManagedProperty(PropertyEnumerator parent, int id, string label, Type type, object value, string comment)
+        public PropertyEnumerator AppendManagedProperty(PropertyEnumerator parent, int id, string label, Type valueType, object value, string comment)
         {
-            var property = new Property(this, id, label) { Comment = comment };
-            property.Value = new PropertyValue(property, () => value, v => value = v, type);
-            return Add(parent, property);
+            return Append(parent, new Property(this, id, label, new PropertyValue(valueType, value)) { Comment = comment });
         }
 
         public PropertyEnumerator AppendHyperLinkProperty(PropertyEnumerator parent, int id, string label, string comment)
         {
-            return Add(parent, new Property(this, id, label) { Comment = comment, IsHyperLink = true });
+            return Append(parent, new Property(this, id, label, null) { Comment = comment, IsHyperLink = true });
         }
 
-        private PropertyEnumerator Add(PropertyEnumerator parent, Property property)
+        public void ExpandProperty(PropertyEnumerator propertyEnum, bool expand)
         {
-            if (parent == null) _Roots.Add(property);
-            else { property.Parent = parent.Property; parent.Property.Children.Add(property); }
-            Invalidate();
-            return property.Enumerator;
-        }
-
-        public void ExpandProperty(PropertyEnumerator enumerator, bool expand)
-        {
-            enumerator.Property.Expanded = expand;
-            PropertyExpanded?.Invoke(this, new PropertyExpandedEventArgs(enumerator, expand));
-            Invalidate();
+            propertyEnum.Property.Expanded = expand;
+            Changed();
         }
 
         public PropertyFeel GetRegisteredFeel(string name)
         {
-            return _Feels.TryGetValue(name, out PropertyFeel feel) ? feel : null;
+            PropertyFeel feel;
+            return _Feels.TryGetValue(name, out feel) ? feel : null;
         }
 
-        /// <summary>Fits the label column to the longest shown label.</summary>
+        public void SelectProperty(PropertyEnumerator propertyEnum)
+        {
+            Select(propertyEnum.Property);
+        }
+
+        /// <summary>Widens or narrows the label column to fit the labels shown.</summary>
         public void AdjustLabelColumn()
         {
-            if (ColumnsLock || Width == 0) return;
-            int widest = VisibleRows().Select(r => TextRenderer.MeasureText(r.Item1.Name, Font).Width + r.Item2 * 10).DefaultIfEmpty(0).Max();
-            LabelColumnWidthRatio = Math.Min(0.8, (widest + 8.0) / Width);
-            Invalidate();
+            if (ColumnsLock || _Rows.ClientSize.Width == 0)
+                return;
+            int widest = 0;
+            foreach (Property row in VisibleRows())
+                widest = Math.Max(widest, Indent(row) + TextRenderer.MeasureText(row.DisplayName ?? "", Font).Width + 8);
+            LabelColumnWidthRatio = Math.Min(0.8, (double)widest / _Rows.ClientSize.Width);
+            Changed();
         }
 
-        /// <summary>What a click on the row's hyperlink does.</summary>
-        public void PerformHyperLinkClick(PropertyEnumerator enumerator)
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        internal List<Property> AllProperties()
         {
-            HyperLinkPropertyClicked?.Invoke(this, new PropertyHyperLinkClickedEventArgs(enumerator));
+            List<Property> all = new List<Property>();
+            Walk(_Roots, all, false);
+            return all;
         }
 
-        /// <summary>What a click on the row's in-place button does.</summary>
-        public void PerformButtonClick(PropertyEnumerator enumerator)
+        private List<Property> VisibleRows()
         {
-            PropertyButtonClicked?.Invoke(this, new PropertyButtonClickedEventArgs(enumerator));
-        }
-
-        internal void OnValueChanged(Property property)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(property.Enumerator));
-            Invalidate();
-        }
-
-        private IEnumerable<Tuple<Property, int>> VisibleRows()
-        {
-            var rows = new List<Tuple<Property, int>>();
-            void Walk(IEnumerable<Property> properties, int depth)
-            {
-                foreach (Property p in properties)
-                {
-                    rows.Add(Tuple.Create(p, depth));
-                    if (p.Expanded) Walk(p.Children, depth + 1);
-                }
-            }
-            Walk(_Roots, 0);
+            List<Property> rows = new List<Property>();
+            Walk(_Roots, rows, true);
             return rows;
         }
 
-        private int LabelWidth => (int)(Width * LabelColumnWidthRatio);
-
-        protected override void OnPaint(PaintEventArgs e)
+        private static void Walk(List<Property> level, List<Property> into, bool visibleOnly)
         {
-            base.OnPaint(e);
-            int y = 0;
-            using (var bold = new Font(Font, FontStyle.Bold))
-            using (var link = new Font(Font, FontStyle.Underline))
+            foreach (Property property in level)
             {
-                foreach (var row in VisibleRows())
+                into.Add(property);
+                if (!visibleOnly || property.Expanded)
+                    Walk(property.Children, into, visibleOnly);
+            }
+        }
+
+        private PropertyEnumerator Append(PropertyEnumerator parent, Property property)
+        {
+            if (parent == null || parent.Property == null)
+                _Roots.Add(property);
+            else
+            {
+                property.Parent = parent.Property;
+                parent.Property.Children.Add(property);
+            }
+            Changed();
+            return new PropertyEnumerator(this, property);
+        }
+
+        private void Changed()
+        {
+            int height = 0;
+            foreach (Property row in VisibleRows()) height += RowHeight(row);
+            _Rows.AutoScrollMinSize = new Size(0, height);
+            PlaceInPlaceControls();
+            _Rows.Invalidate();
+        }
+
+        private int RowHeight(Property row) { return (Font.Height + 5) * Math.Max(1, row.HeightMultiplier); }
+        private static int Indent(Property row) { return 14 + 12 * row.Depth; }
+        private int LabelWidth { get { return (int)(_Rows.ClientSize.Width * LabelColumnWidthRatio); } }
+
+        private int Top(Property wanted)
+        {
+            int y = _Rows.AutoScrollPosition.Y;
+            foreach (Property row in VisibleRows())
+            {
+                if (row == wanted) return y;
+                y += RowHeight(row);
+            }
+            return -1;
+        }
+
+        private void Select(Property property)
+        {
+            if (property == _Selected)
+                return;
+            PropertyEnumerator previous = SelectedPropertyEnumerator;
+            CommitEditor();
+            HideInPlaceControls();
+            _Selected = property;
+            _Comments.Text = property == null ? "" : property.DisplayName + Environment.NewLine + property.Comment;
+            PropertySelected?.Invoke(this, new PropertySelectedEventArgs(SelectedPropertyEnumerator, previous));
+            ShowInPlaceControls();
+            _Rows.Invalidate();
+        }
+
+        private void Toggle(Property property)
+        {
+            property.Expanded = !property.Expanded;
+            Changed();
+            PropertyExpanded?.Invoke(this, new PropertyExpandedEventArgs(new PropertyEnumerator(this, property), property.Expanded));
+        }
+
+        private void ShowInPlaceControls()
+        {
+            Property property = _Selected;
+            if (property == null || property.Value == null)
+                return;
+            PropertyEnumerator current = SelectedPropertyEnumerator;
+            if (!property.Value.ReadOnly)
+            {
+                Control editor;
+                List<string> choices = property.Value.Choices();
+                if (choices != null)
                 {
-                    Property p = row.Item1;
-                    int x = row.Item2 * 10 + 2;
-                    if (p.IsCategory)
-                        TextRenderer.DrawText(e.Graphics, (p.Expanded ? "- " : "+ ") + p.Name, bold, new Point(x, y + 3), ForeColor);
-                    else if (p.IsHyperLink)
-                        TextRenderer.DrawText(e.Graphics, p.Name, link, new Point(x, y + 3), Color.Blue);
-                    else
+                    ComboBox list = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                    list.Items.AddRange(choices.ToArray());
+                    list.SelectedItem = property.Value.DisplayString;
+                    list.SelectedIndexChanged += (s, e) => CommitEditor();
+                    editor = list;
+                }
+                else if (property.Look is PropertyMaskedEditLook)
+                    editor = new MaskedTextBox(((PropertyMaskedEditLook)property.Look).Mask) { Text = property.Value.DisplayString };
+                else
+                    editor = new TextBox { Text = property.Value.DisplayString, Multiline = property.HeightMultiplier > 1 || property.Look is PropertyMultilineEditLook };
+                editor.KeyDown += Editor_KeyDown;
+                editor.Leave += (s, e) => CommitEditor();
+                editor.Tag = property;
+                _InPlaceControls.Add(editor);
+            }
+            Button button = null;
+            if (property.Feel != null && property.Feel.Name == "button")
+            {
+                button = new PropInPlaceButton { ButtonText = "..." };
+                button.Click += (s, e) => PropertyButtonClicked?.Invoke(this, new PropertyButtonClickedEventArgs(current));
+            }
+            else if (property.Editor != null && !property.Value.ReadOnly)
+            {
+                button = new Button { Text = "..." };
+                button.Click += (s, e) =>
+                {
+                    property.Value.SetValue(property.Editor.EditValue(null, null, property.Value.GetValue()));
+                    OnPropertyChanged(current);
+                };
+            }
+            if (button != null)
+                _InPlaceControls.Add(button);
+            foreach (Control control in _InPlaceControls)
+                _Rows.Controls.Add(control);
+            PlaceInPlaceControls();
+            foreach (Control control in _InPlaceControls)
+                InPlaceCtrlVisible?.Invoke(this, new InPlaceCtrlVisibleEventArgs(current, control));
+        }
+
+        private void PlaceInPlaceControls()
+        {
+            if (_InPlaceControls.Count == 0)
+                return;
+            int top = Top(_Selected);
+            int height = RowHeight(_Selected), left = LabelWidth + 1, width = _Rows.ClientSize.Width - left;
+            foreach (Control control in _InPlaceControls)
+            {
+                control.Visible = top >= 0;
+                if (control is Button)
+                {
+                    int buttonWidth = Math.Max(height + 4, TextRenderer.MeasureText(control.Text, Font).Width + 10);
+                    control.Bounds = new Rectangle(_Rows.ClientSize.Width - buttonWidth, top, buttonWidth, height);
+                    width -= buttonWidth;
+                }
+            }
+            foreach (Control control in _InPlaceControls)
+            {
+                if (!(control is Button))
+                    control.Bounds = new Rectangle(left, top, Math.Max(10, width), height);
+            }
+        }
+
+        private void HideInPlaceControls()
+        {
+            foreach (Control control in _InPlaceControls)
+            {
+                _Rows.Controls.Remove(control);
+                control.Dispose();
+            }
+            _InPlaceControls.Clear();
+        }
+
+        private void Editor_KeyDown(object sender, KeyEventArgs e)
+        {
+            Control editor = (Control)sender;
+            if (e.KeyCode == Keys.Enter && !(editor is TextBox && ((TextBox)editor).Multiline && !e.Control))
+            {
+                CommitEditor();
+                e.SuppressKeyPress = true;
+            }
+            else if (e.KeyCode == Keys.Escape)
+            {
+                editor.Text = ((Property)editor.Tag).Value.DisplayString;
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        /// <summary>Sets the value typed or chosen; a value refused by conversion or validator is put back.</summary>
+        private void CommitEditor()
+        {
+            foreach (Control editor in _InPlaceControls)
+            {
+                Property property = editor.Tag as Property;
+                if (property == null || editor.Text == property.Value.DisplayString)
+                    continue;
+                if (property.Value.SetText(editor.Text))
+                    OnPropertyChanged(new PropertyEnumerator(this, property));
+                else
+                {
+                    editor.Text = property.Value.DisplayString;
+                    System.Media.SystemSounds.Beep.Play();
+                }
+            }
+        }
+
+        private void OnPropertyChanged(PropertyEnumerator propertyEnum)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyEnum));
+            _Rows.Invalidate();
+        }
+
+        /// <summary>The rows area: paints the rows and takes the clicks.</summary>
+        private class Rows : Panel
+        {
+            private readonly PropertyGrid _Grid;
+
+            public Rows(PropertyGrid grid)
+            {
+                _Grid = grid;
+                AutoScroll = true;
+                DoubleBuffered = true;
+            }
+
+            private Property RowAt(int y, out int top)
+            {
+                top = AutoScrollPosition.Y;
+                foreach (Property row in _Grid.VisibleRows())
+                {
+                    int height = _Grid.RowHeight(row);
+                    if (y >= top && y < top + height) return row;
+                    top += height;
+                }
+                return null;
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                Focus();
+                int top;
+                Property row = RowAt(e.Y, out top);
+                if (row == null)
+                    return;
+                if (row.Children.Count > 0 && e.X < Indent(row) && e.X >= Indent(row) - 14)
+                    _Grid.Toggle(row);
+                else
+                {
+                    _Grid.Select(row);
+                    if (row.IsHyperLink)
+                        _Grid.HyperLinkPropertyClicked?.Invoke(_Grid, new PropertyHyperLinkClickedEventArgs(new PropertyEnumerator(_Grid, row)));
+                }
+            }
+
+            protected override void OnMouseDoubleClick(MouseEventArgs e)
+            {
+                base.OnMouseDoubleClick(e);
+                int top;
+                Property row = RowAt(e.Y, out top);
+                if (row != null && row.Children.Count > 0 && e.X >= Indent(row))
+                    _Grid.Toggle(row);
+            }
+
+            protected override void OnResize(EventArgs eventargs)
+            {
+                base.OnResize(eventargs);
+                _Grid.PlaceInPlaceControls();
+                Invalidate();
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                Graphics g = e.Graphics;
+                int y = AutoScrollPosition.Y, width = ClientSize.Width, label = _Grid.LabelWidth;
+                using (Pen grid = new Pen(_Grid.GridColor))
+                using (Font bold = new Font(Font, FontStyle.Bold))
+                using (Font link = new Font(Font, FontStyle.Underline))
+                {
+                    foreach (Property row in _Grid.VisibleRows())
                     {
-                        TextRenderer.DrawText(e.Graphics, p.Name, Font, new Rectangle(x, y + 3, LabelWidth - x, RowHeight - 3), ForeColor, TextFormatFlags.EndEllipsis);
-                        TextRenderer.DrawText(e.Graphics, p.Value.DisplayString, Font, new Point(LabelWidth + 4, y + 3),
-                            p.Value.ReadOnly ? ReadOnlyForeColor : ForeColor);
+                        int height = _Grid.RowHeight(row), indent = Indent(row);
+                        Rectangle all = new Rectangle(0, y, width, height);
+                        bool selected = row == _Grid._Selected;
+                        Color back = selected ? (ContainsFocus ? _Grid.SelectedBackColor : _Grid.SelectedNotFocusedBackColor)
+                            : row.IsCategory ? SystemColors.Control : _Grid.PropertyLabelBackColor;
+                        using (Brush brush = new SolidBrush(back)) g.FillRectangle(brush, 0, y, row.IsCategory || row.IsHyperLink ? width : label, height);
+                        if (row.Children.Count > 0)
+                        {
+                            Rectangle box = new Rectangle(indent - 12, y + (height - 9) / 2, 8, 8);
+                            g.DrawRectangle(Pens.Gray, box);
+                            g.DrawLine(Pens.Black, box.Left + 2, box.Top + 4, box.Right - 2, box.Top + 4);
+                            if (!row.Expanded) g.DrawLine(Pens.Black, box.Left + 4, box.Top + 2, box.Left + 4, box.Bottom - 2);
+                        }
+                        Color fore = selected ? SystemColors.HighlightText : row.IsHyperLink ? Color.Blue : row.ForeColor;
+                        Font font = row.IsCategory ? bold : row.IsHyperLink ? link : Font;
+                        if (row.IsCategory || row.IsHyperLink)
+                            TextRenderer.DrawText(g, row.DisplayName, font, new Rectangle(indent, y, width - indent, height), fore, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                        else
+                        {
+                            TextRenderer.DrawText(g, row.DisplayName, font, new Rectangle(indent, y, label - indent, height), fore, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                            using (Brush brush = new SolidBrush(_Grid.PropertyValueBackColor)) g.FillRectangle(brush, label + 1, y, width - label - 1, height);
+                            if (row.Value != null)
+                                TextRenderer.DrawText(g, row.Value.DisplayString, Font, new Rectangle(label + 3, y, width - label - 3, height),
+                                    row.Value.ReadOnly ? _Grid.ReadOnlyForeColor : row.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | (height > Font.Height + 5 ? TextFormatFlags.WordBreak : 0));
+                            g.DrawLine(grid, label, y, label, y + height);
+                        }
+                        g.DrawLine(grid, 0, y + height - 1, width, y + height - 1);
+                        y += height;
                     }
-                    using (var pen = new Pen(GridColor.IsEmpty ? SystemColors.ControlLight : GridColor))
-                        e.Graphics.DrawLine(pen, 0, y + RowHeight - 1, Width, y + RowHeight - 1);
-                    y += RowHeight;
                 }
             }
         }
-
-        protected override void OnMouseClick(MouseEventArgs e)
-        {
-            base.OnMouseClick(e);
-            EndEdit(true);
-            _Button.Visible = false;
-            var row = VisibleRows().Skip(e.Y / RowHeight).FirstOrDefault();
-            if (row == null) return;
-            Property p = row.Item1;
-            Rectangle valueBounds = new Rectangle(LabelWidth, e.Y / RowHeight * RowHeight, Width - LabelWidth, RowHeight);
-            if (p.IsCategory || p.Children.Count > 0 && e.X < LabelWidth) ExpandProperty(p.Enumerator, !p.Expanded);
-            else if (p.IsHyperLink) PerformHyperLinkClick(p.Enumerator);
-            else if (e.X >= LabelWidth)
-            {
-                if (p.Feel != null && p.Feel.Name == "button")
-                {
-                    _Button.Tag = p;
-                    _Button.Bounds = new Rectangle(valueBounds.Right - ButtonWidth, valueBounds.Top, ButtonWidth, RowHeight);
-                    InPlaceCtrlVisible?.Invoke(this, new InPlaceCtrlVisibleEventArgs(p.Enumerator, _Button));
-                    _Button.Visible = true;
-                    valueBounds.Width -= ButtonWidth;
-                }
-                if (!p.Value.ReadOnly)
-                {
-                    _Editing = p;
-                    _Editor.Bounds = valueBounds;
-                    _Editor.Text = p.Value.DisplayString;
-                    _Editor.Visible = true;
-                    _Editor.Focus();
-                }
-            }
-        }
-
-        private void EndEdit(bool commit)
-        {
-            Property p = _Editing;
-            if (p == null) return;
-            _Editing = null;
-            _Editor.Visible = false;
-            if (commit && _Editor.Text != p.Value.DisplayString) p.Value.SetValue(_Editor.Text);
-        }
-    }
-
-    public class PropertyEnumerator
-    {
-        internal PropertyEnumerator(Property property) { Property = property; }
-
-        public Property Property { get; }
-    }
-
-    public class Property
-    {
-        internal Property(PropertyGrid grid, int id, string name)
-        {
-            Grid = grid;
-            Id = id;
-            Name = name;
-            Enumerator = new PropertyEnumerator(this);
-        }
-
-        internal PropertyGrid Grid { get; }
-        public PropertyEnumerator Enumerator { get; }
-        internal bool IsCategory { get; set; }
-        internal bool IsHyperLink { get; set; }
-
-        public int Id { get; }
-        public string Name { get; }
-        public object Tag { get; set; }
-        public string Comment { get; set; }
-        public PropertyValue Value { get; internal set; }
-        public PropertyLook Look { get; set; }
-        public PropertyFeel Feel { get; set; }
-        public int HeightMultiplier { get; set; } = 1;
-        public bool Expanded { get; internal set; } = true;
-        public Property Parent { get; internal set; }
-        public List<Property> Children { get; } = new List<Property>();
-    }
-
-    public class PropertyValue
-    {
-        private readonly Property _Property;
-        private readonly Func<object> _Get;
-        private readonly Action<object> _Set;
-        private Dictionary<object, string> _DisplayedValues;
-
-        internal PropertyValue(Property property, Func<object> get, Action<object> set, Type type)
-        {
-            _Property = property;
-            _Get = get;
-            _Set = set;
-            UnderlyingType = type;
-        }
-
-        public Type UnderlyingType { get; }
-        public bool ReadOnly { get; set; }
-        public PropertyValidatorBase Validator { get; set; }
-
-        public object GetValue() => _Get();
-
-        /// <summary>
-        /// The text the row shows: the displayed value given for it, else the value's text.
-        /// </summary>
-        public string DisplayString
-        {
-            get
-            {
-                object value = _Get();
-                if (value != null && _DisplayedValues != null && _DisplayedValues.TryGetValue(value, out string text)) return text;
-                if (value is short hhmm && _Property.Look is PropertyMaskedEditLook) return hhmm.ToString("00:00");
-                return value?.ToString() ?? string.Empty;
-            }
-        }
-
-        /// <summary>
-        /// Shows each value of the pairs (value, text, value, text, ...) as its text.
-        /// </summary>
-        public void ResetDisplayedValues(bool displayedValuesOnly, params object[] valuesAndTexts)
-        {
-            _DisplayedValues = new Dictionary<object, string>();
-            for (int i = 0; i + 1 < valuesAndTexts.Length; i += 2) _DisplayedValues[valuesAndTexts[i]] = valuesAndTexts[i + 1].ToString();
-        }
-
-        /// <summary>
-        /// Sets the value as the user's edit does: text is converted to the property's type; a
-        /// value the validator refuses, or a read-only value, is not set. Returns whether it was set.
-        /// </summary>
-        public bool SetValue(object value)
-        {
-            if (ReadOnly) return false;
-            if (value is string text && UnderlyingType != typeof(string))
-            {
-                try { value = TypeDescriptor.GetConverter(UnderlyingType).ConvertFromString(text); }
-                catch (Exception) { return false; }
-            }
-            if (Validator != null && !Validator.Check(value)) return false;
-            _Set(value);
-            _Property.Grid.OnValueChanged(_Property);
-            return true;
-        }
-    }
-
-    public abstract class PropertyValidatorBase
-    {
-        public abstract bool Check(object value);
-    }
-
-    public class PropertyLook { }
-
-    public class PropertyMultilineEditLook : PropertyLook { }
-
-    public class PropertyMaskedEditLook : PropertyLook
-    {
-        public PropertyMaskedEditLook(string mask) { Mask = mask; }
-
-        public string Mask { get; }
-    }
-
-    public class PropertyFeel
-    {
-        internal PropertyFeel(string name) { Name = name; }
-
-        public string Name { get; }
-    }
-
-    public class PropInPlaceButton : Button
-    {
-        public string ButtonText
-        {
-            get { return Text; }
-            set { Text = value; }
-        }
-    }
-
-    public class PropertyEventArgs : EventArgs
-    {
-        public PropertyEventArgs(PropertyEnumerator enumerator) { PropertyEnum = enumerator; }
-
-        public PropertyEnumerator PropertyEnum { get; }
-    }
-
-    public class PropertyHyperLinkClickedEventArgs : PropertyEventArgs
-    {
-        public PropertyHyperLinkClickedEventArgs(PropertyEnumerator enumerator) : base(enumerator) { }
-    }
-
-    public class PropertyButtonClickedEventArgs : PropertyEventArgs
-    {
-        public PropertyButtonClickedEventArgs(PropertyEnumerator enumerator) : base(enumerator) { }
-    }
-
-    public class PropertyChangedEventArgs : PropertyEventArgs
-    {
-        public PropertyChangedEventArgs(PropertyEnumerator enumerator) : base(enumerator) { }
-    }
-
-    public class PropertyExpandedEventArgs : PropertyEventArgs
-    {
-        public PropertyExpandedEventArgs(PropertyEnumerator enumerator, bool expanded) : base(enumerator) { Expanded = expanded; }
-
-        public bool Expanded { get; }
-    }
-
-    public class InPlaceCtrlVisibleEventArgs : PropertyEventArgs
-    {
-        public InPlaceCtrlVisibleEventArgs(PropertyEnumerator enumerator, Control inPlaceCtrl) : base(enumerator) { InPlaceCtrl = inPlaceCtrl; }
-
-        public Control InPlaceCtrl { get; }
     }
 }

@@ -64,9 +64,54 @@ namespace Tests.TrafficCountModule
 
         private static PropertyGrid Grid(Control form) => form.Controls.OfType<PropertyGrid>().Single();
 
-        private static IEnumerable<Property> All(IEnumerable<Property> properties) => properties.SelectMany(p => new[] { p }.Concat(All(p.Children)));
+        private static IEnumerable<Control> Descendants(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
-        private static PropertyEnumerator Row(PropertyGrid grid, string label) => All(grid.RootProperties).Last(p => p.Name.StartsWith(label)).Enumerator;
+        private static IEnumerable<PropertyEnumerator> Rows(PropertyGrid grid)
+        {
+            for (PropertyEnumerator row = grid.FirstProperty; row != null; row = row.MoveNext()) yield return row;
+        }
+
+        private static PropertyEnumerator Row(PropertyGrid grid, string label) => Rows(grid).Last(r => r.Property.DisplayName.StartsWith(label));
+
+        /// <summary>Types the text into the row's value and leaves the row, as the user does.</summary>
+        private static void Type(PropertyGrid grid, string label, string text)
+        {
+            grid.SelectProperty(Row(grid, label));
+            Descendants(grid).OfType<TextBox>().Single().Text = text;
+            grid.SelectProperty(grid.FirstProperty);
+        }
+
+        /// <summary>The text the row's value shows, as its editor holds it when the row is selected.</summary>
+        private static string Shown(PropertyGrid grid, PropertyEnumerator row)
+        {
+            grid.SelectProperty(row);
+            string text = Descendants(grid).OfType<TextBox>().Single().Text;
+            grid.SelectProperty(grid.FirstProperty);
+            return text;
+        }
+
+        private static void ExpandAll(PropertyGrid grid)
+        {
+            foreach (PropertyEnumerator row in Rows(grid).ToList()) grid.ExpandProperty(row, true);
+        }
+
+        /// <summary>Expands every row and clicks the row's link with the mouse.</summary>
+        private static void ClickLink(PropertyGrid grid, PropertyEnumerator link)
+        {
+            ExpandAll(grid);
+            var rows = (ScrollableControl)grid.Controls.Cast<Control>().Single(c => c.GetType().Name == "Rows");
+            int y = rows.AutoScrollPosition.Y + Rows(grid).TakeWhile(r => r != link).Sum(r => (grid.Font.Height + 5) * Math.Max(1, r.Property.HeightMultiplier));
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 40, y + 2, 0) });
+        }
+
+        /// <summary>Selects the row and clicks its in-place button.</summary>
+        private static void ClickButton(PropertyGrid grid, PropertyEnumerator row)
+        {
+            ExpandAll(grid);
+            grid.SelectProperty(row);
+            Descendants(grid).OfType<PropInPlaceButton>().Single().PerformClick();
+        }
 
         /// <summary>
         /// Runs the action on the next dialog of type T once it shows (the modal loop keeps the
@@ -122,8 +167,8 @@ namespace Tests.TrafficCountModule
         {
             PropertyGrid grid = Grid(ShowStation());
 
-            Assert.True(Row(grid, "Station ID").Property.Value.SetValue("TC-77"));
-            Assert.True(Row(grid, "Percent Commercial").Property.Value.SetValue("33.3"));
+            Type(grid, "Station ID", "TC-77");
+            Type(grid, "Percent Commercial", "33.3");
             _DataManager.CurrentStation.Save();
 
             Assert.Equal("TC-77", Scalar("SELECT UserStationID FROM TCOUNT_Station WHERE ID = 1"));
@@ -135,8 +180,8 @@ namespace Tests.TrafficCountModule
         {
             PropertyGrid grid = Grid(ShowStation());
 
-            Assert.False(Row(grid, "Station ID").Property.Value.SetValue(new string('x', 51)));
-            Assert.False(Row(grid, "Percent Commercial").Property.Value.SetValue("100.1"));
+            Type(grid, "Station ID", new string('x', 51));
+            Type(grid, "Percent Commercial", "100.1");
             Assert.Equal("TC-1", _DataManager.CurrentStation.UserStationID);
             Assert.Equal(12.5m, _DataManager.CurrentStation.Commercial);
         }
@@ -154,12 +199,12 @@ namespace Tests.TrafficCountModule
                 Find<TextBox>(dialog, "_Source").Text = "Region";
                 ClickOK(dialog);
             });
-            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary..."));
+            ClickLink(grid, Row(grid, "Add Count Summary..."));
 
             Assert.Equal(1500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
             Assert.Equal("Region", Scalar("SELECT Source FROM TCOUNT_StationCount WHERE StationID = 1"));
             Assert.Equal(new DateTime(2022, 6, 4, 8, 0, 0), DateTime.Parse(Scalar("SELECT EndTime FROM TCOUNT_StationCount WHERE StationID = 1").ToString()));
-            Assert.Equal("1500", Row(grid, "Number of Vehicles").Property.Value.DisplayString);
+            Assert.Equal("1500", Shown(grid, Row(grid, "Number of Vehicles")));
         }
 
         [Fact]
@@ -173,10 +218,10 @@ namespace Tests.TrafficCountModule
                 Find<NumericUpDown>(dialog, "_TrafficCount").Value = 950;
                 ClickOK(dialog);
             });
-            grid.PerformButtonClick(Row(grid, "Number of Vehicles"));
+            ClickButton(grid, Row(grid, "Number of Vehicles"));
 
             Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
-            Assert.Equal("950", Row(grid, "Number of Vehicles").Property.Value.DisplayString);
+            Assert.Equal("950", Shown(grid, Row(grid, "Number of Vehicles")));
         }
 
         [Fact]
@@ -199,12 +244,12 @@ namespace Tests.TrafficCountModule
                     ClickOK(details);
                 });
             });
-            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary with Detail..."));
+            ClickLink(grid, Row(grid, "Add Count Summary with Detail..."));
 
             Assert.Equal(40, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail WHERE StationID = 1"));
             Assert.Equal(0, Scalar("SELECT CountHour FROM TCOUNT_StationCountDetail WHERE TrafficCount = 30"));
-            Assert.Equal(2, Row(grid, "Number of Vehicles").Property.Children.Count(c => (string)c.Tag == "Detail"));
+            Assert.Equal(2, Rows(grid).Count(r => r.Property.Tag as string == "Detail" && r.Parent.Property.DisplayName == "Number of Vehicles"));
         }
 
         [Fact]
@@ -218,11 +263,11 @@ namespace Tests.TrafficCountModule
                 Assert.Equal(2400, Find<NumericUpDown>(dialog, "_ADT").Value);
                 ClickOK(dialog);
             });
-            grid.PerformHyperLinkClick(Row(grid, "Add ADT..."));
+            ClickLink(grid, Row(grid, "Add ADT..."));
 
             Assert.Equal(2400, Scalar("SELECT ADT FROM TCOUNT_StationADT WHERE StationID = 1 AND StationCountID = 1"));
             Assert.Equal(2400, _DataManager.CurrentStation.LatestADT.ADT);
-            Assert.Contains(Row(grid, "ADT").Property.Name, new[] { "ADT  - 5/3/2021" });
+            Assert.Equal("ADT  - 5/3/2021", Row(grid, "ADT").Property.DisplayName);
         }
 
         [Fact]
@@ -236,8 +281,8 @@ namespace Tests.TrafficCountModule
             history.UpdateData(1);
 
             PropertyGrid grid = Grid(history);
-            Assert.StartsWith("Count History: Main St (0-2)", grid.RootProperties.Single().Name);
-            Assert.Equal("5/3/2021 (24 Hour - 1 Hour) Count: 777", grid.RootProperties.Single().Children.Single().Name);
+            Assert.Equal(new[] { "Count History: Main St (0-2) ", "5/3/2021 (24 Hour - 1 Hour) Count: 777" },
+                Rows(grid).Take(2).Select(r => r.Property.DisplayName));
         }
 
         [Fact]
@@ -249,7 +294,7 @@ namespace Tests.TrafficCountModule
             form.PropertyGrid.PropertyChanged += (s, e) => changed = true;
             _DataManager.CurrentStation = new Station(1);
 
-            Assert.True(Row(form.PropertyGrid, "Contractor").Property.Value.SetValue("Acme"));
+            Type(form.PropertyGrid, "Contractor", "Acme");
             _DataManager.CurrentStation.Save();
 
             Assert.True(changed);
@@ -280,7 +325,7 @@ namespace Tests.TrafficCountModule
                     ClickOK(details);
                 });
             });
-            grid.PerformHyperLinkClick(Row(grid, "Add Count Summary with Detail..."));
+            ClickLink(grid, Row(grid, "Add Count Summary with Detail..."));
 
             Assert.Equal(4801, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE StationID = 1"));
             Assert.Equal(2400, Scalar("SELECT ADT FROM TCOUNT_StationADT WHERE StationID = 1"));
@@ -294,17 +339,15 @@ namespace Tests.TrafficCountModule
             Exec("INSERT INTO TCOUNT_StationCountDetail (StationID, StationCountID, CountDate, CountHour, TrafficCount) VALUES (1, 2, '2021-05-03', 7, 200)");
             PropertyGrid grid = Grid(ShowStation());
 
-            Property detail = All(grid.RootProperties).Single(p => (string)(p.Tag as string) == "Detail");
             Answer("OK");
-            grid.PerformButtonClick(detail.Enumerator);
-            Property delete = All(grid.RootProperties).Single(p => p.Name == "Delete..." && (p.Tag as int?) == 1);
+            ClickButton(grid, Rows(grid).Single(r => r.Property.Tag as string == "Detail"));
             Answer("Yes");
-            grid.PerformHyperLinkClick(delete.Enumerator);
+            ClickLink(grid, Rows(grid).Single(r => r.Property.DisplayName == "Delete..." && r.Property.Tag as int? == 1));
 
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCount WHERE ID = 1"));
             Assert.Single(_DataManager.CurrentStation.SummaryCounts);
-            Assert.Single(All(grid.RootProperties), p => p.Name == "Delete...");
+            Assert.Single(Rows(grid), r => r.Property.DisplayName == "Delete...");
         }
     }
 }

@@ -1,7 +1,4 @@
-using System;
 using System.ComponentModel;
-using System.Drawing;
-using DALRINOR.Common.PCL;
 using DALRINOR.Entity.Storage;
 using VisualHint.SmartPropertyGrid;
 
@@ -15,15 +12,13 @@ namespace DALRINOR.SmartPropertyGrid
             ReadOnlyWithoutComments
         }
 
-        /// <summary>
-        /// The program's look of a property grid: editable with the comments pane, or read only
-        /// (grey values) without it.
-        /// </summary>
+        /// <summary>Applies one of the program's grid styles.</summary>
         public static void SetStyle(this PropertyGrid grid, DALRINORPropertyGridStyle style)
         {
-            grid.CommentsVisibility = style == DALRINORPropertyGridStyle.EditableWithComments;
+            bool editable = style == DALRINORPropertyGridStyle.EditableWithComments;
+            grid.CommentsVisibility = editable;
             grid.ReadOnlyVisual = PropertyGrid.ReadOnlyVisuals.Gray;
-            grid.SelectedBackColor = SystemColors.Highlight;
+            grid.LabelColumnWidthRatio = editable ? 0.4 : 0.5;
         }
 
         /// <summary>

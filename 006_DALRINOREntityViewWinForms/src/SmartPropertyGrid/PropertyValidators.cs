@@ -1,11 +1,10 @@
 using System;
+using System.Globalization;
 using VisualHint.SmartPropertyGrid;
 
 namespace DALRINOR.SmartPropertyGrid
 {
-    /// <summary>
-    /// Accepts text of at most the given length.
-    /// </summary>
+    /// <summary>Accepts texts up to a maximum length.</summary>
     public class PropertyValidatorStringLength : PropertyValidatorBase
     {
         private readonly int _MaxLength;
@@ -17,12 +16,13 @@ namespace DALRINOR.SmartPropertyGrid
 
         public override bool Check(object value)
         {
-            return (value?.ToString() ?? string.Empty).Length <= _MaxLength;
+            return value == null || value.ToString().Length <= _MaxLength;
         }
     }
 
     /// <summary>
-    /// Accepts a value (or its text) that, in the type of the bounds, lies from min to max.
+    /// Accepts values between a minimum and a maximum, compared in the bounds' type (a text is
+    /// read as a number of that type). No value (null or empty text) passes.
     /// </summary>
     public class PropertyValidatorMinMaxEx : PropertyValidatorBase
     {
@@ -37,9 +37,17 @@ namespace DALRINOR.SmartPropertyGrid
 
         public override bool Check(object value)
         {
+            if (value == null || value as string == "")
+                return true;
             object typed;
-            try { typed = Convert.ChangeType(value, _Min.GetType(), System.Globalization.CultureInfo.CurrentCulture); }
-            catch (Exception) { return false; }
+            try
+            {
+                typed = Convert.ChangeType(value, _Min.GetType(), CultureInfo.CurrentCulture);
+            }
+            catch (Exception e) when (e is FormatException || e is OverflowException || e is InvalidCastException)
+            {
+                return false;
+            }
             return _Min.CompareTo(typed) <= 0 && _Max.CompareTo(typed) >= 0;
         }
     }

@@ -4,11 +4,12 @@ using System.ComponentModel;
 using System.Linq;
 using DALRINOR.Common.DB.PCL;
 
-namespace DALRINOR.Common.PCL
+namespace DALRINOR.SmartPropertyGrid
 {
     /// <summary>
-    /// What a view shows of a type: one category with the type's properties that carry a View
-    /// attribute, and, for a type with custom fields, the instance's custom field values by name.
+    /// A model of properties built at run time for the grid: one category with a type's
+    /// properties that carry a View attribute and, for a type with custom fields, the shown
+    /// instance's custom field values by name.
     /// </summary>
     public class DynamicPropertyListBase
     {
