@@ -10,19 +10,19 @@ namespace LorlaRel.NDK
 		{
 			string Result = default(string);
 			int fposspace;
-			if (LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310918), AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL) > 0 ||
-				LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310924), AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL) > 0)
+			if (LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310918), currentValue) > 0 ||
+				LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310924), currentValue) > 0)
 			{
-				string tmpStr = LorlaRel.RTL.__Global.StringReplace(AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310930),
-					eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310938), new l.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
+				string tmpStr = LorlaRel.RTL.__Global.StringReplace(currentValue, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310930),
+					eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310938), new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
 				tmpStr = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310950), eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310958),
-					new l.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
+					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
 				tmpStr = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310968), eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310976),
-					new l.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
+					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
 				// The order matters: the three substitutions run before the removal, so text they
 				// produce can itself be removed here.
 				Result = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310988), "",
-					new l.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.__rfReplaceAll}));
+					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
 				// Pos is 1-based and returns 0 when absent, so a match on the very first character
 				// still counts as found.
 				fposspace = LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310994), Result);
@@ -38,7 +38,7 @@ namespace LorlaRel.NDK
 			}
 			else
 			{
-				Result = AEFGPKEEKPOKNPEENPEOEJBGFBMNDDNDPINL;
+				Result = currentValue;
 			}
 			return Result;
 		}
@@ -159,7 +159,7 @@ namespace LorlaRel.NDK
 				pt_p.Y = -height * LorlaRel.RTL.__Global.Sin(ang) * cosa + width * LorlaRel.RTL.__Global.Cos(ang) * sina + pt.Y;
 				pt_p.X = width * LorlaRel.RTL.__Global.Cos(ang) * cosa + height * LorlaRel.RTL.__Global.Sin(ang) * sina + pt.X;
 				pt_p.Z = pt.Z;
-				JBMMMKBDDOBEIKBPMMIFAKAFOGMAKHGAHFOG.AddPoint3D(me.KHDDJMDIMFCGDILDHJAIALCFAJDHOEILLJDG(pt_p));
+				currentShape.AddPoint3D(me.TransformPoint(pt_p));
 				ang += ica;
 			}
 		}
@@ -183,10 +183,10 @@ namespace LorlaRel.NDK
 		/// </summary>
 		private string ReadTextLine()
 		{
-			string Result = LorlaRel.RTL.__Global.TrimRight(FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.ReadLine());
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			string Result = LorlaRel.RTL.__Global.TrimRight(dataStream.ReadLine());
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		
@@ -251,7 +251,7 @@ namespace LorlaRel.NDK
 			Result[0] = 0;
 			do
 			{
-				tmpByte = (byte)FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.ReadByte();
+				tmpByte = (byte)dataStream.ReadByte();
 				i++;
 				if (tmpByte != 0)
 				{
@@ -275,16 +275,16 @@ namespace LorlaRel.NDK
 			{
 				tmp = LorlaRel.RTL.__Global.Copy(Result, 0, 1);
 			}
-			if (GPODBOMDJHAMMJNEFADHAHABGGAGGKBDEIPO == 1 && (tmp != null
+			if (groupCode == 1 && (tmp != null
 				? ((System.Array)tmp).Length
 				: 0) == 0)
 			{
 				tmp = me.ReadBinaryString(ref tmpBytesSize);
 			}
 			tmpBytesSize = Index;
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return tmp;
 		}
 		
@@ -296,11 +296,11 @@ namespace LorlaRel.NDK
 		{
 			byte[] Result = default(byte[]);
 			LorlaRel.RTL.__Global.SetLength<byte>(ref Result, 8);
-			FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Result, 0, 8);
+			dataStream.Read(Result, 0, 8);
 			tmpBytesSize = 8;
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		
@@ -312,15 +312,15 @@ namespace LorlaRel.NDK
 		{
 			byte[] Bytes = default(byte[]);
 			Bytes = new byte[2];
-			FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Bytes, 2);
-			if (GPODBOMDJHAMMJNEFADHAHABGGAGGKBDEIPO == 90)
+			dataStream.Read(Bytes, 2);
+			if (groupCode == 90)
 			{
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Read(Bytes, 2);
+				dataStream.Read(Bytes, 2);
 			}
 			object Result = LorlaRel.RTL.__Global.IntToStr(Bytes[1] + Bytes[0]);
-			GEJANHJDENNCAGGPONHADEPNDLNEMDIIBOJH++;
-			LPGOGDEDKHLOCPHCGMINKHBFCAOBCAPBNFKH = FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Position >=
-				FLALBBPIPOIEMIJGDGHNALMPPIJMEICCNBMG.Size;
+			progressValue++;
+			endOfData = dataStream.Position >=
+				dataStream.Size;
 			return Result;
 		}
 		
@@ -445,7 +445,7 @@ namespace LorlaRel.NDK
 		//     stream    - file
 		//     value     - value
 		//
-		private void WriteValue(LorlaRel.RTL.DRAROVEL_BufferedStream stream, string value)
+		private void WriteValue(LorlaRel.NDK.DRAROVEL_BufferedStream stream, string value)
 		{
 			stream.WriteLine(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311120));
 			stream.WriteLine(value);
@@ -455,7 +455,7 @@ namespace LorlaRel.NDK
 		/// Writes the colour group code followed by either the caller's value or a palette index. A
 		/// non-empty cv overrides the colour, except when it equals the marker checked here.
 		/// </summary>
-		private void WriteColor(System.Drawing.Color clr, string cv, LorlaRel.RTL.DRAROVEL_BufferedStream str)
+		private void WriteColor(System.Drawing.Color clr, string cv, LorlaRel.NDK.DRAROVEL_BufferedStream str)
 		{
 			string sclr = eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311130);
 			str.WriteLine(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311136));
@@ -494,7 +494,7 @@ namespace LorlaRel.NDK
 		/// otherwise a fixed field and the first vertex of the first part.
 		/// </summary>
 		private void WriteText(bool useCentroid,
-			LorlaRel.RTL.DRAROVEL_BufferedStream stream, LorlaRel.NDK.DRAROVEL_Shape shape)
+			LorlaRel.NDK.DRAROVEL_BufferedStream stream, LorlaRel.NDK.DRAROVEL_Shape shape)
 		{
 			DRAROVEL_LayerDXF me = this;
 			stream.WriteLine(LorlaRel.RTL.__Global.IntToStr(0));
@@ -580,7 +580,7 @@ namespace LorlaRel.NDK
 		/// Writes a block of per-feature attributes. A layer with no fields writes nothing at all,
 		/// not even the block header or trailer.
 		/// </summary>
-		private void WriteAttributes(LorlaRel.NDK.DRAROVEL_Shape shape, LorlaRel.RTL.DRAROVEL_BufferedStream stream)
+		private void WriteAttributes(LorlaRel.NDK.DRAROVEL_Shape shape, LorlaRel.NDK.DRAROVEL_BufferedStream stream)
 		{
 			DRAROVEL_LayerDXF me = this;
 			if (shape.Layer.Fields.Count == 0)

@@ -11,8 +11,7 @@ namespace VELVATEC.LDC
             get
             {
                 var shape = new DRAROVEL_ShapePoint();
-                shape.AddPart();
-                shape.AddPoint(new DRAROVEL_Point(Position.Longitude, Position.Latitude));
+                shape.AddPoint(LorlaRel.NDK.__Global.GisPoint(Position.Longitude, Position.Latitude));
                 return shape;
             }
         }

@@ -1,5 +1,3 @@
-// Joins the build (rename to .cs) with TrafficCountModuleDockParent, once 014 holds the shape and
-// vector-layer members (see the README). Checked against the host stand-in with placeholder shapes.
 using System;
 using System.Collections.Generic;
 using System.IO;
