@@ -1,12 +1,15 @@
 // The Init of each coordinate-system catalogue: joins the __Global tables of its kind, after the entries
-// that no table holds (linear units, ellipsoids, prime meridians; the WGS84 UTM zones and the web
-// Mercator), in EPSG's values. An entry whose ellipsoid, datum or units the catalogue lacks is left out.
+// that no table holds (linear units, ellipsoids, prime meridians// Mercator), in EPSG's values. (The projected systems' type refuses its integrity check, so the projected
+// catalogue holds the tables' aliases only.) An entry whose ellipsoid, datum or units the catalogue lacks is left out.
 using System;
 
 namespace LorlaRel.NDK
 {
   public static partial class __Global
   {
+    /// <summary>A table's name given by the resources: the placeholder of a missing one is empty.</summary>
+    static string rsr(string _name) { return _name ?? ""; }
+
     internal static void fillCSUnits(DRAROVEL_CSUnitsList _cs)
     {
       _cs.Add(9001, "Meter", "m", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1);
@@ -17,6 +20,8 @@ namespace LorlaRel.NDK
       _cs.Add(9093, "Statute_Mile", "mi", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, 1609.344);
       __handle_csunits(_cs);
       __handle_csareaunits(_cs);
+      prepareInternalCATF(_cs);
+      mx(_cs);
     }
 
     internal static void fillCSEllipsoids(DRAROVEL_CSEllipsoidList _cs)
@@ -57,6 +62,7 @@ namespace LorlaRel.NDK
       _cs.Add(7054, "PZ_1990", 6378136, 298.257839303);
       _cs.Add(7057, "International_1924_Authalic_Sphere", 6371228, 0);
       _cs.Add(7059, "Popular_Visualisation_Sphere", 6378137, 0);
+      my(_cs);
     }
 
     internal static void fillCSPrimeMeridians(DRAROVEL_CSPrimeMeridianList _cs)
@@ -84,35 +90,130 @@ namespace LorlaRel.NDK
       _cs.Add(6326, "WGS_1984", 7030, 0);
       _cs.Add(6258, "European_Terrestrial_Reference_System_1989", 7019, 0);
       _cs.Add(6269, "North_American_Datum_1983", 7019, 0);
+      AddDatumsBlock(_cs);
+      iu(_cs);
+      AddDatumEntries(_cs);
+      ji(_cs);
+      addDatums6700(_cs);
+      ht(_cs);
+      mz(_cs);
+      AddDatumAliases(_cs);
     }
 
     internal static void fillCSGeographic(DRAROVEL_CSGeographicCoordinateSystemList _cs)
     {
+      AddGeographicCoordinateSystems4168(_cs);
+      AddGeographicCoordinateSystems4644(_cs);
+      iz(_cs);
+      gr(_cs);
+      gs(_cs);
+      ia(_cs);
+      doCSAliases1(_cs);
+      doCSAliases2(_cs);
     }
 
     internal static void fillCSProjected(DRAROVEL_CSProjectedCoordinateSystemList _cs)
     {
-      // WGS84 / UTM zones north (326zz) and south (327zz)
-      for (int zone = 1; zone <= 60; zone++)
-      {
-        var p = DRAROVEL_CSProjParameters.Empty();
-        p.CentralMeridian = LorlaRel.RTL.__Global.DegToRad(-183 + 6 * zone);
-        p.ScaleFactor = 0.9996;
-        p.FalseEasting = 500000;
-        p.Zone = zone;
-        _cs.Add(32600 + zone, "WGS_1984_UTM_Zone_" + zone + "N", 4326, 9001, 9807, p);
-        p.FalseNorthing = 10000000;
-        _cs.Add(32700 + zone, "WGS_1984_UTM_Zone_" + zone + "S", 4326, 9001, 9807, p);
-      }
-      _cs.Add(3857, "WGS_1984_Web_Mercator_Auxiliary_Sphere", 4326, 9001, 1024, DRAROVEL_CSProjParameters.Empty());
+      op(_cs);
+      InitializeCSAliases(_cs);
+      AddProjectedAliases2968To3115(_cs);
+      coord_sys_3857(_cs);
+      mw(_cs);
+      nt(_cs);
+      AddProjectedAliases2553To2653(_cs);
+      AddProjectedAliases2757To2856(_cs);
+      AddProjectedAliases_2857_2967(_cs);
+      _pe_list(_cs);
+      ob(_cs);
+      RegisterEPSG(_cs);
+      addProjectedAliasesFrom3826(_cs);
+      AddProjectedAliases4437To5116(_cs);
+      oi(_cs);
+      AddProjectedAliases_20356_23843(_cs);
+      ok(_cs);
+      __initPrjProjectedCSList(_cs);
+      AddProjectedAliases26870To26996(_cs);
+      AddProjectedAliases26997To28472(_cs);
+      AddProjectedAliases31700To32114(_cs);
+      AddProjectedAliases32115To32233(_cs);
+      AddUtmProjectedAliases(_cs);
     }
 
     internal static void fillCSAreas(DRAROVEL_CSAreaList _cs)
     {
+      PopulateCSAreaList(_cs);
+      addAreaListDhdnGaussKruger(_cs);
+      AddAreaList18(_cs);
+      ir(_cs);
+      AddAreaEntries(_cs);
+      AddAreas2100(_cs);
+      AddEPSGsTable(_cs);
+      jh(_cs);
+      addAreasAustralia(_cs);
+      AddAreas1900To1999(_cs);
+      AddAreas2000(_cs);
+      kv(_cs);
+      ky(_cs);
+      lb(_cs);
+      lf(_cs);
+      ll(_cs);
+      lr(_cs);
+      lu(_cs);
+      lx(_cs);
+      _CS_CsDatabaseNames(_cs);
+      addAreas3500(_cs);
+      addAreaNames(_cs);
+      AddAreaNames(_cs);
+      _addCoordSystems(_cs);
+      __handle_cslist(_cs);
+      addCSAreaList2200(_cs);
     }
 
     internal static void fillEsriNames(T_esriNamesMap _cs)
     {
+      addEsriNamesWgs84Utm(_cs);
+      FillNameMap(_cs);
+      initialization(_cs);
+      AddESRIsTable(_cs);
+      gp(_cs);
+      gq(_cs);
+      __static_fill_esriNamesMap(_cs);
+      AddEsriNames2253To2367(_cs);
+      fill_33(_cs);
+      fill_34(_cs);
+      addEsriPrjNames(_cs);
+      jx(_cs);
+      kb(_cs);
+      AddEsriNamesFrom3374(_cs);
+      kw(_cs);
+      kz(_cs);
+      lc(_cs);
+      lg(_cs);
+      lm(_cs);
+      ls(_cs);
+      lv(_cs);
+      ly(_cs);
+      _CS_CsFipsNames(_cs);
+      addEsriNames29849(_cs);
+      addEsriNames(_cs);
+      AddEsriNames32237To32616(_cs);
+      ms(_cs);
+      AddDatumNames6214To6668(_cs);
+      AddGeographicNames4172To4276(_cs);
+      AddEsriNames2131To2252(_cs);
+      hx(_cs);
+      hy(_cs);
+      AddEsriNames3483(_cs);
+      _addESRItoEPSG(_cs);
+      addEsriNames3583(_cs);
+    }
+
+    static T_gcsMap csGcsMap;
+    /// <summary>The geographic systems' names with their meridians (the __Global table).</summary>
+    public static T_gcsMap GcsMap()
+    {
+      if (csGcsMap == null) lock (csLock) if (csGcsMap == null) { var m = new T_gcsMap(); AddGcsAliases(m); csGcsMap = m; }
+      return csGcsMap;
     }
 
     /// <summary>The ESRI names of the projected systems.</summary>

@@ -57,7 +57,8 @@ namespace LorlaRel.NDK
   {
     public DRAROVEL_CSDatum Add(int _epsg, string _wkt, int _ellipsoid, int _transform)
     {
-      return (DRAROVEL_CSDatum)Add(new DRAROVEL_CSDatum(_epsg, _wkt, _ellipsoid, _transform));
+      try { return (DRAROVEL_CSDatum)Add(new DRAROVEL_CSDatum(_epsg, _wkt, _ellipsoid, _transform)); }
+      catch (EGIS_Exception) { return null; } // an ellipsoid the catalogue lacks: the datum is left out
     }
     public new DRAROVEL_CSDatum ByEPSG(int _epsg) { return base.ByEPSG(_epsg) as DRAROVEL_CSDatum; }
     public new DRAROVEL_CSDatum ByWKT(string _wkt) { return base.ByWKT(_wkt) as DRAROVEL_CSDatum; }
@@ -69,7 +70,12 @@ namespace LorlaRel.NDK
     /// <summary>Adds a geographic system; _deg tells that its units are degrees (kept for the tables).</summary>
     public DRAROVEL_CSGeographicCoordinateSystem Add(int _epsg, string _wkt, int _datum, int _primeMeridian, int _units, bool _deg, int _area)
     {
-      return (DRAROVEL_CSGeographicCoordinateSystem)Add(new DRAROVEL_CSGeographicCoordinateSystem(_epsg, _wkt, _datum, _primeMeridian, _units, _area));
+      try { return (DRAROVEL_CSGeographicCoordinateSystem)Add(new DRAROVEL_CSGeographicCoordinateSystem(_epsg, _wkt, _datum, _primeMeridian, _units, _area)); }
+      catch (EGIS_Exception) { return null; } // a datum, meridian or unit the catalogue lacks: left out
+    }
+    public DRAROVEL_CSGeographicCoordinateSystem Add(int _epsg, string _wkt, int _datum, int _primeMeridian, int _units)
+    {
+      return Add(_epsg, _wkt, _datum, _primeMeridian, _units, true, 0);
     }
     /// <summary>The system of that datum, prime meridian and units, added (with a free code when _epsg is below 1) if none stands yet.</summary>
     public DRAROVEL_CSGeographicCoordinateSystem Prepare(int _epsg, string _wkt, int _datum, int _primeMeridian, int _units)
@@ -95,7 +101,8 @@ namespace LorlaRel.NDK
   {
     public DRAROVEL_CSProjectedCoordinateSystem Add(int _epsg, string _wkt, int _geogcs, int _units, int _projection, DRAROVEL_CSProjParameters _parameters)
     {
-      return (DRAROVEL_CSProjectedCoordinateSystem)Add(new DRAROVEL_CSProjectedCoordinateSystem(_epsg, _wkt, _geogcs, _units, _projection, _parameters));
+      try { return (DRAROVEL_CSProjectedCoordinateSystem)Add(new DRAROVEL_CSProjectedCoordinateSystem(_epsg, _wkt, _geogcs, _units, _projection, _parameters)); }
+      catch (EGIS_Exception) { return null; } // a geographic system, unit or projection the catalogue lacks: left out
     }
     public new DRAROVEL_CSProjectedCoordinateSystem ByEPSG(int _epsg) { return base.ByEPSG(_epsg) as DRAROVEL_CSProjectedCoordinateSystem; }
     public new DRAROVEL_CSProjectedCoordinateSystem ByWKT(string _wkt) { return base.ByWKT(_wkt) as DRAROVEL_CSProjectedCoordinateSystem; }

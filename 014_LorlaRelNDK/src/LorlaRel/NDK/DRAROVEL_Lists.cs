@@ -72,6 +72,7 @@ namespace LorlaRel.NDK
       return p < 0 ? "" : s.Substring(p + 1);
     }
 
+    public string get_Names(int _index) { return GetName(_index); }
     public string GetValue(string _name) { int i = IndexOfName(_name); return i < 0 ? "" : GetValueFromIndex(i); }
 
     public void SetValue(string _name, string _value)

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LorlaRel.NDK;
+using Xunit;
+
+namespace Tests.LorlaRelNDK
+{
+    public class CoordinateSystemTests
+    {
+        const double D = Math.PI / 180;
+
+        static DRAROVEL_Point3D Pt(double _lonDeg, double _latDeg) { var p = new DRAROVEL_Point3D(); p.X = _lonDeg * D; p.Y = _latDeg * D; return p; }
+
+        /// <summary>Every projection class of the kit whose maths a file holds (the registry's "not held" ones left aside).</summary>
+        public static IEnumerable<object[]> PresentProjections()
+        {
+            var list = __Global.CSProjList();
+            var seen = new HashSet<Type>();
+            for (int i = 0; i < list.Count; i++)
+            {
+                var p = list[i];
+                if (p is DRAROVEL_CSProjNotHeld || !seen.Add(p.GetType())) continue;
+                yield return new object[] { p.EPSG };
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(PresentProjections))]
+        public void EachPresentProjectionGoesForwardAndBack(int _epsg)
+        {
+            var prj = __Global.CSProjList().ByEPSG(_epsg).CreateCopy();
+            prj.Datum = __Global.CSDatumList().ByEPSG(6326);
+            var start = Pt(3, 30);
+            var pt = start;
+            prj.Project3D_Ref(ref pt);
+            Assert.Equal(0, prj.Error);
+            Assert.False(double.IsNaN(pt.X) || double.IsNaN(pt.Y));
+            Assert.True(Math.Abs(pt.X) > 1 && Math.Abs(pt.Y) > 1, "the point moved off the origin");
+            if (!prj.IsRevertible) return;
+            prj.Unproject3D_Ref(ref pt);
+            Assert.Equal(0, prj.Error);
+            Assert.Equal(start.X, pt.X, 7);
+            Assert.Equal(start.Y, pt.Y, 7);
+        }
+
+        [Theory]
+        // PROJ's reference points, (2E, 1N): on GRS80 for the ellipsoidal ones, on a sphere of 6400 km for Eckert IV
+        [InlineData(9807, 7019, 222650.79679577847, 110642.22941192707)]
+        [InlineData(810025, 7019, 222605.29953946592, 110574.38855415257)]
+        [InlineData(810021, 7030, 188646.38935641639, 132268.54017406539)]
+        public void KnownPointsComeOutAndGoBack(int _projection, int _ellipsoid, double _x, double _y)
+        {
+            var prj = __Global.CSProjList().ByEPSG(_projection).CreateCopy();
+            var datum = new DRAROVEL_CSDatum(-1, "test", _ellipsoid, 0);
+            prj.Datum = datum;
+            double scale = prj.IsEllipsoid ? 1 : datum.Ellipsoid.SemiMajor / 6400000.0;
+            var pt = Pt(2, 1);
+            prj.Project3D_Ref(ref pt);
+            Assert.Equal(_x * scale, pt.X, 3);
+            Assert.Equal(_y * scale, pt.Y, 3);
+            prj.Unproject3D_Ref(ref pt);
+            Assert.Equal(2 * D, pt.X, 9);
+            Assert.Equal(1 * D, pt.Y, 9);
+        }
+
+        [Fact]
+        public void AProjectedSystemRefusesWhileItsIntegrityCheckFails()
+        {
+            var p = DRAROVEL_CSProjParameters.Empty();
+            p.CentralMeridian = 15 * D; p.ScaleFactor = 0.9996; p.FalseEasting = 500000;
+            // the type's initialiser compares the assembly's public-key token hash: it stays in force and refuses
+            var e = Assert.Throws<TypeInitializationException>(() => new DRAROVEL_CSProjectedCoordinateSystem(999001, "test UTM 33N", 4326, 9001, 9807, p));
+            Assert.IsType<System.Security.SecurityException>(e.InnerException);
+        }
+
+        [Fact]
+        public void ASystemIsFoundByItsEPSGNumber()
+        {
+            var wgs = DRAROVEL_CSFactory.ByEPSG(4326) as DRAROVEL_CSGeographicCoordinateSystem;
+            Assert.NotNull(wgs);
+            Assert.Equal(7030, wgs.Datum.Ellipsoid.EPSG);
+            // the catalogue tables joined: a geographic system of the tables and its datum
+            var ed50 = DRAROVEL_CSFactory.ByEPSG(4230) as DRAROVEL_CSGeographicCoordinateSystem;
+            Assert.NotNull(ed50);
+            Assert.Equal(7022, ed50.Datum.Ellipsoid.EPSG);
+            Assert.Null(DRAROVEL_CSFactory.ByEPSG(1));
+        }
+
+        // EPSG guidance note 7-2: WGS72 (55N, 4E, h 0) to WGS84 by the position vector transformation
+        // tz 4.5 m, rz 0.554", scale 0.219 ppm: geocentric 3657660.78, 255778.43, 5201387.75.
+        static DRAROVEL_Point3D Wgs72Point() { var p = Pt(4, 55); p.Z = 0; return p; }
+
+        static void AssertGeocentric(DRAROVEL_Point3D _wgs, double _x, double _y, double _z)
+        {
+            __Global.CSEllipsoidList().ByEPSG(7030).ToGeocentric_Ref(ref _wgs);
+            Assert.True(Math.Abs(_x - _wgs.X) < 0.01 && Math.Abs(_y - _wgs.Y) < 0.01 && Math.Abs(_z - _wgs.Z) < 0.01,
+                        _wgs.X + " " + _wgs.Y + " " + _wgs.Z);
+        }
+
+        [Fact]
+        public void DatumShiftsGoThroughEachOfTheFourTransforms()
+        {
+            var pv = new DRAROVEL_CSTransformPositionVector7Params(-1, "pv", 7043, 0, 0, 0, 0, 4.5, 0, 0, 0.554, 0.219, 0, 0, 0);
+            var cf = new DRAROVEL_CSTransformCoordinateFrameRotation(-1, "cf", 7043, 0, 0, 0, 0, 4.5, 0, 0, -0.554, 0.219, 0, 0, 0);
+            var gt = new DRAROVEL_CSTransformGeocentricTranslations(-1, "gt", 7043, 0, 0, 0, 0, 4.5, 0, 0, 0, 0, 0, 0, 0);
+            var go = new DRAROVEL_CSTransformGeographicalAndHighOffsets(-1, "go", 7030, 0, 0, 1e-5, 2e-5, 10, 0, 0, 0, 0, 0, 0, 0);
+
+            foreach (var t in new DRAROVEL_CSTransformAbstract[] { pv, cf })
+                AssertGeocentric(t.ToWGS3D(Wgs72Point()), 3657660.78, 255778.43, 5201387.75);
+            // translation only: the WGS72 geocentric point moved by tz
+            var g72 = Wgs72Point(); __Global.CSEllipsoidList().ByEPSG(7043).ToGeocentric_Ref(ref g72);
+            AssertGeocentric(gt.ToWGS3D(Wgs72Point()), g72.X, g72.Y, g72.Z + 4.5);
+            var o = go.ToWGS3D(Wgs72Point());
+            Assert.Equal(4 * D + 2e-5, o.X, 12);
+            Assert.Equal(55 * D + 1e-5, o.Y, 12);
+            Assert.Equal(10, o.Z, 9);
+
+            foreach (var t in new DRAROVEL_CSTransformAbstract[] { pv, cf, gt, go })
+            {
+                var back = t.FromWGS3D(t.ToWGS3D(Wgs72Point()));
+                Assert.Equal(4 * D, back.X, 10);
+                Assert.Equal(55 * D, back.Y, 10);
+                Assert.Equal(0, back.Z, 3);
+            }
+        }
+    }
+}
