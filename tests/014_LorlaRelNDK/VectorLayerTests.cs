@@ -55,6 +55,22 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void ShapesPutInTheLayerWithTheirOwnUidsKeepThemAndNewOnesFollow()
+        {
+            var lv = new DRAROVEL_LayerVector();
+            lv.AddField("ID", DRAROVEL_FieldType.gisFieldTypeNumber, 10, 0);
+            var stored = new DRAROVEL_ShapePoint(null, null, false, 41, lv, DRAROVEL_DimensionType.gisDimensionType2D);
+            stored.AddPoint(Ndk.GisPoint(1, 1));
+            lv.Items.Add(stored);
+            stored.SetField("ID", 9);
+
+            var added = lv.AddShape(stored);
+            Assert.Equal(42, added.Uid);
+            Assert.Equal(9, added.GetField("ID"));
+            Assert.Equal(2, lv.Items.Count);
+        }
+
+        [Fact]
         public void SettingAFieldTheLayerLacksFails()
         {
             var lv = new DRAROVEL_LayerVector();
@@ -153,6 +169,12 @@ namespace Tests.LorlaRelNDK
             var second = lx.FindFirst(Ndk.GisExtent(2.9, 3.9, 3.1, 4.1));
             Assert.Equal(2, second.Uid);
             Assert.Equal(0xFF0000, second.GetField("RGB"));
+
+            // a shape the file serves is deleted and edited through the copy the layer keeps
+            lx.Delete(1);
+            lx.GetShape(3).SetField("RGB", 5);
+            Assert.Equal(new[] { 2, 3 }, lx.Loop().Cast<DRAROVEL_Shape>().Select(s => s.Uid).Take(2));
+            Assert.Equal(5, lx.GetShape(3).GetField("RGB"));
             lx.Free();
         }
 
