@@ -72,8 +72,8 @@ namespace LorlaRel.NDK {
                                     // read, so a STYLE record must come before the layer that
                                     // names it. An unknown name keeps the val already set in this
                                     // record.
-                                    if ( lineTypePatterns.Find( ltname , ref idx) )
-                                        val = ( int )lineTypePatterns.get_Objects( idx ) ;
+                                    if ( lineTypePatterns.Find( ltname , out idx) )
+                                        val = ( int )lineTypePatterns.GetObject( idx ) ;
                                     layerLineTypes.AddObject( s1, val );
                                 }
 
@@ -136,7 +136,7 @@ namespace LorlaRel.NDK {
                                 // ends the record at its 73 group, so its 2 and 3 groups must come
                                 // before that group.
                                 if ( !__Global.IsStringEmpty( s1 ) && ( lt > 0 ) ) {
-                                    LorlaRel.RTL.DRAROVEL_Tokenizer tok = new LorlaRel.RTL.DRAROVEL_Tokenizer() ;
+                                    DRAROVEL_Tokenizer tok = new DRAROVEL_Tokenizer() ;
                                     svalue = NormalizeText ( svalue, buf ) ;
                                     tok.Execute( svalue, new char[] { ' ' } ) ;
                                     if ( tok.Result.Count > 0 ) {
@@ -173,7 +173,7 @@ namespace LorlaRel.NDK {
                                         }
                                         lineTypePatterns.AddObject( s1 , val );
                                     }
-                                    object tmp1 = tok ; __Global.FreeObject( ref tmp1 ); tok = ( LorlaRel.RTL.DRAROVEL_Tokenizer )tmp1 ;
+                                    object tmp1 = tok ; __Global.FreeObject( ref tmp1 ); tok = ( DRAROVEL_Tokenizer )tmp1 ;
                                     break;
                                 }
                                 else
@@ -281,8 +281,8 @@ namespace LorlaRel.NDK {
 
                 // A stored layer colour loses its sign, so a layer marked off still draws in its
                 // index colour. Without an entry the given cl is used.
-                if ( layerColors.Find( name, ref j ) )
-                    val = LorlaRel.RTL.__Global.Abs( ( int )layerColors.get_Objects( j ) ) ;
+                if ( layerColors.Find( name, out j ) )
+                    val = LorlaRel.RTL.__Global.Abs( ( int )layerColors.GetObject( j ) ) ;
                 else
                     val = cl ;
 
@@ -358,11 +358,11 @@ namespace LorlaRel.NDK {
 
                 // A style under this name takes priority over the layer's line type; when neither
                 // exists, 0 (solid) is used.
-                if ( lineTypePatterns.Find( name, ref idx ) )
-                    val = ( int )lineTypePatterns.get_Objects( idx ) ;
+                if ( lineTypePatterns.Find( name, out idx ) )
+                    val = ( int )lineTypePatterns.GetObject( idx ) ;
                 else
-                    if ( layerLineTypes.Find( name, ref idx ) )
-                        val = ( int )layerLineTypes.get_Objects( idx ) ;
+                    if ( layerLineTypes.Find( name, out idx ) )
+                        val = ( int )layerLineTypes.GetObject( idx ) ;
                     else
                         val = 0 ;
 
@@ -393,8 +393,8 @@ namespace LorlaRel.NDK {
 
                 val = 1 ;
                 // Width comes from layerLineTypes under the name; a missing entry or 0 gives 1.
-                if ( layerLineTypes.Find( name, ref i ) )
-                    val = ( int )layerLineTypes.get_Objects( i ) ;
+                if ( layerLineTypes.Find( name, out i ) )
+                    val = ( int )layerLineTypes.GetObject( i ) ;
 
                 if ( val == 0 )
                     val = 1 ;

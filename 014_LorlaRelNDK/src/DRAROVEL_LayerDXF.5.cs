@@ -141,7 +141,7 @@ namespace LorlaRel.NDK
 					if( same ) _layer.Scope = "" ;
 
 					// cycle using extent
-					enm = _layer.Loop( ext, _scope ).GetEnumerator() ;
+					enm = (DRAROVEL_LayerVectorEnumerator)_layer.Loop( ext, _scope ).GetEnumerator() ;
 					try {
 						while( enm.MoveNext() ) {
 							shp = enm.GetCurrent() ;

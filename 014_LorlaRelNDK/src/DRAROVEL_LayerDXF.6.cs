@@ -14,15 +14,15 @@ namespace LorlaRel.NDK
 				LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310924), currentValue) > 0)
 			{
 				string tmpStr = LorlaRel.RTL.__Global.StringReplace(currentValue, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310930),
-					eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310938), new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
+					eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310938), SetTypes.Set<LorlaRel.RTL.TReplaceFlag>.FromData(LorlaRel.RTL.TReplaceFlag.rfReplaceAll));
 				tmpStr = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310950), eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310958),
-					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
+					SetTypes.Set<LorlaRel.RTL.TReplaceFlag>.FromData(LorlaRel.RTL.TReplaceFlag.rfReplaceAll));
 				tmpStr = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310968), eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310976),
-					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
+					SetTypes.Set<LorlaRel.RTL.TReplaceFlag>.FromData(LorlaRel.RTL.TReplaceFlag.rfReplaceAll));
 				// The order matters: the three substitutions run before the removal, so text they
 				// produce can itself be removed here.
 				Result = LorlaRel.RTL.__Global.StringReplace(tmpStr, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310988), "",
-					new SetTypes.Set<LorlaRel.RTL.TReplaceFlag>(new LorlaRel.RTL.TReplaceFlag[] {LorlaRel.RTL.TReplaceFlag.rfReplaceAll}));
+					SetTypes.Set<LorlaRel.RTL.TReplaceFlag>.FromData(LorlaRel.RTL.TReplaceFlag.rfReplaceAll));
 				// Pos is 1-based and returns 0 when absent, so a match on the very first character
 				// still counts as found.
 				fposspace = LorlaRel.RTL.__Global.Pos(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(310994), Result);
@@ -531,7 +531,7 @@ namespace LorlaRel.NDK
 				stream.WriteLine(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(311272));
 			}
 			LorlaRel.NDK.DRAROVEL_Point3D pt = default(LorlaRel.NDK.DRAROVEL_Point3D);
-			LorlaRel.RTL.DRAROVEL_Point ptmp = default(LorlaRel.RTL.DRAROVEL_Point);
+			DRAROVEL_Point ptmp = default(DRAROVEL_Point);
 			string hA = default(string);
 			// vA holds the horizontal justification and is written after code 72; hA holds the
 			// vertical one and goes after code 73.

@@ -327,14 +327,14 @@ namespace LorlaRel.NDK {
         ) {
             DRAROVEL_LayerDXF self = this ;
             if ( self.SubLayers == null ) {
-                self.SubLayers = new LorlaRel.RTL.DRAROVEL_ObjectList( false );
+                self.SubLayers = new DRAROVEL_ObjectList( false );
             }
             int idx = 0 ;
-            int last = IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB.Count - 1;
+            int last = layerNames.Count - 1;
             if( idx <= last  ) {
                 last++ ;
                 do {
-                    self.createSubLayer( IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB [idx]
+                    self.createSubLayer( layerNames [idx]
                        ) ;
                     idx++ ;
                 } while( idx != last  );

@@ -100,10 +100,10 @@ using System.Collections.Generic;
         // from blockPositions imports nothing.
         if ( ( blockname != _parentBlock ) &&
              !openInsertBlocks.Contains( blockname ) &&
-             blockPositions.Find( blockname, ref nt ) )
+             blockPositions.Find( blockname, out nt ) )
         {
           // go to beginning of block
-          blockpos = (int)blockPositions.get_Objects( nt ) ;
+          blockpos = (int)blockPositions.GetObject( nt ) ;
           dataStream.Position = (long)blockpos ;
           ReadNextGroup() ;
 

@@ -21,7 +21,7 @@ namespace LorlaRel.NDK
             // colours are initialised before any file work.
             base.setUp ();
             FSupportedShapes = __Global.ConvertShapeSet(
-                 new Set<DRAROVEL_ShapeType>( new byte[]{ 16, 0, 1, 0, 1 } )
+                 new SetTypes.Set<DRAROVEL_ShapeType>( new byte[]{ 16, 0, 1, 0, 1 } )
              );
 
             initializeColors ();
@@ -61,7 +61,7 @@ namespace LorlaRel.NDK
                 endOfData = dataStream.Position >= dataStream.Size  ;
                 currentValue = "";
                 isBinary = false ;
-                CHOJFLIFHIBGHJPILJIKIKNEBLJAEBJKGBMN = GIS_RESERVED_KEYWORD_DXF_ASCII ;
+                fileFormat = GIS_RESERVED_KEYWORD_DXF_ASCII ;
                 entityMatrix = __Global.mtrx_fill()        ;
                 transformMatrix = __Global.mtrx_fill()        ;
                 headerExtent = __Global.GisNoWorld3D();
@@ -83,7 +83,7 @@ namespace LorlaRel.NDK
                     // section marker is reached. Each branch hands the stream to a handler, and
                     // findNextSection then skips whatever the handler left, so unknown sections
                     // are passed over rather than failing.
-                    while ( !endOfData && !fileId( 0, GIS_RESERVED_KEYWORD_DXF_SECTION ) ) {
+                    while ( !endOfData && !fileId( 0, GIS_RESERVED_KEYWORD_DXF_EOF ) ) {
                         if ( fileId( 9,
                                         GIS_RESERVED_KEYWORD_DXF_ACADVER
                                       ) ) {
@@ -102,15 +102,15 @@ namespace LorlaRel.NDK
                         else if ( fileId( 9,
                                              GIS_RESERVED_KEYWORD_DXF_DIMSTYLE
                                            ) ) {
-                            doDimstyle( ) ;
+                            findNextSection( ) ;
                         }
                         else if ( fileId( 9,
                                              GIS_RESERVED_KEYWORD_DXF_BLOCK
                                            ) ) {
-                            doBlocks( ) ;
+                            findNextSection( ) ;
                         }
                         else if ( fileId( 2,
-                                             GIS_RESERVED_KEYWORD_DXF_EOF
+                                             GIS_RESERVED_KEYWORD_DXF_ENTITIES
                                            ) ) {
                             // _eof is set only when this match ends the loop. The entity pass
                             // below depends on it, so a file that runs out without this match
@@ -123,110 +123,110 @@ namespace LorlaRel.NDK
 
                     // If the first list is still empty after the tables, it is filled from the
                     // second list so it is never empty at this point.
-                    if (GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE.Count == 0) {
-                        GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE.AddStrings(IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB);
+                    if (layerFlags.Count == 0) {
+                        layerFlags.AddStrings(layerNames);
                     }
 
                     // The default entry is added only when the list already holds names. Resolving
                     // group layers afterwards relies on that entry being present.
-                    if ( GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE.Count > 0 )  {
-                        GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE.AddObject( GIS_RESERVED_KEYWORD_DXF_DEFAULT, 1);
+                    if ( layerFlags.Count > 0 )  {
+                        layerFlags.AddObject( GIS_RESERVED_KEYWORD_DXF_DEFAULT, 1);
                     }
-                    doResolveGroupLayers();
+                    buildSubLayers();
 
                     // The entity pass runs only after the header pass stopped on the match above.
                     // It skips to the next section first and dispatches on group-0 entity names
-                    // until the entities marker or the end of the stream. LINE, 3DLINE and ARC all
-                    // go to doLine; any other name is skipped with findNextSection.
+                    // until the end of the stream. LINE and 3DLINE go to ReadLine, ARC to ReadArc;
+                    // any other name is skipped with findNextSection.
                     if ( _eof ) {
                         findNextSection(  ) ;
                         while ( !endOfData && !fileId( 0,
-                                                    GIS_RESERVED_KEYWORD_DXF_ENTITIES
+                                                    GIS_RESERVED_KEYWORD_DXF_EOF
                                                    ) ) {
                             if ( fileId( 0,
                                             GIS_RESERVED_KEYWORD_DXF_POINT
                                           ) ) {
-                                doPoints( ) ;
+                                ReadPoint( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_LINE
                                                ) ) {
-                                doLine(  ) ;
+                                ReadLine(  ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_3DLINE
                                                ) ) {
-                                doLine(  ) ;
+                                ReadLine(  ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_ARC
                                                ) ) {
-                                doLine(  ) ;
+                                ReadArc(  ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_CIRCLE
                                                ) ) {
-                                doCircle( ) ;
+                                ReadCircle( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_ACADPROXYENTITY
                                                ) ) {
-                                doProxyEntity( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_BLOCK
                                                ) ) {
-                                doBlock( ) ;
+                                ReadBlockPosition( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_INSERT
                                                ) ) {
-                                doInsert( ) ;
+                                ReadInsertBlock( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_TEXT
                                                ) ) {
-                                doText( ) ;
+                                ParseTextEntity( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_DIMENSION
                                                ) ) {
-                                doDimension( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_3DFACE
                                                ) ) {
-                                do3Dface( ) ;
+                                ReadFace( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_SHAPE
                                                ) ) {
-                                doShape( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_MLINE
                                                ) ) {
-                                doMLine( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_SEQEND
                                                ) ) {
-                                doSeqend( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_SOLID
                                                ) ) {
-                                doSolid( ) ;
+                                ReadSolid( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_VERTEX
                                                ) ) {
-                                doVertex( ) ;
+                                findNextSection( ) ;
                             }
                             else if ( fileId( 0,
                                                  GIS_RESERVED_KEYWORD_DXF_POLYLINE
                                                ) ) {
-                                doPolyline( ) ;
+                                ReadEntity( ) ;
                             }
                             else
                                 findNextSection(      ) ;
@@ -246,7 +246,7 @@ namespace LorlaRel.NDK
                     // Clipping is applied only when the flag is set and a real 3D extent was read.
                     // The layer extent is narrowed to the 2D part of that extent only if the two
                     // overlap. Shapes that no longer touch the narrowed extent are then deleted.
-                    if ( FANPKOEIICDPOLGOEHJKKFNOHMNGEFNOFCHP )  {
+                    if ( forceExtent )  {
                         if ( !__Global.GisIsNoWorld3D( headerExtent ) ) {
                             if ( __Global.GisIsCommonExtent(Extent,
                                                             __Global.GisExtent(
@@ -271,7 +271,7 @@ namespace LorlaRel.NDK
                                                                   (Items[i] as LorlaRel.NDK.DRAROVEL_Shape ).Extent,
                                                                   Extent
                                                                  ) )
-                                    Items.Delete( i ) ;
+                                    Items.RemoveAt( i ) ;
                             }
                         }
                     }
@@ -279,9 +279,9 @@ namespace LorlaRel.NDK
                     // If no colours were collected during parsing, the list is filled with each
                     // shape's COLOR field. Duplicates are added as they come, one per shape, each
                     // with object value 1.
-                    if (IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB.Count == 0) {
+                    if (layerNames.Count == 0) {
                         for (int i = 0, ii = Items.Count; i < ii; ++i ) {
-                            IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB.AddObject(( __Global.VarToString(( Items[ i ] as LorlaRel.NDK.DRAROVEL_Shape ).GetField( "COLOR" ) ) ),1);
+                            layerNames.AddObject(( __Global.VarToString(( Items[ i ] as LorlaRel.NDK.DRAROVEL_Shape ).GetField( "COLOR" ) ) ),1);
                         }
                     }
 
@@ -315,21 +315,21 @@ namespace LorlaRel.NDK
                 object __OBJ = dataStream;
                 __Global.FreeObject( ref __OBJ );
                 dataStream = (DRAROVEL_BufferedStream)__OBJ;
-                __OBJ = JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK;
+                __OBJ = blockPositions;
                 __Global.FreeObject( ref __OBJ );
-                JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK = (DRAROVEL_StringList)__OBJ;
-                __OBJ = MINOJFIEIAOJFAECCMGLJFCGJCFJMEGEMPLF;
+                blockPositions = (DRAROVEL_StringList)__OBJ;
+                __OBJ = layerColors;
                 __Global.FreeObject( ref __OBJ );
-                MINOJFIEIAOJFAECCMGLJFCGJCFJMEGEMPLF = (DRAROVEL_StringList)__OBJ;
-                __OBJ = KPJBDDPOIFEJNOMDNCHCEIKNCDOIFBBIECEC;
+                layerColors = (DRAROVEL_StringList)__OBJ;
+                __OBJ = lineTypePatterns;
                 __Global.FreeObject( ref __OBJ );
-                KPJBDDPOIFEJNOMDNCHCEIKNCDOIFBBIECEC = (DRAROVEL_StringList)__OBJ;
-                __OBJ = MOHFLGEHBNMHDBJBCOFEAFPPOGGJJDOADJEP;
+                lineTypePatterns = (DRAROVEL_StringList)__OBJ;
+                __OBJ = layerLineTypes;
                 __Global.FreeObject( ref __OBJ );
-                MOHFLGEHBNMHDBJBCOFEAFPPOGGJJDOADJEP = (DRAROVEL_StringList)__OBJ;
-                __OBJ = EIPHKIPMBNIMHHJMHCCGHHGHNOMJPPLHICEP;
+                layerLineTypes = (DRAROVEL_StringList)__OBJ;
+                __OBJ = lineWeights;
                 __Global.FreeObject( ref __OBJ );
-                EIPHKIPMBNIMHHJMHCCGHHGHNOMJPPLHICEP = (DRAROVEL_StringList)__OBJ;
+                lineWeights = (DRAROVEL_StringList)__OBJ;
             }
 
             // The file age is recorded only when the file exists on disk.
@@ -339,7 +339,7 @@ namespace LorlaRel.NDK
             // The format description is built from the family name, the value read during parsing
             // and " v".
             FFileInfo = RTLConsts.SGIS_TXTFORMAT_FAMILY
-                      + DJBFKNKHNACEGCLEKLPGFMPHPAHCKKIBOANE + " v" ;
+                      + acadVersion + " v" ;
 
         }
 
@@ -376,30 +376,30 @@ namespace LorlaRel.NDK
             // The two lists kept after setUp are freed here. The others are freed again because
             // FreeObject is applied to whatever the fields currently hold, which may be what
             // setUp's finally block left in them.
-            object __OBJ = IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB;
+            object __OBJ = layerNames;
             __Global.FreeObject( ref __OBJ );
-            IIJPMDHBNPBPGIJDEDLFNBDKIEKLMKCGNHGB = (DRAROVEL_StringList)__OBJ;
-            __OBJ = GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE;
+            layerNames = (DRAROVEL_StringList)__OBJ;
+            __OBJ = layerFlags;
             __Global.FreeObject( ref __OBJ );
-            GMGMKEAFIJKFOEJNHHFBKEOMABNINPLBKINE = (DRAROVEL_StringList)__OBJ;
+            layerFlags = (DRAROVEL_StringList)__OBJ;
             __OBJ = dataStream;
             __Global.FreeObject( ref __OBJ );
             dataStream = (DRAROVEL_BufferedStream)__OBJ;
-            __OBJ = JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK;
+            __OBJ = blockPositions;
             __Global.FreeObject( ref __OBJ );
-            JJKNCNLKIJALIJDOFHHBOBJNHKEAKBJCHLPK = (DRAROVEL_StringList)__OBJ;
-            __OBJ = MINOJFIEIAOJFAECCMGLJFCGJCFJMEGEMPLF;
+            blockPositions = (DRAROVEL_StringList)__OBJ;
+            __OBJ = layerColors;
             __Global.FreeObject( ref __OBJ );
-            MINOJFIEIAOJFAECCMGLJFCGJCFJMEGEMPLF = (DRAROVEL_StringList)__OBJ;
-            __OBJ = KPJBDDPOIFEJNOMDNCHCEIKNCDOIFBBIECEC;
+            layerColors = (DRAROVEL_StringList)__OBJ;
+            __OBJ = lineTypePatterns;
             __Global.FreeObject( ref __OBJ );
-            KPJBDDPOIFEJNOMDNCHCEIKNCDOIFBBIECEC = (DRAROVEL_StringList)__OBJ;
-            __OBJ = MOHFLGEHBNMHDBJBCOFEAFPPOGGJJDOADJEP;
+            lineTypePatterns = (DRAROVEL_StringList)__OBJ;
+            __OBJ = layerLineTypes;
             __Global.FreeObject( ref __OBJ );
-            MOHFLGEHBNMHDBJBCOFEAFPPOGGJJDOADJEP = (DRAROVEL_StringList)__OBJ;
-            __OBJ = EIPHKIPMBNIMHHJMHCCGHHGHNOMJPPLHICEP;
+            layerLineTypes = (DRAROVEL_StringList)__OBJ;
+            __OBJ = lineWeights;
             __Global.FreeObject( ref __OBJ );
-            EIPHKIPMBNIMHHJMHCCGHHGHNOMJPPLHICEP = (DRAROVEL_StringList)__OBJ;
+            lineWeights = (DRAROVEL_StringList)__OBJ;
             // The base destroy runs last, after this class's own fields have been released.
             base.doDestroy();
         }

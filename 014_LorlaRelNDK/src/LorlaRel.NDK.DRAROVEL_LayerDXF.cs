@@ -84,16 +84,16 @@ namespace LorlaRel.NDK
             // Reset on every call so callers can tell "hidden" apart from "never recorded"; an
             // unknown name returns false with this flag false.
             blockVisibilityFound = false;
-            if (blockVisibility.Find(name, ref index))
+            if (blockVisibility.Find(name, out index))
             {
                 // A null object counts as hidden; otherwise only the stored value 1 means visible.
-                if (blockVisibility.get_Objects(index) == null)
+                if (blockVisibility.GetObject(index) == null)
                 {
                     visible = false;
                 }
                 else
                 {
-                    visible = (int)blockVisibility.get_Objects(index) == 1;
+                    visible = (int)blockVisibility.GetObject(index) == 1;
                 }
 
                 blockVisibilityFound = true;
@@ -110,10 +110,10 @@ namespace LorlaRel.NDK
         private void SetBlockVisible(string name, bool visible)
         {
             int index = 0;
-            if (blockVisibility.Find(name, ref index))
+            if (blockVisibility.Find(name, out index))
             {
                 // Values are stored as 1 or 0, matching the comparison in GetBlockVisible.
-                blockVisibility.set_Objects(index, visible ? 1 : 0);
+                blockVisibility.SetObject(index, visible ? 1 : 0);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace LorlaRel.NDK
             DRAROVEL_LayerDXF self = this;
             int index = 0;
             bool visible, pass;
-            if (layerFlags.Find(name, ref index))
+            if (layerFlags.Find(name, out index))
             {
                 visible = self[name];
 
@@ -142,7 +142,7 @@ namespace LorlaRel.NDK
                 else
                 {
                     // A flag of 0 blocks the name; any other value lets it pass.
-                    pass = !((int)layerFlags.get_Objects(index) == 0);
+                    pass = !((int)layerFlags.GetObject(index) == 0);
                 }
             }
             else
@@ -166,19 +166,19 @@ namespace LorlaRel.NDK
             // added is kept.
             blockPositions = new DRAROVEL_StringList();
             blockPositions.Sorted = true;
-            blockPositions.Duplicates = LorlaRel.RTL.TDuplicates.dupIgnore;
+            blockPositions.Duplicates = DRAROVEL_Duplicates.dupIgnore;
             layerColors = new DRAROVEL_StringList();
             layerColors.Sorted = true;
-            layerColors.Duplicates = LorlaRel.RTL.TDuplicates.dupIgnore;
+            layerColors.Duplicates = DRAROVEL_Duplicates.dupIgnore;
             lineTypePatterns = new DRAROVEL_StringList();
             lineTypePatterns.Sorted = true;
-            lineTypePatterns.Duplicates = LorlaRel.RTL.TDuplicates.dupIgnore;
+            lineTypePatterns.Duplicates = DRAROVEL_Duplicates.dupIgnore;
             layerLineTypes = new DRAROVEL_StringList();
             layerLineTypes.Sorted = true;
-            layerLineTypes.Duplicates = LorlaRel.RTL.TDuplicates.dupIgnore;
+            layerLineTypes.Duplicates = DRAROVEL_Duplicates.dupIgnore;
             lineWeights = new DRAROVEL_StringList();
             lineWeights.Sorted = true;
-            lineWeights.Duplicates = LorlaRel.RTL.TDuplicates.dupIgnore;
+            lineWeights.Duplicates = DRAROVEL_Duplicates.dupIgnore;
         }
 
         private void PrepareEntityMatrix(DRAROVEL_Point3D normal)

@@ -19,6 +19,8 @@ namespace LorlaRel.NDK
     public DRAROVEL_BufferedStream(Stream _stream) : base(new BufferedStream(_stream, 65536)) { }
 
     public override bool Eof() { return Position >= Length; }
+    /// <summary>The stream's length.</summary>
+    public long Size { get { return Length; } }
   }
 
   /// <summary>A buffered stream over a file.</summary>

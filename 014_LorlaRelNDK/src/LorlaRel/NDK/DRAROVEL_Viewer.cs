@@ -24,6 +24,8 @@ namespace LorlaRel.NDK
 
     /// <summary>Set to ask a long operation to stop; HourglassShake answers it.</summary>
     public bool CancelRequested;
+    /// <summary>The map's background colour.</summary>
+    public System.Drawing.Color BackColor = System.Drawing.Color.White;
     private int hourglass;
     public void HourglassPrepare() { hourglass++; }
     public void HourglassRelease() { if (hourglass > 0) hourglass--; if (hourglass == 0) CancelRequested = false; }
