@@ -62,6 +62,9 @@ namespace LorlaRel.NDK
 
     public virtual void Open() { }
 
+    /// <summary>Whether a path may be opened by this kind of layer (format layers look at the file).</summary>
+    public virtual bool PreRecognize(string _path, ref string _newPath) { return !string.IsNullOrEmpty(_path); }
+
     /// <summary>Writes what changed (overridden by layers that have a store).</summary>
     public virtual void SaveData() { IsModified = false; }
 
@@ -338,8 +341,6 @@ namespace LorlaRel.NDK
     }
     protected internal virtual void setUseRTree(bool _value) { }
 
-    /// <summary>Whether a path may be opened by this kind of layer (format layers look at the file).</summary>
-    public virtual bool PreRecognize(string _path, ref string _newPath) { return !string.IsNullOrEmpty(_path); }
 
     /// <summary>True when the user asked to stop a long walk (through the viewer).</summary>
     public bool HourglassShake() { return Viewer != null && Viewer.HourglassShake(); }
