@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using DALRINOR.Common.DB.PCL;
 using VELVATEC.Roadsoft.TrafficCount.OM;
 
 namespace VELVATEC.Roadsoft.LDC.TrafficCount
