@@ -64,6 +64,44 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(1 * D, pt.Y, 9);
         }
 
+        [Theory]
+        // EPSG guidance note 7-2, S-JTSK on Bessel 1841: 50°12'32.442"N 16°50'59.179"E is southing 1050538.63,
+        // westing 568990.995; the modified form (false origin 5000000 both ways) 6050538.71, 5568990.91;
+        // north oriented: X = -westing, Y = -southing
+        [InlineData(9819, 0, 1050538.631, 568990.995)]
+        [InlineData(1041, 0, -568990.995, -1050538.631)]
+        [InlineData(1042, 5000000, 6050538.708, 5568990.907)]
+        [InlineData(1043, 5000000, -5568990.907, -6050538.708)]
+        public void KrovakGivesTheGuidanceNotePoint(int _projection, double _false, double _x, double _y)
+        {
+            var prj = __Global.CSProjList().ByEPSG(_projection).CreateCopy();
+            prj.Datum = new DRAROVEL_CSDatum(-1, "test", 7004, 0);
+            var p = prj.Parameters; p.FalseEasting = _false; p.FalseNorthing = _false; prj.Parameters = p;
+            var start = Pt(16 + 50 / 60.0 + 59.179 / 3600, 50 + 12 / 60.0 + 32.442 / 3600);
+            var pt = start;
+            prj.Project3D_Ref(ref pt);
+            Assert.Equal(_x, pt.X, 2);
+            Assert.Equal(_y, pt.Y, 2);
+            prj.Unproject3D_Ref(ref pt);
+            Assert.Equal(start.X, pt.X, 9);
+            Assert.Equal(start.Y, pt.Y, 9);
+        }
+
+        [Theory]
+        // the globulars on the sphere of WGS84's semi-major axis; Ortelius beyond a quarter turn takes its offset arc
+        [InlineData(810078, 3, 250538.390, 5009377.086)]
+        [InlineData(810079, 3, 296888.592, 3339584.724)]
+        [InlineData(810080, 120, 12785356.957, 3339584.724)]
+        public void GlobularsGiveKnownPoints(int _projection, double _lonDeg, double _x, double _y)
+        {
+            var prj = __Global.CSProjList().ByEPSG(_projection).CreateCopy();
+            prj.Datum = __Global.CSDatumList().ByEPSG(6326);
+            var pt = Pt(_lonDeg, 30);
+            prj.Project3D_Ref(ref pt);
+            Assert.Equal(_x, pt.X, 2);
+            Assert.Equal(_y, pt.Y, 2);
+        }
+
         [Fact]
         public void AProjectedSystemRefusesWhileItsIntegrityCheckFails()
         {

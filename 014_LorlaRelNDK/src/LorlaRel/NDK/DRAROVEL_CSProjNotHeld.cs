@@ -1,7 +1,7 @@
 // The projections that the registry (DRAROVEL_CSProjList.Init) names and no file of the kit holds: each one is
 // registered under its code and name, and its maths is not here: projecting with it answers error 104
 // (projection not available) and leaves the point as it was. Transverse Mercator, UTM and Mercator are in
-// DRAROVEL_CSProjMercators.cs.
+// DRAROVEL_CSProjMercators.cs, Krovak in DRAROVEL_CSProjKrovak.cs.
 namespace LorlaRel.NDK
 {
   public abstract class DRAROVEL_CSProjNotHeld : DRAROVEL_CSProjAbstract
@@ -15,10 +15,8 @@ namespace LorlaRel.NDK
   public class DRAROVEL_CSProjAiry : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjAiry(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjAitof : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjAitof(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjAlbers : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjAlbers(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjApianGlobular_I : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjApianGlobular_I(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjAugust : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjAugust(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjAzimuthalEquidistant : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjAzimuthalEquidistant(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjBaconGlobular : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjBaconGlobular(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjBipolarConic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjBipolarConic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjBoggsEumorphic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjBoggsEumorphic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjChamberlinTrimetric : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjChamberlinTrimetric(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
@@ -42,10 +40,6 @@ namespace LorlaRel.NDK
   public class DRAROVEL_CSProjHotineObliqueMercatorAzimuthNaturalOrigin : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjHotineObliqueMercatorAzimuthNaturalOrigin(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjHotineObliqueMercatorTwoPoint : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjHotineObliqueMercatorTwoPoint(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjInternationalMapWorldPolyconic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjInternationalMapWorldPolyconic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjKrovak : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjKrovak(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjKrovakModified : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjKrovakModified(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjKrovakModifiedNorthOriented : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjKrovakModifiedNorthOriented(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjKrovakNorthOriented : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjKrovakNorthOriented(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjLabordeMadagaskar : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjLabordeMadagaskar(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjLambert : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjLambert(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjLambertAzimuthalEqualArea : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjLambertAzimuthalEqualArea(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
@@ -68,7 +62,6 @@ namespace LorlaRel.NDK
   public class DRAROVEL_CSProjObliqueCylindricalEqualAreaAzimuth : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjObliqueCylindricalEqualAreaAzimuth(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjObliqueCylindricalEqualAreaTwoPoint : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjObliqueCylindricalEqualAreaTwoPoint(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjObliqueStereographic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjObliqueStereographic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
-  public class DRAROVEL_CSProjOrteliusOval : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjOrteliusOval(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjOrthographic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjOrthographic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjPolarStereographic : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjPolarStereographic(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
   public class DRAROVEL_CSProjPolarStereographic_B : DRAROVEL_CSProjNotHeld { public DRAROVEL_CSProjPolarStereographic_B(int _epsg, string _wkt) : base(_epsg, _wkt) { } }
