@@ -1,6 +1,6 @@
 namespace LorlaRel.NDK
 {
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)] public class DRAROVEL_ParamsArea : DRAROVEL_ParamsFeature
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)] public partial class DRAROVEL_ParamsArea : DRAROVEL_ParamsFeature
     {
         #region private fields
         private DRAROVEL_SymbolAbstract FSymbol;

@@ -10,7 +10,7 @@ namespace LorlaRel.NDK {
     /// <summary>
     ///   Unit (ShapeLabelParams) params for labeling.
     /// </summary>
-    public class DRAROVEL_ParamsLabel : DRAROVEL_ParamsFeature {
+    public partial class DRAROVEL_ParamsLabel : DRAROVEL_ParamsFeature {
             private bool FVisible;
             private bool FAllocator;
             private bool FDuplicates;

@@ -8,7 +8,7 @@ namespace LorlaRel.NDK
     /// Class used to store pixel layer parameters.
     /// </summary>
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
-    public class DRAROVEL_ParamsPixel : DRAROVEL_ParamsSpecific
+    public partial class DRAROVEL_ParamsPixel : DRAROVEL_ParamsSpecific
     {
         #region declaration
 

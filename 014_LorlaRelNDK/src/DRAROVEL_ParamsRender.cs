@@ -9,7 +9,7 @@ namespace LorlaRel.NDK
     /// Specialized DRAROVEL_ParamsRender class that store information about render style parameters.
     /// </summary>
     [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-     public class DRAROVEL_ParamsRender
+     public partial class DRAROVEL_ParamsRender
         : DRAROVEL_ParamsVector
      {
         /// <summary>

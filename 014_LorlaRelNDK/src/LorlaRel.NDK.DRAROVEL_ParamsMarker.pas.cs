@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 namespace LorlaRel.NDK
 {
 	[StructLayout(LayoutKind.Auto, CharSet=CharSet.Auto)] 
-	public class DRAROVEL_ParamsMarker : DRAROVEL_ParamsFeature
+	public partial class DRAROVEL_ParamsMarker : DRAROVEL_ParamsFeature
 	{
 		private DRAROVEL_MarkerStyle FStyle ;
 
