@@ -93,7 +93,7 @@ namespace LorlaRel.NDK
       DRAROVEL_ParamsVector vect = owner as DRAROVEL_ParamsVector;
       if (sect == null && vect != null) sect = vect.FParentProxy as DRAROVEL_ParamsSection;
       DRAROVEL_Shape shp = sect == null ? null : sect.FShape as DRAROVEL_Shape;
-      if (shp == null) return null;
+      if (shp == null || shp.Layer == null || shp.Layer.FindField(Field) < 0) return null;
       object v = shp.GetField(Field);
       return v is DBNull ? null : v;
     }
