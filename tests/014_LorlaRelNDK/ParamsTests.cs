@@ -99,5 +99,27 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(100, dst.Pixel.Red);
             Assert.Equal(0, dst.Pixel.Page);
         }
+
+        // Chart values and legend are ':'-lists kept only from the third item on; the renderer's chart is one
+        // query a segment.
+        [Fact]
+        public void ChartTextsAreSplitOnColonsAndShortListsAreDropped()
+        {
+            var sect = new DRAROVEL_ParamsSectionVector();
+            sect.Chart.Values = "0:100:5.5:10";
+            sect.Chart.Legend = "a::c";
+            Assert.Equal("0:100:5.5:10", sect.Chart.Values);
+            Assert.Equal("a::c", sect.Chart.Legend);
+
+            sect.Chart.Values = "5:6";
+            sect.Chart.Legend = "x:y";
+            Assert.Equal("", sect.Chart.Values);
+            Assert.Equal("", sect.Chart.Legend);
+
+            sect.Render.Chart = "POP:AREA";
+            Assert.Equal("POP:AREA", sect.Render.Chart);
+            Assert.Equal(2, sect.Render.ChartObj.Count);
+            Assert.Equal("AREA", ((DRAROVEL_SqlQuery)sect.Render.ChartObj[1]).Query);
+        }
     }
 }
