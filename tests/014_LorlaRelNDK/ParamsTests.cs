@@ -32,6 +32,7 @@ namespace Tests.LorlaRelNDK
             var lv = new DRAROVEL_LayerVector();
             lv.Params.Marker.Size = 60;
             lv.Params.Line.Color = Color.Red;
+            lv.Params.ScaleM = 2;
             DRAROVEL_Shape a = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
             DRAROVEL_Shape b = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
 
@@ -47,6 +48,12 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(60, b.Params.Marker.Size);
             Assert.False(b.LocalParams);
             Assert.Equal(Color.Blue, a.Params.Line.Color);
+            Assert.Equal(2, a.Params.ScaleM);
+
+            b.Params.Visible = false;
+            Assert.True(b.LocalParams);
+            Assert.False(b.Params.Visible);
+            Assert.True(lv.Params.Visible);
         }
 
         // A value bound to a field (…Ex) is read from the field of the shape drawn; a shape without a value, or

@@ -115,11 +115,22 @@ namespace LorlaRel.NDK
     /// <summary>The shape the section belongs to (null for a layer's section).</summary>
     internal object FShape;
     internal double FScaleZ = 1, FFalseZ;
-    private bool FVisible = true;
+    internal bool FVisible = true;
 
     public object Shape { get { return FShape; } }
 
-    public bool Visible { get { return FVisible; } set { if (FVisible == value) return; FVisible = value; Touch(); } }
+    public bool Visible
+    {
+      get { return FVisible; }
+      set
+      {
+        // a shape's section that reads its layer's gives the shape its own copy first
+        DRAROVEL_ParamsSection t = this is DRAROVEL_ParamsSectionVector ? ((DRAROVEL_ParamsSectionVector)this).prepareParams() : this;
+        if (t.FVisible == value) return;
+        t.FVisible = value;
+        t.Touch();
+      }
+    }
 
     protected virtual void setScaleZ(double _value) { if (FScaleZ == _value) return; FScaleZ = _value; Touch(); }
     protected virtual void setFalseZ(double _value) { if (FFalseZ == _value) return; FFalseZ = _value; Touch(); }
@@ -333,5 +344,20 @@ namespace LorlaRel.NDK
   {
     /// <summary>Whether the shape holds params of its own (else it is drawn with its layer's).</summary>
     public bool LocalParams { get { return FParams != null; } }
+
+    /// <summary>The section a shape without params of its own answers with: its own values are the layer's,
+    /// its line, area, marker, ... are read from the layer's; the first value set there gives the shape its
+    /// own copy (the section's prepareParams, SetParamsInternal).</summary>
+    internal DRAROVEL_ParamsSectionVector paramsProxy()
+    {
+      DRAROVEL_ParamsSectionVector p = new DRAROVEL_ParamsSectionVector();
+      p.FShape = this;
+      DRAROVEL_ParamsSectionVector l = FLayer == null ? null : FLayer.Params;
+      if (l == null) return p;
+      p.FVisible = l.FVisible; p.FScaleZ = l.FScaleZ; p.FFalseZ = l.FFalseZ;
+      p.FScaleM = l.FScaleM; p.FFalseM = l.FFalseM; p.FFalseMEx.Assign(l.FFalseMEx);
+      p.FGround = l.FGround; p.FBasement = l.FBasement;
+      return p;
+    }
   }
 }

@@ -58,9 +58,8 @@ namespace LorlaRel.NDK
     public DRAROVEL_Viewer Viewer { get { return FLayer == null ? null : FLayer.Viewer; } }
     public DRAROVEL_ParamsSectionVector Params
     {
-      // without params of its own the shape answers through a section that reads its layer's; the first
-      // value set there gives the shape its own copy (the section's prepareParams, SetParamsInternal)
-      get { if (FParams != null) return FParams; DRAROVEL_ParamsSectionVector p = new DRAROVEL_ParamsSectionVector(); p.FShape = this; return p; }
+      // without params of its own the shape answers through a section that reads its layer's (paramsProxy)
+      get { return FParams ?? paramsProxy(); }
     }
 
     /// <summary>Extent of the shape (in layer units).</summary>
