@@ -32,6 +32,7 @@ namespace Tests.LorlaRelNDK
             var lv = new DRAROVEL_LayerVector();
             lv.Params.Marker.Size = 60;
             lv.Params.Line.Color = Color.Red;
+            lv.Params.ScaleM = 2;
             DRAROVEL_Shape a = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
             DRAROVEL_Shape b = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
 
@@ -47,6 +48,12 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(60, b.Params.Marker.Size);
             Assert.False(b.LocalParams);
             Assert.Equal(Color.Blue, a.Params.Line.Color);
+            Assert.Equal(2, a.Params.ScaleM);
+
+            b.Params.Visible = false;
+            Assert.True(b.LocalParams);
+            Assert.False(b.Params.Visible);
+            Assert.True(lv.Params.Visible);
         }
 
         // A value bound to a field (…Ex) is read from the field of the shape drawn; a shape without a value, or
@@ -98,6 +105,28 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(-1, dst.Pixel.RedBand);
             Assert.Equal(100, dst.Pixel.Red);
             Assert.Equal(0, dst.Pixel.Page);
+        }
+
+        // Chart values and legend are ':'-lists kept only from the third item on; the renderer's chart is one
+        // query a segment.
+        [Fact]
+        public void ChartTextsAreSplitOnColonsAndShortListsAreDropped()
+        {
+            var sect = new DRAROVEL_ParamsSectionVector();
+            sect.Chart.Values = "0:100:5.5:10";
+            sect.Chart.Legend = "a::c";
+            Assert.Equal("0:100:5.5:10", sect.Chart.Values);
+            Assert.Equal("a::c", sect.Chart.Legend);
+
+            sect.Chart.Values = "5:6";
+            sect.Chart.Legend = "x:y";
+            Assert.Equal("", sect.Chart.Values);
+            Assert.Equal("", sect.Chart.Legend);
+
+            sect.Render.Chart = "POP:AREA";
+            Assert.Equal("POP:AREA", sect.Render.Chart);
+            Assert.Equal(2, sect.Render.ChartObj.Count);
+            Assert.Equal("AREA", ((DRAROVEL_SqlQuery)sect.Render.ChartObj[1]).Query);
         }
     }
 }
