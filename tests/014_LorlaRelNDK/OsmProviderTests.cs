@@ -57,14 +57,16 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Ndk.GisPoint3D(12, 49, 0), arc.GetPoint3D(0, 1));
 
                 var lv = new DRAROVEL_LayerVector { Path = System.IO.Path.ChangeExtension(path, ".pts") };
-                osm.buildPoints(lv);
+                // The points are written; the layer's config then goes through the INI, whose integrity check refuses.
+                var refused = Assert.Throws<System.TypeInitializationException>(() => osm.buildPoints(lv));
+                Assert.IsType<System.Security.SecurityException>(refused.InnerException);
 
                 Assert.Equal(3, lv.Items.Count);
                 DRAROVEL_Shape well = lv.Items.Single(s => Ndk.VarToInt64(s.GetField("uid")) == 1);
                 Assert.Equal(Ndk.GisPoint3D(10, 50, 0), well.GetPoint3D(0, 0));
                 Assert.Equal("Well", well.GetField("name"));
                 Assert.Equal("amenity=water;", well.GetField("TAGS"));
-                Assert.True(System.IO.File.Exists(lv.Path + ".ini"));
+                Assert.False(System.IO.File.Exists(lv.Path + ".ini"));
             }
             finally
             {

@@ -1,5 +1,5 @@
 // What the OSM provider calls on its layers and shapes: the styler that gives the point, line and
-// polygon layers their fields and look, the layer's config (file and params), and the shape's import
+// polygon layers their fields and look, the layer's config (through the INI), and the shape's import
 // of shape bytes.
 using System.Collections.Generic;
 using System.IO;
@@ -40,54 +40,23 @@ namespace LorlaRel.NDK
     }
   }
 
-  /// <summary>A layer's config file: "[section]" and "name=value" lines.</summary>
-  public class DRAROVEL_ConfigFile
-  {
-    public readonly string Path;
-    private readonly SortedDictionary<string, SortedDictionary<string, string>> sections = new SortedDictionary<string, SortedDictionary<string, string>>();
-
-    public DRAROVEL_ConfigFile(string _path) { Path = _path; }
-
-    public void WriteString(string _section, string _name, string _value)
-    {
-      SortedDictionary<string, string> s;
-      if (!sections.TryGetValue(_section, out s)) sections[_section] = s = new SortedDictionary<string, string>();
-      s[_name] = _value;
-    }
-
-    public void Save()
-    {
-      using (var w = new StreamWriter(Path))
-        foreach (var s in sections)
-        {
-          w.WriteLine("[" + s.Key + "]");
-          foreach (var v in s.Value) w.WriteLine(v.Key + "=" + v.Value);
-        }
-    }
-  }
-
-  /// <summary>The layer's params as they are stored in its config.</summary>
+  /// <summary>The layer's params as they are stored in its config: its params section.</summary>
   public class DRAROVEL_ParamsList
   {
     private readonly DRAROVEL_LayerVector layer;
     public DRAROVEL_ParamsList(DRAROVEL_LayerVector _layer) { layer = _layer; }
 
-    public void SaveToIni(DRAROVEL_ConfigFile _ini)
+    public void SaveToIni(DRAROVEL_Ini _ini)
     {
-      DRAROVEL_ParamsSectionVector p = layer.Params;
-      var inv = System.Globalization.CultureInfo.InvariantCulture;
-      _ini.WriteString("Marker", "Size", p.Marker.Size.ToString(inv));
-      _ini.WriteString("Line", "Color", System.Drawing.ColorTranslator.ToHtml(p.Line.Color));
-      _ini.WriteString("Area", "Pattern", p.Area.Pattern.ToString());
-      _ini.WriteString("Area", "OutlineColor", System.Drawing.ColorTranslator.ToHtml(p.Area.OutlineColor));
-      _ini.WriteString("Label", "Field", p.Labels.Field);
+      _ini.SetLayer(layer);
+      layer.Params.SaveToIni(_ini);
     }
   }
 
   public partial class DRAROVEL_LayerVector
   {
-    /// <summary>The layer's own config file; null when the layer keeps its config beside its data.</summary>
-    public DRAROVEL_ConfigFile ConfigFile;
+    /// <summary>The layer's own config; null when the layer keeps its config beside its data.</summary>
+    public DRAROVEL_Ini ConfigFile;
 
     public DRAROVEL_ParamsList ParamsList { get { return new DRAROVEL_ParamsList(this); } }
 
@@ -95,9 +64,11 @@ namespace LorlaRel.NDK
     public void WriteConfig()
     {
       if (string.IsNullOrEmpty(Path)) return;
-      var ini = new DRAROVEL_ConfigFile(Path + ".ini");
-      ParamsList.SaveToIni(ini);
-      ini.Save();
+      using (var ini = new DRAROVEL_Ini(this, Path + ".ini"))
+      {
+        ParamsList.SaveToIni(ini);
+        ini.Save();
+      }
     }
   }
 
