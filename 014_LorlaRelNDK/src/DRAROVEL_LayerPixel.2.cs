@@ -35,7 +35,7 @@ namespace LorlaRel.NDK {
         try {
           fs = new DRAROVEL_BufferedFileStream( dwfilename,DRAROVEL_StreamMode.gisStreamRead ) ;
           try {
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
             scaleX = dtmp;
             // A negative X pixel size means a mirrored image. The size is kept positive and the
             // mirroring moves to scaleXFactor, which also forces the rotated path.
@@ -45,11 +45,11 @@ namespace LorlaRel.NDK {
               baseRotation = true;
             }
 
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
             coordRot1 = dtmp;
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
             coordRot2 = dtmp;
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
 
             scaleY = dtmp;
             // World files normally hold a negative Y pixel size because rows run downward. A
@@ -62,10 +62,10 @@ namespace LorlaRel.NDK {
             }
             // The last two world-file values give the top-left reference point. The extent starts
             // as that single point in both min and max.
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
             ext.XMin = dtmp;
             ext.XMax = dtmp;
-            dtmp = readRealValue( fs );
+            dtmp = ReadDoubleLine( fs );
             ext.YMin = dtmp;
             ext.YMax = dtmp;
 

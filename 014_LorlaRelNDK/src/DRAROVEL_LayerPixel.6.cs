@@ -420,7 +420,7 @@ namespace LorlaRel.NDK
     }
 
     [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    internal class T_ParseZones : DRAROVEL_Object
+    internal partial class T_ParseZones : DRAROVEL_Object
     {
         private int FCount;
         private bool FIsRGB;

@@ -288,9 +288,9 @@ namespace LorlaRel.NDK
                 // and b, so a later check rebuilds the entry from those values and can undo an
                 // earlier raise. For example, 0x000000 ends as RGB(1, 0, 0) in the RGB argument
                 // order, not as 1,1,1.
-                if (r == 0) bitmapInfo.bmiColors[i] = RGB(b, g, 1);
-                if (g == 0) bitmapInfo.bmiColors[i] = RGB(b, 1, r);
-                if (b == 0) bitmapInfo.bmiColors[i] = RGB(1, g, r);
+                if (r == 0) bitmapInfo.bmiColors[i] = RGB(b, g, (byte)1);
+                if (g == 0) bitmapInfo.bmiColors[i] = RGB(b, (byte)1, r);
+                if (b == 0) bitmapInfo.bmiColors[i] = RGB((byte)1, g, r);
             }
         }
         #endregion makeBitmapPaletteSafe
@@ -551,7 +551,7 @@ namespace LorlaRel.NDK
 
             // Brightness is added to every channel before the per-channel contrast adjustment is
             // applied.
-            me.fillRGBTriple( ref mapRGB                        , 
+            me.ApplyBrightnessContrast( ref mapRGB                        , 
                               me.Params.Pixel.Red + Params.Pixel.Brightness  ,
                               me.Params.Pixel.Green + Params.Pixel.Brightness,
                               me.Params.Pixel.Blue + Params.Pixel.Brightness ,
@@ -827,9 +827,9 @@ namespace LorlaRel.NDK
             // Screen Y grows downwards while the extent grows upwards, so the top comes from
             // e.YMax. Right and bottom are rounded up through the 0.4999 offset so that
             // neighbouring strips do not leave gaps.
-            r = Rect(workDestRect.Left, (int)(workDestRect.Top + Trunc(workScrExtent.YMax) - Trunc(e.YMax)),
-                        (int)Round(0.4999 + workScrExtent.XMax),
-                        (int)(workDestRect.Top + Round(0.4999 + workScrExtent.YMax) - Trunc(e.YMin))
+            r = Rect(workDestRect.Left, (int)(workDestRect.Top + Trunc(savedExtent.YMax) - Trunc(e.YMax)),
+                        (int)Round(0.4999 + savedExtent.XMax),
+                        (int)(workDestRect.Top + Round(0.4999 + savedExtent.YMax) - Trunc(e.YMin))
                         );
             return r;
         }
@@ -857,12 +857,12 @@ namespace LorlaRel.NDK
 
             // The image extent is divided into rowsNr equal bands numbered upwards from YMin. For
             // example, YMin 0, YMax 100 and rowsNr 4 make band 1 cover 25..50.
-            dy = (workImgExtent.YMax - workImgExtent.YMin) / rowsNr;
+            dy = (workImageExtent.YMax - workImageExtent.YMin) / rowsNr;
 
             DRAROVEL_Extent r = new DRAROVEL_Extent() ;
-            r.XMax = workImgExtent.XMax;
-            r.XMin = workImgExtent.XMin;
-            r.YMin = workImgExtent.YMin + _r * dy;
+            r.XMax = workImageExtent.XMax;
+            r.XMin = workImageExtent.XMin;
+            r.YMin = workImageExtent.YMin + _r * dy;
             r.YMax = r.YMin + dy;
             return r;
         }
@@ -890,12 +890,12 @@ namespace LorlaRel.NDK
             me = this;
 
             // Screen bands are numbered downwards from YMax, so band 0 is the top of the screen.
-            dy = (workScrExtent.YMax - workScrExtent.YMin) / rowsNr;
+            dy = (savedExtent.YMax - savedExtent.YMin) / rowsNr;
             DRAROVEL_Extent r = new DRAROVEL_Extent() ;
-            r.XMax = workScrExtent.XMax;
-            r.YMax = workScrExtent.YMax - _r * dy;
+            r.XMax = savedExtent.XMax;
+            r.YMax = savedExtent.YMax - _r * dy;
             r.YMin = r.YMax - dy;
-            r.XMin = workScrExtent.XMin;
+            r.XMin = savedExtent.XMin;
             return r;
         }
         #endregion getScrViewExtent

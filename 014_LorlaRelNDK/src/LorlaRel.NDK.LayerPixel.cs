@@ -77,7 +77,7 @@ namespace LorlaRel.NDK {
     protected double           sizeShadow        = 0.0;
     protected bool             isShadow          = false;
     protected float[][]        impGrid           = null;
-    protected DRAROVEL_PrevShadow  prevShadow        = null;
+    protected DRAROVEL_PrevShadow  prevShadow        = new DRAROVEL_PrevShadow();
 
     #endregion
 

@@ -711,7 +711,7 @@ namespace LorlaRel.NDK
             extZoom = setFileScaleXY( wd, FBitWidth, ha, FBitHeight );
           }
 
-          if ( !prepareDrawParams( _wext, ref _extT, ref _offsetX, ref _offsetY, ref _bmwidth, ref _bmheight, ref _rect,
+          if ( !PrepareViewRects( _wext, ref _extT, ref _offsetX, ref _offsetY, ref _bmwidth, ref _bmheight, ref _rect,
                                    P_ScrEnv, extL, ref P_ImgEnv, ref _scrView, ref _buffext, ref _auxext,
                                    ref _bldHalf, ref _scrH, ref _scrW, ref _capV, ref _capH ) )
             return rv;
@@ -954,7 +954,7 @@ namespace LorlaRel.NDK
               // we should check partial transparent before black-px convertion
               if ( isEffectivePartialTransparent )
               {
-                drawPartialTransparent( _scrW, _rescalW, _scrH, _rescalH, _scrView,
+                DrawResampledImage( _scrW, _rescalW, _scrH, _rescalH, _scrView,
                                         _fitY, _buffer2, _buffPrec ) ;
               }
               else

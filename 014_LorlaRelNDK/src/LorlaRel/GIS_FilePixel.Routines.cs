@@ -36,6 +36,8 @@ namespace LorlaRel {
 
 		}
 
+		// The LRU cache of the ADO pixel store (DRAROVEL_FilePixelStoreAbstract2), which stays out of the build.
+#if GIS_PIXELSTORE
 		/// <summary>
 		/// List of LRU items.
 		/// </summary>
@@ -223,6 +225,7 @@ namespace LorlaRel {
 
 		}
 
+#endif
 		/// <summary>
 		/// Abstract class for all pixel file storage classes.
 		/// </summary>

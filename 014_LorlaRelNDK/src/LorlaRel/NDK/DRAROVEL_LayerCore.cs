@@ -27,9 +27,9 @@ namespace LorlaRel.NDK
     public void CopyTo(DRAROVEL_FieldList _target) { _target.Clear(); _target.AddRange(this); }
   }
 
-  public abstract class DRAROVEL_LayerAbstract : DRAROVEL_BaseObjectDisposable
+  public abstract partial class DRAROVEL_LayerAbstract : DRAROVEL_BaseObjectDisposable
   {
-    private DRAROVEL_Extent FExtent = __Global.GisNoWorld();
+    protected internal DRAROVEL_Extent FExtent = __Global.GisNoWorld();
     private DRAROVEL_CSCoordinateSystem FCS;
 
     public string Name = "";
@@ -44,7 +44,8 @@ namespace LorlaRel.NDK
     /// <summary>The field whose value names the sublayer a shape is drawn with.</summary>
     public string SubLayersField = "";
     public readonly DRAROVEL_Layer3D View3D = new DRAROVEL_Layer3D();
-    public DRAROVEL_ParamsSectionVector Params = new DRAROVEL_ParamsSectionVector();
+    /// <summary>The layer's look: a vector section for vector layers, a pixel section for pixel layers.</summary>
+    public DRAROVEL_ParamsSection Params;
 
     public DRAROVEL_CSCoordinateSystem CS
     {
@@ -52,7 +53,7 @@ namespace LorlaRel.NDK
       set { FCS = value; }
     }
 
-    public virtual DRAROVEL_Extent Extent { get { return FExtent; } set { FExtent = value; } }
+    public virtual DRAROVEL_Extent Extent { get { return FExtent; } set { setExtent(value); } }
 
     public virtual DRAROVEL_Extent3D Extent3D
     {
@@ -60,7 +61,8 @@ namespace LorlaRel.NDK
       set { FExtent = __Global.GisExtent(value.XMin, value.YMin, value.XMax, value.YMax); }
     }
 
-    public virtual void Open() { }
+    /// <summary>Sets the layer up once (setUp); vector layers also count their extent.</summary>
+    public virtual void Open() { if (FIsOpened) return; setUp(); FIsOpened = true; }
 
     /// <summary>Whether a path may be opened by this kind of layer (format layers look at the file).</summary>
     public virtual bool PreRecognize(string _path, ref string _newPath) { return !string.IsNullOrEmpty(_path); }
@@ -140,9 +142,10 @@ namespace LorlaRel.NDK
     public bool DirectMode;
     public bool IgnoreShapeParams;
     public DRAROVEL_DimensionType DefaultDimension = DRAROVEL_DimensionType.gisDimensionType2D;
+    public new DRAROVEL_ParamsSectionVector Params { get { return (DRAROVEL_ParamsSectionVector)base.Params; } set { base.Params = value; } }
 
     /// <summary>Cursor 0, the layer's own (FindFirst/FindNext), is opened here.</summary>
-    public DRAROVEL_LayerVector() { cursorOpen(); }
+    public DRAROVEL_LayerVector() { base.Params = new DRAROVEL_ParamsSectionVector(); cursorOpen(); }
 
     protected override void doDestroy() { Items.Clear(); base.doDestroy(); }
 
@@ -276,22 +279,18 @@ namespace LorlaRel.NDK
     public SetTypes.Set<DRAROVEL_ShapeType> SupportedShapes { get { return FSupportedShapes; } set { FSupportedShapes = value; } }
     public SetTypes.Set<DRAROVEL_DimensionType> SupportedDimensions { get { return FSupportedDimensions; } set { FSupportedDimensions = value; } }
     protected internal DateTime FAge;
-    protected internal string FFileInfo = "";
     protected internal bool smartSizePointsDrawing;
 
-    protected internal virtual void setUp() { }
+    protected internal override void setUp() { }
     /// <summary>The last step of Open, after setUp (layers set their shapes' params here).</summary>
     protected internal virtual void setUp3() { }
 
-    protected internal bool FIsOpened;
     protected internal bool FIsModified { get { return IsModified; } set { IsModified = value; } }
-    /// <summary>A stream the layer reads instead of Path.</summary>
-    public System.IO.Stream Stream;
     /// <summary>The format the layer's file was read in.</summary>
     public string FileInfo { get { return FFileInfo; } }
 
     /// <summary>Whether the layer or one of its shapes was changed since it was read or saved.</summary>
-    public bool MustSave()
+    public override bool MustSave()
     {
       if (IsModified) return true;
       foreach (DRAROVEL_Shape s in Items) if (s.IsModified || s.IsDeleted) return true;

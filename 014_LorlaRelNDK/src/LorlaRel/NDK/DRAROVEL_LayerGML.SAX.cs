@@ -340,7 +340,7 @@ namespace LorlaRel.NDK
 
 namespace LorlaRel.RTL
 {
-  public static class SysUtils
+  public static partial class SysUtils
   {
     public static bool DeleteFile(string _path) { return __Global.DeleteFile(_path); }
     public static bool RenameFile(string _old, string _new) { return __Global.RenameFile(_old, _new); }

@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace LorlaRel.NDK
 {
-  public class DRAROVEL_Viewer
+  public partial class DRAROVEL_Viewer
   {
     public DRAROVEL_CSCoordinateSystem CS;
     public DRAROVEL_Extent Extent = __Global.GisNoWorld();
@@ -57,12 +57,12 @@ namespace LorlaRel.NDK
   }
 
   /// <summary>A drawing surface over System.Drawing.Graphics.</summary>
-  public class DRAROVEL_ViewerCanvas
+  public partial class DRAROVEL_ViewerCanvas
   {
     public class TFont { public string Name = "Arial"; public float Size = 8; public Color Color = Color.Black; public int Height { get { return -(int)Math.Round(Size * 96 / 72); } } }
-    public class TBrush { public Color Color = Color.White; }
+    public class TBrush { public Color Color = Color.White; public DRAROVEL_BrushStyle Style = DRAROVEL_BrushStyle.gisBsSolid; }
 
-    private readonly Graphics FGraphics;
+    private Graphics FGraphics;
     public readonly TFont Font = new TFont();
     public readonly TBrush Brush = new TBrush();
 

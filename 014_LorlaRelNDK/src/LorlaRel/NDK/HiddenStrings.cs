@@ -14,7 +14,7 @@ namespace LorlaRel.NDK
   {
     // The switches whose call sites skip their code when the switch answers true.
     static readonly System.Collections.Generic.HashSet<int> off = new System.Collections.Generic.HashSet<int> {
-      736, 740, 7856, 13792, 13880, 14052, 7860, 7864, 7868, 7872, 7876, 7880, 7892, 7896, 10112, 10116, 10124, 10128, 10180, 10192, 10196, 10208, 10240, 10248, 10252, 10376, 10388, 11304, 11316, 11324, 13652, 13948, 13964, 14068, 14076, 14204, 14208, 14252, 14408, 14412, 14420, 14456, 14460, 14468, 14480, 10188, 10244 };
+      736, 740, 7856, 13792, 13880, 14052, 7860, 7864, 7868, 7872, 7876, 7880, 7892, 7896, 10112, 10116, 10124, 10128, 10180, 10192, 10196, 10208, 10240, 10248, 10252, 10376, 10388, 11304, 11316, 11324, 13652, 13948, 13964, 14068, 14076, 14204, 14208, 14252, 14408, 14412, 14420, 14456, 14460, 14468, 14480, 10188, 10244, 2896, 2900, 2904, 2908, 2912, 2928, 2944 };
 
     public static bool On(int _key) { return !off.Contains(_key); }
     public static string Text(int _key) { return "#" + _key.ToString(System.Globalization.CultureInfo.InvariantCulture); }

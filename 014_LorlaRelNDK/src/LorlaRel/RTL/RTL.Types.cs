@@ -121,6 +121,7 @@ namespace LorlaRel.RTL
   public static class SystemUnit
   {
     public static void SetLength<T>(ref T[] _arr, int _len) { __Global.SetLength(ref _arr, _len); }
+    public static void SetLength<T>(ref T[][] _arr, int _len1, int _len2) { __Global.SetLength(ref _arr, _len1, _len2); }
   }
 }
 
