@@ -36,5 +36,52 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(0, lp.MinHeight);
             Assert.Equal(49, lp.MaxHeight);
         }
+
+        private static DRAROVEL_LayerPixel filledGrid()
+        {
+            var lp = grid();
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = c * 10; }
+            lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src);
+            return lp;
+        }
+
+        [Fact]
+        public void RampColoursTheGridInGetBitmap()
+        {
+            var lp = filledGrid();
+            lp.GenerateRamp(0x0000FF, 0x00FF00, 0xFF0000, 0, 45, 90, true, 45, 45, null, true);
+            Assert.True(lp.Params.Pixel.AltitudeMapZones.Count > 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var bmp = new Bitmap(10, 5, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 100, 50), bmp));
+                Color a = bmp.GetPixel(0, 2), b = bmp.GetPixel(9, 2);
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), a.ToArgb());
+                Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), b.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void BitmapPutThenGetBack()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var src = new Bitmap(2, 2, PixelFormat.Format24bppRgb))
+            using (var dst = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            {
+                src.SetPixel(0, 0, Color.FromArgb(200, 10, 20)); src.SetPixel(1, 0, Color.FromArgb(10, 200, 20));
+                src.SetPixel(0, 1, Color.FromArgb(10, 20, 200)); src.SetPixel(1, 1, Color.FromArgb(100, 100, 100));
+                Assert.True(lp.PutBitmap(Ndk.GisExtent(20, 0, 40, 20), src));
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 40, 20), dst));
+                Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), dst.GetPixel(2, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), dst.GetPixel(3, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), dst.GetPixel(2, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(100, 100, 100).ToArgb(), dst.GetPixel(3, 1).ToArgb());
+            }
+        }
     }
 }

@@ -65,7 +65,8 @@ namespace LorlaRel.NDK
       paramsCache.Add(p);
     }
 
-    /// <summary>Colour (0x00RRGGBB) of a grid value: the altitude zone holding it, else a grey ramp over
+    /// <summary>Colour (0x00RRGGBB) of a grid value: the first altitude zone holding it (min included, max not,
+    /// but a zone of one value holds it), else a grey ramp over
     /// MinZ..MaxZ; shaded by the slope while hillshade is on. A no-data value resets the shading.</summary>
     public uint GetColorRamp(float _value)
     {
@@ -73,7 +74,7 @@ namespace LorlaRel.NDK
       bool found = false;
       if (altitudeZones != null)
         for (int i = 0; i < altitudeZones.Length; i++)
-          if (_value >= altitudeZones[i].MinVal && _value <= altitudeZones[i].MaxVal) { color = altitudeZones[i].Color; found = true; break; }
+          if (_value >= altitudeZones[i].MinVal && (_value < altitudeZones[i].MaxVal || altitudeZones[i].MinVal == altitudeZones[i].MaxVal)) { color = altitudeZones[i].Color; found = true; break; }
       if (!found && _value != FNoDataValue)
       {
         int l = FMaxZ > FMinZ ? (int)Math.Round(255.0 * (_value - FMinZ) / (FMaxZ - FMinZ)) : 255;

@@ -102,6 +102,8 @@ namespace LorlaRel.RTL
     static readonly Regex fmtRx = new Regex(@"%(?:(\d+|\*):)?(-)?(\d+|\*)?(?:\.(\d+|\*))?([dDuUxXeEfFgGnNmMpPsS%])");
     public static string Format(string _fmt, object[] _args)
     {
+      // the converted files also pass .NET composite formats ("{0}..{1}"), which hold no Delphi directive
+      if (_fmt != null && _fmt.IndexOf('%') < 0 && _fmt.IndexOf('{') >= 0) return string.Format(inv, _fmt, _args);
       int next = 0;
       return fmtRx.Replace(_fmt ?? "", m =>
       {
