@@ -83,5 +83,54 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(100, 100, 100).ToArgb(), dst.GetPixel(3, 1).ToArgb());
             }
         }
+
+        [Fact]
+        public void HistogramCountsTheColoursOfTheImage()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var src = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            using (var dst = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 4; x++) { src.SetPixel(x, 0, Color.FromArgb(200, 50, 10)); src.SetPixel(x, 1, Color.FromArgb(100, 50, 20)); }
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 40, 20), src);
+                lp.Params.Pixel.Histogram = true;
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 40, 20), dst));
+            }
+            Assert.Equal(4, lp.hisRed[200]);
+            Assert.Equal(4, lp.hisRed[100]);
+            Assert.Equal(8, lp.hisGreen[50]);
+            Assert.Equal(4, lp.hisBlue[10]);
+            Assert.Equal(4, lp.hisBlue[20]);
+        }
+
+        // One grey zone over the grid; hillshade lightens a rising slope and darkens flat ground.
+        [Fact]
+        public void HillshadeShadesTheRampBySlope()
+        {
+            Func<bool, Color[]> row = shadow =>
+            {
+                var lp = grid();
+                var src = new float[5][];
+                for (int r = 0; r < 5; r++) src[r] = new float[] { 0, 0, 0, 0, 0, 10, 20, 30, 40, 50 };
+                lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src);
+                lp.Params.Pixel.AltitudeMapZones.Add("0..60, color=RGB:808080");
+                lp.Params.Pixel.GridShadow = shadow;
+                lp.Viewer = new DRAROVEL_Viewer();
+                lp.Open();
+                using (var bmp = new Bitmap(10, 5, PixelFormat.Format24bppRgb))
+                {
+                    Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 100, 50), bmp));
+                    return new[] { bmp.GetPixel(3, 2), bmp.GetPixel(8, 2) };
+                }
+            };
+            Color[] plain = row(false), shaded = row(true);
+            Assert.Equal(128, plain[0].R);
+            Assert.Equal(128, plain[1].R);
+            Assert.True(shaded[0].R < 128);
+            Assert.True(shaded[1].R > 128);
+        }
     }
 }
