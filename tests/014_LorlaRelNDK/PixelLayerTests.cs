@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using LorlaRel.NDK;
+using Xunit;
+using Ndk = LorlaRel.NDK.__Global;
+
+namespace Tests.LorlaRelNDK
+{
+    public class PixelLayerTests
+    {
+        // A 10 x 5 grid over 0..100 x 0..50 (cells of 10 units), built in memory.
+        private static DRAROVEL_LayerPixel grid()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 100, 50), 10, 5, true, 0);
+            return lp;
+        }
+
+        [Fact]
+        public void GridPutThenGetAndReadLine()
+        {
+            var lp = grid();
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = r * 10 + c; }
+            Assert.True(lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src));
+
+            var line = new float[10];
+            Assert.Equal(10, lp.ReadGridLine(ref line, 2, 0, 10));
+            Assert.Equal(new float[] { 20, 21, 22, 23, 24, 25, 26, 27, 28, 29 }, line);
+
+            var back = new float[2][] { new float[3], new float[3] };
+            Assert.True(lp.GetGrid(Ndk.GisExtent(20, 30, 50, 50), back));
+            Assert.Equal(new float[] { 2, 3, 4 }, back[0]);
+            Assert.Equal(new float[] { 12, 13, 14 }, back[1]);
+            Assert.Equal(0, lp.MinHeight);
+            Assert.Equal(49, lp.MaxHeight);
+        }
+
+        private static DRAROVEL_LayerPixel filledGrid()
+        {
+            var lp = grid();
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = c * 10; }
+            lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src);
+            return lp;
+        }
+
+        [Fact]
+        public void RampColoursTheGridInGetBitmap()
+        {
+            var lp = filledGrid();
+            lp.GenerateRamp(0x0000FF, 0x00FF00, 0xFF0000, 0, 45, 90, true, 45, 45, null, true);
+            Assert.True(lp.Params.Pixel.AltitudeMapZones.Count > 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var bmp = new Bitmap(10, 5, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 100, 50), bmp));
+                Color a = bmp.GetPixel(0, 2), b = bmp.GetPixel(9, 2);
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), a.ToArgb());
+                Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), b.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void BitmapPutThenGetBack()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var src = new Bitmap(2, 2, PixelFormat.Format24bppRgb))
+            using (var dst = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            {
+                src.SetPixel(0, 0, Color.FromArgb(200, 10, 20)); src.SetPixel(1, 0, Color.FromArgb(10, 200, 20));
+                src.SetPixel(0, 1, Color.FromArgb(10, 20, 200)); src.SetPixel(1, 1, Color.FromArgb(100, 100, 100));
+                Assert.True(lp.PutBitmap(Ndk.GisExtent(20, 0, 40, 20), src));
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 40, 20), dst));
+                Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), dst.GetPixel(2, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), dst.GetPixel(3, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), dst.GetPixel(2, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(100, 100, 100).ToArgb(), dst.GetPixel(3, 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void HistogramCountsTheColoursOfTheImage()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var src = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            using (var dst = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 4; x++) { src.SetPixel(x, 0, Color.FromArgb(200, 50, 10)); src.SetPixel(x, 1, Color.FromArgb(100, 50, 20)); }
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 40, 20), src);
+                lp.Params.Pixel.Histogram = true;
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 40, 20), dst));
+            }
+            Assert.Equal(4, lp.hisRed[200]);
+            Assert.Equal(4, lp.hisRed[100]);
+            Assert.Equal(8, lp.hisGreen[50]);
+            Assert.Equal(4, lp.hisBlue[10]);
+            Assert.Equal(4, lp.hisBlue[20]);
+        }
+
+        // One grey zone over the grid; hillshade lightens a rising slope and darkens flat ground.
+        [Fact]
+        public void HillshadeShadesTheRampBySlope()
+        {
+            Func<bool, Color[]> row = shadow =>
+            {
+                var lp = grid();
+                var src = new float[5][];
+                for (int r = 0; r < 5; r++) src[r] = new float[] { 0, 0, 0, 0, 0, 10, 20, 30, 40, 50 };
+                lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src);
+                lp.Params.Pixel.AltitudeMapZones.Add("0..60, color=RGB:808080");
+                lp.Params.Pixel.GridShadow = shadow;
+                lp.Viewer = new DRAROVEL_Viewer();
+                lp.Open();
+                using (var bmp = new Bitmap(10, 5, PixelFormat.Format24bppRgb))
+                {
+                    Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 100, 50), bmp));
+                    return new[] { bmp.GetPixel(3, 2), bmp.GetPixel(8, 2) };
+                }
+            };
+            Color[] plain = row(false), shaded = row(true);
+            Assert.Equal(128, plain[0].R);
+            Assert.Equal(128, plain[1].R);
+            Assert.True(shaded[0].R < 128);
+            Assert.True(shaded[1].R > 128);
+        }
+    }
+}
