@@ -114,7 +114,7 @@ namespace LorlaRel.NDK
 			FSubType            = __Global.ConvertSubTypeSet(
                                     __Global.ConvertSubTypeSet( FSubType ) +
                                     new SetTypes.Set<DRAROVEL_LayerSubType>(
-                                      new byte[] { (byte)( 1 << (int)DRAROVEL_LayerSubType.WebTiles ) }
+                                      new byte[] { (byte)DRAROVEL_LayerSubType.WebTiles }
                                     )
                                   ) ;
 	        FIncrementalPaint   = true;

@@ -9,6 +9,7 @@ using System.Security;
 using System.Text;
 using System.Threading;
 using LorlaRel.NDK;
+using Ndk = LorlaRel.NDK.__Global;
 using Xunit;
 
 namespace Tests.LorlaRelNDK
@@ -82,15 +83,48 @@ namespace Tests.LorlaRelNDK
 
     public class WebLayerTests
     {
+        // The layer's open path reads the capabilities through DRAROVEL_XMLDocument_WMS, whose type
+        // initialiser compares a public-key-token hash: it stays in force, so no WMS layer opens.
         [Fact]
-        public void WmsCapabilitiesAreRefusedByTheirIntegrityCheck()
+        public void WmsLayerOpenIsRefusedByTheCapabilitiesIntegrityCheck()
+        {
+            using (var server = new MapServer())
+            {
+                var wms = new DRAROVEL_LayerWMS { Path = server.Url + "wms?SERVICE=WMS&LAYERS=roads" };
+                var e = Assert.Throws<EGIS_Exception>(() => wms.Open());
+                Assert.IsType<TypeInitializationException>(e.InnerException);
+                Assert.IsType<SecurityException>(e.InnerException.InnerException);
+                Assert.Contains("REQUEST=GetCapabilities", server.Requests[0]);
+            }
+        }
+
+        // What runs without the capabilities: the map request the layer's Draw sends and the PNG layer it
+        // opens on the answer, whose bitmap is the server's picture.
+        [Fact]
+        public void WmsMapIsAskedAndItsPngReadAsPixels()
         {
             using (var server = new MapServer())
             {
                 var wms = new DRAROVEL_FileWMS(null, null);
-                var e = Assert.Throws<TypeInitializationException>(() => wms.Load(server.Url + "wms?SERVICE=WMS", null));
-                Assert.IsType<SecurityException>(e.InnerException);
-                Assert.Contains("REQUEST=GetCapabilities", server.Requests[0]);
+                Assert.Throws<TypeInitializationException>(() => wms.Load(server.Url + "wms?SERVICE=WMS", null));
+                wms.SelectedSRS = "EPSG:4326";
+                var layers = new DRAROVEL_StringList();
+                layers.Add("roads");
+                DRAROVEL_HttpResponse r = wms.GetMap(Ndk.GisExtent(10, 20, 30, 30), "image/png", 40, 20, layers);
+                Assert.Equal(200, r.Status);
+                Assert.Equal(DRAROVEL_Type.PNG, Ndk.DecodeContentType(r.ContentType, true));
+                Assert.Contains("BBOX=10,20,30,30", wms.LastUrl);
+                Assert.Contains("WIDTH=40&HEIGHT=20", wms.LastUrl);
+
+                var png = new DRAROVEL_LayerPNG { Stream = r.Stream };
+                png.Open();
+                png.Extent = Ndk.GisExtent(10, 20, 30, 30);
+                using (var bmp = new Bitmap(40, 20))
+                {
+                    png.GetBitmap(Ndk.GisExtent(10, 20, 30, 30), bmp);
+                    Color c = bmp.GetPixel(20, 10);
+                    Assert.Equal(Color.Blue.ToArgb(), c.ToArgb());
+                }
             }
         }
     }

@@ -30,7 +30,8 @@ namespace LorlaRel.NDK
   public abstract partial class DRAROVEL_LayerAbstract : DRAROVEL_BaseObjectDisposable
   {
     protected internal DRAROVEL_Extent FExtent = __Global.GisNoWorld();
-    private DRAROVEL_CSCoordinateSystem FCS;
+    protected internal DRAROVEL_CSCoordinateSystem FCS;
+    protected internal DRAROVEL_LayerSubType FSubType;
 
     public string Name = "";
     public string Caption = "";
@@ -50,8 +51,9 @@ namespace LorlaRel.NDK
     public DRAROVEL_CSCoordinateSystem CS
     {
       get { if (FCS == null) FCS = new DRAROVEL_CSCoordinateSystem(); return FCS; }
-      set { FCS = value; }
+      set { setCS(value); }
     }
+    protected virtual void setCS(DRAROVEL_CSCoordinateSystem _value) { FCS = _value; }
 
     public virtual DRAROVEL_Extent Extent { get { return FExtent; } set { setExtent(value); } }
 
@@ -273,7 +275,6 @@ namespace LorlaRel.NDK
     }
     protected internal T_cursorState[] cursorState = new T_cursorState[0];
     public string Scope = "";
-    protected internal DRAROVEL_LayerSubType FSubType;
     protected internal SetTypes.Set<DRAROVEL_ShapeType> FSupportedShapes;
     protected internal SetTypes.Set<DRAROVEL_DimensionType> FSupportedDimensions;
     public SetTypes.Set<DRAROVEL_ShapeType> SupportedShapes { get { return FSupportedShapes; } set { FSupportedShapes = value; } }

@@ -258,7 +258,7 @@ namespace LorlaRel.NDK
     public object GetFieldEx(string _name) { return GetField(_name); }
   }
 
-  public partial class DRAROVEL_LayerVector
+  public abstract partial class DRAROVEL_LayerAbstract
   {
     /// <summary>A setting of the layer's format, from the global metadata (Metadata[name]).</summary>
     protected internal string ReadConfigParam(string _name) { return __Global.GisMetadata().get_Values(_name); }

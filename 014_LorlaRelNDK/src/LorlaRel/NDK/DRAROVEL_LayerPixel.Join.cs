@@ -20,7 +20,8 @@ namespace LorlaRel.NDK
     protected internal List<DRAROVEL_ParamsSection> paramsCache = new List<DRAROVEL_ParamsSection>();
 
     /// <summary>Whether the layer draws during an incremental (stepwise) paint of the viewer.</summary>
-    public bool IncrementalPaint { get; set; }
+    protected internal bool FIncrementalPaint;
+    public bool IncrementalPaint { get { return FIncrementalPaint; } set { FIncrementalPaint = value; } }
 
     public DRAROVEL_LayerPixel()
     {
