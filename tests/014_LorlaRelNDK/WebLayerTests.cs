@@ -127,5 +127,61 @@ namespace Tests.LorlaRelNDK
                 }
             }
         }
+
+        // Levels as setUp makes them for one 256-pixel tile over the world in degrees at level 0.
+        sealed class WorldTiles : DRAROVEL_LayerWebTiles
+        {
+            public WorldTiles(string _url)
+            {
+                lstUrl = new DRAROVEL_StringList();
+                lstUrl.Add(_url);
+                extTilesArea = Ndk.GisExtent(-180, -90, 180, 90);
+                ptTileSize = new Point(256, 256);
+                ptTilesCount = new Point(1, 1);
+                iDpi = 96;
+                iEndLevel = 3;
+                for (int i = 0; i <= iEndLevel; i++)
+                {
+                    var lod = new DRAROVEL_LayerWebTileLod { Id = i.ToString(), TopLeft = Ndk.GisPoint(-180, 90), TileSize = ptTileSize };
+                    lod.TilesRange = LorlaRel.RTL.__Global.Rect(0, 0, (1 << i) - 1, (1 << i) - 1);
+                    lod.Resolution = 360.0 / (256 * (1 << i));
+                    lstLod.Add(lod);
+                }
+                CS = DRAROVEL_CSFactory.ByEPSG(4326);
+                Extent = extTilesArea;
+            }
+        }
+
+        // The parameter names of the tile layer's setUp are blank in its file, so it never finds its
+        // server address and refuses; a layer given its levels computes, fetches and caches the tiles.
+        [Fact]
+        public void WebTilesOfTheViewAreFetchedOnceThenReadFromTheCache()
+        {
+            using (var server = new MapServer())
+            {
+                var refused = new DRAROVEL_LayerWebTiles { Path = "=" + server.Url + "tile.png" };
+                var e = Assert.Throws<EGIS_Exception>(() => refused.Open());
+                Assert.IsType<EGIS_Exception>(e.InnerException);   // the bad parameter
+
+                using (var screen = new Bitmap(512, 256))
+                {
+                    var viewer = new DRAROVEL_Viewer { CS = DRAROVEL_CSFactory.ByEPSG(4326), Zoom = 512 / 360.0, Viewport = Ndk.GisPoint(-180, 90) };
+                    viewer.Canvas = new DRAROVEL_ViewerCanvas(screen);
+                    var tiles = new WorldTiles(server.Url + "tile.png") { Viewer = viewer };
+
+                    var world = Ndk.GisExtent(-180, -90, 180, 90);
+                    using (var bmp = new Bitmap(360, 180))
+                    {
+                        Assert.True(tiles.GetBitmapInternal(world, bmp));
+                        Assert.Equal(4, server.Requests.Count);     // level 1: 2 x 2 tiles of 180 degrees
+                        Assert.Equal(Color.Green.ToArgb(), bmp.GetPixel(90, 90).ToArgb());
+                        Assert.Equal(Color.Green.ToArgb(), bmp.GetPixel(270, 45).ToArgb());
+
+                        Assert.True(tiles.GetBitmapInternal(world, bmp));
+                        Assert.Equal(4, server.Requests.Count);
+                    }
+                }
+            }
+        }
     }
 }

@@ -135,13 +135,13 @@ namespace LorlaRel.NDK
       string d = Path.GetDirectoryName(_path ?? "");
       return string.IsNullOrEmpty(d) ? "" : d + Path.DirectorySeparatorChar;
     }
-    public static string GetFileDir(string _path) { return Path.GetDirectoryName(_path ?? "") ?? ""; }
+    public static string GetFileDir(string _path) { return string.IsNullOrEmpty(_path) ? "" : Path.GetDirectoryName(_path) ?? ""; }
     public static string GetPathNoExt(string _path) { return string.IsNullOrEmpty(_path) ? "" : Path.ChangeExtension(_path, null); }
-    /// <summary>The path made absolute against _dir (or the working folder when _dir is empty).</summary>
+    /// <summary>The path made absolute against _dir (or the working folder when _dir is empty); a server address stays.</summary>
     public static string GetPathAbsolute(string _dir, string _path)
     {
       if (string.IsNullOrEmpty(_path)) return "";
-      if (Path.IsPathRooted(_path)) return _path;
+      if (Path.IsPathRooted(_path) || IsServerPath(_path)) return _path;
       return Path.GetFullPath(Path.Combine(string.IsNullOrEmpty(_dir) ? Directory.GetCurrentDirectory() : _dir, _path));
     }
     /// <summary>The name a file is written under before it replaces _path.</summary>
