@@ -1,6 +1,7 @@
 // The TIFF strip decoder the TIFF layer calls (its decode state, the strip list record and the
 // uncompressed, PackBits, LZW and Deflate line decoders). Deflate goes through
-// System.IO.Compression.DeflateStream. A line is taken from its strip, which is decoded whole once.
+// System.IO.Compression.DeflateStream; JPEG strips through System.Drawing. CCITT lines are refused.
+// A line is taken from its strip, which is decoded whole once.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -72,6 +73,81 @@ namespace LorlaRel.NDK
     public void ZLIBDecodeLine(int _line, int _index)
     {
       decodeLine(_line, inflate);
+    }
+
+    private int jpegComponents = 3;
+
+    /// <summary>The reduction the JPEG decoder gives for the one asked for: always 1 (full size).</summary>
+    public int JpegScale(int _scale)
+    {
+      return 1;
+    }
+
+    /// <summary>Colour components of the JPEG data (1 grey, 3 colour).</summary>
+    public void ComponentsJpeg(int _count)
+    {
+      if (_count > 0) jpegComponents = _count;
+    }
+
+    /// <summary>A JPEG strip or tile (its tables first when the page keeps them apart), in file sample order.</summary>
+    public void JpegDecodeLine(int _line, int _index)
+    {
+      decodeLine(_line, unJpeg);
+    }
+
+    public void Group3DecodeLine(int _line) { notSupported(); }
+    public void Group4DecodeLine(int _line) { notSupported(); }
+    public void HuffmanRLEDecodeLine(int _line) { notSupported(); }
+
+    // CCITT (fax) compression is not decoded.
+    private void notSupported()
+    {
+      throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_BADPIXELFORMAT), DecodeState.Compression.ToString(), 0);
+    }
+
+    private byte[] unJpeg(byte[] _raw, int _size)
+    {
+      MemoryStream ms = new MemoryStream();
+      byte[] tables = DecodeState.jpegTables;
+      int skip = 0;
+      if (tables != null && tables.Length > 4)
+      {
+        int n = tables.Length;
+        if (tables[n - 2] == 0xFF && tables[n - 1] == 0xD9) n -= 2;   // the tables' EOI
+        ms.Write(tables, 0, n);
+        if (_raw.Length > 1 && _raw[0] == 0xFF && _raw[1] == 0xD8) skip = 2;  // the strip's SOI
+      }
+      ms.Write(_raw, skip, _raw.Length - skip);
+      ms.Position = 0;
+      byte[] res = new byte[_size];
+      int rowBytes = (int)DecodeState.RowBytes;
+      using (var bmp = new System.Drawing.Bitmap(ms))
+      {
+        var rect = new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height);
+        var data = bmp.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+        try
+        {
+          byte[] row = new byte[data.Stride];
+          int pixels = Math.Min(bmp.Width, (int)DecodeState.RowPixels);
+          for (int y = 0; y < bmp.Height && (y + 1) * rowBytes <= _size; y++)
+          {
+            System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, data.Stride);
+            int o = y * rowBytes;
+            for (int x = 0; x < pixels; x++)
+            {
+              if (jpegComponents == 1) res[o + x] = row[3 * x + 1];
+              else
+              {   // the bitmap holds B,G,R; the file order is R,G,B
+                res[o + 3 * x] = row[3 * x + 2];
+                res[o + 3 * x + 1] = row[3 * x + 1];
+                res[o + 3 * x + 2] = row[3 * x];
+              }
+            }
+          }
+        }
+        finally { bmp.UnlockBits(data); }
+      }
+      return res;
     }
 
     private void decodeLine(int _line, Func<byte[], int, byte[]> _decode)
