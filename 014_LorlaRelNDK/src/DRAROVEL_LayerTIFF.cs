@@ -21,7 +21,6 @@ namespace LorlaRel.NDK
         private bool FSwapBytes;
         private bool FIsBigTiff;
         private int FExtraBytes;
-        private double FNoDataValue;
         private int FImageWidth;
         private int FImageHeight;
         private int FSamplesPerPixel;
@@ -301,7 +300,7 @@ namespace LorlaRel.NDK
               offsets[i] = cOffsets;
             }
             pos = 0;
-            writeMarkerPrefix(tables, ref pos);
+            writeByteFF(tables, ref pos);
 
             tables[pos]= (byte)(216);
             pos++;
@@ -313,11 +312,11 @@ namespace LorlaRel.NDK
               fileStream.Position =  (long)offsets[i];
               fileStream.Read(huffmanACTable, 64 );
 
-              writeMarkerPrefix(tables, ref pos);
+              writeByteFF(tables, ref pos);
               tables[pos]= (byte)(219);
               pos++;
 
-              writeWord(w,tables, ref  pos);
+              writeWordBE(w,tables, ref  pos);
 
               tables[pos]= (byte)(i);
               pos++;
@@ -328,17 +327,17 @@ namespace LorlaRel.NDK
               }
             }
 
-            writeMarkerPrefix(tables, ref pos);
+            writeByteFF(tables, ref pos);
             tables[pos]= (byte)192;
             pos++;
             w = (ushort)(8 + FTags[qIndex].Count * 3 );
-            writeWord(w,tables, ref  pos);
+            writeWordBE(w,tables, ref  pos);
 
             tables[pos]= (byte)8;
             pos++;
-            writeWord((ushort)FTileHeight ,tables, ref  pos);
+            writeWordBE((ushort)FTileHeight ,tables, ref  pos);
 
-            writeWord((ushort)FTileWidth ,tables, ref  pos);
+            writeWordBE((ushort)FTileWidth ,tables, ref  pos);
 
             tables[pos]=3 ;
             pos++;
@@ -365,15 +364,15 @@ namespace LorlaRel.NDK
                 offsets[i] = __Global.SwapLongInt(offsets[i]);
               fileStream.Position = (long)offsets[i];
               fileStream.Read(huffmanDCTable, bitsSize);
-              valuesBC =    countHuffmanValues(huffmanDCTable);
+              valuesBC =    sumFirst16Bytes(huffmanDCTable);
               if ((valuesBC < 0) || (valuesBC > huffval.Length)) return ;
               fileStream.Read(huffval, valuesBC  );
 
-              writeMarkerPrefix(tables, ref pos);
+              writeByteFF(tables, ref pos);
               tables[pos]= (byte)196;
               pos++;
               w = (ushort)(19+valuesBC);
-              writeWord(w,tables, ref  pos);
+              writeWordBE(w,tables, ref  pos);
 
               tables[pos]=(byte)(16 | i);
               pos++;
@@ -402,15 +401,15 @@ namespace LorlaRel.NDK
                 offsets[i] = __Global.SwapLongInt(offsets[i]);
               fileStream.Position = (long)offsets[i];
               fileStream.Read(huffmanDCTable, bitsSize);
-              valuesBC =  countHuffmanValues(huffmanDCTable);
+              valuesBC =  sumFirst16Bytes(huffmanDCTable);
               if ((valuesBC < 0) || (valuesBC > huffval.Length)) return ;
               fileStream.Read(huffval, valuesBC  );
 
-              writeMarkerPrefix(tables, ref pos);
+              writeByteFF(tables, ref pos);
               tables[pos]= (byte)196;
               pos++;
               w = (ushort)(19+valuesBC);
-              writeWord(w,tables, ref  pos);
+              writeWordBE(w,tables, ref  pos);
 
               tables[pos]=(byte)(0 | i);
               pos++;
@@ -426,12 +425,12 @@ namespace LorlaRel.NDK
               }
             }
 
-            writeMarkerPrefix(tables, ref pos);
+            writeByteFF(tables, ref pos);
             tables[pos]=(byte)218;
             pos++;
 
             w = (ushort)(6 + FTags[qIndex].Count * 2 );
-            writeWord(w,tables, ref  pos);
+            writeWordBE(w,tables, ref  pos);
 
             tables[pos]=(byte)3;
             pos++;
@@ -451,8 +450,8 @@ namespace LorlaRel.NDK
             pos++;
             tables[pos]=(byte)63;
             pos++;
-            writeWord(0,tables, ref  pos);
-            writeWord(0,tables, ref  pos);
+            writeWordBE(0,tables, ref  pos);
+            writeWordBE(0,tables, ref  pos);
             tables[pos]=0;
             pos++;
 

@@ -34,17 +34,17 @@ namespace LorlaRel.NDK {
 			float[] buf=null;
 			double min = 255;
 			int step;
-			if (DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA > 200) step = 200; else step = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA;
-			int ss = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA / step;
+			if (FImageHeight > 200) step = 200; else step = FImageHeight;
+			int ss = FImageHeight / step;
 
 			int top = 0;
-			int num = FBandsCount * FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD;
+			int num = FBandsCount * FImageWidth;
 			__Global.SetLength(ref buf, num);
 
 			for (int row = 0, _TV_2468_step__ = step - 1; row <= _TV_2468_step__; row++) {
 
-				if(is48BitsPerPixel) getNativeLine48(ref buf, top, 0, FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD);
-				else getNativeLine(ref buf, top, 0, FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD);
+				if(is48BitsPerPixel) getNativeLine48(ref buf, top, 0, FImageWidth);
+				else getNativeLine(ref buf, top, 0, FImageWidth);
 
 
 				for(int i=0;i<num;i++) {
@@ -114,7 +114,7 @@ namespace LorlaRel.NDK {
 				FDecoders = null;
 			}
 			FTags = null;
-			DPDGKGDKFKCDAJPENBDGPDDPCOFPDCIIPKEM = null;
+			FStripList = null;
             if (EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH == 1)
             {
 				scaleX = 0;
@@ -137,13 +137,13 @@ namespace LorlaRel.NDK {
 			List<long> readL3264=new List<long>();
 			HashSet<long> visited=new HashSet<long>();
 
-			if(this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+			if(this.FIsBigTiff) {
 						w64 = this.ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG;
 						readL3264.Add(w64);
 						visited.Add(w64);
 			}
 			else {
-						w32 = this.GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ;
+						w32 = this.FFirstIfdOffset;
 						readL3264.Add(w32);
 						visited.Add(w32);
 			}
@@ -154,7 +154,7 @@ namespace LorlaRel.NDK {
 
 		   while (true) {		   
 
-		   if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+		   if (this.FIsBigTiff) {
 			   fileStream.Position = w64;
 			   fileStream.Read(ref dt, 8);
 			   w16 = (ushort)(dt);
@@ -167,7 +167,7 @@ namespace LorlaRel.NDK {
 		   if( this.FSwapBytes ) 
 				w16 = __Global.Swap(w16);
 
-		   if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+		   if (this.FIsBigTiff) {
 			   fileStream.Position = w64 + (uint)(w16 * sizeof(DRAROVEL_FileTIFF_Tag64) + 8);
 			   fileStream.Read(ref w64, 8);
 			}
@@ -180,11 +180,11 @@ namespace LorlaRel.NDK {
 			if( this.FSwapBytes) 
 					   w32 = __Global.SwapLongInt(w32);
 
-				if (this.PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+				if (this.FIsBigTiff) {
 					if (w64 <= 0 || w64 > fileSize || !visited.Add(w64)) {
-                        __Global.SetLength(ref EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM, count);
+                        __Global.SetLength(ref FPageOffsets, count);
 		                for (int i = 0, _TV_2072_step__ = count - 1; i <= _TV_2072_step__; i++)
-							EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM[i] = readL3264[i];
+							FPageOffsets[i] = readL3264[i];
 
 						return count;
 					}
@@ -194,9 +194,9 @@ namespace LorlaRel.NDK {
 
 				} else {
 					if (w32 <= 0 || w32 > fileSize || !visited.Add(w32)) {
-                        __Global.SetLength(ref EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM, count);
+                        __Global.SetLength(ref FPageOffsets, count);
 		                for (int i = 0, _TV_2205_step__ = count - 1; i <= _TV_2205_step__; i++)
-							EHNFCAPDHIBPDCPNIFAONPKJGCAPMAMOJGKM[i] = readL3264[i];
+							FPageOffsets[i] = readL3264[i];
 
 						return count;
 					}
@@ -212,23 +212,23 @@ namespace LorlaRel.NDK {
 			
 			__Global.SetLength(ref MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB, FPagesCount);
             __Global.SetLength(ref BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ, FPagesCount);
-            __Global.SetLength(ref OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA, FPagesCount);
+            __Global.SetLength(ref FPageFlags, FPagesCount);
 				
 
 			MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0] = 1;
 			BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[0] = 1;
-			OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA[0] = true;
+			FPageFlags[0] = true;
             int cnt = 0, ccnt = 0;
 
 			
 			for (int i = 1, _TV_1022_step__ = FPagesCount - 1; i <= _TV_1022_step__; i++) {
 				setPageInternal(i + 1);
-				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]= ((double)FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD / FBitWidth);
+				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]= ((double)FImageWidth / FBitWidth);
 				BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i]=(ushort)(i + 1);
 
-				if ( FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD > FBitWidth && FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD > cnt ) {
-					cnt = FIFKDKJKDDLBEIOHNNCNFPHLLMICJFNADDMD;
-					ccnt = DCEMNPMILBHBHHEJJPJBCCBCGPHEACEBGHMA;
+				if ( FImageWidth > FBitWidth && FImageWidth > cnt ) {
+					cnt = FImageWidth;
+					ccnt = FImageHeight;
 				}
 			}
 
@@ -342,28 +342,28 @@ namespace LorlaRel.NDK {
 		protected internal override void setUp() {
 			fileStream = new DRAROVEL_FileStream(Path, 0);
 
-			fileStream.Read(ref HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE, 2);
-			fileStream.Read(ref ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO, 2);
+			fileStream.Read(ref FHeaderByteOrder, 2);
+			fileStream.Read(ref FHeaderVersion, 2);
 
-			if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4949 /* 'II'*/) {
+			if (FHeaderByteOrder == 0x4949 /* 'II'*/) {
 				FSwapBytes = false; // Little-Endian
 				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
-			} else if (HMDJFOOFHENHHCDLEIPLMGPMBGHHLCHPGIFE == 0x4D4D /* 'MM'*/) {
+			} else if (FHeaderByteOrder == 0x4D4D /* 'MM'*/) {
 				FSwapBytes = true; // Big-Endian
 				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
-				ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO) ;
+				FHeaderVersion = __Global.Swap(FHeaderVersion) ;
 			} else
 				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
 
 			if (EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI) {
-				if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO == 42) //MAGIC
-					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = false;
-				else if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO == 43) //MAGIC
-					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = true;
+				if (FHeaderVersion == 42) //MAGIC
+					FIsBigTiff = false;
+				else if (FHeaderVersion == 43) //MAGIC
+					FIsBigTiff = true;
 				else
-					PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC = false;
+					FIsBigTiff = false;
 
-				if (PHHHKIEEEMEAFHACKGKCFPBCIICKLINAPHGC) {
+				if (FIsBigTiff) {
 
 					// read 64bit info
 					fileStream.Read(ref HGODGFNOIJBIBHHBIKJLGNDFGKEAGMGHODME, 2); //U16 OffsetSize 
@@ -372,7 +372,7 @@ namespace LorlaRel.NDK {
 					fileStream.Read(ref ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG, 8); //U64 Offset to IFDs
 
 				} else // read 32bit info
-					fileStream.Read(ref GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ, 4); //DWORD Addres of first IFD
+					fileStream.Read(ref FFirstIfdOffset, 4); //DWORD Addres of first IFD
 
 			}
 			
@@ -387,10 +387,9 @@ namespace LorlaRel.NDK {
 				FBandsCount = 3;
 
 				if (FSwapBytes) {
-					ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO = __Global.Swap(ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO);
-					GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ = __Global.SwapLongInt(GEAHDIAACJDOAMLNLECHFNHGEEPJLACCDMCJ);
+					FFirstIfdOffset = __Global.SwapLongInt(FFirstIfdOffset);
 				}
-				if (ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO !=42 && ABIGIGLBHIHMLKCKHKEHJGKJIBDDEFBGGFEO!=43)
+				if (FHeaderVersion !=42 && FHeaderVersion!=43)
 					EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
 			}
 
@@ -413,7 +412,7 @@ namespace LorlaRel.NDK {
 					FPagesCount = 1;
 				else {
 					for (int i = 1, _TV_1519_step__ = FPagesCount - 1; i <= _TV_1519_step__; i++) {
-						if (!OCHIDFGBJEGBBPJOLGJCFGMCHKFBLAHDBOOA[i])
+						if (!FPageFlags[i])
 							FPagesCount--;
 					}
 					EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH = 1;
@@ -425,6 +424,8 @@ namespace LorlaRel.NDK {
 
 			if (__Global.SafeFileExists(Path))
 				FAge = __Global.GisFileAge(Path);
+
+			base.setUp();
 		}
 
 #region setup

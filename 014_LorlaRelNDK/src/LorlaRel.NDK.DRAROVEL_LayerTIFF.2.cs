@@ -220,7 +220,7 @@ namespace LorlaRel.NDK
             // Each 48-bit pixel is three 2-byte words, so it takes 6 bytes. realLineWidth counts
             // words, which is why it is doubled. For example, with realLineWidth 300, strip row 2
             // and X 10, the offset is 1200 + 60 = 1260 bytes past the strip start.
-            jmppos = ( FTags[ localLine ].StripOffsets + ( uint ) ( 2 * realLineWidth * localstrip + 6 * _pt.X ) );
+            jmppos = ( FStripList[ localLine ].StripOffsets + ( uint ) ( 2 * realLineWidth * localstrip + 6 * _pt.X ) );
 
             fileStream.Position = jmppos;
             fileStream.Read( ref uk[ 0 ], 2 );
@@ -287,7 +287,7 @@ namespace LorlaRel.NDK
 
               lcluster = ( linenr ) % TileHeight;
               clusterij = ( linenr ) / TileHeight;
-              clusterij *= clusterwidth;
+              clusterij *= TilesPerRow;
               startidxbuffer = startidxbuffer % ClusterWidth;
             } else {
               clusterij = 0;
@@ -315,7 +315,7 @@ namespace LorlaRel.NDK
                 lnrr = clusterij + startclusterij + k;
                 // The offset is the tile start, plus the row inside the tile times the tile row
                 // width in bytes, plus the starting column in bytes.
-                jmppos = FTags[ lnrr ].StripOffsets + ( long ) dw * lcluster + startidxll;
+                jmppos = FStripList[ lnrr ].StripOffsets + ( long ) dw * lcluster + startidxll;
                 if ( k == clustercount - 1 ) {
                   totwidlll = endidxbuffer - lnr;
                 } else {
@@ -344,7 +344,7 @@ namespace LorlaRel.NDK
                 lnrr = linenr / ClusterHeight;
                 lcluster = linenr % ClusterHeight;
 
-                jmppos = ( FTags[ lnrr ].StripOffsets + ( uint ) ( bytecount * lcluster ) + startidxll );
+                jmppos = ( FStripList[ lnrr ].StripOffsets + ( uint ) ( bytecount * lcluster ) + startidxll );
 
               }
 
@@ -498,7 +498,7 @@ namespace LorlaRel.NDK
                 // values.
                 LorlaRel.RTL.__Global.SetLength( ref inbuffer, count * 3 ) ;
 
-                long _diff_7_line = FTags[ lnr ].StripOffsets ;
+                long _diff_7_line = FStripList[ lnr ].StripOffsets ;
                 long _diff_7_localLine = 2 * realLineWidth * localLine ;
                 long _diff_7_startidx = 6 * startidx ;
 
@@ -575,7 +575,7 @@ namespace LorlaRel.NDK
       FScale = 1d;
       // Page numbering starts at 1.
       FPageIndex = 1;
-      FSubType = __Global.ConvertSubTypeSet( __Global.ConvertSubTypeSet( FSubType ) + new Set<DRAROVEL_LayerSubType>( new byte[ ] {
+      FSubType = __Global.ConvertSubTypeSet( __Global.ConvertSubTypeSet( FSubType ) + new SetTypes.Set<DRAROVEL_LayerSubType>( new byte[ ] {
           2
       } ) ) ;
     }

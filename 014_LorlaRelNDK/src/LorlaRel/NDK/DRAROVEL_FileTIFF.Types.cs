@@ -32,6 +32,12 @@ namespace LorlaRel.NDK
     public const uint Read = (uint)DRAROVEL_StreamMode.gisStreamRead;
   }
 
+  public static class DRAROVEL_BaseStreamRead
+  {
+    /// <summary>One 16-bit value as stored.</summary>
+    public static int Read(this DRAROVEL_BaseStream _stream, ref UInt16 _v) { return _stream.Read(ref _v, 2); }
+  }
+
   public static partial class __Global
   {
     public static UInt32 SwapLongInt(UInt32 _v) { return (UInt32)SwapLongInt((Int32)_v); }

@@ -62,17 +62,17 @@ namespace LorlaRel.NDK
     /// <summary>Uncompressed and PackBits lines (the layer's default decoder).</summary>
     public void PackBitsDecodeLine(int _line, int _index)
     {
-      decodeLine(_line, DecodeState.Compression == DRAROVEL_CompressionType.gisCompressionTypeNone ? (Func<byte[], int, byte[]>)copyStrip : unpackBits);
+      decodeLine(_line, _index, DecodeState.Compression == DRAROVEL_CompressionType.gisCompressionTypeNone ? (Func<byte[], int, byte[]>)copyStrip : unpackBits);
     }
 
     public void LZWDecodeLine(int _line, int _index)
     {
-      decodeLine(_line, unLZW);
+      decodeLine(_line, _index, unLZW);
     }
 
     public void ZLIBDecodeLine(int _line, int _index)
     {
-      decodeLine(_line, inflate);
+      decodeLine(_line, _index, inflate);
     }
 
     private int jpegComponents = 3;
@@ -92,7 +92,7 @@ namespace LorlaRel.NDK
     /// <summary>A JPEG strip or tile (its tables first when the page keeps them apart), in file sample order.</summary>
     public void JpegDecodeLine(int _line, int _index)
     {
-      decodeLine(_line, unJpeg);
+      decodeLine(_line, _index, unJpeg);
     }
 
     public void Group3DecodeLine(int _line) { notSupported(); }
@@ -150,10 +150,11 @@ namespace LorlaRel.NDK
       return res;
     }
 
-    private void decodeLine(int _line, Func<byte[], int, byte[]> _decode)
+    // _index, when not -1, is the strip (or tile) that holds _line.
+    private void decodeLine(int _line, int _index, Func<byte[], int, byte[]> _decode)
     {
       int rows = DecodeState.RowsPerStrip > 0 ? (int)DecodeState.RowsPerStrip : Math.Max(DecodeState.TotalRowsNo, 1);
-      int strip = _line / rows;
+      int strip = _index >= 0 ? _index : _line / rows;
       int rowBytes = (int)DecodeState.RowBytes;
       if (DecodeState.LineBuffer == null || DecodeState.LineBuffer.Length < rowBytes) DecodeState.LineBuffer = new byte[rowBytes];
       if (strip != stripDecoded)
