@@ -40,6 +40,9 @@ namespace LorlaRel.NDK
 
   public static partial class __Global
   {
+    static readonly DRAROVEL_CSUnknownCoordinateSystem csUnknown = new DRAROVEL_CSUnknownCoordinateSystem();
+    /// <summary>The coordinate system of a layer whose system is not known.</summary>
+    public static DRAROVEL_CSCoordinateSystem CSUnknownCoordinateSystem() { return csUnknown; }
     public static UInt32 SwapLongInt(UInt32 _v) { return (UInt32)SwapLongInt((Int32)_v); }
     public static Single SwapSingle(Single _v)
     {

@@ -54,6 +54,12 @@ namespace LorlaRel.NDK
     private double[] FGeoDoubleParams;
     private string FGeoAsciiParams;
     private double[] FTiePoints;
+    private bool FMinMaxZReady;
+    protected internal DRAROVEL_LayerSubType FSubType;
+    protected internal DateTime FAge;
+
+    /// <summary>The colour of a 64-bit grid value.</summary>
+    private uint GetColorRamp(double _value) { return GetColorRamp((float)_value); }
 
     // The names the partials read the page under.
     private DRAROVEL_FileTIFF_StripInfo64[] Strips { get { return FStripList; } }

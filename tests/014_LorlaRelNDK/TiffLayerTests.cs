@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Drawing;
+using System.Drawing.Imaging;
+using LorlaRel.NDK;
+using Xunit;
+
+namespace Tests.LorlaRelNDK
+{
+    public class TiffLayerTests
+    {
+        // A TIFF of one strip, little-endian unless _bigEndian: the tags are (tag, type, count, value) with
+        // SHORT = 3, LONG = 4, DOUBLE = 12; values that do not fit in an entry follow the IFD.
+        static string WriteTiff(int _width, int _height, int _samples, int _compression, byte[] _strip, double[] _tie = null,
+            double[] _scale = null, int _bits = 8, int _format = 1, bool _bigEndian = false)
+        {
+            Func<byte[], byte[]> order = x => { if (_bigEndian) Array.Reverse(x); return x; };
+            Func<ushort[], byte[]> shorts = a => { var m = new MemoryStream(); foreach (var v in a) m.Write(order(BitConverter.GetBytes(v)), 0, 2); return m.ToArray(); };
+            Func<uint, byte[]> lng = v => order(BitConverter.GetBytes(v));
+            Func<double[], byte[]> doubles = a => { var m = new MemoryStream(); foreach (var v in a) m.Write(order(BitConverter.GetBytes(v)), 0, 8); return m.ToArray(); };
+            var tags = new List<Tuple<ushort, ushort, uint, byte[]>>();
+            Action<ushort, ushort, uint, byte[]> add = (t, ty, c, v) => tags.Add(Tuple.Create(t, ty, c, v));
+            var bits = new ushort[_samples]; for (int i = 0; i < _samples; i++) bits[i] = (ushort)_bits;
+            add(256, 3, 1, shorts(new[] { (ushort)_width }));
+            add(257, 3, 1, shorts(new[] { (ushort)_height }));
+            add(258, 3, (uint)_samples, shorts(bits));
+            add(259, 3, 1, shorts(new[] { (ushort)_compression }));
+            add(262, 3, 1, shorts(new[] { (ushort)(_samples == 3 ? 2 : 1) }));
+            add(273, 4, 1, null);                                     // the strip's offset, set below
+            add(277, 3, 1, shorts(new[] { (ushort)_samples }));
+            add(278, 3, 1, shorts(new[] { (ushort)_height }));
+            add(279, 4, 1, lng((uint)_strip.Length));
+            if (_format != 1) add(339, 3, 1, shorts(new[] { (ushort)_format }));
+            if (_scale != null) add(33550, 12, (uint)_scale.Length, doubles(_scale));
+            if (_tie != null) add(33922, 12, (uint)_tie.Length, doubles(_tie));
+
+            long next = 8 + 2 + tags.Count * 12 + 4, stripOffset = next;
+            foreach (var t in tags) if (t.Item4 != null && t.Item4.Length > 4) stripOffset += t.Item4.Length;
+            var file = new MemoryStream();
+            var extra = new MemoryStream();
+            Action<byte[]> put = x => file.Write(x, 0, x.Length);
+            put(_bigEndian ? new byte[] { 77, 77 } : new byte[] { 73, 73 });
+            put(shorts(new ushort[] { 42 })); put(lng(8)); put(shorts(new[] { (ushort)tags.Count }));
+            foreach (var t in tags)
+            {
+                put(shorts(new[] { t.Item1, t.Item2 })); put(lng(t.Item3));
+                byte[] v = t.Item1 == 273 ? lng((uint)stripOffset) : t.Item4;
+                if (v.Length > 4) { put(lng((uint)(next + extra.Length))); extra.Write(v, 0, v.Length); }
+                else { var p = new byte[4]; v.CopyTo(p, 0); put(p); }
+            }
+            put(lng(0)); put(extra.ToArray()); put(_strip);
+            string path = Path.Combine(Path.GetTempPath(), "tiff" + Guid.NewGuid().ToString("N") + ".tif");
+            File.WriteAllBytes(path, file.ToArray());
+            return path;
+        }
+
+        static byte[] PackBits(byte[] _raw)
+        {   // literal runs of at most 128 bytes
+            var m = new MemoryStream();
+            for (int i = 0; i < _raw.Length; i += 128)
+            {
+                int n = Math.Min(128, _raw.Length - i);
+                m.WriteByte((byte)(n - 1)); m.Write(_raw, i, n);
+            }
+            return m.ToArray();
+        }
+
+        static byte[] Deflate(byte[] _raw)
+        {   // a zlib stream: header, deflate data (the adler sum is not read)
+            var m = new MemoryStream();
+            m.WriteByte(0x78); m.WriteByte(0x9C);
+            using (var d = new DeflateStream(m, CompressionMode.Compress, true)) d.Write(_raw, 0, _raw.Length);
+            return m.ToArray();
+        }
+
+        static byte[] Grey(int _w, int _h) { var b = new byte[_w * _h]; for (int i = 0; i < b.Length; i++) b[i] = (byte)(10 * i); return b; }
+
+        static DRAROVEL_LayerTIFF Open(string _path)
+        {
+            var l = new DRAROVEL_LayerTIFF();
+            l.Path = _path;
+            l.Viewer = new DRAROVEL_Viewer();
+            l.Open();
+            return l;
+        }
+
+        [Fact]
+        public void GreyTiffOpensWithItsSizeExtentAndPixels()
+        {
+            var l = Open(WriteTiff(5, 3, 1, 1, Grey(5, 3), new double[] { 0, 0, 0, 100, 200, 0 }, new double[] { 2, 2, 0 }));
+            Assert.Equal(5, l.BitWidth);
+            Assert.Equal(3, l.BitHeight);
+            Assert.Equal(100, l.Extent.XMin); Assert.Equal(110, l.Extent.XMax);
+            Assert.Equal(194, l.Extent.YMin); Assert.Equal(200, l.Extent.YMax);
+            using (var bmp = new Bitmap(5, 3, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(60, 60, 60).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(140, 140, 140).ToArgb(), bmp.GetPixel(4, 2).ToArgb());
+            }
+        }
+    }
+}
