@@ -14,7 +14,7 @@ namespace Tests.LorlaRelNDK
         // A TIFF of one strip, little-endian unless _bigEndian: the tags are (tag, type, count, value) with
         // SHORT = 3, LONG = 4, DOUBLE = 12; values that do not fit in an entry follow the IFD.
         static string WriteTiff(int _width, int _height, int _samples, int _compression, byte[] _strip, double[] _tie = null,
-            double[] _scale = null, int _bits = 8, int _format = 1, bool _bigEndian = false)
+            double[] _scale = null, int _bits = 8, int _format = 1, bool _bigEndian = false, ushort[] _geoKeys = null)
         {
             Func<byte[], byte[]> order = x => { if (_bigEndian) Array.Reverse(x); return x; };
             Func<ushort[], byte[]> shorts = a => { var m = new MemoryStream(); foreach (var v in a) m.Write(order(BitConverter.GetBytes(v)), 0, 2); return m.ToArray(); };
@@ -35,6 +35,7 @@ namespace Tests.LorlaRelNDK
             if (_format != 1) add(339, 3, 1, shorts(new[] { (ushort)_format }));
             if (_scale != null) add(33550, 12, (uint)_scale.Length, doubles(_scale));
             if (_tie != null) add(33922, 12, (uint)_tie.Length, doubles(_tie));
+            if (_geoKeys != null) add(34735, 3, (uint)_geoKeys.Length, shorts(_geoKeys));
 
             long next = 8 + 2 + tags.Count * 12 + 4, stripOffset = next;
             foreach (var t in tags) if (t.Item4 != null && t.Item4.Length > 4) stripOffset += t.Item4.Length;
@@ -100,6 +101,69 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(60, 60, 60).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
                 Assert.Equal(Color.FromArgb(140, 140, 140).ToArgb(), bmp.GetPixel(4, 2).ToArgb());
             }
+        }
+
+        [Theory]
+        [InlineData(32773)]   // PackBits
+        [InlineData(8)]       // Deflate
+        public void CompressedRgbTiffGivesItsPixels(int _compression)
+        {
+            var rgb = new byte[] { 200, 10, 20, 10, 200, 20, 10, 20, 200, 100, 100, 100 };
+            byte[] strip = _compression == 8 ? Deflate(rgb) : PackBits(rgb);
+            var l = Open(WriteTiff(2, 2, 3, _compression, strip));
+            Assert.Equal(2, l.BitWidth);
+            using (var bmp = new Bitmap(2, 2, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), bmp.GetPixel(0, 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FloatGridTiffGivesItsValues()
+        {
+            var values = new float[] { 1.5f, 2.5f, 3.5f, 4f, 5f, 6f };
+            var bytes = new byte[24];
+            Buffer.BlockCopy(values, 0, bytes, 0, 24);
+            var l = Open(WriteTiff(3, 2, 1, 1, bytes, null, null, 32, 3));
+            Assert.True(l.IsGridImage);
+            var line = new float[3];
+            Assert.Equal(3, l.ReadGridLine(ref line, 1, 0, 3));
+            Assert.Equal(new float[] { 4f, 5f, 6f }, line);
+        }
+
+        [Fact]
+        public void BigEndianTiffIsRead()
+        {
+            var l = Open(WriteTiff(5, 3, 1, 1, Grey(5, 3), _bigEndian: true));
+            Assert.Equal(5, l.BitWidth);
+            using (var bmp = new Bitmap(5, 3, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(110, 110, 110).ToArgb(), bmp.GetPixel(1, 2).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void GeoKeysOfAGeographicSystemGiveTheLayerItsSystem()
+        {
+            // GTModelType 2 (geographic), GeographicType 4326
+            var keys = new ushort[] { 1, 1, 0, 2, 1024, 0, 1, 2, 2048, 0, 1, 4326 };
+            var l = Open(WriteTiff(5, 3, 1, 1, Grey(5, 3), new double[] { 0, 0, 0, 10, 50, 0 }, new double[] { 0.1, 0.1, 0 }, _geoKeys: keys));
+            Assert.Equal(4326, l.CS.EPSG);
+        }
+
+        // A projected system the keys define (user-defined, Transverse Mercator on WGS 84, metres) cannot be
+        // made: its type initialiser's integrity check refuses.
+        [Fact]
+        public void GeoKeysOfAProjectedSystemRefuseThroughItsIntegrityCheck()
+        {
+            var keys = new ushort[] { 1, 1, 0, 5, 1024, 0, 1, 1, 2048, 0, 1, 4326, 3072, 0, 1, 32767, 3075, 0, 1, 1, 3076, 0, 1, 9001 };
+            string path = WriteTiff(5, 3, 1, 1, Grey(5, 3), new double[] { 0, 0, 0, 500000, 0, 0 }, new double[] { 10, 10, 0 }, _geoKeys: keys);
+            var e = Assert.Throws<TypeInitializationException>(() => Open(path));
+            Assert.IsType<System.Security.SecurityException>(e.InnerException);
         }
     }
 }
