@@ -132,5 +132,48 @@ namespace Tests.LorlaRelNDK
             Assert.True(shaded[0].R < 128);
             Assert.True(shaded[1].R > 128);
         }
+
+        // A ramp from colour-map points (percent of the range, 0xRRGGBB) spread over 0..90.
+        [Fact]
+        public void RampFromColourMapPoints()
+        {
+            var lp = filledGrid();
+            lp.GenerateRampEx(0, 90, new[] { new DRAROVEL_ColorMap(0, 0xFF0000), new DRAROVEL_ColorMap(100, 0x0000FF) }, null);
+            Assert.True(lp.Params.Pixel.AltitudeMapZones.Count > 2);
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var bmp = new Bitmap(10, 5, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(lp.GetBitmap(Ndk.GisExtent(0, 0, 100, 50), bmp));
+                Color a = bmp.GetPixel(0, 0), m = bmp.GetPixel(5, 0), b = bmp.GetPixel(9, 0);
+                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), a.ToArgb());
+                Assert.True(m.R > 0 && m.B > 0 && m.R < 255 && m.B < 255);
+                Assert.Equal(255, b.B);
+                Assert.True(b.R < 30);
+            }
+        }
+
+        // The layer drawn by the viewer onto a bitmap canvas: 2 pixels a map unit.
+        [Fact]
+        public void DrawPaintsTheImageOnTheViewersCanvas()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            using (var src = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            using (var screen = new Bitmap(80, 40, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 4; x++) { src.SetPixel(x, 0, Color.FromArgb(200, 50, 10)); src.SetPixel(x, 1, Color.FromArgb(10, 50, 200)); }
+                var v = new DRAROVEL_Viewer { CS = new DRAROVEL_CSCoordinateSystem(), Zoom = 2, Viewport = Ndk.GisPoint(0, 20), VisibleExtent = Ndk.GisExtent(0, 0, 40, 20) };
+                v.Canvas = new DRAROVEL_ViewerCanvas(screen);
+                lp.Viewer = v;
+                v.Items.Add(lp);
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 40, 20), src);
+                lp.Open();
+                lp.RecalcProjectedExtent();
+                lp.Paint();
+                Assert.Equal(Color.FromArgb(200, 50, 10).ToArgb(), screen.GetPixel(40, 10).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 50, 200).ToArgb(), screen.GetPixel(40, 30).ToArgb());
+            }
+        }
     }
 }

@@ -89,40 +89,34 @@ namespace LorlaRel.NDK
       int w = h.biWidth, ht = Math.Abs(h.biHeight);
       if (w <= 0 || ht <= 0 || _wDest <= 0 || _hDest <= 0 || _bits == null) return 0;
       int stride = ((w * 3) + 3) / 4 * 4;
-      using (Bitmap src = new Bitmap(w, ht, PixelFormat.Format24bppRgb))
+      // the source rectangle stretched onto the destination by picking pixels, as GDI does
+      using (Bitmap scaled = new Bitmap(_wDest, _hDest, PixelFormat.Format24bppRgb))
       {
-        BitmapData d = src.LockBits(new Rectangle(0, 0, w, ht), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
-        for (int y = 0; y < ht; y++)
+        BitmapData d = scaled.LockBits(new Rectangle(0, 0, _wDest, _hDest), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+        byte[] row = new byte[d.Stride];
+        for (int y = 0; y < _hDest; y++)
         {
-          int row = h.biHeight > 0 ? ht - 1 - y : y;
-          int len = Math.Min(w * 3, _bits.Length - row * stride);
-          if (len > 0) Marshal.Copy(_bits, row * stride, IntPtr.Add(d.Scan0, y * d.Stride), len);
-        }
-        src.UnlockBits(d);
-        Rectangle dst = new Rectangle(_xDest, _yDest, _wDest, _hDest);
-        Rectangle srcRect = new Rectangle(_xSrc, ht - _ySrc - _hSrc, _wSrc, _hSrc);
-        if (_rop == 0x00CC0020u || FBitmap == null)
-        {
-          FGraphics.DrawImage(src, dst, srcRect, GraphicsUnit.Pixel);
-          return _hDest;
-        }
-        using (Bitmap scaled = new Bitmap(_wDest, _hDest, PixelFormat.Format24bppRgb))
-        {
-          using (Graphics g = Graphics.FromImage(scaled))
+          int sy = _ySrc + _hSrc - 1 - (int)((long)y * _hSrc / _hDest);   // DIB rows from the bottom
+          int line = h.biHeight > 0 ? sy : ht - 1 - sy;
+          for (int x = 0; x < _wDest; x++)
           {
-            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
-            g.DrawImage(src, new Rectangle(0, 0, _wDest, _hDest), srcRect, GraphicsUnit.Pixel);
+            int sx = _xSrc + (int)((long)x * _wSrc / _wDest), o = line * stride + sx * 3;
+            if (sx < 0 || sx >= w || line < 0 || line >= ht || o + 2 >= _bits.Length) { row[x * 3] = row[x * 3 + 1] = row[x * 3 + 2] = 0; continue; }
+            row[x * 3] = _bits[o]; row[x * 3 + 1] = _bits[o + 1]; row[x * 3 + 2] = _bits[o + 2];
           }
-          for (int y = 0; y < _hDest; y++)
-            for (int x = 0; x < _wDest; x++)
-            {
-              int tx = _xDest + x, ty = _yDest + y;
-              if (tx < 0 || ty < 0 || tx >= FBitmap.Width || ty >= FBitmap.Height) continue;
-              int s = scaled.GetPixel(x, y).ToArgb() & 0xFFFFFF, t = FBitmap.GetPixel(tx, ty).ToArgb() & 0xFFFFFF;
-              int r = _rop == 0x008800C6u ? (s & t) : (s | t);
-              FBitmap.SetPixel(tx, ty, Color.FromArgb(unchecked((int)0xFF000000) | r));
-            }
+          Marshal.Copy(row, 0, IntPtr.Add(d.Scan0, y * d.Stride), d.Stride);
         }
+        scaled.UnlockBits(d);
+        if (_rop == 0x00CC0020u || FBitmap == null) { FGraphics.DrawImageUnscaled(scaled, _xDest, _yDest); return _hDest; }
+        for (int y = 0; y < _hDest; y++)
+          for (int x = 0; x < _wDest; x++)
+          {
+            int tx = _xDest + x, ty = _yDest + y;
+            if (tx < 0 || ty < 0 || tx >= FBitmap.Width || ty >= FBitmap.Height) continue;
+            int sc = scaled.GetPixel(x, y).ToArgb() & 0xFFFFFF, t = FBitmap.GetPixel(tx, ty).ToArgb() & 0xFFFFFF;
+            int r = _rop == 0x008800C6u ? (sc & t) : (sc | t);
+            FBitmap.SetPixel(tx, ty, Color.FromArgb(unchecked((int)0xFF000000) | r));
+          }
       }
       return _hDest;
     }
