@@ -175,5 +175,45 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(10, 50, 200).ToArgb(), screen.GetPixel(40, 30).ToArgb());
             }
         }
+
+        // PutGrid needs a grid layer, a real extent overlapping the layer and a non-empty grid; GetBitmap of
+        // an extent off the layer leaves the bitmap as it was (only a reprojected read reports failure).
+        [Fact]
+        public void PutGridAndGetBitmapRefuseWhatTheyCannotPlace()
+        {
+            var one = new[] { new float[] { 1 } };
+            var bmpLayer = new DRAROVEL_LayerPixel();
+            bmpLayer.Build(null, Ndk.GisExtent(0, 0, 10, 10), 2, 2, false, 0);
+            Assert.False(bmpLayer.PutGrid(Ndk.GisExtent(0, 0, 10, 10), one));
+
+            var lp = grid();
+            Assert.False(lp.PutGrid(Ndk.GisExtent(200, 200, 300, 300), one));
+            Assert.False(lp.PutGrid(Ndk.GisExtent(0, 0, 0, 50), one));
+            Assert.False(lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), new[] { new float[0] }));
+
+            lp.Viewer = new DRAROVEL_Viewer();
+            lp.Open();
+            using (var bmp = new Bitmap(2, 2, PixelFormat.Format24bppRgb))
+            {
+                bmp.SetPixel(0, 0, Color.Lime);
+                lp.GetBitmap(Ndk.GisExtent(500, 500, 600, 600), bmp);
+                Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+            }
+        }
+
+        // Lanczos resampling keeps a uniform colour.
+        [Fact]
+        public void ScaleBitmapResamplesAnImage()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            using (var src = new Bitmap(4, 4, PixelFormat.Format24bppRgb))
+            using (var dst = new Bitmap(10, 10, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(src)) g.Clear(Color.FromArgb(30, 120, 210));
+                lp.ScaleBitmap(src, dst);
+                Assert.Equal(Color.FromArgb(30, 120, 210).ToArgb(), dst.GetPixel(5, 5).ToArgb());
+                Assert.Equal(Color.FromArgb(30, 120, 210).ToArgb(), dst.GetPixel(9, 0).ToArgb());
+            }
+        }
     }
 }
