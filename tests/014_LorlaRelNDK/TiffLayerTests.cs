@@ -14,7 +14,7 @@ namespace Tests.LorlaRelNDK
         // A TIFF of one strip, little-endian unless _bigEndian: the tags are (tag, type, count, value) with
         // SHORT = 3, LONG = 4, DOUBLE = 12; values that do not fit in an entry follow the IFD.
         static string WriteTiff(int _width, int _height, int _samples, int _compression, byte[] _strip, double[] _tie = null,
-            double[] _scale = null, int _bits = 8, int _format = 1, bool _bigEndian = false, ushort[] _geoKeys = null)
+            double[] _scale = null, int _bits = 8, int _format = 1, bool _bigEndian = false, ushort[] _geoKeys = null, ushort[] _colorMap = null)
         {
             Func<byte[], byte[]> order = x => { if (_bigEndian) Array.Reverse(x); return x; };
             Func<ushort[], byte[]> shorts = a => { var m = new MemoryStream(); foreach (var v in a) m.Write(order(BitConverter.GetBytes(v)), 0, 2); return m.ToArray(); };
@@ -27,11 +27,12 @@ namespace Tests.LorlaRelNDK
             add(257, 3, 1, shorts(new[] { (ushort)_height }));
             add(258, 3, (uint)_samples, shorts(bits));
             add(259, 3, 1, shorts(new[] { (ushort)_compression }));
-            add(262, 3, 1, shorts(new[] { (ushort)(_samples == 3 ? 2 : 1) }));
+            add(262, 3, 1, shorts(new[] { (ushort)(_samples == 3 ? 2 : _colorMap != null ? 3 : 1) }));
             add(273, 4, 1, null);                                     // the strip's offset, set below
             add(277, 3, 1, shorts(new[] { (ushort)_samples }));
             add(278, 3, 1, shorts(new[] { (ushort)_height }));
             add(279, 4, 1, lng((uint)_strip.Length));
+            if (_colorMap != null) add(320, 3, (uint)_colorMap.Length, shorts(_colorMap));
             if (_format != 1) add(339, 3, 1, shorts(new[] { (ushort)_format }));
             if (_scale != null) add(33550, 12, (uint)_scale.Length, doubles(_scale));
             if (_tie != null) add(33922, 12, (uint)_tie.Length, doubles(_tie));
@@ -118,6 +119,34 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), bmp.GetPixel(0, 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void PaletteTiffGivesTheColoursOfItsMap()
+        {
+            var map = new ushort[3 * 256];                 // red, then green, then blue, 16 bits each
+            map[1] = 200 * 257; map[256 + 1] = 100 * 257; map[512 + 1] = 50 * 257;
+            map[2] = 10 * 257; map[256 + 2] = 20 * 257; map[512 + 2] = 30 * 257;
+            var l = Open(WriteTiff(2, 1, 1, 1, new byte[] { 1, 2 }, _colorMap: map));
+            using (var bmp = new Bitmap(2, 1, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
+            }
+        }
+
+        // Dormant frees the stream and the decoders; the next read opens them again.
+        [Fact]
+        public void CompressedTiffReadsAgainAfterDormant()
+        {
+            var l = Open(WriteTiff(5, 3, 1, 32773, PackBits(Grey(5, 3))));
+            l.Dormant();
+            using (var bmp = new Bitmap(5, 3, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(60, 60, 60).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
             }
         }
 

@@ -284,19 +284,24 @@ namespace LorlaRel.NDK
       // decoders of a compressed page
       FDecoders = null;
       FDecodeStates = null;
+      FDecodersCount = 1;
       if (IsCompressed)
-      {
-        FDecodersCount = 1;
-        setupDecoders();
-        if (is48BitsPerPixel || !FIsContiguous)
-        {
-          // one decoder line is one stored row of one plane (planar) or of 16-bit samples
-          FDecoders[0].DecodeState.RowBytes = (uint)(FImageWidth * (FIsContiguous ? 6 + FExtraBytes : FBytesPerPixel));
-          FDecoders[0].SetUp();
-        }
-      }
+        prepareDecoders();
       if (is48BitsPerPixel)
         FScaleFactor = getMaxValueScale();
+    }
+
+    /// <summary>The page's decoder, over the file stream in use (Dormant frees both).</summary>
+    private void prepareDecoders()
+    {
+      if (fileStream == null) Alive();
+      setupDecoders();
+      if (is48BitsPerPixel || !FIsContiguous)
+      {
+        // one decoder line is one stored row of one plane (planar) or of 16-bit samples
+        FDecoders[0].DecodeState.RowBytes = (uint)(FImageWidth * (FIsContiguous ? 6 + FExtraBytes : FBytesPerPixel));
+        FDecoders[0].SetUp();
+      }
     }
 
     /// <summary>Extent and pixel size from the file's georeference (upper-left corner, cell sizes).</summary>
@@ -428,6 +433,7 @@ namespace LorlaRel.NDK
     /// <summary>A stored line through the page's decoder; 24-bit colour comes out blue first, as getLine gives it.</summary>
     private int decompressLine(byte[] _buffer, int _offset, int _line, int _start, int _bytes, int _index)
     {
+      if (FDecoders == null) prepareDecoders();
       int res = decodeLine(_buffer, _offset, _line, _start, _bytes, _index);
       if (realBitCount == 24 && FExtraBytes == 0 && FIsContiguous && !is48BitsPerPixel && !FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB)
         for (int i = _offset; i + 2 < _offset + _bytes; i += 3)
@@ -473,7 +479,10 @@ namespace LorlaRel.NDK
       int stripsPerPlane = (FImageHeight + FRowsPerStrip - 1) / FRowsPerStrip;
       int strip = _plane * stripsPerPlane + _row / FRowsPerStrip;
       if (IsCompressed)
+      {
+        if (FDecoders == null) prepareDecoders();
         decodeLine(_buf, 0, _row % FRowsPerStrip, _start, _bytes, strip);
+      }
       else
       {
         fileStream.Position = FStripList[strip].StripOffsets + (long)_rowBytes * (_row % FRowsPerStrip) + _start;
