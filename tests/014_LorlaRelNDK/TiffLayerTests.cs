@@ -58,6 +58,30 @@ namespace Tests.LorlaRelNDK
             return path;
         }
 
+        // A 4 x 4 grey TIFF in four PackBits tiles of 2 x 2; tile k holds 10k, 10k+1, 10k+2, 10k+3.
+        static string WriteTiledTiff()
+        {
+            var m = new MemoryStream();
+            var w = new BinaryWriter(m);
+            var tags = new uint[][] { new uint[] { 256, 3, 1, 4 }, new uint[] { 257, 3, 1, 4 }, new uint[] { 258, 3, 1, 8 },
+                new uint[] { 259, 3, 1, 32773 }, new uint[] { 262, 3, 1, 1 }, new uint[] { 277, 3, 1, 1 }, new uint[] { 322, 3, 1, 2 },
+                new uint[] { 323, 3, 1, 2 }, new uint[] { 324, 4, 4, 0 }, new uint[] { 325, 4, 4, 0 } };
+            uint offsets = (uint)(8 + 2 + tags.Length * 12 + 4), counts = offsets + 16, data = offsets + 32;
+            w.Write((byte)'I'); w.Write((byte)'I'); w.Write((ushort)42); w.Write(8u); w.Write((ushort)tags.Length);
+            foreach (var t in tags)
+            {
+                w.Write((ushort)t[0]); w.Write((ushort)t[1]); w.Write(t[2]);
+                w.Write(t[0] == 324 ? offsets : t[0] == 325 ? counts : t[3]);
+            }
+            w.Write(0u);
+            for (uint k = 0; k < 4; k++) w.Write(data + 5 * k);
+            for (int k = 0; k < 4; k++) w.Write(5u);
+            for (int k = 0; k < 4; k++) w.Write(PackBits(new[] { (byte)(10 * k), (byte)(10 * k + 1), (byte)(10 * k + 2), (byte)(10 * k + 3) }));
+            string path = Path.Combine(Path.GetTempPath(), "tiff" + Guid.NewGuid().ToString("N") + ".tif");
+            File.WriteAllBytes(path, m.ToArray());
+            return path;
+        }
+
         static byte[] PackBits(byte[] _raw)
         {   // literal runs of at most 128 bytes
             var m = new MemoryStream();
@@ -135,6 +159,18 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
             }
+        }
+
+        // Each line of a tiled page comes from the tiles across it, each decoded on its own.
+        [Fact]
+        public void CompressedTiledTiffGivesEachTilesPixels()
+        {
+            var l = Open(WriteTiledTiff());
+            var line = new byte[4];
+            l.getLine(ref line, 0, 1, 0, 4);
+            Assert.Equal(new byte[] { 2, 3, 12, 13 }, line);
+            l.getLine(ref line, 0, 2, 0, 4);
+            Assert.Equal(new byte[] { 20, 21, 30, 31 }, line);
         }
 
         // Dormant frees the stream and the decoders; the next read opens them again.
