@@ -126,8 +126,19 @@ namespace LorlaRel.NDK
     public bool GrayScaleImage;
   }
 
-  /// <summary>Progress of a long operation: _pos of _end; set _abort to stop it.</summary>
-  public delegate void DRAROVEL_BusyEvent(object _sender, int _pos, int _end, ref bool _abort);
+  /// <summary>Progress of a long operation (see DRAROVEL_BusyEventArgs).</summary>
+  public delegate void DRAROVEL_BusyEvent(object _sender, DRAROVEL_BusyEventArgs _e);
+
+  /// <summary>Progress of a long operation: Pos of EndPos (-1, -1 when it ends); a handler sets Abort to stop it.</summary>
+  public class DRAROVEL_BusyEventArgs : EventArgs, IDisposable
+  {
+    public DRAROVEL_BusyEventArgs(int _pos, int _endPos) : this(_pos, _endPos, false) { }
+    public DRAROVEL_BusyEventArgs(int _pos, int _endPos, bool _abort) { Pos = _pos; EndPos = _endPos; Abort = _abort; }
+    public int Pos { get; private set; }
+    public int EndPos { get; private set; }
+    public bool Abort { get; set; }
+    public void Dispose() { }
+  }
 }
 
 namespace LorlaRel.NDK
