@@ -161,7 +161,13 @@ namespace LorlaRel.NDK
         FRowsPerStrip = FTileHeight;
       }
       else
+      {
         FTileWidth = FImageWidth;
+        FTileHeight = FRowsPerStrip;
+      }
+      // a transparency mask (NewSubfileType bit 2) is no page of its own
+      if (FPageFlags != null && _page <= FPageFlags.Length)
+        FPageFlags[_page - 1] = (tagValue(254, 0) & 4) == 0;
 
       // samples
       long[] extra = tagValues(338);
@@ -256,7 +262,7 @@ namespace LorlaRel.NDK
           fileStream.Position = FTags[jidx].Value;
           fileStream.Read(FJpegTables, FJpegTables.Length);
         }
-        else if (!FIsTiled || FTileWidth > 0)
+        else
           buildJpegTables();
         ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF = colourSamples >= 3 ? 3 : 1;
       }
