@@ -27,12 +27,13 @@ namespace Tests.LorlaRelNDK
             add(257, 3, 1, shorts(new[] { (ushort)_height }));
             add(258, 3, (uint)_samples, shorts(bits));
             add(259, 3, 1, shorts(new[] { (ushort)_compression }));
-            add(262, 3, 1, shorts(new[] { (ushort)(_samples == 3 ? 2 : _colorMap != null ? 3 : 1) }));
+            add(262, 3, 1, shorts(new[] { (ushort)(_samples >= 3 ? 2 : _colorMap != null ? 3 : 1) }));
             add(273, 4, 1, null);                                     // the strip's offset, set below
             add(277, 3, 1, shorts(new[] { (ushort)_samples }));
             add(278, 3, 1, shorts(new[] { (ushort)_height }));
             add(279, 4, 1, lng((uint)_strip.Length));
             if (_colorMap != null) add(320, 3, (uint)_colorMap.Length, shorts(_colorMap));
+            if (_samples == 4) add(338, 3, 1, shorts(new ushort[] { 2 }));    // unassociated alpha
             if (_format != 1) add(339, 3, 1, shorts(new[] { (ushort)_format }));
             if (_scale != null) add(33550, 12, (uint)_scale.Length, doubles(_scale));
             if (_tie != null) add(33922, 12, (uint)_tie.Length, doubles(_tie));
@@ -159,6 +160,19 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(200, 100, 50).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
             }
+        }
+
+        // The fourth sample of an RGBA pixel leaves the colour line and goes to the alpha line.
+        [Fact]
+        public void RgbaTiffKeepsItsAlphaApart()
+        {
+            var rgba = new byte[] { 200, 10, 20, 255, 10, 200, 20, 128, 10, 20, 200, 0, 100, 100, 100, 50 };
+            var l = Open(WriteTiff(2, 2, 4, 8, Deflate(rgba)));
+            Assert.Equal(4, l.BandsCount);
+            var line = new byte[6];
+            l.getLine(ref line, 0, 0, 0, 6);
+            Assert.Equal(new byte[] { 20, 10, 200, 20, 200, 10 }, line);     // blue first
+            Assert.Equal(new byte[] { 255, 128 }, l.lineAlphaBuffer);
         }
 
         // Each line of a tiled page comes from the tiles across it, each decoded on its own.
