@@ -32,6 +32,7 @@ namespace LorlaRel.NDK
     protected internal DRAROVEL_Extent FExtent = __Global.GisNoWorld();
     protected internal DRAROVEL_CSCoordinateSystem FCS;
     protected internal DRAROVEL_LayerSubType FSubType;
+    protected internal DateTime FAge;
 
     public string Name = "";
     public string Caption = "";
@@ -279,7 +280,6 @@ namespace LorlaRel.NDK
     protected internal SetTypes.Set<DRAROVEL_DimensionType> FSupportedDimensions;
     public SetTypes.Set<DRAROVEL_ShapeType> SupportedShapes { get { return FSupportedShapes; } set { FSupportedShapes = value; } }
     public SetTypes.Set<DRAROVEL_DimensionType> SupportedDimensions { get { return FSupportedDimensions; } set { FSupportedDimensions = value; } }
-    protected internal DateTime FAge;
     protected internal bool smartSizePointsDrawing;
 
     protected internal override void setUp() { }
@@ -536,9 +536,9 @@ namespace LorlaRel.NDK
 
   public static partial class __Global
   {
-    public static SetTypes.Set<DRAROVEL_ShapeType> ConvertShapeSet(HashSet<DRAROVEL_ShapeType> _set) { var r = new SetTypes.Set<DRAROVEL_ShapeType>(); foreach (var t in _set) r.Add(t); return r; }
+    public static SetTypes.Set<DRAROVEL_ShapeType> ConvertShapeSet(HashSet<DRAROVEL_ShapeType> _set) { var r = new SetTypes.Set<DRAROVEL_ShapeType>(); foreach (var t in _set) r = r.Add(t); return r; }
     public static SetTypes.Set<DRAROVEL_ShapeType> ConvertShapeSet(SetTypes.Set<DRAROVEL_ShapeType> _set) { return _set; }
-    public static SetTypes.Set<DRAROVEL_DimensionType> ConvertDimensionSet(HashSet<DRAROVEL_DimensionType> _set) { var r = new SetTypes.Set<DRAROVEL_DimensionType>(); foreach (var t in _set) r.Add(t); return r; }
+    public static SetTypes.Set<DRAROVEL_DimensionType> ConvertDimensionSet(HashSet<DRAROVEL_DimensionType> _set) { var r = new SetTypes.Set<DRAROVEL_DimensionType>(); foreach (var t in _set) r = r.Add(t); return r; }
     public static SetTypes.Set<DRAROVEL_DimensionType> ConvertDimensionSet(SetTypes.Set<DRAROVEL_DimensionType> _set) { return _set; }
     public static DateTime GisFileAge(string _path) { return System.IO.File.GetLastWriteTime(_path); }
     /// <summary>A colour as 0x00BBGGRR.</summary>

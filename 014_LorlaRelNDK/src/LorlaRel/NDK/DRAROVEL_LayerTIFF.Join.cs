@@ -55,8 +55,6 @@ namespace LorlaRel.NDK
     private string FGeoAsciiParams;
     private double[] FTiePoints;
     private bool FMinMaxZReady;
-    protected internal DRAROVEL_LayerSubType FSubType;
-    protected internal DateTime FAge;
 
     /// <summary>The colour of a 64-bit grid value.</summary>
     private uint GetColorRamp(double _value) { return GetColorRamp((float)_value); }

@@ -118,20 +118,6 @@ namespace LorlaRel.NDK
 
   public static partial class __Global
   {
-    public static DRAROVEL_CSCoordinateSystem CSUnknownCoordinateSystem() { return new DRAROVEL_CSUnknownCoordinateSystem(); }
     public static string GetClassName(object _obj) { return _obj == null ? "" : _obj.GetType().Name; }
-    // A set of subtypes holds ordinals (bit k of the set is the flag 1 << k of the enum).
-    public static SetTypes.Set<DRAROVEL_LayerSubType> ConvertSubTypeSet(DRAROVEL_LayerSubType _set)
-    {
-      var r = new SetTypes.Set<DRAROVEL_LayerSubType>();
-      for (int k = 0; k < 31; k++) if (((int)_set & (1 << k)) != 0) r = r.Add(k);
-      return r;
-    }
-    public static DRAROVEL_LayerSubType ConvertSubTypeSet(SetTypes.Set<DRAROVEL_LayerSubType> _set)
-    {
-      int r = 0;
-      foreach (var t in _set) r |= 1 << (int)t;
-      return (DRAROVEL_LayerSubType)r;
-    }
   }
 }
