@@ -85,13 +85,13 @@ namespace LorlaRel.NDK
     // layer units <-> viewer units, through WGS84 when the two systems differ
     public DRAROVEL_Point Project(DRAROVEL_Point _ptg)
     {
-      if (Viewer == null || Viewer.CS == null || Viewer.CS == CS) return _ptg;
+      if (Viewer == null || !CS.CanConvert(Viewer.CS)) return _ptg;
       return Viewer.CS.FromWGS(CS.ToWGS(_ptg));
     }
     public void Project_Ref(ref DRAROVEL_Point _ptg) { _ptg = Project(_ptg); }
     public DRAROVEL_Point Unproject(DRAROVEL_Point _ptg)
     {
-      if (Viewer == null || Viewer.CS == null || Viewer.CS == CS) return _ptg;
+      if (Viewer == null || !CS.CanConvert(Viewer.CS)) return _ptg;
       return CS.FromWGS(Viewer.CS.ToWGS(_ptg));
     }
     public void Project3D_Ref(ref DRAROVEL_Point3D _ptg)

@@ -7,7 +7,7 @@ namespace LorlaRel.NDK
 {
   public partial class DRAROVEL_Viewer
   {
-    public DRAROVEL_CSCoordinateSystem CS;
+    public DRAROVEL_CSCoordinateSystem CS = new DRAROVEL_CSCoordinateSystem();
     public DRAROVEL_Extent Extent = __Global.GisNoWorld();
     public DRAROVEL_Extent VisibleExtent = __Global.GisNoWorld();
     public double Zoom = 1;
