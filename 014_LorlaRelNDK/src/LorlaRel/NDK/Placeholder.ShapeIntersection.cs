@@ -1,5 +1,5 @@
-// PLACEHOLDER until step 3 (branch t014c) brings the shapes' topology: Intersection, as the projected system's
-// extent conversion calls it, gives this shape clipped to the other shape's extent (GetIntersect).
+// PLACEHOLDER for the shapes' topology, which no file holds: Intersection, as the projected system's extent
+// conversion (its only caller) calls it, gives this shape clipped to the other shape's extent (GetIntersect).
 namespace LorlaRel.NDK
 {
   public abstract partial class DRAROVEL_Shape

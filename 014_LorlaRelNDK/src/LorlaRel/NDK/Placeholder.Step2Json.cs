@@ -1,5 +1,5 @@
-// PLACEHOLDER until step 2 (branch t014b) brings the kit's JSON object types: only what the GeoJSON
-// shape readers call, over the framework's JSON reader. Drop this file when t014b is merged.
+// The kit's JSON object types, which no file holds: only what the GeoJSON shape readers call, over the
+// framework's JSON reader.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
