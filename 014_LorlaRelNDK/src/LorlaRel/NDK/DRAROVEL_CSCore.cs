@@ -101,7 +101,7 @@ namespace LorlaRel.NDK
     }
 
     /// <summary>A free code for a new user-defined object.</summary>
-    protected int freeEPSG()
+    protected internal int freeEPSG()
     {
       int n = 1000000; while (FByEPSG.ContainsKey(n)) n++; return n;
     }

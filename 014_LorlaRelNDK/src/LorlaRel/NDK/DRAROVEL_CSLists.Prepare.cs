@@ -7,8 +7,7 @@ namespace LorlaRel.NDK
   {
     static int code(DRAROVEL_CSAbstractList _list, int _epsg)
     {
-      if (_epsg > 0) return _epsg;
-      int n = 1000000; while (_list.ByEPSG(n) != null) n++; return n;
+      return _epsg > 0 ? _epsg : _list.freeEPSG();
     }
 
     public static DRAROVEL_CSUnits Prepare(this DRAROVEL_CSUnitsList _list, int _epsg, string _wkt, string _symbol, DRAROVEL_CSUnitsType _type, double _factor)

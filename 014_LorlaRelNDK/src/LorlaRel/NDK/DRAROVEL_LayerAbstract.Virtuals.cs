@@ -52,16 +52,7 @@ namespace LorlaRel.NDK
     public virtual void RecalcProjectedExtent()
     {
       if (__Global.GisIsNoWorld(FExtent) || Viewer == null) { FProjectedExtent = FExtent; return; }
-      DRAROVEL_Point[] c = {
-        Project(__Global.GisPoint(FExtent.XMin, FExtent.YMin)), Project(__Global.GisPoint(FExtent.XMin, FExtent.YMax)),
-        Project(__Global.GisPoint(FExtent.XMax, FExtent.YMax)), Project(__Global.GisPoint(FExtent.XMax, FExtent.YMin)) };
-      DRAROVEL_Extent e = __Global.GisExtent(c[0].X, c[0].Y, c[0].X, c[0].Y);
-      foreach (DRAROVEL_Point p in c)
-      {
-        e.XMin = Math.Min(e.XMin, p.X); e.YMin = Math.Min(e.YMin, p.Y);
-        e.XMax = Math.Max(e.XMax, p.X); e.YMax = Math.Max(e.YMax, p.Y);
-      }
-      FProjectedExtent = e;
+      FProjectedExtent = __Global.GisCornersExtent(FExtent, Project);
     }
 
     /// <summary>Whether the layer holds changes not yet saved.</summary>

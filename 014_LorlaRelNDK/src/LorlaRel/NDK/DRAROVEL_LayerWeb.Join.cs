@@ -32,16 +32,7 @@ namespace LorlaRel.NDK
 
     static DRAROVEL_Extent mapExtent(DRAROVEL_Extent _e, Func<DRAROVEL_Point, DRAROVEL_Point> _f)
     {
-      if (__Global.GisIsNoWorld(_e)) return _e;
-      DRAROVEL_Point[] c = { _f(__Global.GisPoint(_e.XMin, _e.YMin)), _f(__Global.GisPoint(_e.XMin, _e.YMax)),
-                             _f(__Global.GisPoint(_e.XMax, _e.YMax)), _f(__Global.GisPoint(_e.XMax, _e.YMin)) };
-      DRAROVEL_Extent r = __Global.GisExtent(c[0].X, c[0].Y, c[0].X, c[0].Y);
-      foreach (DRAROVEL_Point p in c)
-      {
-        r.XMin = Math.Min(r.XMin, p.X); r.YMin = Math.Min(r.YMin, p.Y);
-        r.XMax = Math.Max(r.XMax, p.X); r.YMax = Math.Max(r.YMax, p.Y);
-      }
-      return r;
+      return __Global.GisIsNoWorld(_e) ? _e : __Global.GisCornersExtent(_e, _f);
     }
   }
 

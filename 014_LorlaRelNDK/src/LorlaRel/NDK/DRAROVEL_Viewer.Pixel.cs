@@ -37,16 +37,7 @@ namespace LorlaRel.NDK
     public DRAROVEL_Extent RotatedExtent(DRAROVEL_Extent _extent)
     {
       if (RotationAngle == 0) return _extent;
-      DRAROVEL_Point[] c = {
-        rotate(__Global.GisPoint(_extent.XMin, _extent.YMin)), rotate(__Global.GisPoint(_extent.XMin, _extent.YMax)),
-        rotate(__Global.GisPoint(_extent.XMax, _extent.YMax)), rotate(__Global.GisPoint(_extent.XMax, _extent.YMin)) };
-      DRAROVEL_Extent r = __Global.GisExtent(c[0].X, c[0].Y, c[0].X, c[0].Y);
-      foreach (DRAROVEL_Point p in c)
-      {
-        r.XMin = Math.Min(r.XMin, p.X); r.YMin = Math.Min(r.YMin, p.Y);
-        r.XMax = Math.Max(r.XMax, p.X); r.YMax = Math.Max(r.YMax, p.Y);
-      }
-      return r;
+      return __Global.GisCornersExtent(_extent, rotate);
     }
 
     /// <summary>A map point on the screen, in fractions of pixels: Viewport is the map point at the

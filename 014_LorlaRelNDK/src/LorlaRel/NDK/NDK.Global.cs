@@ -102,6 +102,19 @@ namespace LorlaRel.NDK
     public static DRAROVEL_Extent GisWholeWorld() { return GisExtent(-1e300, -1e300, 1e300, 1e300); }
     /// <summary>The empty extent: minimum above maximum.</summary>
     public static DRAROVEL_Extent GisNoWorld() { return GisExtent(1e300, 1e300, -1e300, -1e300); }
+    /// <summary>The box around the four corners of an extent, each mapped by _f.</summary>
+    public static DRAROVEL_Extent GisCornersExtent(DRAROVEL_Extent _e, Func<DRAROVEL_Point, DRAROVEL_Point> _f)
+    {
+      DRAROVEL_Point[] c = { _f(GisPoint(_e.XMin, _e.YMin)), _f(GisPoint(_e.XMin, _e.YMax)),
+                             _f(GisPoint(_e.XMax, _e.YMax)), _f(GisPoint(_e.XMax, _e.YMin)) };
+      DRAROVEL_Extent r = GisExtent(c[0].X, c[0].Y, c[0].X, c[0].Y);
+      foreach (DRAROVEL_Point p in c)
+      {
+        r.XMin = Math.Min(r.XMin, p.X); r.YMin = Math.Min(r.YMin, p.Y);
+        r.XMax = Math.Max(r.XMax, p.X); r.YMax = Math.Max(r.YMax, p.Y);
+      }
+      return r;
+    }
     public static bool GisIsNoWorld(DRAROVEL_Extent _e) { return _e.XMin > _e.XMax || _e.YMin > _e.YMax; }
     public static bool GisIsEmptyExtent(DRAROVEL_Extent _e) { return _e.XMin >= _e.XMax || _e.YMin >= _e.YMax; }
     public static bool GisIsSameExtent(DRAROVEL_Extent _a, DRAROVEL_Extent _b)
