@@ -59,7 +59,7 @@ namespace LorlaRel.NDK
   /// <summary>A drawing surface over System.Drawing.Graphics.</summary>
   public partial class DRAROVEL_ViewerCanvas
   {
-    public class TFont { public int PixelsPerInch = 96; public string Name = "Arial"; public float Size = 8; public Color Color = Color.Black; public int Height { get { return -(int)Math.Round(Size * 96 / 72); } } }
+    public class TFont { public int PixelsPerInch = 96; public string Name = "Arial"; public float Size = 8; public Color Color = Color.Black; public int Height { get { return -(int)Math.Round(Size * PixelsPerInch / 72); } } }
     public class TBrush { public Color Color = Color.White; public DRAROVEL_BrushStyle Style = DRAROVEL_BrushStyle.gisBsSolid; }
 
     private Graphics FGraphics;
