@@ -286,6 +286,8 @@ namespace DALRINOR.AzureStorage
 
 			var destFile = GetPathInsideFolder(destinationPath, fileName);
 			if (destFile == null) throw new ArgumentException("Invalid file name");
+			// a name such as "2024/a.txt" also needs its own folder inside the destination
+			Directory.CreateDirectory(Path.GetDirectoryName(destFile));
 			// The existing file is deleted first because File.OpenWrite does not truncate. A
 			// shorter download would otherwise leave the old file's trailing bytes in place.
 			if (File.Exists(destFile)) File.Delete(destFile);
@@ -620,6 +622,8 @@ namespace DALRINOR.AzureStorage
 				containerInfo.Metadata["sf_url"] = salesforceURL;
 			}
 
+			container.SetMetadata(containerInfo.Metadata);
+
 			// update the container metadata in the existing container list (if it has been retrieved)
 			if (_ContainerInfoList != null)
 			{
@@ -635,10 +639,6 @@ namespace DALRINOR.AzureStorage
 
 					if (salesforceURL.IsNullOrEmpty()) salesforceURL = ContainerInfo.UNKNOWN;
 					info.URL = salesforceURL;
-
-					// Metadata is written back only when the cached list exists and holds this
-					// key. Otherwise the edits above stay local and nothing is saved.
-					container.SetMetadata(containerInfo.Metadata);
 				}
 			}
 		} // UpdateContainerMetadata

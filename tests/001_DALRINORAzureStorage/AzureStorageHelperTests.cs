@@ -91,10 +91,17 @@ namespace Tests.AzureStorage
             var stored = (await _Azurite.NewHelper().RetrieveContainerInfoList()).Single(c => c.Key == key);
             Assert.Equal("New agency", stored.Agency);
             Assert.Equal(ContainerInfo.UNKNOWN, stored.URL);
+        }
 
-            // Without a listed entry the change is not written.
-            _Azurite.NewHelper().UpdateContainerMetadata(key, "Ignored", "");
-            Assert.Equal("New agency", (await _Azurite.NewHelper().RetrieveContainerInfoList()).Single(c => c.Key == key).Agency);
+        [Fact]
+        public async Task ContainerMetadataIsUpdatedWithoutListingFirst()
+        {
+            var key = Azurite.NewKey();
+            await _Azurite.NewHelper().CreateContainer(key, "Old agency", "");
+            _Azurite.NewHelper().UpdateContainerMetadata(key, "New agency", "https://sf.example/new");
+            var stored = (await _Azurite.NewHelper().RetrieveContainerInfoList()).Single(c => c.Key == key);
+            Assert.Equal("New agency", stored.Agency);
+            Assert.Equal("https://sf.example/new", stored.URL);
         }
 
         [Fact]
@@ -152,6 +159,16 @@ namespace Tests.AzureStorage
             var target = Path.Combine(folder, "c-copy.txt");
             helper.DownloadFileFromContainer(new BlobContainerClient(AzureStorageDocsHelper.ConnectionString, key), "c.txt", target);
             Assert.Equal("charlie", File.ReadAllText(target));
+        }
+
+        [Fact]
+        public async Task PrefixedFileIsDownloadedIntoAFolder()
+        {
+            var (helper, key) = await ContainerWithFiles();
+            await helper.UploadFileToContainer(key, TempFile("culvert-17.txt", "culvert"), "2024/");
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            await helper.DownloadFileFromContainer(key, "2024/culvert-17.txt", folder);
+            Assert.Equal("culvert", File.ReadAllText(Path.Combine(folder, "2024", "culvert-17.txt")));
         }
 
         [Fact]
