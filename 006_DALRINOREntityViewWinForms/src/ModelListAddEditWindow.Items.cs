@@ -46,6 +46,8 @@ namespace DALRINOR.Entity.View.WinForms
         private void SmartPropertyGrid_PropertyChanged(object sender, VisualHint.SmartPropertyGrid.PropertyChangedEventArgs e)
         {
             UnsavedChanges = true;
+            // The item's top-level row follows its DisplayValue, which SortField matches on.
+            e.PropertyEnum.Parent.Property.DisplayName = ((T)e.PropertyEnum.Property.Tag).DisplayValue;
         }
     }
 }

@@ -315,7 +315,8 @@ namespace DALRINOR.Entity.View.WinForms
             try
             {
                 // Setting DialogResult closes the modal dialog and leaves the caller to act on the
-                // OK; while UnsavedChanges is still true, FormClosing runs and prompts.
+                // OK; the changes count as saved, so FormClosing does not prompt.
+                UnsavedChanges = false;
                 DialogResult = DialogResult.OK;
             }
             catch (Exception e)

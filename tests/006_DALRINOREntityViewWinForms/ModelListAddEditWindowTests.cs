@@ -88,7 +88,7 @@ namespace Tests.EntityViewTests
         private bool SaveMarked { get { return Controls(window).OfType<Button>().Single(button => button.Text == "Save").Font.Bold; } }
 
         /// <summary>Answers the next modal window (a message box) with the given result; records its caption.</summary>
-        private static List<string> Answer(DialogResult result, List<string> captions = null)
+        private static Timer Answer(DialogResult result, List<string> captions = null)
         {
             captions = captions ?? new List<string>();
             Timer timer = new Timer { Interval = 50 };
@@ -102,7 +102,7 @@ namespace Tests.EntityViewTests
                 box.DialogResult = result;
             };
             timer.Start();
-            return captions;
+            return timer;
         }
 
         /// <summary>Shows the window modally and runs the steps once it shows.</summary>
@@ -154,6 +154,18 @@ namespace Tests.EntityViewTests
         }
 
         [Fact]
+        public void MoveItemUpAfterARename()
+        {
+            window.Show();
+            grid.SelectProperty(Row("C", "Name"));
+            Controls(grid).OfType<TextBox>().Single().Text = "Renamed";
+            grid.SelectProperty(Row("C", "Width"));
+            Click("FieldUp");
+            Assert.Equal(new[] { a, c, b }, list.Items);
+            Assert.Equal(new[] { "A", "Renamed", "B" }, Categories());
+        }
+
+        [Fact]
         public void UndoRestoresOrderAndValues()
         {
             window.Show();
@@ -173,18 +185,20 @@ namespace Tests.EntityViewTests
         }
 
         [Fact]
-        public void SaveClosesWithOkAfterThePrompt()
+        public void SaveClosesWithOkWithoutAPrompt()
         {
             List<string> captions = new List<string>();
+            Timer answer = null;
             DialogResult result = ShowModal(() =>
             {
                 grid.SelectProperty(Row("B", "Name"));
                 Click("FieldUp");
-                Answer(DialogResult.Yes, captions);
+                answer = Answer(DialogResult.No, captions);
                 Click("Save");
             });
+            answer.Dispose();
             Assert.Equal(DialogResult.OK, result);
-            Assert.Equal(new[] { "Unsaved Changes" }, captions);
+            Assert.Empty(captions);
             Assert.Equal(new[] { b, a, c }, list.Items);
         }
 
