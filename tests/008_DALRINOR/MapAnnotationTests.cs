@@ -70,6 +70,8 @@ namespace Tests.RoadsoftSharedPCL
             TagLookupValue a = _DAL.InsertTag("A"), b = _DAL.InsertTag("B");
             _DAL.UpdateTagAdd(note, a);
             _DAL.UpdateTagAdd(note, b);
+            note.Undo();
+            Assert.Equal(new[] { "A", "B" }, note.Tags.Select(t => t.Description));
             _DAL.UpdateTagRemove(note, a);
             _DAL.DeleteTag(b);
             note.Undo();

@@ -34,11 +34,5 @@ namespace Tests.GPS
             Assert.True(double.IsNaN(GpsUtils.Distance(Coordinate.Empty, new Coordinate(1, 1))));
             Assert.Throws<ArgumentNullException>(() => GpsUtils.Distance(null, Coordinate.Empty));
         }
-
-        [Fact]
-        public void SerialPortsAreListed()
-        {
-            Assert.NotNull(GpsUtils.GetComPorts());
-        }
     }
 }

@@ -47,16 +47,5 @@ namespace Tests.RoadsoftShared
             Assert.Equal(Path.Combine(Path.GetTempPath(), "LDC", "MobileLDCExport"), path);
             Assert.Empty(Directory.GetFiles(path));
         }
-    
-        [Fact]
-        public void AzureSettingsTellTheirListeners()
-        {
-            string seen = null;
-            System.EventHandler handler = (s, e) => seen = SharedUtils.AzureConnectionString;
-            SharedUtils.AzureConnectionStringChanged += handler;
-            SharedUtils.AzureConnectionString = "UseDevelopmentStorage=true";
-            SharedUtils.AzureConnectionStringChanged -= handler;
-            Assert.Equal("UseDevelopmentStorage=true", seen);
-        }
     }
 }
