@@ -103,6 +103,18 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void BehrmannKeepsItsFixedParallelWhenItsParametersAreSet()
+        {
+            var prj = __Global.CSProjList().ByEPSG(810013).CreateCopy();
+            prj.Datum = __Global.CSDatumList().ByEPSG(6326);
+            var p = DRAROVEL_CSProjParameters.Empty(); p.CentralMeridian = 10 * D; prj.Parameters = p;
+            var pt = Pt(30, 40);
+            prj.Project3D_Ref(ref pt);
+            Assert.Equal(1929725.6, pt.X, 1);
+            Assert.Equal(4707084.2, pt.Y, 1);
+        }
+
+        [Fact]
         public void AProjectedSystemRefusesWhileItsIntegrityCheckFails()
         {
             var p = DRAROVEL_CSProjParameters.Empty();

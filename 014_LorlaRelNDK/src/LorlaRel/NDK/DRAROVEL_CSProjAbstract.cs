@@ -77,7 +77,7 @@ namespace LorlaRel.NDK
 
     protected void projectPre(DRAROVEL_Point3D _coords, ref double _lam, ref double _phi)
     {
-      FError = 0;
+      if (FError != 101) FError = 0; // a parameter error stays until datumChanged finds them good
       _lam = adjlon(_coords.X - P_lam0);
       _phi = _coords.Y;
     }
@@ -91,7 +91,7 @@ namespace LorlaRel.NDK
 
     protected void unprojectPre(DRAROVEL_Point3D _coords, ref double _x, ref double _y)
     {
-      FError = 0;
+      if (FError != 101) FError = 0; // a parameter error stays until datumChanged finds them good
       _x = (_coords.X - P_x0) / P_a;
       _y = (_coords.Y - P_y0) / P_a;
     }
@@ -222,7 +222,34 @@ namespace LorlaRel.NDK
     public string Description { get { return FDescription; } }
 
     public DRAROVEL_CSDatum Datum { get { return FDatum; } set { FDatum = value; datumChanged(); } }
-    public DRAROVEL_CSProjParameters Parameters { get { return FParameters; } set { FParameters = value; datumChanged(); } }
+    public DRAROVEL_CSProjParameters Parameters { get { return FParameters; } set { FParameters = takeSet(value); datumChanged(); } }
+
+    /// <summary>The current parameters with those whose bit is in FParametersSet taken from _p; the rest stay fixed.</summary>
+    private DRAROVEL_CSProjParameters takeSet(DRAROVEL_CSProjParameters _p)
+    {
+      var r = FParameters;
+      Func<DRAROVEL_CSProjParameter, bool> has = b => (FParametersSet & b) != 0;
+      if (has(DRAROVEL_CSProjParameter.gppCentralMeridian)) r.CentralMeridian = _p.CentralMeridian;
+      if (has(DRAROVEL_CSProjParameter.gppLatitudeOfOrigin)) r.LatitudeOfOrigin = _p.LatitudeOfOrigin;
+      if (has(DRAROVEL_CSProjParameter.gppFalseEasting)) r.FalseEasting = _p.FalseEasting;
+      if (has(DRAROVEL_CSProjParameter.gppFalseNorthing)) r.FalseNorthing = _p.FalseNorthing;
+      if (has(DRAROVEL_CSProjParameter.gppStandardParallel_1)) r.StandardParallel_1 = _p.StandardParallel_1;
+      if (has(DRAROVEL_CSProjParameter.gppStandardParallel_2)) r.StandardParallel_2 = _p.StandardParallel_2;
+      if (has(DRAROVEL_CSProjParameter.gppPseudoStandardParallel_1)) r.PseudoStandardParallel_1 = _p.PseudoStandardParallel_1;
+      if (has(DRAROVEL_CSProjParameter.gppZone)) r.Zone = _p.Zone;
+      if (has(DRAROVEL_CSProjParameter.gppScaleFactor)) r.ScaleFactor = _p.ScaleFactor;
+      if (has(DRAROVEL_CSProjParameter.gppLongitudeOfCenter)) r.LongitudeOfCenter = _p.LongitudeOfCenter;
+      if (has(DRAROVEL_CSProjParameter.gppLatitudeOfCenter)) r.LatitudeOfCenter = _p.LatitudeOfCenter;
+      if (has(DRAROVEL_CSProjParameter.gppAzimuth)) r.Azimuth = _p.Azimuth;
+      if (has(DRAROVEL_CSProjParameter.gppLongitudeOfPoint_1)) r.LongitudeOfPoint_1 = _p.LongitudeOfPoint_1;
+      if (has(DRAROVEL_CSProjParameter.gppLatitudeOfPoint_1)) r.LatitudeOfPoint_1 = _p.LatitudeOfPoint_1;
+      if (has(DRAROVEL_CSProjParameter.gppLongitudeOfPoint_2)) r.LongitudeOfPoint_2 = _p.LongitudeOfPoint_2;
+      if (has(DRAROVEL_CSProjParameter.gppLatitudeOfPoint_2)) r.LatitudeOfPoint_2 = _p.LatitudeOfPoint_2;
+      if (has(DRAROVEL_CSProjParameter.gppXScale)) r.XScale = _p.XScale;
+      if (has(DRAROVEL_CSProjParameter.gppYScale)) r.YScale = _p.YScale;
+      if (has(DRAROVEL_CSProjParameter.gppXYPlaneRotation)) r.XYPlaneRotation = _p.XYPlaneRotation;
+      return r;
+    }
 
     public DRAROVEL_Extent ValidityExtentWGS { get { return FValidityExtentWGS; } }
     public DRAROVEL_Point ValidityOriginWGS { get { return FValidityOriginWGS; } }
