@@ -99,6 +99,43 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(Ndk.GisPoint(1, 1), shp.GetPoint(1, 3));
             Assert.Equal(Ndk.GisExtent(0, 0, 4, 4), shp.Extent);
         }
+
+        [Fact]
+        public void SetPositionMovesTheShapeToTheTarget()
+        {
+            var pt = new DRAROVEL_ShapePoint();
+            pt.AddPoint(Ndk.GisPoint(10, 10));
+            pt.SetPosition(Ndk.GisPoint(13, 14), null, 0);
+            Assert.Equal(Ndk.GisPoint(13, 14), pt.GetPoint(0, 0));
+        }
+
+        [Fact]
+        public void APolygonsCentroidIsTheCentroidOfItsArea()
+        {
+            var shp = new DRAROVEL_ShapePolygon();
+            var v = new[] { 0.0, 0, 6, 0, 6, 2, 2, 2, 2, 6, 0, 6, 0, 0 };   // an L: a 6x6 square less its 4x4 corner
+            for (int i = 0; i < v.Length; i += 2) shp.AddPoint(Ndk.GisPoint(v[i], v[i + 1]));
+            var c = shp.Centroid();
+            Assert.Equal(2.2, c.X, 9);
+            Assert.Equal(2.2, c.Y, 9);
+        }
+
+        [Fact]
+        public void ALineCrossingTheExtentIsImportedWithItsTwoCutEnds()
+        {
+            var src = new DRAROVEL_LayerVector();
+            var arc = src.CreateShape(DRAROVEL_ShapeType.gisShapeTypeArc);
+            arc.AddPoint(Ndk.GisPoint(-5, 5));
+            arc.AddPoint(Ndk.GisPoint(15, 5));
+            var lv = new DRAROVEL_LayerVector();
+
+            lv.ImportLayer(src, Ndk.GisExtent(0, 0, 10, 10), DRAROVEL_ShapeType.gisShapeTypeUnknown, "", true);
+
+            var cut = Assert.Single(lv.Items);
+            Assert.Equal(2, cut.GetPartSize(0));
+            Assert.Equal(Ndk.GisPoint(0, 5), cut.GetPoint(0, 0));
+            Assert.Equal(Ndk.GisPoint(10, 5), cut.GetPoint(0, 1));
+        }
     }
 }
 

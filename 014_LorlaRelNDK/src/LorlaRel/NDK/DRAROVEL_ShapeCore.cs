@@ -236,10 +236,23 @@ namespace LorlaRel.NDK
     public virtual void UpdateIndex() { }
     public virtual void Invalidate(bool _full) { if (Layer != null && Layer.Viewer != null) Layer.Viewer.InvalidateWholeMap(); }
 
-    /// <summary>Mean of the points; for a polygon the mean of its first ring without the closing point.</summary>
+    /// <summary>Mean of the points; for a polygon the centroid of its area (rings of opposite turn subtract).</summary>
     public virtual DRAROVEL_Point Centroid()
     {
       double x = 0, y = 0; int n = 0;
+      if (FShapeType == DRAROVEL_ShapeType.gisShapeTypePolygon)
+      {
+        double a = 0;
+        for (int i = 0; i < GetNumParts(); i++)
+          for (int j = 0, sz = GetPartSize(i); j < sz; j++)
+          {
+            DRAROVEL_Point p = GetPoint(i, j), q = GetPoint(i, (j + 1) % sz);
+            double c = p.X * q.Y - q.X * p.Y;
+            a += c; x += (p.X + q.X) * c; y += (p.Y + q.Y) * c;
+          }
+        if (a != 0) return __Global.GisPoint(x / (3 * a), y / (3 * a));
+        x = y = 0;
+      }
       for (int i = 0; i < GetNumParts(); i++)
       {
         int sz = GetPartSize(i);
@@ -260,7 +273,8 @@ namespace LorlaRel.NDK
     protected void prepareEditingPointsInactive() { if (Viewer != null) Viewer.Canvas.Brush.Color = System.Drawing.Color.Gray; }
     protected void prepareEditingPointsSelected() { if (Viewer != null) Viewer.Canvas.Brush.Color = System.Drawing.Color.Yellow; }
 
-    /// <summary>The part of the shape inside an extent: the whole shape when it lies inside, none when outside.</summary>
+    /// <summary>The part of the shape inside an extent: lines cut segment by segment (a new part where one
+    /// comes back in), rings clipped ring by ring, points kept when inside; none when nothing is inside.</summary>
     public virtual DRAROVEL_Shape GetIntersect(DRAROVEL_Extent _extent)
     {
       if (__Global.GisIsContainExtent(Extent, _extent)) return CreateCopy();
@@ -268,14 +282,80 @@ namespace LorlaRel.NDK
       DRAROVEL_Shape r = (DRAROVEL_Shape)Activator.CreateInstance(GetType(), new object[] { null, null, false, 0, null, FDimension });
       for (int i = 0; i < GetNumParts(); i++)
       {
-        r.AddPart();
-        for (int j = 0; j < GetPartSize(i); j++)
+        var pts = new List<DRAROVEL_Point3D>();
+        for (int j = 0; j < GetPartSize(i); j++) pts.Add(GetPoint3D(i, j));
+        if (FShapeType == DRAROVEL_ShapeType.gisShapeTypePolygon)
         {
-          DRAROVEL_Point3D p = GetPoint3D(i, j);
-          if (__Global.GisIsPointInsideExtent(__Global.GisPoint2DFrom3D(p), _extent)) r.AddPoint3D(p);
+          pts = clipRing(pts, _extent);
+          if (pts.Count < 3) continue;
+          r.AddPart();
+          foreach (DRAROVEL_Point3D p in pts) r.AddPoint3D(p);
+          r.AddPoint3D(pts[0]);
+        }
+        else if (FShapeType == DRAROVEL_ShapeType.gisShapeTypeArc)
+        {
+          bool open = false;
+          for (int j = 0; j + 1 < pts.Count; j++)
+          {
+            DRAROVEL_Point3D a = pts[j], b = pts[j + 1];
+            if (!clipSegment(ref a, ref b, _extent)) { open = false; continue; }
+            if (!open) { r.AddPart(); r.AddPoint3D(a); }
+            r.AddPoint3D(b);
+            open = b.Equals(pts[j + 1]);
+          }
+        }
+        else
+        {
+          r.AddPart();
+          foreach (DRAROVEL_Point3D p in pts) if (__Global.GisIsPointInsideExtent(__Global.GisPoint2DFrom3D(p), _extent)) r.AddPoint3D(p);
         }
       }
       return r.IsEmpty ? null : r;
+    }
+
+    /// <summary>The point at t along a..b, z and m with it.</summary>
+    private static DRAROVEL_Point3D lerp(DRAROVEL_Point3D _a, DRAROVEL_Point3D _b, double _t)
+    {
+      return __Global.GisPoint3D(_a.X + _t * (_b.X - _a.X), _a.Y + _t * (_b.Y - _a.Y), _a.Z + _t * (_b.Z - _a.Z), _a.M + _t * (_b.M - _a.M));
+    }
+
+    /// <summary>Cuts a segment to the extent (Liang-Barsky); false when no piece of it is inside.</summary>
+    private static bool clipSegment(ref DRAROVEL_Point3D _a, ref DRAROVEL_Point3D _b, DRAROVEL_Extent _e)
+    {
+      double t0 = 0, t1 = 1, dx = _b.X - _a.X, dy = _b.Y - _a.Y;
+      double[] p = { -dx, dx, -dy, dy }, q = { _a.X - _e.XMin, _e.XMax - _a.X, _a.Y - _e.YMin, _e.YMax - _a.Y };
+      for (int k = 0; k < 4; k++)
+      {
+        if (p[k] == 0) { if (q[k] < 0) return false; continue; }
+        double t = q[k] / p[k];
+        if (p[k] < 0) t0 = Math.Max(t0, t); else t1 = Math.Min(t1, t);
+      }
+      if (t0 > t1) return false;
+      DRAROVEL_Point3D a = _a, b = _b;
+      if (t0 > 0) _a = lerp(a, b, t0);
+      if (t1 < 1) _b = lerp(a, b, t1);
+      return true;
+    }
+
+    /// <summary>A ring clipped to the extent side by side (Sutherland-Hodgman), without its closing point.</summary>
+    private static List<DRAROVEL_Point3D> clipRing(List<DRAROVEL_Point3D> _ring, DRAROVEL_Extent _e)
+    {
+      if (_ring.Count > 1 && _ring[0].X == _ring[_ring.Count - 1].X && _ring[0].Y == _ring[_ring.Count - 1].Y) _ring.RemoveAt(_ring.Count - 1);
+      for (int k = 0; k < 4; k++)
+      {
+        // signed distance inside side k: x - xmin, xmax - x, y - ymin, ymax - y
+        Func<DRAROVEL_Point3D, double> d = v => k == 0 ? v.X - _e.XMin : k == 1 ? _e.XMax - v.X : k == 2 ? v.Y - _e.YMin : _e.YMax - v.Y;
+        var r = new List<DRAROVEL_Point3D>();
+        for (int j = 0; j < _ring.Count; j++)
+        {
+          DRAROVEL_Point3D a = _ring[j], b = _ring[(j + 1) % _ring.Count];
+          double da = d(a), db = d(b);
+          if (da >= 0) r.Add(a);
+          if ((da < 0) != (db < 0)) r.Add(lerp(a, b, da / (da - db)));
+        }
+        _ring = r;
+      }
+      return _ring;
     }
 
     /// <summary>Distance from a point to the shape (layer units), with the nearest part.</summary>

@@ -135,7 +135,7 @@ namespace LorlaRel.NDK
     public static bool GisIsPointInsideExtent(DRAROVEL_Point _p, DRAROVEL_Extent _e)
     { return _p.X >= _e.XMin && _p.X <= _e.XMax && _p.Y >= _e.YMin && _p.Y <= _e.YMax; }
     public static DRAROVEL_Point GisCenterPoint(DRAROVEL_Extent _e) { return GisPoint((_e.XMin + _e.XMax) / 2, (_e.YMin + _e.YMax) / 2); }
-    public static DRAROVEL_Point GisPointsDelta(DRAROVEL_Point _a, DRAROVEL_Point _b) { return GisPoint(_b.X - _a.X, _b.Y - _a.Y); }
+    public static DRAROVEL_Point GisPointsDelta(DRAROVEL_Point _a, DRAROVEL_Point _b) { return GisPoint(_a.X - _b.X, _a.Y - _b.Y); }
 
     // --- files --------------------------------------------------------------------------
     public static bool SafeFileExists(string _path) { return !string.IsNullOrEmpty(_path) && File.Exists(_path); }
