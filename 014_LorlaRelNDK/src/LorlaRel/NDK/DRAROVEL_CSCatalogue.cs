@@ -88,8 +88,6 @@ namespace LorlaRel.NDK
     internal static void fillCSDatums(DRAROVEL_CSDatumList _cs)
     {
       _cs.Add(6326, "WGS_1984", 7030, 0);
-      _cs.Add(6258, "European_Terrestrial_Reference_System_1989", 7019, 0);
-      _cs.Add(6269, "North_American_Datum_1983", 7019, 0);
       AddDatumsBlock(_cs);
       iu(_cs);
       AddDatumEntries(_cs);
