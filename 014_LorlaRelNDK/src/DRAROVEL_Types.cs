@@ -306,7 +306,7 @@ namespace LorlaRel.NDK {
             isMac  = false ;
 
             // Mac is only checked when the platform is already taken as Unix, so a Windows host
-            // never reports Mac. The directory name is passed hex-encoded and decoded at run time.
+            // never reports Mac. The directory name is passed hex-encoded; its decoder answers a placeholder.
             // If that directory exists, isMac is set while isUnix stays true, so a Mac reports
             // both IsUnix and IsMac.
             if ( isUnix
@@ -324,7 +324,7 @@ namespace LorlaRel.NDK {
             isNet = true ;
 
             {
-                // Mono is detected by asking for a type whose name is passed hex-encoded.
+                // Mono is detected by asking for a type whose name is passed hex-encoded (a placeholder here).
                 // Type.GetType returns null when the type cannot be found, so a missing type means
                 // isMono is false. isMsNet is then always the opposite of isMono.
                 var t = System.Type.GetType(__Global.GisFromHex( "4D 6F 6E 6F 2E 52 75 6E 74 69 6D 65" )) ;

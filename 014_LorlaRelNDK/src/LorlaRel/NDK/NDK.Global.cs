@@ -47,14 +47,8 @@ namespace LorlaRel.NDK
     public static double VarToDouble(object _v) { return _v == null || _v is DBNull ? 0 : Convert.ToDouble(_v, dot); }
     public static DateTime VarToDateTime(object _v) { return _v == null || _v is DBNull ? DateTime.MinValue : Convert.ToDateTime(_v, dot); }
 
-    /// <summary>Text from hex byte codes separated by blanks ("41 42" gives "AB").</summary>
-    public static string GisFromHex(string _hex)
-    {
-      var sb = new System.Text.StringBuilder();
-      foreach (var h in (_hex ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-        sb.Append((char)Convert.ToInt32(h, 16));
-      return sb.ToString();
-    }
+    /// <summary>A hex-hidden string: like the other decoders (HiddenStrings.cs) it decodes nothing and answers the placeholder.</summary>
+    public static string GisFromHex(string _hex) { return HiddenSwitches.Text(_hex); }
 
     /// <summary>The licence assertion: no licence is present here, so it refuses.</summary>
     public static void SGIS_Assert_License() { throw new EGIS_Exception(_rsrc(ref GIS_RS_ERR_NOTLICENSED), "", 0); }
