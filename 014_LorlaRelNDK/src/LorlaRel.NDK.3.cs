@@ -1,9 +1,5 @@
 namespace LorlaRel.NDK
 {
-        /// <summary>
-        /// Auto layout has no effect on a static class with no instance fields, so this attribute
-        /// can be left as it is without changing behaviour.
-        /// </summary>
         public static partial class __Global
         {
             /// <summary>

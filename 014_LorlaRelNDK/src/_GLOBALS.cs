@@ -2,10 +2,6 @@ namespace LorlaRel.NDK
 {
     using System.Runtime.InteropServices;
 
-    /// <summary>
-    /// The attribute does not change how this class behaves: the class is static and has no
-    /// instance fields, so a layout setting has nothing to order and no strings to marshal.
-    /// </summary>
     public static partial class __Global
     {
         /// <summary>

@@ -6,10 +6,6 @@ using LorlaRel.NDK;
 
 namespace LorlaRel.NDK
 {
-  /// <summary>
-  /// The class holds only static members, so the layout attribute has no instance fields to
-  /// arrange.
-  /// </summary>
   public static partial class __Global
 	{
 		#region private
