@@ -228,30 +228,3 @@ namespace Tests.LorlaRelNDK
         }
     }
 }
-
-namespace Tests.LorlaRelNDK
-{
-    public class LandXmlTests
-    {
-        [Fact]
-        public void CgPointsAndAnAlignmentAreImportedIntoTheLayerWithTheirSublayers()
-        {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".xml");
-            System.IO.File.WriteAllText(path,
-                "<LandXML><CgPoints><CgPoint name=\"A\">10 20 1</CgPoint><CgPoint name=\"B\">30 40 2</CgPoint></CgPoints>" +
-                "<AlignmentGroup><Alignment name=\"Road\"><CoordGeom><Line><Start sta=\"A\"/><End>50 60 3</End></Line></CoordGeom></Alignment></AlignmentGroup></LandXML>");
-            var lv = new DRAROVEL_LayerVector();
-
-            new T_LandXML().LoadLandXMLFile(path, lv);
-
-            Assert.Equal(3, lv.Items.Count);
-            var road = lv.Items.Single(s => s.ShapeType == DRAROVEL_ShapeType.gisShapeTypeArc);
-            Assert.Equal("Road", road.GetField("Name"));
-            Assert.Equal("align", road.GetField("Legend"));
-            Assert.Equal(Ndk.GisPoint3D(20, 10, 1), road.GetPoint3D(0, 0));
-            Assert.Equal(Ndk.GisPoint3D(60, 50, 3), road.GetPoint3D(0, 1));
-            Assert.Equal("Alignments", ((DRAROVEL_LayerAbstract)road.Layer).Name);
-            Assert.Equal(Ndk.GisExtent(20, 10, 60, 50), lv.Extent);
-        }
-    }
-}

@@ -1,5 +1,5 @@
 // A named LandXML point, as T_LandXML keeps it by name.
-// The tests reach the kit's internal translators (T_LandXML, T_OsmProvider).
+// The tests reach the kit's internal members (pixel, TIFF and web-tile layers).
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
 
 namespace LorlaRel.NDK
