@@ -109,6 +109,19 @@ namespace LorlaRel.NDK
     public void Dispose() { Clear(); }
   }
 
+  /// <summary>A code/name pair of the MapInfo maps. It is added under no EPSG code of its own, so their list keeps
+  /// every pair in the order written, repeated codes included (a MapInfo number is a list position).</summary>
+  public class DRAROVEL_CSCodeName : DRAROVEL_CSAbstract
+  {
+    public readonly int Code;
+    public DRAROVEL_CSCodeName(int _code, string _name) : base(0, _name) { Code = _code; }
+  }
+
+  public static partial class __Global
+  {
+    public static DRAROVEL_CSCodeName _t(int _code, string _name) { return new DRAROVEL_CSCodeName(_code, _name); }
+  }
+
   public enum DRAROVEL_CSUnitsType { gisCSUnitsTypeAngular, gisCSUnitsTypeLinear, gisCSUnitsTypeAreal, gisCSUnitsTypeAuto }
 
   /// <summary>A unit: Factor turns a value in it into radians (angular), metres (linear) or square metres.</summary>
