@@ -47,14 +47,8 @@ namespace LorlaRel.NDK
     public static double VarToDouble(object _v) { return _v == null || _v is DBNull ? 0 : Convert.ToDouble(_v, dot); }
     public static DateTime VarToDateTime(object _v) { return _v == null || _v is DBNull ? DateTime.MinValue : Convert.ToDateTime(_v, dot); }
 
-    /// <summary>Text from hex byte codes separated by blanks ("41 42" gives "AB").</summary>
-    public static string GisFromHex(string _hex)
-    {
-      var sb = new System.Text.StringBuilder();
-      foreach (var h in (_hex ?? "").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-        sb.Append((char)Convert.ToInt32(h, 16));
-      return sb.ToString();
-    }
+    /// <summary>A hex-hidden string: like the other decoders (HiddenStrings.cs) it decodes nothing and answers the placeholder.</summary>
+    public static string GisFromHex(string _hex) { return HiddenSwitches.Text(_hex); }
 
     /// <summary>The licence assertion: no licence is present here, so it refuses.</summary>
     public static void SGIS_Assert_License() { throw new EGIS_Exception(_rsrc(ref GIS_RS_ERR_NOTLICENSED), "", 0); }
@@ -135,7 +129,7 @@ namespace LorlaRel.NDK
     public static bool GisIsPointInsideExtent(DRAROVEL_Point _p, DRAROVEL_Extent _e)
     { return _p.X >= _e.XMin && _p.X <= _e.XMax && _p.Y >= _e.YMin && _p.Y <= _e.YMax; }
     public static DRAROVEL_Point GisCenterPoint(DRAROVEL_Extent _e) { return GisPoint((_e.XMin + _e.XMax) / 2, (_e.YMin + _e.YMax) / 2); }
-    public static DRAROVEL_Point GisPointsDelta(DRAROVEL_Point _a, DRAROVEL_Point _b) { return GisPoint(_b.X - _a.X, _b.Y - _a.Y); }
+    public static DRAROVEL_Point GisPointsDelta(DRAROVEL_Point _a, DRAROVEL_Point _b) { return GisPoint(_a.X - _b.X, _a.Y - _b.Y); }
 
     // --- files --------------------------------------------------------------------------
     public static bool SafeFileExists(string _path) { return !string.IsNullOrEmpty(_path) && File.Exists(_path); }
