@@ -21,6 +21,8 @@ namespace Tests.QmvViewer
         public static string Qmv => Path.Combine(Dir, "town.qmv");
         public static string Qmr => Path.Combine(Dir, "town.qmr");
         public static string Qmz => Path.Combine(Dir, "town.qmz");
+        /// <summary>A second map whose style ids differ from the town's: 2 is a toilet, 3 a petrol station.</summary>
+        public static string North => Path.Combine(Dir, "north.qmv");
 
         static QmvFiles()
         {
@@ -40,6 +42,15 @@ namespace Tests.QmvViewer
                 Exec(c, "INSERT INTO renderthemes VALUES ('day', '<rendertheme><rule k=\"highway\" v=\"primary\"><line stroke=\"#ff0000\" stroke-width=\"3\"/></rule>"
                       + "<rule k=\"amenity\" v=\"*\"><circle fill=\"#0000ff\" radius=\"4\"/></rule><rule k=\"tourism\" v=\"*\"><circle fill=\"#00ff00\" radius=\"4\"/></rule></rendertheme>'), "
                       + "('night', '<rendertheme><rule k=\"highway\" v=\"*\"><line stroke=\"#ffffff\" stroke-width=\"2\"/></rule></rendertheme>')");
+            }
+            using (var c = new SqliteConnection("Data Source=" + North + ";Version=3"))
+            {
+                c.Open();
+                Exec(c, schema);
+                Exec(c, "INSERT INTO areas VALUES (1, 48.04, 48.03, 11.02, 11.0)");
+                Exec(c, "INSERT INTO styles VALUES (2, 'amenity=toilets'), (3, 'amenity=fuel')");
+                Exec(c, "INSERT INTO pois VALUES (1, 2, 0, 48.035, 11.010, 'WC Nord', ''), (2, 3, 0, 48.035, 11.015, 'Tankstelle Nord', '')");
+                Exec(c, "INSERT INTO renderthemes VALUES ('day', '<rendertheme><rule k=\"amenity\" v=\"*\"><circle fill=\"#0000ff\" radius=\"4\"/></rule></rendertheme>')");
             }
 
             string osm = "<osm version=\"0.6\">"

@@ -209,6 +209,19 @@ namespace Tests.QmvViewer
         }
 
         [Fact]
+        public void APoiGroupShowsEachMapsOwnStyles()
+        {
+            WithForm(f =>
+            {
+                ChooseFile(f, "btnFile2", Qmv);
+                ChooseFile(f, "btnFile2", North);
+                Get<ComboBox>(f, "cmbPois").SelectedItem = "Petrol";
+                Get<Button>(f, "btnCounts").PerformClick();
+                Assert.EndsWith("north style 3 amenity=fuel: 1", Status(f).Trim());
+            });
+        }
+
+        [Fact]
         public void BadFilesLeaveWhatWasLoaded()
         {
             WithForm(f =>

@@ -112,7 +112,7 @@ namespace LanraVia.Qmv
         //every vmap has different tags. even each region has different tag names
         static Dictionary<PoiGroup, string> _poiGroupKeys = null;       
 
-        static Dictionary<string, HashSet<int>> _poiFilterIdsCache = null;
+        static Dictionary<(string, VectorMap, bool), HashSet<int>> _poiFilterIdsCache = null;
 
         static string[] _poiFilerMustNotContain;
 
@@ -122,7 +122,7 @@ namespace LanraVia.Qmv
             // a non-null _poiGroupKeys implies the cache exists. No locking is done here.
             if (_poiGroupKeys == null)
             {
-                _poiFilterIdsCache = new Dictionary<string, HashSet<int>>();
+                _poiFilterIdsCache = new Dictionary<(string, VectorMap, bool), HashSet<int>>();
                 
                 _poiGroupKeys = new Dictionary<PoiGroup, string>();
                                 
@@ -194,9 +194,8 @@ namespace LanraVia.Qmv
             if (string.IsNullOrEmpty(tagstring))
                 return new HashSet<int>();
 
-            // The cache key is the tag string alone, not the map or the invert flag, so a later
-            // call with another vmap or invert value for the same string gets the first result.
-            if (!_poiFilterIdsCache.ContainsKey(tagstring))
+            var key = (tagstring, vmap, invert);
+            if (!_poiFilterIdsCache.ContainsKey(key))
             {
                 HashSet<int> poifilter = new HashSet<int>();
 
@@ -206,10 +205,10 @@ namespace LanraVia.Qmv
                 foreach (StyleTags stt in stylematches)
                     poifilter.Add(stt.Id);
 
-                _poiFilterIdsCache.Add(tagstring, poifilter);
+                _poiFilterIdsCache.Add(key, poifilter);
             }
 
-            return _poiFilterIdsCache[tagstring];
+            return _poiFilterIdsCache[key];
 
         }
 
