@@ -17,7 +17,14 @@ namespace OsmSharp.UI.Map
         public IProjection Projection { get; }
         public List<Layers.Layer> Layers { get; } = new List<Layers.Layer>();
 
-        public void AddLayer(Layers.Layer layer) => Layers.Add(layer);
+        /// <summary>Raised when a layer's primitives change.</summary>
+        public event System.Action MapChanged;
+
+        public void AddLayer(Layers.Layer layer)
+        {
+            Layers.Add(layer);
+            layer.LayerChanged += () => MapChanged?.Invoke();
+        }
 
         /// <summary>Lets every layer update its primitives for a new view.</summary>
         public void ViewChanged(float zoom, GeoCoordinate center, View2D view)
@@ -33,6 +40,9 @@ namespace OsmSharp.UI.Map.Layers
     public abstract class Layer
     {
         public List<Primitive2D> Primitives { get; } = new List<Primitive2D>();
+
+        public event System.Action LayerChanged;
+        protected void RaiseLayerChanged() => LayerChanged?.Invoke();
 
         protected internal virtual void ViewChanged(Map map, float zoom, GeoCoordinate center, View2D view) { }
     }
@@ -51,13 +61,19 @@ namespace OsmSharp.UI.Map.Layers
                 Width = width,
                 Color = color
             });
+            RaiseLayerChanged();
         }
 
         public void AddPoint(GeoCoordinate point, float size, int color)
         {
             Primitives.Add(new Point2D { X = _projection.LongitudeToX(point.Longitude), Y = _projection.LatitudeToY(point.Latitude), Size = size, Color = color });
+            RaiseLayerChanged();
         }
 
-        public void Clear() => Primitives.Clear();
+        public void Clear()
+        {
+            Primitives.Clear();
+            RaiseLayerChanged();
+        }
     }
 }

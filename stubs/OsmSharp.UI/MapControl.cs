@@ -49,7 +49,17 @@ namespace OsmSharp.WinForms.UI
             BackColor = Color.White;
         }
 
-        public OsmSharp.UI.Map.Map Map { get; set; }
+        OsmSharp.UI.Map.Map _map;
+        /// <summary>The control repaints when a layer of the map changes.</summary>
+        public OsmSharp.UI.Map.Map Map
+        {
+            get => _map;
+            set
+            {
+                _map = value;
+                _map.MapChanged += Invalidate;
+            }
+        }
         public bool MapAllowPan { get; set; }
         public bool MapAllowTilt { get; set; }
         public bool MapAllowZoom { get; set; }

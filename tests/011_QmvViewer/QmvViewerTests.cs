@@ -86,6 +86,21 @@ namespace Tests.QmvViewer
         }
 
         [Fact]
+        public void ARouteIsDrawnAsSoonAsItIsCalculated()
+        {
+            WithForm(f =>
+            {
+                ChooseFile(f, "btnFile1", Qmr);
+                Get<CheckBox>(f, "chkRoute").Checked = true;
+                Click(f, 48.0001, 11.0001);
+                int redraws = 0;
+                Map(f).Invalidated += (s, e) => redraws++;
+                Click(f, 48.0199, 11.0199);
+                Assert.NotEqual(0, redraws);
+            });
+        }
+
+        [Fact]
         public void IdentifiesTheNearestPoiOrLine()
         {
             WithForm(f =>
