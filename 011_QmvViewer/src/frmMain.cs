@@ -367,6 +367,7 @@ namespace QmvViewer
                     else
                     {
                         ReportProgress("map not supported: " + _currentMap.Url, eReportStatus.Finished);
+                        return null;
                     }
                 }
             }
