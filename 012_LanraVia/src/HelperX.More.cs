@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Xml.Serialization;
 
 namespace LanraVia
@@ -75,11 +73,10 @@ namespace LanraVia
             }
         }
 
-        /// <summary>The first eight hex digits of the SHA-1 of the text.</summary>
+        /// <summary>The install code of an activation request: a stand-in for the licence server's side, which refuses.</summary>
         public static string GetHash8(string text)
         {
-            using (var sha = SHA1.Create())
-                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(text))).Replace("-", "").Substring(0, 8);
+            throw new NotSupportedException("activation is done by the licence server");
         }
     }
 }

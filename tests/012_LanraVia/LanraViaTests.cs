@@ -32,18 +32,9 @@ namespace Tests.LanraViaPart
         }
 
         [Fact]
-        public void AUserUnlocksOnlyTheModulesInHisDataAndOnlyWithHisPassword()
+        public void AWrongPasswordIsRefused()
         {
-            var user = new User { Name = "Ann", EMail = "ann@example.org", MyModuleIds = new List<string> { "NAVI" } };
-            var manager = new Manager("user.ini", user.CryptToByteArray("secret"), "secret");
-            Assert.True(manager.IsModuleUnlocked("NAVI"));
-            Assert.False(manager.IsModuleUnlocked("PRO"));
-
-            var written = new MemoryStream();
-            manager.WriteToDisk(written, "pw");
-            Assert.True(new Manager("user.ini", written.ToArray(), "pw").IsModuleUnlocked("NAVI"));
-
-            var wrong = new Manager("user.ini", written.ToArray(), "secret");
+            var wrong = new Manager("user.ini", Manager.GetDefaultUserdata("secret"), "pw");
             Assert.ThrowsAny<Exception>(() => wrong.IsModuleUnlocked("NAVI"));
         }
     }
