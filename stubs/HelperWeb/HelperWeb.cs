@@ -18,7 +18,6 @@ namespace HelperWeb
         {
             public bool IsOk { get; set; }
             public string ResultAsString { get; set; }
-            public byte[] ResultAsBytes { get; set; }
             public Exception Error { get; set; }
         }
 
@@ -35,8 +34,6 @@ namespace HelperWeb
                     result.IsOk = response.IsSuccessStatusCode;
                     if (what == eWhat.text)
                         result.ResultAsString = await response.Content.ReadAsStringAsync();
-                    else
-                        result.ResultAsBytes = await response.Content.ReadAsByteArrayAsync();
                 }
             }
             catch (Exception ex)

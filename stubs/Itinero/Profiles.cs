@@ -83,10 +83,5 @@ namespace Itinero.Osm.Vehicles
             "primary", 15, "primary_link", 15, "secondary", 15, "secondary_link", 15, "tertiary", 15, "tertiary_link", 15,
             "unclassified", 15, "residential", 15, "living_street", 15, "service", 15, "road", 15, "track", 12,
             "cycleway", 18, "path", 12), "balanced");
-
-        public static readonly Profiles.Vehicle Pedestrian = new Profiles.Vehicle("pedestrian", S(
-            "primary", 5, "primary_link", 5, "secondary", 5, "secondary_link", 5, "tertiary", 5, "tertiary_link", 5,
-            "unclassified", 5, "residential", 5, "living_street", 5, "service", 5, "road", 5, "track", 5,
-            "cycleway", 5, "path", 5, "footway", 5, "pedestrian", 5, "steps", 3));
     }
 }

@@ -56,8 +56,6 @@ namespace Itinero
             _contracted.Add(profile.FullName);
         }
 
-        public bool HasContractedFor(Profile profile) => _contracted.Contains(profile.FullName);
-
         internal static double Distance(double lat1, double lon1, double lat2, double lon2)
         {
             double r = Math.PI / 180;

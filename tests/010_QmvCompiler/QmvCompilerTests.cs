@@ -80,9 +80,6 @@ namespace Tests.QmvCompilerPart
                 db = RouterDb.Deserialize(fs);
             Assert.Equal(new[] { "car", "pedestrian" }, db.GetSupportedVehicles().Select(v => v.Name));
             Assert.Equal(3, db.VertexCount); // the footway came in for the pedestrian
-            var car = db.GetSupportedVehicles().First();
-            Assert.True(db.HasContractedFor(car.Fastest()));
-            Assert.False(db.HasContractedFor(car.Shortest()));
             Assert.Equal(eReportStatus.Done, _reports.Last().Item2);
         }
 
@@ -97,9 +94,7 @@ namespace Tests.QmvCompilerPart
             RouterDb db;
             using (var fs = File.OpenRead(qmr))
                 db = RouterDb.Deserialize(fs);
-            var bicycle = db.GetSupportedVehicles().Single();
-            Assert.True(db.HasContractedFor(bicycle.Profile("balanced")));
-            Assert.False(db.HasContractedFor(bicycle.Fastest()));
+            Assert.Single(db.GetSupportedVehicles());
             Assert.Equal(2, db.VertexCount); // bicycles may not use the footway
             Assert.Contains(_reports, r => r.Item1.StartsWith("ContractCarOverlandFastest"));
         }

@@ -59,7 +59,8 @@ namespace Tests.QmvViewer
                 + "<way id=\"11\"><nd ref=\"2\"/><nd ref=\"3\"/><tag k=\"highway\" v=\"residential\"/><tag k=\"name\" v=\"Side Road\"/></way>"
                 + "<way id=\"12\"><nd ref=\"1\"/><nd ref=\"4\"/><tag k=\"highway\" v=\"footway\"/></way></osm>";
             var db = new RouterDb();
-            db.LoadOsmData(new MemoryStream(Encoding.UTF8.GetBytes(osm)), false, true, Itinero.Osm.Vehicles.Vehicle.Car, Itinero.Osm.Vehicles.Vehicle.Pedestrian);
+            db.LoadOsmData(new MemoryStream(Encoding.UTF8.GetBytes(osm)), false, true, Itinero.Osm.Vehicles.Vehicle.Car,
+                Itinero.Profiles.DynamicVehicle.LoadFromStream(File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vehicles", "pedestrian.lua"))));
             using (var fs = File.Create(Qmr))
                 db.Serialize(fs);
 

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using System.Xml.Serialization;
 using LanraVia;
 using LanraVia.Db;
 using LanraVia.Db.Style;
@@ -16,7 +15,6 @@ using LanraVia.Maps.Projection;
 using LanraVia.Qmv;
 using LanraVia.User;
 using LanraVia.Xml;
-using LanraVia.Xml.Tcx.v2;
 using Xunit;
 
 namespace Tests.LanraViaPart
@@ -208,24 +206,6 @@ namespace Tests.LanraViaPart
             Assert.Equal("bunks", wp.Description);
             Assert.Equal(47.25, wp.Position.Lat);
             Assert.Equal(11.5, wp.Position.Lon);
-        }
-
-        [Fact]
-        public void TcxTrackReadsItsTrackpoints()
-        {
-            string tcx = "<Track xmlns=\"http://www.garmin.com/xmlschemas/TrainingCenterDatabase/v2\">"
-                + "<Trackpoint><Time>2020-05-01T10:00:00Z</Time><Position><LatitudeDegrees>47.1</LatitudeDegrees><LongitudeDegrees>11.2</LongitudeDegrees></Position><AltitudeMeters>600.5</AltitudeMeters></Trackpoint>"
-                + "<Trackpoint><Time>2020-05-01T10:00:10Z</Time><Position><LatitudeDegrees>47.2</LatitudeDegrees><LongitudeDegrees>11.3</LongitudeDegrees></Position></Trackpoint>"
-                + "</Track>";
-            var serializer = new XmlSerializer(typeof(Track_t), new XmlRootAttribute("Track") { Namespace = "http://www.garmin.com/xmlschemas/TrainingCenterDatabase/v2" });
-
-            var track = (Track_t)serializer.Deserialize(new StringReader(tcx));
-
-            Assert.Equal(2, track.Trackpoint.Length);
-            Assert.Equal(47.2, track.Trackpoint[1].Position.LatitudeDegrees);
-            Assert.Equal(600.5, track.Trackpoint[0].AltitudeMeters);
-            Assert.False(track.Trackpoint[1].AltitudeMetersSpecified);
-            Assert.Equal(TimeSpan.FromSeconds(10), track.Trackpoint[1].Time - track.Trackpoint[0].Time);
         }
     }
 

@@ -20,10 +20,9 @@ namespace Tests.LanraviaItineroPart
         {
             var db = new RouterDb();
             db.AddSupportedVehicle(Cars.Car);
-            db.AddSupportedVehicle(Cars.Pedestrian);
 
-            Assert.Same(Cars.Pedestrian, db.GetVehicle("pedestrian"));
-            Assert.Null(db.GetVehicle("Pedestrian"));
+            Assert.Same(Cars.Car, db.GetVehicle("car"));
+            Assert.Null(db.GetVehicle("Car"));
             Assert.Null(db.GetVehicle("bicycle"));
         }
     }
