@@ -21,6 +21,8 @@ namespace Tests.QmvViewer
         public static string Qmv => Path.Combine(Dir, "town.qmv");
         public static string Qmr => Path.Combine(Dir, "town.qmr");
         public static string Qmz => Path.Combine(Dir, "town.qmz");
+        /// <summary>A second map whose style ids differ from the town's: 2 is a toilet, 3 a petrol station.</summary>
+        public static string North => Path.Combine(Dir, "north.qmv");
 
         static QmvFiles()
         {
@@ -41,6 +43,15 @@ namespace Tests.QmvViewer
                       + "<rule k=\"amenity\" v=\"*\"><circle fill=\"#0000ff\" radius=\"4\"/></rule><rule k=\"tourism\" v=\"*\"><circle fill=\"#00ff00\" radius=\"4\"/></rule></rendertheme>'), "
                       + "('night', '<rendertheme><rule k=\"highway\" v=\"*\"><line stroke=\"#ffffff\" stroke-width=\"2\"/></rule></rendertheme>')");
             }
+            using (var c = new SqliteConnection("Data Source=" + North + ";Version=3"))
+            {
+                c.Open();
+                Exec(c, schema);
+                Exec(c, "INSERT INTO areas VALUES (1, 48.04, 48.03, 11.02, 11.0)");
+                Exec(c, "INSERT INTO styles VALUES (2, 'amenity=toilets'), (3, 'amenity=fuel')");
+                Exec(c, "INSERT INTO pois VALUES (1, 2, 0, 48.035, 11.010, 'WC Nord', ''), (2, 3, 0, 48.035, 11.015, 'Tankstelle Nord', '')");
+                Exec(c, "INSERT INTO renderthemes VALUES ('day', '<rendertheme><rule k=\"amenity\" v=\"*\"><circle fill=\"#0000ff\" radius=\"4\"/></rule></rendertheme>')");
+            }
 
             string osm = "<osm version=\"0.6\">"
                 + "<node id=\"1\" lat=\"48.000\" lon=\"11.000\"/><node id=\"2\" lat=\"48.010\" lon=\"11.010\"/><node id=\"3\" lat=\"48.020\" lon=\"11.020\"/><node id=\"4\" lat=\"48.000\" lon=\"11.020\"/>"
@@ -48,7 +59,8 @@ namespace Tests.QmvViewer
                 + "<way id=\"11\"><nd ref=\"2\"/><nd ref=\"3\"/><tag k=\"highway\" v=\"residential\"/><tag k=\"name\" v=\"Side Road\"/></way>"
                 + "<way id=\"12\"><nd ref=\"1\"/><nd ref=\"4\"/><tag k=\"highway\" v=\"footway\"/></way></osm>";
             var db = new RouterDb();
-            db.LoadOsmData(new MemoryStream(Encoding.UTF8.GetBytes(osm)), false, true, Itinero.Osm.Vehicles.Vehicle.Car, Itinero.Osm.Vehicles.Vehicle.Pedestrian);
+            db.LoadOsmData(new MemoryStream(Encoding.UTF8.GetBytes(osm)), false, true, Itinero.Osm.Vehicles.Vehicle.Car,
+                Itinero.Profiles.DynamicVehicle.LoadFromStream(File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vehicles", "pedestrian.lua"))));
             using (var fs = File.Create(Qmr))
                 db.Serialize(fs);
 
