@@ -44,6 +44,19 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void LayerExtentCoversEveryFeature()
+        {
+            string path = WriteFile(".gml",
+                "<?xml version=\"1.0\"?>\n<Collection xmlns:g=\"" + Gml + "\">\n" +
+                " <_28604><g:_29412><g:_29822>100,190 130,205</g:_29822></g:_29412></_28604>\n" +
+                " <_28604><g:_29348><g:_29822>-5.5,0</g:_29822></g:_29348></_28604>\n" +
+                "</Collection>\n");
+            var gml = new DRAROVEL_LayerGML { Path = path };
+            gml.Open();
+            Assert.Equal(Ndk.GisExtent(-5.5, 0, 130, 205), gml.Extent);
+        }
+
+        [Fact]
         public void BrokenXmlIsAFileStructureError()
         {
             string path = WriteFile(".gml", "<Collection><_28604><NAME>Road</_28604></Collection>");

@@ -14,7 +14,7 @@ namespace LorlaRel.NDK
   public enum DRAROVEL_DimensionType { gisDimensionTypeUnknown, gisDimensionType2D, gisDimensionTypeM, gisDimensionTypeZ, gisDimensionTypeZM,
     gisDimensionTypeXYZ = gisDimensionTypeZ, gisDimensionTypeXYZM = gisDimensionTypeZM }
 
-  public enum DRAROVEL_Lock { gisLockNone, gisLockInternal, gisLockExtent, gisLockProjection }
+  public enum DRAROVEL_Lock { gisLockNone, gisLockInternal, gisLockProjection, gisLockExtent }
 
   public enum DRAROVEL_PartType { gisPartTypeTriangleStrip, gisPartTypeTriangleFan, gisPartTypeOuterRing, gisPartTypeInnerRing, gisPartTypeFirstRing, gisPartTypeRing }
 
