@@ -59,13 +59,13 @@ namespace Tests.LorlaRelNDK
             return path;
         }
 
-        // A 4 x 4 grey TIFF in four PackBits tiles of 2 x 2; tile k holds 10k, 10k+1, 10k+2, 10k+3.
-        static string WriteTiledTiff()
+        // A 4 x 4 grey (or RGB, _samples 3) TIFF in four PackBits tiles of 2 x 2; tile k holds 10k, 10k+1, ... in order.
+        static string WriteTiledTiff(int _samples = 1)
         {
             var m = new MemoryStream();
             var w = new BinaryWriter(m);
             var tags = new uint[][] { new uint[] { 256, 3, 1, 4 }, new uint[] { 257, 3, 1, 4 }, new uint[] { 258, 3, 1, 8 },
-                new uint[] { 259, 3, 1, 32773 }, new uint[] { 262, 3, 1, 1 }, new uint[] { 277, 3, 1, 1 }, new uint[] { 322, 3, 1, 2 },
+                new uint[] { 259, 3, 1, 32773 }, new uint[] { 262, 3, 1, _samples == 3 ? 2u : 1 }, new uint[] { 277, 3, 1, (uint)_samples }, new uint[] { 322, 3, 1, 2 },
                 new uint[] { 323, 3, 1, 2 }, new uint[] { 324, 4, 4, 0 }, new uint[] { 325, 4, 4, 0 } };
             uint offsets = (uint)(8 + 2 + tags.Length * 12 + 4), counts = offsets + 16, data = offsets + 32;
             w.Write((byte)'I'); w.Write((byte)'I'); w.Write((ushort)42); w.Write(8u); w.Write((ushort)tags.Length);
@@ -75,9 +75,10 @@ namespace Tests.LorlaRelNDK
                 w.Write(t[0] == 324 ? offsets : t[0] == 325 ? counts : t[3]);
             }
             w.Write(0u);
-            for (uint k = 0; k < 4; k++) w.Write(data + 5 * k);
-            for (int k = 0; k < 4; k++) w.Write(5u);
-            for (int k = 0; k < 4; k++) w.Write(PackBits(new[] { (byte)(10 * k), (byte)(10 * k + 1), (byte)(10 * k + 2), (byte)(10 * k + 3) }));
+            uint size = 4 * (uint)_samples + 1;
+            for (uint k = 0; k < 4; k++) w.Write(data + size * k);
+            for (int k = 0; k < 4; k++) w.Write(size);
+            for (int k = 0; k < 4; k++) { var tile = new byte[size - 1]; for (int i = 0; i < tile.Length; i++) tile[i] = (byte)(10 * k + i); w.Write(PackBits(tile)); }
             string path = Path.Combine(Path.GetTempPath(), "tiff" + Guid.NewGuid().ToString("N") + ".tif");
             File.WriteAllBytes(path, m.ToArray());
             return path;
@@ -185,6 +186,15 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(new byte[] { 2, 3, 12, 13 }, line);
             l.getLine(ref line, 0, 2, 0, 4);
             Assert.Equal(new byte[] { 20, 21, 30, 31 }, line);
+        }
+
+        [Fact]
+        public void CompressedTiledRgbTiffGivesEachTilesPixels()
+        {
+            var l = Open(WriteTiledTiff(3));
+            var line = new byte[12];
+            l.getLine(ref line, 0, 1, 0, 12);
+            Assert.Equal(new byte[] { 8, 7, 6, 11, 10, 9, 18, 17, 16, 21, 20, 19 }, line);     // blue first
         }
 
         // Dormant frees the stream and the decoders; the next read opens them again.

@@ -218,6 +218,7 @@ namespace LorlaRel.NDK
         realBitCount = 24;
         realLineWidth = 3 * FImageWidth;
         FExtraBytes = FIsContiguous ? extraCount * FBytesPerPixel : 0;
+        if (FIsContiguous) FBytesPerPixel *= 3;
       }
       else
       {
