@@ -378,8 +378,15 @@ namespace LorlaRel.NDK
                     ExtData[ lnr + j ] = FNoDataValue;
                 }
               } else if ( SLData != null ) {
-                for ( int j = 0 ; j <= totwidlll - 1 ; ++j ) {
-                  fileStream.Read( ref SLData[ lnr + j ], 4 );
+                if ( FUseMMF ) {
+                  ll.readMMF( lbuffer, 0, lcluster, startidxll, bytecount, lnrr );
+                  for ( int j = 0 ; j <= totwidlll - 1 ; ++j ) {
+                    SLData[ j + lnr ] = BitConverter.ToInt32( lbuffer, 4 * j );
+                  }
+                } else {
+                  for ( int j = 0 ; j <= totwidlll - 1 ; ++j ) {
+                    fileStream.Read( ref SLData[ lnr + j ], 4 );
+                  }
                 }
               } else if ( FData != null ) {
                 bytecount = totwidlll * FSizeOfDataType;

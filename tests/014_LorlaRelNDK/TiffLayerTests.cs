@@ -210,13 +210,15 @@ namespace Tests.LorlaRelNDK
             }
         }
 
-        [Fact]
-        public void FloatGridTiffGivesItsValues()
+        [Theory]
+        [InlineData(1)]
+        [InlineData(8)]       // Deflate
+        public void FloatGridTiffGivesItsValues(int _compression)
         {
             var values = new float[] { 1.5f, 2.5f, 3.5f, 4f, 5f, 6f };
             var bytes = new byte[24];
             Buffer.BlockCopy(values, 0, bytes, 0, 24);
-            var l = Open(WriteTiff(3, 2, 1, 1, bytes, null, null, 32, 3));
+            var l = Open(WriteTiff(3, 2, 1, _compression, _compression == 8 ? Deflate(bytes) : bytes, null, null, 32, 3));
             Assert.True(l.IsGridImage);
             var line = new float[3];
             Assert.Equal(3, l.ReadGridLine(ref line, 1, 0, 3));

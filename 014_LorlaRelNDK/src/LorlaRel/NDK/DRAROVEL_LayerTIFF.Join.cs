@@ -290,6 +290,7 @@ namespace LorlaRel.NDK
       FDecoders = null;
       FDecodeStates = null;
       FDecodersCount = 1;
+      FUseMMF = IsCompressed;
       if (IsCompressed)
         prepareDecoders();
       if (is48BitsPerPixel)
@@ -547,7 +548,8 @@ namespace LorlaRel.NDK
       return _count;
     }
 
-    /// <summary>Memory-mapped reading is not used here (FUseMMF stays off): the file stream serves.</summary>
+    /// <summary>Memory-mapped reading is not used here: the file stream serves, and FUseMMF (set for compressed
+    /// pages) sends grid reads through readMMF, which decodes them.</summary>
     private void openMMF()
     {
       FMMFUnavailable = true;
@@ -557,6 +559,7 @@ namespace LorlaRel.NDK
 
     private void readMMF(byte[] _buf, int _offset, int _line, int _start, int _bytes, int _strip)
     {
+      if (IsCompressed) { decodeLine(_buf, _offset, _line, _start, _bytes, _strip); return; }
       fileStream.Position = FStripList[_strip].StripOffsets + (long)_line * ClusterWidth * FSizeOfDataType + _start;
       fileStream.Read(_buf, _offset, _bytes);
     }
