@@ -179,6 +179,18 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void XyzFieldsInALoopAreEachPointsOwn()
+        {
+            string path = WriteFile(".xyz", "1 2 3 255 0 0\n4 5 6 0 0 255\n");
+            var lx = new DRAROVEL_LayerXYZ { Path = path };
+            lx.Open();
+            var rgb = new System.Collections.Generic.List<object>();
+            foreach (DRAROVEL_Shape s in lx.Loop()) rgb.Add(s.GetField("RGB"));
+            Assert.Equal(new object[] { 0xFF, 0xFF0000 }, rgb);
+            lx.Free();
+        }
+
+        [Fact]
         public void XybHeaderNamesTheColumns()
         {
             string path = WriteFile(".xyb", "# 1 Z\n# 2 X\n# 3 Y\n#ENDHEADER\n9 1 2\n8 3 4\n");

@@ -525,6 +525,7 @@ namespace LorlaRel.NDK
       started = true;
       FCurrent = FLayer.cursorEof(FCursor) ? null : FLayer.cursorShape(FCursor);
       if (FCurrent == null) { FLayer.cursorClose(FCursor); FCursor = -1; done = true; }
+      else FCurrent.FCursor = FCursor;
       return FCurrent != null;
     }
 

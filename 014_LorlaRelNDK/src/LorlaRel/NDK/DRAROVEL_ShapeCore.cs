@@ -78,7 +78,7 @@ namespace LorlaRel.NDK
       DRAROVEL_Shape shp = (DRAROVEL_Shape)Activator.CreateInstance(GetType(), new object[] { this, null, false, 0, null, FDimension });
       shp.fieldValues = new List<object>(fieldValues);
       if (!inLayerItems && FLayer != null)
-        for (int i = fieldValues.Count; i < FLayer.Fields.Count; i++) shp.fieldValues.Add(FLayer.getFieldInternal(FUid, FLayer.Fields[i].NewName, 0));
+        for (int i = fieldValues.Count; i < FLayer.Fields.Count; i++) shp.fieldValues.Add(FLayer.getFieldInternal(FUid, FLayer.Fields[i].NewName, FCursor));
       return shp;
     }
 
@@ -327,11 +327,14 @@ namespace LorlaRel.NDK
       layerModified(true);
     }
 
+    /// <summary>The cursor of the loop that handed the shape out (0 otherwise); fields the layer serves are read through it.</summary>
+    protected internal int FCursor;
+
     public virtual object GetField(string _name)
     {
       int idx = FLayer == null ? -1 : FLayer.FindField(_name);
       if (idx < 0) throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_FIELDNOEXIST), _name, 0);
-      if (!inLayerItems && idx >= fieldValues.Count) return FLayer.getFieldInternal(FUid, _name, 0);
+      if (!inLayerItems && idx >= fieldValues.Count) return FLayer.getFieldInternal(FUid, _name, FCursor);
       return idx < fieldValues.Count ? fieldValues[idx] : null;
     }
 
