@@ -745,11 +745,11 @@ namespace LorlaRel.NDK
           prepareShadow( _extL, _bldHalf );
 
           _extT = _buffext;
-          _temp0 = LorlaRel.RTL.__Global.Round( _extT.XMax - _extT.XMin ) ;
+          _temp0 = _extT.XMax - _extT.XMin ;
           if ( _temp0 < 1 )
             _temp0 = 1;
           _ratioX = _scrW / _temp0 ;
-          _ratioY = (double)_scrH / LorlaRel.RTL.__Global.Round( _extT.YMax - _extT.YMin ) ;
+          _ratioY = (double)_scrH / ( _extT.YMax - _extT.YMin ) ;
           if ( _ratioX >= _ratioY )
             _ratioY = -( _ratioX * scaleY ) / scaleX;
           else

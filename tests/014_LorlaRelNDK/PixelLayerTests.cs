@@ -176,6 +176,30 @@ namespace Tests.LorlaRelNDK
             }
         }
 
+        // A window that cuts the right and bottom cells mid-cell (10 x 8 cells of 10 units, 1 pixel a unit):
+        // every cell stays 10 pixels and in its place.
+        [Fact]
+        public void DrawKeepsTheCellSizeWhenTheWindowCutsTheLayer()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 100, 80), 10, 8, false, 0);
+            using (var src = new Bitmap(10, 8, PixelFormat.Format24bppRgb))
+            using (var screen = new Bitmap(96, 76, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 10; x++) for (int y = 0; y < 8; y++) src.SetPixel(x, y, Color.FromArgb(20 * x, 20 * y, 7));
+                var v = new DRAROVEL_Viewer { CS = new DRAROVEL_CSCoordinateSystem(), Zoom = 1, Viewport = Ndk.GisPoint(0, 80), VisibleExtent = Ndk.GisExtent(0, 4, 96, 80) };
+                v.Canvas = new DRAROVEL_ViewerCanvas(screen);
+                lp.Viewer = v;
+                v.Items.Add(lp);
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 100, 80), src);
+                lp.Open();
+                lp.RecalcProjectedExtent();
+                lp.Paint();
+                Assert.Equal(Color.FromArgb(160, 120, 7).ToArgb(), screen.GetPixel(89, 69).ToArgb());
+                Assert.Equal(Color.FromArgb(180, 140, 7).ToArgb(), screen.GetPixel(95, 75).ToArgb());
+            }
+        }
+
         // PutGrid needs a grid layer, a real extent overlapping the layer and a non-empty grid; GetBitmap of
         // an extent off the layer leaves the bitmap as it was (only a reprojected read reports failure).
         [Fact]
