@@ -23,7 +23,7 @@ internal class StationForm : RSLDCBaseDockableForm
 		/// Ids for the action rows are negative because ordinary rows get ids from sortOrder, which
 		/// starts at 1 and only rises, so a click id can never match a data row. Several rows share
 		/// one id (DeleteSummary and AddADT appear once per summary), so the id alone does not say
-		/// which summary was clicked.
+		/// which summary was clicked; each summary's category keeps its count in its Tag.
 		/// </summary>
 		private enum PropertyIDs
 		{
@@ -289,9 +289,10 @@ internal class StationForm : RSLDCBaseDockableForm
 						if ( _StationDataManager.CurrentStation == null )
 							break;
 
-						count = 0;
-						// AddADT uses CurrentCount, not the summary whose row was clicked. If the
+						// The count of the summary whose link was clicked becomes current. If the
 						// duration is neither 24 nor 48 hours, the proposed ADT stays 0.
+						_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Property.Tag;
+						count = 0;
 						if ( _StationDataManager.CurrentCount.Duration.Description == "24 Hour" )
 						{
 							count = _StationDataManager.CurrentCount.TrafficCount;
@@ -398,11 +399,16 @@ internal class StationForm : RSLDCBaseDockableForm
 					_StationDataManager.CurrentStation.RefreshSummaryCounts();
 					PopulateStationGrid();
 				}
-				else if ( SummaryCountAddEditForm.EditSummaryCount( _StationDataManager ) )
+				else
 				{
-					// If we nuked all details or changed the traffic count ...
-					_StationDataManager.CurrentStation.RefreshSummaryCounts();
-					PopulateStationGrid();
+					// The count of the row's summary is the one edited.
+					_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Property.Tag;
+					if ( SummaryCountAddEditForm.EditSummaryCount( _StationDataManager ) )
+					{
+						// If we nuked all details or changed the traffic count ...
+						_StationDataManager.CurrentStation.RefreshSummaryCounts();
+						PopulateStationGrid();
+					}
 				}
 			}
 			catch ( Exception ex )
@@ -606,6 +612,7 @@ internal class StationForm : RSLDCBaseDockableForm
 				{
 					PropertyEnumerator catSummary = _SmartPropertyGrid.AppendSubCategory( loaCat, sortOrder++,
 						stationCount.StartTime.Month.ToString() + "/" + stationCount.StartTime.Day.ToString() + "/" + stationCount.StartTime.Year.ToString() + "    " + ( stationCount.Duration )?.ToString() + "    " + ( stationCount.Interval )?.ToString() );
+					catSummary.Property.Tag = stationCount;
 
 					prop = _SmartPropertyGrid.AppendHyperLinkProperty( catSummary, (int)PropertyIDs.DeleteSummary, "Delete...", "Permanently remove this set of counts." );
 					// The summary ID is kept here because the shared DeleteSummary id cannot tell
@@ -723,14 +730,6 @@ internal class StationForm : RSLDCBaseDockableForm
 					prop.Property.Feel = _SmartPropertyGrid.GetRegisteredFeel("button");
 
 					//-
-						StationSummaryCount current = _StationDataManager.CurrentStation.SummaryCounts[0];
-
-						// This runs on every pass but always picks the first summary. When the
-						// loop ends, CurrentCount is SummaryCounts[0], and Edit, AddADT and the
-						// detail dialogs then work on that count.
-						_StationDataManager.CurrentCount = current;
-
-						//-
 						_SmartPropertyGrid.ExpandProperty( catSummary, false );
 				}
 			}

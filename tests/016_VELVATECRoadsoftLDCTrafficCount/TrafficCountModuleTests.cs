@@ -208,9 +208,10 @@ namespace Tests.TrafficCountModule
         }
 
         [Fact]
-        public void EditCount_FromItsButton_SavesTheCount()
+        public void EditCount_FromTheSecondCountsButton_SavesThatCount()
         {
-            AddCount(1, "3 Day", 1, 900);
+            AddCount(1, "24 Hour", 1, 500);
+            AddCount(2, "3 Day", 1, 900);
             PropertyGrid grid = Grid(ShowStation());
 
             OnDialog<SummaryCountAddEditForm>(dialog =>
@@ -220,7 +221,8 @@ namespace Tests.TrafficCountModule
             });
             ClickButton(grid, Row(grid, "Number of Vehicles"));
 
-            Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
             Assert.Equal("950", Shown(grid, Row(grid, "Number of Vehicles")));
         }
 
