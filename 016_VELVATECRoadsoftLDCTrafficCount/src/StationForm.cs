@@ -22,8 +22,9 @@ internal class StationForm : RSLDCBaseDockableForm
 		/// <summary>
 		/// Ids for the action rows are negative because ordinary rows get ids from sortOrder, which
 		/// starts at 1 and only rises, so a click id can never match a data row. Several rows share
-		/// one id (DeleteSummary and AddADT appear once per summary), so the id alone does not say
-		/// which summary was clicked; each summary's category keeps its count in its Tag.
+		/// one id (DeleteSummary, AddADT and AddEditCountDetail appear once per summary), so the id
+		/// alone does not say which summary was clicked; each summary's category keeps its count in
+		/// its Tag.
 		/// </summary>
 		private enum PropertyIDs
 		{
@@ -35,7 +36,8 @@ internal class StationForm : RSLDCBaseDockableForm
 			AddSummary = -6,
 			AddSummaryWDetail = -7,
 			DeleteSummary = -8,
-			AddADT = -9
+			AddADT = -9,
+			AddEditCountDetail = -10
 		}
 
 		// These define our Matching fields ...
@@ -302,6 +304,17 @@ internal class StationForm : RSLDCBaseDockableForm
 							count = _StationDataManager.CurrentCount.TrafficCount / 2;
 						}
 						AddAnADT( count, _StationDataManager.CurrentCount.StartTime.Date );
+						break;
+
+
+					case (int)PropertyIDs.AddEditCountDetail:
+
+						// The link sits under its summary's Number of Vehicles row.
+						_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Parent.Property.Tag;
+						using ( StationCountDetailForm countDetail = new StationCountDetailForm( _StationDataManager ) )
+							countDetail.ShowDialog( this );
+						_StationDataManager.CurrentStation.RefreshSummaryCounts();
+						PopulateStationGrid();
 						break;
 
 
@@ -631,7 +644,7 @@ internal class StationForm : RSLDCBaseDockableForm
 					prop.Property.Feel = _SmartPropertyGrid.GetRegisteredFeel( "button" );
 					prop.Property.Tag = "Summary";
 
-					_SmartPropertyGrid.AppendHyperLinkProperty( prop, sortOrder++, "Add/Edit Count Detail...",
+					_SmartPropertyGrid.AppendHyperLinkProperty( prop, (int)PropertyIDs.AddEditCountDetail, "Add/Edit Count Detail...",
 						"This will calculate/recalculate Number of Vehicles." ).Property.Tag = "AddEditCntDtl";
 					// Collapses the detail rows under each total so a long history stays short on
 					// screen.

@@ -255,6 +255,25 @@ namespace Tests.TrafficCountModule
         }
 
         [Fact]
+        public void AddEditCountDetail_OfTheSecondCount_SumsItsHoursIntoThatCount()
+        {
+            AddCount(1, "24 Hour", 1, 500);
+            AddCount(2, "3 Day", 1, 900);
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<StationCountDetailForm>(details =>
+            {
+                Find<DataGridView>(details, "_DetailGrid").Rows[1].Cells["Count"].Value = 60;
+                ClickOK(details);
+            });
+            ClickLink(grid, Row(grid, "Add/Edit Count Detail..."));
+
+            Assert.Equal(500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(60, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
+            Assert.Equal("60", Shown(grid, Row(grid, "Number of Vehicles")));
+        }
+
+        [Fact]
         public void AddADT_ForA48HourCount_ProposesHalfTheCountAndStoresIt()
         {
             AddCount(1, "48 Hour", 1, 4801);
