@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using VELVATEC.LDC;
 using VELVATEC.Roadsoft.Shared;
@@ -407,8 +408,12 @@ internal class StationForm : RSLDCBaseDockableForm
 					// so the id identifies the record to delete.
 					StationDetailCount.Delete( e.PropertyEnum.Property.Id );
 
-					// The summary totals may have changed with the deleted detail, so they are
-					// reloaded before the grid is rebuilt.
+					// The detail's count (its summary, above its Number of Vehicles row) totals the
+					// details left; the summaries are then reloaded before the grid is rebuilt.
+					StationSummaryCount detailCount = (StationSummaryCount)e.PropertyEnum.Parent.Parent.Property.Tag;
+					detailCount.RefreshDetails();
+					detailCount.TrafficCount = detailCount.CountDetails.Sum( d => d.TrafficCount );
+					OMDAL.StationSummaryCountDAL.Save( detailCount );
 					_StationDataManager.CurrentStation.RefreshSummaryCounts();
 					PopulateStationGrid();
 				}

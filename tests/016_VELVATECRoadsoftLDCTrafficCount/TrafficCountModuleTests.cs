@@ -366,6 +366,7 @@ namespace Tests.TrafficCountModule
             ClickLink(grid, Rows(grid).Single(r => r.Property.DisplayName == "Delete..." && r.Property.Tag as int? == 1));
 
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail"));
+            Assert.Equal(0, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCount WHERE ID = 1"));
             Assert.Single(_DataManager.CurrentStation.SummaryCounts);
             Assert.Single(Rows(grid), r => r.Property.DisplayName == "Delete...");
