@@ -50,7 +50,7 @@ namespace Tests.TrafficCount
                    VALUES (@ID, 100, 1.25, 0.25, 'P1', 7, 0, 'north of bridge', 1, 42.7, -84.5, @User, 12.5, @IsNew)",
                  "@ID", id, "@User", "TC-" + id, "@IsNew", isNew);
             Exec("INSERT INTO TTK_TrafficCount_FEA (UID, ID) VALUES (@UID, @ID)", "@UID", 50 + id, "@ID", id);
-            Exec("INSERT INTO [dbo.TCOUNT_StationCustomFields] (ID) VALUES (@ID)", "@ID", id);
+            Exec("INSERT INTO [dbo.TCOUNT_StationCustomFields] (ID, Name) VALUES (@ID, 'Contractor')", "@ID", id);
             Exec("INSERT INTO FS_Features (FeatureID, ModuleID, Status) VALUES (@ID, 3, @Status)", "@ID", id, "@Status", isNew == 1 ? 1 : 0);
         }
 

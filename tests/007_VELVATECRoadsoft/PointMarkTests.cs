@@ -48,7 +48,7 @@ namespace Tests.PointPMark
             Exec(@"INSERT INTO PMARK_Point (ID, PRNo, FWSegID, MP, RefMiles, PtID, MarkType, UserReference, UserRefUnit, GPS, Longitude, Latitude, ColorID, Material, IsNew)
                    VALUES (@ID, 200, 11, @MP, 0.1, 'P9', 2, 0, 1, 1, -84.55, 42.73, 1, 1, @IsNew)", "@ID", id, "@MP", mp, "@IsNew", isNew);
             Exec("INSERT INTO TTK_PMarkP_FEA (UID, ID) VALUES (@UID, @ID)", "@UID", 70 + id, "@ID", id);
-            Exec("INSERT INTO [dbo.PMARK_PointCustomFields] (ID) VALUES (@ID)", "@ID", id);
+            Exec("INSERT INTO [dbo.PMARK_PointCustomFields] (ID, Name) VALUES (@ID, 'Contractor')", "@ID", id);
         }
 
         private WorkOrder NewWorkOrder(string userID, short status)

@@ -231,7 +231,7 @@ namespace Tests.TrafficCountModule
             Assert.True(Find(_Module, "_SaveButton").Font.Bold);
             Click("_SaveButton");
 
-            Assert.Equal("Acme", Scalar("SELECT Value FROM TCOUNT_Station_CustomFields WHERE Guid = '1'"));
+            Assert.Equal("Acme", Scalar("SELECT Value FROM [dbo.TCOUNT_StationCustomFields] WHERE ID = 1"));
         }
 
         [Fact]

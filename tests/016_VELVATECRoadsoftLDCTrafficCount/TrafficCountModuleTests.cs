@@ -307,22 +307,6 @@ namespace Tests.TrafficCountModule
         }
 
         [Fact]
-        public void CustomFields_EditedInTheirPane_AreSavedWithTheStation()
-        {
-            TrafficCountCustomFieldsAddOn.DBContext.StationCustomFields.CustomFieldHelper.AddField("Contractor");
-            var form = Show(new CustomFieldsForm(_DataManager));
-            bool changed = false;
-            form.PropertyGrid.PropertyChanged += (s, e) => changed = true;
-            _DataManager.CurrentStation = new Station(1);
-
-            Type(form.PropertyGrid, "Contractor", "Acme");
-            _DataManager.CurrentStation.Save();
-
-            Assert.True(changed);
-            Assert.Equal("Acme", Scalar("SELECT Value FROM TCOUNT_Station_CustomFields WHERE Guid = '1' AND Name = 'Contractor'"));
-        }
-    
-        [Fact]
         public void AddActual48HourCountWithDetail_OffersAnADTOfHalfTheSum()
         {
             PropertyGrid grid = Grid(ShowStation());

@@ -59,6 +59,6 @@ CREATE TABLE IF NOT EXISTS [SIGN_MaintCrew] ([sCrew] VARCHAR(50), [dDate] DATETI
 CREATE TABLE IF NOT EXISTS [SIGN_InspCrew] ([sInspectors] VARCHAR(50), [dDate] DATETIME);
 CREATE TABLE IF NOT EXISTS [SIGN_WorkAuthorization] ([WorkAuthorization] VARCHAR(50), [dDate] DATETIME);
 
--- Custom fields of supports (SupportCustomFieldsAddOn): their names, and each support's values by its Guid.
+-- Custom fields of supports (SupportCustomFieldsAddOn): their names, and each support's values by its Guid (column ID).
 CREATE TABLE IF NOT EXISTS [SIGN_Support_CustomFieldDefs] ([Name] VARCHAR(50) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS [SIGN_Support_CustomFields] ([Guid] VARCHAR(36) NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([Guid], [Name]));
+CREATE TABLE IF NOT EXISTS [dbo.SIGN_SupportCustomFields] ([ID] VARCHAR(36) NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([ID], [Name]));

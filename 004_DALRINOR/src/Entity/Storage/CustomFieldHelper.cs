@@ -4,12 +4,13 @@ using System.Data;
 using System.Linq;
 using DALRINOR.Common.DB.PCL;
 using DALRINOR.Common.DB.PCL.CustomFields;
+using DALRINOR.Entity.Storage.Core;
 
 namespace DALRINOR.Entity.Storage
 {
     /// <summary>
     /// The custom fields of one table: their names in &lt;table&gt;_CustomFieldDefs and each row's
-    /// values, as text, in &lt;table&gt;_CustomFields.
+    /// values, as text, by the row's key (ID) in [&lt;schema&gt;.&lt;table&gt;CustomFields].
     /// </summary>
     public class CustomFieldHelper
     {
@@ -17,11 +18,11 @@ namespace DALRINOR.Entity.Storage
         private readonly string _Definitions;
         private readonly string _Values;
 
-        public CustomFieldHelper(DBContext context, string tableName)
+        public CustomFieldHelper(DBContext context, TableAttribute table)
         {
             _Context = context;
-            _Definitions = context.LanguageService.QuoteName(tableName + "_CustomFieldDefs");
-            _Values = context.LanguageService.QuoteName(tableName + "_CustomFields");
+            _Definitions = context.LanguageService.QuoteName(table.Name + "_CustomFieldDefs");
+            _Values = context.LanguageService.QuoteName(table.Schema + "." + table.Name + "CustomFields");
         }
 
         public event EventHandler<CustomFieldsDefinitionChangingEventArgs> CustomFieldsDefinitionChanging;
@@ -63,7 +64,7 @@ namespace DALRINOR.Entity.Storage
         public Dictionary<string, string> Load(string guid)
         {
             using (DataTable dt = DALUtils.Inline.GetDataTable(_Context.ConnectionProvider,
-                "SELECT d.[Name], IFNULL(v.[Value], '') AS [Value] FROM " + _Definitions + " d LEFT JOIN " + _Values + " v ON v.[Name] = d.[Name] AND v.[Guid] = @Guid",
+                "SELECT d.[Name], IFNULL(v.[Value], '') AS [Value] FROM " + _Definitions + " d LEFT JOIN " + _Values + " v ON v.[Name] = d.[Name] AND v.[ID] = @Guid",
                 "@Guid", guid))
             {
                 return dt.Rows.Cast<DataRow>().ToDictionary(r => r["Name"].ToString(), r => r["Value"].ToString());
@@ -77,9 +78,9 @@ namespace DALRINOR.Entity.Storage
                 connection.Open();
                 using (var transaction = connection.BeginTransaction())
                 {
-                    DALUtils.Inline.ExecuteNonQuery(transaction, "DELETE FROM " + _Values + " WHERE [Guid] = @Guid", "@Guid", guid);
+                    DALUtils.Inline.ExecuteNonQuery(transaction, "DELETE FROM " + _Values + " WHERE [ID] = @Guid", "@Guid", guid);
                     foreach (var value in values)
-                        DALUtils.Inline.ExecuteNonQuery(transaction, "INSERT INTO " + _Values + " ([Guid], [Name], [Value]) VALUES (@Guid, @Name, @Value)",
+                        DALUtils.Inline.ExecuteNonQuery(transaction, "INSERT INTO " + _Values + " ([ID], [Name], [Value]) VALUES (@Guid, @Name, @Value)",
                             "@Guid", guid, "@Name", value.Key, "@Value", value.Value ?? "");
                     transaction.Commit();
                 }

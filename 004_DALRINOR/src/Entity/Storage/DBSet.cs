@@ -8,9 +8,9 @@ namespace DALRINOR.Entity.Storage
     /// </summary>
     public abstract class DBSet
     {
-        internal DBSet(DBContext context, string tableName)
+        internal DBSet(DBContext context, TableAttribute table)
         {
-            CustomFieldHelper = new CustomFieldHelper(context, tableName);
+            CustomFieldHelper = new CustomFieldHelper(context, table);
         }
 
         public CustomFieldHelper CustomFieldHelper { get; }
@@ -18,7 +18,7 @@ namespace DALRINOR.Entity.Storage
 
     public abstract class DBSet<T> : DBSet where T : CustomDataEntity
     {
-        internal DBSet(DBContext context) : base(context, typeof(T).GetCustomAttribute<TableAttribute>().Name) { }
+        internal DBSet(DBContext context) : base(context, typeof(T).GetCustomAttribute<TableAttribute>()) { }
     }
 
     public class DBSetInternal<T> : DBSet<T> where T : CustomDataEntity

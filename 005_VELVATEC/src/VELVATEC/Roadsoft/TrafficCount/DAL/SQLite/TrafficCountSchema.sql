@@ -11,7 +11,6 @@ CREATE TABLE IF NOT EXISTS TCOUNT_Station (
     ID INT PRIMARY KEY, PRNo INT, MP DECIMAL, RefMiles DECIMAL, PtID TEXT, FWSegID INT, HPMS BIT, Memo TEXT,
     GPSLocation BIT, Latitude DECIMAL, Longitude DECIMAL, UserStationID TEXT, Commercial DECIMAL,
     IsNew INT DEFAULT 1, IsUpdated BIT DEFAULT 0, IsDeleted BIT DEFAULT 0, IsAdjusted BIT DEFAULT 0);
-CREATE TABLE IF NOT EXISTS [dbo.TCOUNT_StationCustomFields] (ID INT PRIMARY KEY);
 CREATE TABLE IF NOT EXISTS TTK_TrafficCount_FEA (UID INTEGER PRIMARY KEY, ID INT);
 CREATE TABLE IF NOT EXISTS TCOUNT_StationROADSegs (StationID INT, PRNo INT, Bmp DECIMAL, Emp DECIMAL);
 
@@ -48,4 +47,4 @@ INSERT OR IGNORE INTO zlkTCOUNT_CountHour VALUES (0, '00:00'), (1, '01:00'), (2,
 
 -- Custom fields of stations (TrafficCountCustomFieldsAddOn): their names, and each station's values by its ID.
 CREATE TABLE IF NOT EXISTS [TCOUNT_Station_CustomFieldDefs] ([Name] VARCHAR(50) PRIMARY KEY);
-CREATE TABLE IF NOT EXISTS [TCOUNT_Station_CustomFields] ([Guid] VARCHAR(36) NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([Guid], [Name]));
+CREATE TABLE IF NOT EXISTS [dbo.TCOUNT_StationCustomFields] ([ID] INT NOT NULL, [Name] VARCHAR(50) NOT NULL, [Value] TEXT, PRIMARY KEY ([ID], [Name]));
