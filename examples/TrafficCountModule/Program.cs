@@ -18,7 +18,8 @@ namespace TrafficCountModule
     /// <summary>
     /// Plays the LDC host: makes a SQLite database with the traffic count schema, a road and three
     /// stations on the traffic count map layer, sets the GPS position on the road, and shows the
-    /// traffic-count module in its dock window. With --check the window closes once shown.
+    /// traffic-count module in its dock window. A key pressed with Control raises the host's
+    /// short-cut key event with the active module's Name. With --check the window closes once shown.
     /// </summary>
     internal static class Program
     {
@@ -58,10 +59,11 @@ namespace TrafficCountModule
             ldcManager.GPSHelper.Position = new Coordinate(42.7, -84.484);
             ldcManager.GPSHelper.CurrentReferencedPoint = new ReferencedPoint(new PR(100, "Main St"), 1.6m, 7);
 
-            var window = new Form { Text = "LDC", Width = 900, Height = 700 };
+            var window = new Form { Text = "LDC", Width = 900, Height = 700, KeyPreview = true };
             var dockPanel = new DockPanel { Dock = DockStyle.Fill, Theme = new VS2005Theme() };
             window.Controls.Add(dockPanel);
             var module = new TrafficCountModuleDockParent(ldcManager);
+            window.KeyDown += (s, e) => { if (e.Control) ldcManager.OnControlKeyPressed(((Form)dockPanel.ActiveDocument).Name); };
             window.Shown += (s, e) =>
             {
                 module.Show(dockPanel, DockState.Document);
