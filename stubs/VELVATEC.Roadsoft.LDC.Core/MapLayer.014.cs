@@ -18,7 +18,7 @@ namespace VELVATEC.Tatuk
         /// The host's SQL layer: the kit's SQLite vector layer over the features table
         /// name_FEA (UID, the asset's ID, its point) of the database.
         /// </summary>
-        public LDCSqlMapLayer(string name, IDBConnectionProvider database) : this(name)
+        public LDCSqlMapLayer(string name, IDBConnectionProvider database) : base(name)
         {
             DRAROVELLayer = new LDCSqlLayer(name, database);
         }

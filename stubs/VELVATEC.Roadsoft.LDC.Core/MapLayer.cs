@@ -29,8 +29,6 @@ namespace VELVATEC.Tatuk
     {
         private readonly List<int> _SelectedUIDs = new List<int>();
 
-        public LDCSqlMapLayer(string name) : base(name) { }
-
         /// <summary>The selected shapes' UIDs, in the order they were selected.</summary>
         public IEnumerable<int> SelectedUIDs => _SelectedUIDs.AsReadOnly();
 
@@ -59,12 +57,9 @@ namespace VELVATEC.Tatuk
 
     public class LegendManager
     {
-        public string LegendFile { get; private set; }
-
         public void Load(string legendFile)
         {
             if (!File.Exists(legendFile)) throw new FileNotFoundException("Legend not found.", legendFile);
-            LegendFile = legendFile;
         }
     }
 }

@@ -10,8 +10,6 @@ namespace VELVATEC.Roadsoft.LDC.Core
 {
     public abstract partial class PluginDockContent : DockContent
     {
-        protected PluginDockContent() { }
-
         /// <summary>
         /// The host makes a module's dock window while the module's layer is the active layer of
         /// its map, and hands that layer on.
