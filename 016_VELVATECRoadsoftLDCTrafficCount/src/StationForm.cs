@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using VELVATEC.LDC;
 using VELVATEC.Roadsoft.Shared;
@@ -22,8 +23,9 @@ internal class StationForm : RSLDCBaseDockableForm
 		/// <summary>
 		/// Ids for the action rows are negative because ordinary rows get ids from sortOrder, which
 		/// starts at 1 and only rises, so a click id can never match a data row. Several rows share
-		/// one id (DeleteSummary and AddADT appear once per summary), so the id alone does not say
-		/// which summary was clicked.
+		/// one id (DeleteSummary, AddADT and AddEditCountDetail appear once per summary), so the id
+		/// alone does not say which summary was clicked; each summary's category keeps its count in
+		/// its Tag.
 		/// </summary>
 		private enum PropertyIDs
 		{
@@ -35,7 +37,8 @@ internal class StationForm : RSLDCBaseDockableForm
 			AddSummary = -6,
 			AddSummaryWDetail = -7,
 			DeleteSummary = -8,
-			AddADT = -9
+			AddADT = -9,
+			AddEditCountDetail = -10
 		}
 
 		// These define our Matching fields ...
@@ -289,9 +292,10 @@ internal class StationForm : RSLDCBaseDockableForm
 						if ( _StationDataManager.CurrentStation == null )
 							break;
 
-						count = 0;
-						// AddADT uses CurrentCount, not the summary whose row was clicked. If the
+						// The count of the summary whose link was clicked becomes current. If the
 						// duration is neither 24 nor 48 hours, the proposed ADT stays 0.
+						_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Property.Tag;
+						count = 0;
 						if ( _StationDataManager.CurrentCount.Duration.Description == "24 Hour" )
 						{
 							count = _StationDataManager.CurrentCount.TrafficCount;
@@ -301,6 +305,17 @@ internal class StationForm : RSLDCBaseDockableForm
 							count = _StationDataManager.CurrentCount.TrafficCount / 2;
 						}
 						AddAnADT( count, _StationDataManager.CurrentCount.StartTime.Date );
+						break;
+
+
+					case (int)PropertyIDs.AddEditCountDetail:
+
+						// The link sits under its summary's Number of Vehicles row.
+						_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Parent.Property.Tag;
+						using ( StationCountDetailForm countDetail = new StationCountDetailForm( _StationDataManager ) )
+							countDetail.ShowDialog( this );
+						_StationDataManager.CurrentStation.RefreshSummaryCounts();
+						PopulateStationGrid();
 						break;
 
 
@@ -393,16 +408,25 @@ internal class StationForm : RSLDCBaseDockableForm
 					// so the id identifies the record to delete.
 					StationDetailCount.Delete( e.PropertyEnum.Property.Id );
 
-					// The summary totals may have changed with the deleted detail, so they are
-					// reloaded before the grid is rebuilt.
+					// The detail's count (its summary, above its Number of Vehicles row) totals the
+					// details left; the summaries are then reloaded before the grid is rebuilt.
+					StationSummaryCount detailCount = (StationSummaryCount)e.PropertyEnum.Parent.Parent.Property.Tag;
+					detailCount.RefreshDetails();
+					detailCount.TrafficCount = detailCount.CountDetails.Sum( d => d.TrafficCount );
+					OMDAL.StationSummaryCountDAL.Save( detailCount );
 					_StationDataManager.CurrentStation.RefreshSummaryCounts();
 					PopulateStationGrid();
 				}
-				else if ( SummaryCountAddEditForm.EditSummaryCount( _StationDataManager ) )
+				else
 				{
-					// If we nuked all details or changed the traffic count ...
-					_StationDataManager.CurrentStation.RefreshSummaryCounts();
-					PopulateStationGrid();
+					// The count of the row's summary is the one edited.
+					_StationDataManager.CurrentCount = (StationSummaryCount)e.PropertyEnum.Parent.Property.Tag;
+					if ( SummaryCountAddEditForm.EditSummaryCount( _StationDataManager ) )
+					{
+						// If we nuked all details or changed the traffic count ...
+						_StationDataManager.CurrentStation.RefreshSummaryCounts();
+						PopulateStationGrid();
+					}
 				}
 			}
 			catch ( Exception ex )
@@ -606,6 +630,7 @@ internal class StationForm : RSLDCBaseDockableForm
 				{
 					PropertyEnumerator catSummary = _SmartPropertyGrid.AppendSubCategory( loaCat, sortOrder++,
 						stationCount.StartTime.Month.ToString() + "/" + stationCount.StartTime.Day.ToString() + "/" + stationCount.StartTime.Year.ToString() + "    " + ( stationCount.Duration )?.ToString() + "    " + ( stationCount.Interval )?.ToString() );
+					catSummary.Property.Tag = stationCount;
 
 					prop = _SmartPropertyGrid.AppendHyperLinkProperty( catSummary, (int)PropertyIDs.DeleteSummary, "Delete...", "Permanently remove this set of counts." );
 					// The summary ID is kept here because the shared DeleteSummary id cannot tell
@@ -624,7 +649,7 @@ internal class StationForm : RSLDCBaseDockableForm
 					prop.Property.Feel = _SmartPropertyGrid.GetRegisteredFeel( "button" );
 					prop.Property.Tag = "Summary";
 
-					_SmartPropertyGrid.AppendHyperLinkProperty( prop, sortOrder++, "Add/Edit Count Detail...",
+					_SmartPropertyGrid.AppendHyperLinkProperty( prop, (int)PropertyIDs.AddEditCountDetail, "Add/Edit Count Detail...",
 						"This will calculate/recalculate Number of Vehicles." ).Property.Tag = "AddEditCntDtl";
 					// Collapses the detail rows under each total so a long history stays short on
 					// screen.
@@ -723,14 +748,6 @@ internal class StationForm : RSLDCBaseDockableForm
 					prop.Property.Feel = _SmartPropertyGrid.GetRegisteredFeel("button");
 
 					//-
-						StationSummaryCount current = _StationDataManager.CurrentStation.SummaryCounts[0];
-
-						// This runs on every pass but always picks the first summary. When the
-						// loop ends, CurrentCount is SummaryCounts[0], and Edit, AddADT and the
-						// detail dialogs then work on that count.
-						_StationDataManager.CurrentCount = current;
-
-						//-
 						_SmartPropertyGrid.ExpandProperty( catSummary, false );
 				}
 			}

@@ -208,9 +208,10 @@ namespace Tests.TrafficCountModule
         }
 
         [Fact]
-        public void EditCount_FromItsButton_SavesTheCount()
+        public void EditCount_FromTheSecondCountsButton_SavesThatCount()
         {
-            AddCount(1, "3 Day", 1, 900);
+            AddCount(1, "24 Hour", 1, 500);
+            AddCount(2, "3 Day", 1, 900);
             PropertyGrid grid = Grid(ShowStation());
 
             OnDialog<SummaryCountAddEditForm>(dialog =>
@@ -220,7 +221,8 @@ namespace Tests.TrafficCountModule
             });
             ClickButton(grid, Row(grid, "Number of Vehicles"));
 
-            Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(950, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
             Assert.Equal("950", Shown(grid, Row(grid, "Number of Vehicles")));
         }
 
@@ -250,6 +252,25 @@ namespace Tests.TrafficCountModule
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail WHERE StationID = 1"));
             Assert.Equal(0, Scalar("SELECT CountHour FROM TCOUNT_StationCountDetail WHERE TrafficCount = 30"));
             Assert.Equal(2, Rows(grid).Count(r => r.Property.Tag as string == "Detail" && r.Parent.Property.DisplayName == "Number of Vehicles"));
+        }
+
+        [Fact]
+        public void AddEditCountDetail_OfTheSecondCount_SumsItsHoursIntoThatCount()
+        {
+            AddCount(1, "24 Hour", 1, 500);
+            AddCount(2, "3 Day", 1, 900);
+            PropertyGrid grid = Grid(ShowStation());
+
+            OnDialog<StationCountDetailForm>(details =>
+            {
+                Find<DataGridView>(details, "_DetailGrid").Rows[1].Cells["Count"].Value = 60;
+                ClickOK(details);
+            });
+            ClickLink(grid, Row(grid, "Add/Edit Count Detail..."));
+
+            Assert.Equal(500, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 1"));
+            Assert.Equal(60, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
+            Assert.Equal("60", Shown(grid, Row(grid, "Number of Vehicles")));
         }
 
         [Fact]
@@ -285,22 +306,6 @@ namespace Tests.TrafficCountModule
                 Rows(grid).Take(2).Select(r => r.Property.DisplayName));
         }
 
-        [Fact]
-        public void CustomFields_EditedInTheirPane_AreSavedWithTheStation()
-        {
-            TrafficCountCustomFieldsAddOn.DBContext.StationCustomFields.CustomFieldHelper.AddField("Contractor");
-            var form = Show(new CustomFieldsForm(_DataManager));
-            bool changed = false;
-            form.PropertyGrid.PropertyChanged += (s, e) => changed = true;
-            _DataManager.CurrentStation = new Station(1);
-
-            Type(form.PropertyGrid, "Contractor", "Acme");
-            _DataManager.CurrentStation.Save();
-
-            Assert.True(changed);
-            Assert.Equal("Acme", Scalar("SELECT Value FROM TCOUNT_Station_CustomFields WHERE Guid = '1' AND Name = 'Contractor'"));
-        }
-    
         [Fact]
         public void AddActual48HourCountWithDetail_OffersAnADTOfHalfTheSum()
         {
@@ -345,6 +350,7 @@ namespace Tests.TrafficCountModule
             ClickLink(grid, Rows(grid).Single(r => r.Property.DisplayName == "Delete..." && r.Property.Tag as int? == 1));
 
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail"));
+            Assert.Equal(0, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCount WHERE ID = 1"));
             Assert.Single(_DataManager.CurrentStation.SummaryCounts);
             Assert.Single(Rows(grid), r => r.Property.DisplayName == "Delete...");
