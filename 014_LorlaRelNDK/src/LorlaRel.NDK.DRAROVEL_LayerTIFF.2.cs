@@ -172,9 +172,9 @@ namespace LorlaRel.NDK
       if ( IsNativeGridImage ) {
         LorlaRel.RTL.__Global.SetLength( ref line, FCellWidth );
 
-        // A line already cached in the data buffers is reused. prevLineNr is only set by
-        // full-width reads, so this single-pixel read leaves it at -1.
-        if ( prevLineNr != _pt.Y ) {
+        // A line already cached in the data buffers is reused for column 0 only. prevLineNr is only
+        // set by full-width reads, so this single-pixel read leaves it at -1.
+        if ( prevLineNr != _pt.Y || _pt.X != 0 ) {
           getNativeLine( ref line, _pt.Y, _pt.X, 1 ) ;
         }
         if ( ExtData != null ) {
@@ -275,7 +275,7 @@ namespace LorlaRel.NDK
         if ( ll.IsNativeGridImage ) {
           LorlaRel.RTL.__Global.SetLength( ref lbuffer, FBitWidth * FSizeOfDataType );
           #region read line value
-          if ( prevLineNr != linenr ) {
+          if ( prevLineNr != linenr || startidx != 0 ) {
 
             if ( AlignHistory ) {
               // Tile math example: with ClusterWidth 256, start 300 and count 400, the tiles run

@@ -338,9 +338,9 @@ namespace LorlaRel.NDK {
         vpstart = _start / 3;
         i = 0 ;
 
-        // The native line is read only when a different line is cached. Pending min/max is
-        // computed before that read.
-        if ( CachedLineIndex != _vlin )
+        // The native line is read only when a different line is cached or the read starts past
+        // column 0. Pending min/max is computed before that read.
+        if ( CachedLineIndex != _vlin || vpstart != 0 )
         {
           if ( MinMaxPending == true )
             __this.prepareMinMaxZ( -1 ) ;
@@ -503,7 +503,7 @@ namespace LorlaRel.NDK {
         vpstart = _start / 3;
         i = 0 ;
 
-        if ( CachedLineIndex != _vlin )
+        if ( CachedLineIndex != _vlin || vpstart != 0 )
         {
           if ( MinMaxPending == true )
             __this.prepareMinMaxZ( -1 ) ;

@@ -225,6 +225,36 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(new float[] { 4f, 5f, 6f }, line);
         }
 
+        // A float grid paints the grey ramp of its values over their minimum and maximum (0 and 255 here).
+        [Fact]
+        public void FloatGridTiffPaintsTheGreysOfItsValues()
+        {
+            var values = new float[] { 0f, 51f, 102f, 153f, 204f, 255f };
+            var bytes = new byte[24];
+            Buffer.BlockCopy(values, 0, bytes, 0, 24);
+            var l = Open(WriteTiff(3, 2, 1, 1, bytes, null, null, 32, 3));
+            using (var bmp = new Bitmap(3, 2, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(51, 51, 51).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(204, 204, 204).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
+            }
+        }
+
+        // Open samples the rows whole; a read of that row from a later column still gives that column's values.
+        [Fact]
+        public void FloatGridTiffReadsFromALaterColumnAfterOpen()
+        {
+            var values = new float[20];
+            for (int i = 0; i < 20; i++) values[i] = 1704.25f + 0.5f * i;
+            var bytes = new byte[80];
+            Buffer.BlockCopy(values, 0, bytes, 0, 80);
+            var l = Open(WriteTiff(20, 1, 1, 1, bytes, null, null, 32, 3));
+            var line = new float[3];
+            Assert.Equal(3, l.ReadGridLine(ref line, 0, 16, 3));
+            Assert.Equal(new float[] { 1712.25f, 1712.75f, 1713.25f }, line);
+        }
+
         [Fact]
         public void BigEndianTiffIsRead()
         {

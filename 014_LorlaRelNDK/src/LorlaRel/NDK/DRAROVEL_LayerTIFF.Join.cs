@@ -57,7 +57,7 @@ namespace LorlaRel.NDK
     private bool FMinMaxZReady;
 
     /// <summary>The colour of a 64-bit grid value.</summary>
-    private uint GetColorRamp(double _value) { return GetColorRamp((float)_value); }
+    private uint GetColorRamp(double _value) { return base.GetColorRamp((float)_value); }
 
     // The names the partials read the page under.
     private DRAROVEL_FileTIFF_StripInfo64[] Strips { get { return FStripList; } }
