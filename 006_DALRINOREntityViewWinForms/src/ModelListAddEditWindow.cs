@@ -420,6 +420,16 @@ namespace DALRINOR.Entity.View.WinForms
                     root.Property.Value.SetValue(_SavedProperties[root.Property]);
                 }
 
+                // SetValue raises no property change, so each item's top-level row takes its
+                // DisplayValue again here.
+                for (var row = SmartPropertyGrid.FirstProperty; row != null; row = row.MoveNext())
+                {
+                    if (row.Property.Tag is T)
+                    {
+                        row.Parent.Property.DisplayName = ((T)row.Property.Tag).DisplayValue;
+                    }
+                }
+
                 UnsavedChanges = false;
             }
             catch (Exception e)

@@ -163,6 +163,15 @@ namespace Tests.EntityViewTests
             Click("FieldUp");
             Assert.Equal(new[] { a, c, b }, list.Items);
             Assert.Equal(new[] { "A", "Renamed", "B" }, Categories());
+
+            // Down puts the order back, so Undo moves nothing and only gives the name back.
+            Click("Fielddown");
+            Click("Undo");
+            Assert.Equal("C", c.Name);
+            Assert.Equal(new[] { "A", "B", "C" }, Categories());
+            grid.SelectProperty(Row("C", "Width"));
+            Click("FieldUp");
+            Assert.Equal(new[] { a, c, b }, list.Items);
         }
 
         [Fact]

@@ -340,17 +340,17 @@ namespace Tests.TrafficCountModule
         public void DeleteCountSummaryAndDetail_AfterTheirPrompts_RemoveTheRows()
         {
             AddCount(1, "24 Hour", 1, 100);
-            AddCount(2, "3 Day", 1, 200, isNew: 0);
-            Exec("INSERT INTO TCOUNT_StationCountDetail (StationID, StationCountID, CountDate, CountHour, TrafficCount) VALUES (1, 2, '2021-05-03', 7, 200)");
+            AddCount(2, "3 Day", 1, 350, isNew: 0);
+            Exec("INSERT INTO TCOUNT_StationCountDetail (StationID, StationCountID, CountDate, CountHour, TrafficCount) VALUES (1, 2, '2021-05-03', 7, 200), (1, 2, '2021-05-03', 8, 150)");
             PropertyGrid grid = Grid(ShowStation());
 
             Answer("OK");
-            ClickButton(grid, Rows(grid).Single(r => r.Property.Tag as string == "Detail"));
+            ClickButton(grid, Rows(grid).Single(r => r.Property.Tag as string == "Detail" && r.Property.DisplayName.EndsWith("07:00")));
             Answer("Yes");
             ClickLink(grid, Rows(grid).Single(r => r.Property.DisplayName == "Delete..." && r.Property.Tag as int? == 1));
 
-            Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCountDetail"));
-            Assert.Equal(0, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
+            Assert.Equal(8, Scalar("SELECT CountHour FROM TCOUNT_StationCountDetail"));
+            Assert.Equal(150, Scalar("SELECT TrafficCount FROM TCOUNT_StationCount WHERE ID = 2"));
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM TCOUNT_StationCount WHERE ID = 1"));
             Assert.Single(_DataManager.CurrentStation.SummaryCounts);
             Assert.Single(Rows(grid), r => r.Property.DisplayName == "Delete...");
