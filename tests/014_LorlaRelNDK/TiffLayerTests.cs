@@ -223,6 +223,9 @@ namespace Tests.LorlaRelNDK
             var line = new float[3];
             Assert.Equal(3, l.ReadGridLine(ref line, 1, 0, 3));
             Assert.Equal(new float[] { 4f, 5f, 6f }, line);
+            l.Dormant();                  // as when another pixel layer of the viewer paints
+            Assert.Equal(3, l.ReadGridLine(ref line, 0, 0, 3));
+            Assert.Equal(new float[] { 1.5f, 2.5f, 3.5f }, line);
         }
 
         [Fact]

@@ -559,7 +559,7 @@ namespace LorlaRel.NDK
 
     private void readMMF(byte[] _buf, int _offset, int _line, int _start, int _bytes, int _strip)
     {
-      if (IsCompressed) { decodeLine(_buf, _offset, _line, _start, _bytes, _strip); return; }
+      if (IsCompressed) { if (FDecoders == null) prepareDecoders(); decodeLine(_buf, _offset, _line, _start, _bytes, _strip); return; }
       fileStream.Position = FStripList[_strip].StripOffsets + (long)_line * ClusterWidth * FSizeOfDataType + _start;
       fileStream.Read(_buf, _offset, _bytes);
     }
