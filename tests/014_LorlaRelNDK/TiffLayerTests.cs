@@ -59,13 +59,14 @@ namespace Tests.LorlaRelNDK
             return path;
         }
 
-        // A 4 x 4 grey (or RGB, _samples 3) TIFF in four PackBits tiles of 2 x 2; tile k holds 10k, 10k+1, ... in order.
-        static string WriteTiledTiff(int _samples = 1)
+        // A 4 x 4 grey (or RGB, _samples 3) TIFF in four PackBits (or uncompressed, _compression 1) tiles of 2 x 2;
+        // tile k holds 10k, 10k+1, ... in order (times 100 when _bits is 16).
+        static string WriteTiledTiff(int _samples = 1, int _bits = 8, int _compression = 32773)
         {
             var m = new MemoryStream();
             var w = new BinaryWriter(m);
-            var tags = new uint[][] { new uint[] { 256, 3, 1, 4 }, new uint[] { 257, 3, 1, 4 }, new uint[] { 258, 3, 1, 8 },
-                new uint[] { 259, 3, 1, 32773 }, new uint[] { 262, 3, 1, _samples == 3 ? 2u : 1 }, new uint[] { 277, 3, 1, (uint)_samples }, new uint[] { 322, 3, 1, 2 },
+            var tags = new uint[][] { new uint[] { 256, 3, 1, 4 }, new uint[] { 257, 3, 1, 4 }, new uint[] { 258, 3, 1, (uint)_bits },
+                new uint[] { 259, 3, 1, (uint)_compression }, new uint[] { 262, 3, 1, _samples == 3 ? 2u : 1 }, new uint[] { 277, 3, 1, (uint)_samples }, new uint[] { 322, 3, 1, 2 },
                 new uint[] { 323, 3, 1, 2 }, new uint[] { 324, 4, 4, 0 }, new uint[] { 325, 4, 4, 0 } };
             uint offsets = (uint)(8 + 2 + tags.Length * 12 + 4), counts = offsets + 16, data = offsets + 32;
             w.Write((byte)'I'); w.Write((byte)'I'); w.Write((ushort)42); w.Write(8u); w.Write((ushort)tags.Length);
@@ -75,10 +76,16 @@ namespace Tests.LorlaRelNDK
                 w.Write(t[0] == 324 ? offsets : t[0] == 325 ? counts : t[3]);
             }
             w.Write(0u);
-            uint size = 4 * (uint)_samples + 1;
+            uint size = 4 * (uint)_samples * (uint)_bits / 8 + (_compression == 1 ? 0u : 1);
             for (uint k = 0; k < 4; k++) w.Write(data + size * k);
             for (int k = 0; k < 4; k++) w.Write(size);
-            for (int k = 0; k < 4; k++) { var tile = new byte[size - 1]; for (int i = 0; i < tile.Length; i++) tile[i] = (byte)(10 * k + i); w.Write(PackBits(tile)); }
+            for (int k = 0; k < 4; k++)
+            {
+                var tile = new byte[4 * _samples * _bits / 8];
+                for (int i = 0; i < 4 * _samples; i++)
+                    if (_bits == 8) tile[i] = (byte)(10 * k + i); else BitConverter.GetBytes((ushort)(100 * (10 * k + i))).CopyTo(tile, 2 * i);
+                w.Write(_compression == 1 ? tile : PackBits(tile));
+            }
             string path = Path.Combine(Path.GetTempPath(), "tiff" + Guid.NewGuid().ToString("N") + ".tif");
             File.WriteAllBytes(path, m.ToArray());
             return path;
@@ -195,6 +202,22 @@ namespace Tests.LorlaRelNDK
             var line = new byte[12];
             l.getLine(ref line, 0, 1, 0, 12);
             Assert.Equal(new byte[] { 8, 7, 6, 11, 10, 9, 18, 17, 16, 21, 20, 19 }, line);     // blue first
+        }
+
+        // 16-bit samples are stretched by the largest (4100 becomes 255), so 100 s gives s * 255 / 41.
+        [Theory]
+        [InlineData(1)]
+        [InlineData(32773)]   // PackBits
+        public void TiledRgb16TiffGivesEachTilesPixels(int _compression)
+        {
+            var l = Open(WriteTiledTiff(3, 16, _compression));
+            using (var bmp = new Bitmap(4, 4, PixelFormat.Format24bppRgb))
+            {
+                Assert.True(l.GetBitmap(l.Extent, bmp));
+                Assert.Equal(Color.FromArgb(6 * 255 / 41, 7 * 255 / 41, 8 * 255 / 41).ToArgb(), bmp.GetPixel(0, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(19 * 255 / 41, 20 * 255 / 41, 21 * 255 / 41).ToArgb(), bmp.GetPixel(3, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(30 * 255 / 41, 31 * 255 / 41, 32 * 255 / 41).ToArgb(), bmp.GetPixel(2, 2).ToArgb());
+            }
         }
 
         // Dormant frees the stream and the decoders; the next read opens them again.

@@ -305,7 +305,7 @@ namespace LorlaRel.NDK
       if (is48BitsPerPixel || !FIsContiguous)
       {
         // one decoder line is one stored row of one plane (planar) or of 16-bit samples
-        FDecoders[0].DecodeState.RowBytes = (uint)(FImageWidth * (FIsContiguous ? 6 + FExtraBytes : FBytesPerPixel));
+        FDecoders[0].DecodeState.RowBytes = (uint)(FTileWidth * (FIsContiguous ? 6 + FExtraBytes : FBytesPerPixel));
         FDecoders[0].SetUp();
       }
     }
@@ -479,20 +479,27 @@ namespace LorlaRel.NDK
       _hBuf = null;
     }
 
-    /// <summary>Stored bytes of row _row (of plane _plane when the planes stand apart), from byte _start.</summary>
+    /// <summary>Stored bytes of row _row (of plane _plane when the planes stand apart), from byte _start; _rowBytes
+    /// is one stored row of a strip or tile, and a tiled row is read from each tile across it.</summary>
     private void readStoredRow(byte[] _buf, int _row, int _plane, int _start, int _bytes, int _rowBytes)
     {
       int stripsPerPlane = (FImageHeight + FRowsPerStrip - 1) / FRowsPerStrip;
-      int strip = _plane * stripsPerPlane + _row / FRowsPerStrip;
-      if (IsCompressed)
+      int across = IsTiled ? TilesPerRow : 1;
+      for (int done = 0, n; done < _bytes; done += n)
       {
-        if (FDecoders == null) prepareDecoders();
-        decodeLine(_buf, 0, _row % FRowsPerStrip, _start, _bytes, strip);
-      }
-      else
-      {
-        fileStream.Position = FStripList[strip].StripOffsets + (long)_rowBytes * (_row % FRowsPerStrip) + _start;
-        fileStream.Read(_buf, _bytes);
+        int strip = (_plane * stripsPerPlane + _row / FRowsPerStrip) * across + (_start + done) / _rowBytes;
+        int from = (_start + done) % _rowBytes;
+        n = Math.Min(_bytes - done, _rowBytes - from);
+        if (IsCompressed)
+        {
+          if (FDecoders == null) prepareDecoders();
+          decodeLine(_buf, done, _row % FRowsPerStrip, from, n, strip);
+        }
+        else
+        {
+          fileStream.Position = FStripList[strip].StripOffsets + (long)_rowBytes * (_row % FRowsPerStrip) + from;
+          fileStream.Read(_buf, done, n);
+        }
       }
     }
 
@@ -508,7 +515,7 @@ namespace LorlaRel.NDK
         {
           int stride = 6 + FExtraBytes;
           byte[] raw = new byte[count * stride];
-          readStoredRow(raw, row, 0, first * stride, raw.Length, FImageWidth * stride);
+          readStoredRow(raw, row, 0, first * stride, raw.Length, ClusterWidth * stride);
           double scale = FScaleFactor > 0 ? FScaleFactor : 257;
           for (int i = 0; i < count; i++)
             for (int c = 0; c < 3; c++)
@@ -522,7 +529,7 @@ namespace LorlaRel.NDK
           byte[] plane = new byte[count];
           for (int c = 0; c < 3; c++)
           {
-            readStoredRow(plane, row, c, first, count, FImageWidth);
+            readStoredRow(plane, row, c, first, count, ClusterWidth);
             for (int i = 0; i < count; i++) _buffer[_offset + 3 * i + 2 - c] = plane[i];
           }
         }
@@ -540,7 +547,7 @@ namespace LorlaRel.NDK
     {
       int stride = 6 + FExtraBytes;
       byte[] raw = new byte[_count * stride];
-      readStoredRow(raw, Math.Min(_linenr, FImageHeight - 1), 0, _startIdx * stride, raw.Length, FImageWidth * stride);
+      readStoredRow(raw, Math.Min(_linenr, FImageHeight - 1), 0, _startIdx * stride, raw.Length, ClusterWidth * stride);
       if (_buffer == null || _buffer.Length < 3 * _count) _buffer = new float[3 * _count];
       for (int i = 0; i < _count; i++)
         for (int c = 0; c < 3; c++)
