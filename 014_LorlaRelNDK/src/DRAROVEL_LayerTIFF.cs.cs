@@ -65,6 +65,7 @@ namespace LorlaRel.NDK {
 		}
 
         private int decodeLine(byte[] _buffer, int _offset, int _line, int _start, int _bytes, int _index = -1) {
+			if (FDecoders == null) prepareDecoders();
 			int _part;
 			if(_index==-1)
 				_part=0;

@@ -439,7 +439,6 @@ namespace LorlaRel.NDK
     /// <summary>A stored line through the page's decoder; 24-bit colour comes out blue first, as getLine gives it.</summary>
     private int decompressLine(byte[] _buffer, int _offset, int _line, int _start, int _bytes, int _index)
     {
-      if (FDecoders == null) prepareDecoders();
       int res = decodeLine(_buffer, _offset, _line, _start, _bytes, _index);
       if (realBitCount == 24 && FExtraBytes == 0 && FIsContiguous && !is48BitsPerPixel && !FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB)
         for (int i = _offset; i + 2 < _offset + _bytes; i += 3)
@@ -492,7 +491,6 @@ namespace LorlaRel.NDK
         n = Math.Min(_bytes - done, _rowBytes - from);
         if (IsCompressed)
         {
-          if (FDecoders == null) prepareDecoders();
           decodeLine(_buf, done, _row % FRowsPerStrip, from, n, strip);
         }
         else
@@ -566,7 +564,7 @@ namespace LorlaRel.NDK
 
     private void readMMF(byte[] _buf, int _offset, int _line, int _start, int _bytes, int _strip)
     {
-      if (IsCompressed) { if (FDecoders == null) prepareDecoders(); decodeLine(_buf, _offset, _line, _start, _bytes, _strip); return; }
+      if (IsCompressed) { decodeLine(_buf, _offset, _line, _start, _bytes, _strip); return; }
       fileStream.Position = FStripList[_strip].StripOffsets + (long)_line * ClusterWidth * FSizeOfDataType + _start;
       fileStream.Read(_buf, _offset, _bytes);
     }
