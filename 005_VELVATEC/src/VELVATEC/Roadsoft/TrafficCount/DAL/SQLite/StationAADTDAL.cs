@@ -31,6 +31,7 @@ namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
 
             stationAADT.AADT = latestYear.AADT;
             stationAADT.AADTYear = latestYear.AADTYear;
+            stationAADT.Source = latestYear.Source ?? stationAADT.Source;
 
             return stationAADT;
         }
