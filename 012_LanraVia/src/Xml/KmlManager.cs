@@ -47,7 +47,7 @@ namespace LanraVia.Xml
 				return;
 
 			XDocument doc;
-			using (XmlReader reader = XmlReader.Create(kmlstring, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
+			using (XmlReader reader = XmlReader.Create(new StringReader(kmlstring), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
 				doc = XDocument.Load(reader);
 			ParseDoc(doc);
 
