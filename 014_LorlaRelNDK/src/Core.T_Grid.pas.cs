@@ -232,21 +232,20 @@ namespace LorlaRel.NDK
 				for (y = LorlaRel.RTL.__Global.Max(0, _dest.Top); y <= LorlaRel.RTL.__Global.Min(Height, _dest.Bottom) - 1; y++)
 				{
 					cx = (int)(LorlaRel.RTL.__Global.Round(_source.Left + l * lr));
-					// Source indices on the last row or column are skipped along with those
-					// outside the grid, because the limit is la - 1, not la.
-					if ((cx < 0) || (cx >= la - 1))
+					// Source indices outside the grid are skipped.
+					if ((cx < 0) || (cx >= la))
 					{
 						// Skipping here leaves k unchanged, so the same source row is tried again
 						// for the next destination cell.
 						continue;
 					}
 					cy = (int)(LorlaRel.RTL.__Global.Round(_source.Top + k * ld));
-					if ((cy < 0) || (cy >= lb - 1))
+					if ((cy < 0) || (cy >= lb))
 					{
 						continue;
 					}
-					// Here the first index is y and the second is x, unlike Clear and Assign.
-					fGrid[y][x] = _grid[cy][cx];
+					// The first index is x and the second is y, as in Clear and Assign.
+					fGrid[x][y] = _grid[cx][cy];
 					k = k + (1);
 				}
 				l = l + (1);
