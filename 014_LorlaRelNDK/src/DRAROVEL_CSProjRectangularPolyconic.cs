@@ -57,8 +57,8 @@ namespace LorlaRel.NDK
             double fa, lam = 0, phi = 0;
 
             projectPre( _coords, ref lam, ref phi );
-            // A standard parallel that is not positive falls back to fa = lam / 2.
-            if( Q_phi1 > 0 ) fa = __Global.Tan(lam * Q_fxb) * Q_fxa;
+            // A standard parallel of zero falls back to fa = lam / 2.
+            if( Q_phi1 != 0 ) fa = __Global.Tan(lam * Q_fxb) * Q_fxa;
             else fa = 0.5 * lam;
             double x, y;
             // On the equator, 1 / tan(phi) would blow up, so the limit is used instead: x = 2 * fa
