@@ -66,7 +66,7 @@ namespace LorlaRel.NDK
 		{
 			base.Assign( _source ) ;
 			FGeocs = (_source as DRAROVEL_CSProjectedCoordinateSystem).FGeocs;
-			FProjection = (_source as DRAROVEL_CSProjectedCoordinateSystem).FProjection;
+			FProjection = null;
 			FProjectionEPSG = (_source as DRAROVEL_CSProjectedCoordinateSystem).FProjectionEPSG;
 			FProjectionParams = (_source as DRAROVEL_CSProjectedCoordinateSystem).FProjectionParams;
 			FProjectionParamsSet = (_source as DRAROVEL_CSProjectedCoordinateSystem).FProjectionParamsSet;
