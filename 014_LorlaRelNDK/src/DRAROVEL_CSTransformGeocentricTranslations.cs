@@ -48,9 +48,16 @@ namespace LorlaRel.NDK
         /// <inheritdoc/>
         public override void Assign(Object _source)
         {
-            // Only base fields are copied; XOffset, YOffset and ZOffset keep the values given to
-            // this instance's constructor.
+            // Base fields are copied; XOffset, YOffset and ZOffset are taken from the source when
+            // it is also a geocentric translations transform.
             base.Assign(_source);
+            DRAROVEL_CSTransformGeocentricTranslations src = _source as DRAROVEL_CSTransformGeocentricTranslations;
+            if (src != null)
+            {
+                XOffset = src.XOffset;
+                YOffset = src.YOffset;
+                ZOffset = src.ZOffset;
+            }
         }
         #endregion // Assign
 
