@@ -834,7 +834,13 @@ namespace LorlaRel.NDK
                                         using ( MemoryStream memstream = new MemoryStream() ) {
                                             TStreamExtender.CopyFrom( memstream, strm, strm.Size() ) ;
                                             memstream.Position = 0 ;
-                                            objBmp = new Bitmap( memstream );
+                                            using ( Bitmap bitmap = new Bitmap( memstream ) ) {
+                                                Bitmap oldBmp = objBmp ;
+                                                objBmp = new Bitmap( bitmap );
+                                                if ( oldBmp != null ) {
+                                                    oldBmp.Dispose() ;
+                                                }
+                                            }
                                         }
                                         break ;
                                     }
@@ -1977,9 +1983,7 @@ namespace LorlaRel.NDK
 
                                 Bitmap oBmp = null;
                                 try {
-                                    oBmp = new Bitmap( objBmp.Width, objBmp.Height, pxformat );
-                                    Graphics gr = Graphics.FromImage( oBmp ) ;
-                                    gr.DrawImage( objBmp, 0, 0 );
+                                    oBmp = objBmp.Clone( new Rectangle( 0, 0, objBmp.Width, objBmp.Height ), pxformat );
 
                                     ImageCodecInfo encoderInfo = PrepareClipInfo( "image/png" ) ;
                                     EncoderParameters enParams = new EncoderParameters( 1 ) ;
@@ -1988,7 +1992,7 @@ namespace LorlaRel.NDK
                                             (Int64)Min(Max( 100 - Compression, 0 ), 90) / 10
                                                    ) ;
                                     enParams.Param[0] = param ;
-                                    objBmp.Save( strm, encoderInfo, enParams ) ;
+                                    oBmp.Save( strm, encoderInfo, enParams ) ;
                                 }
                                 finally {
                                     Object tmp = oBmp; FreeObject( ref tmp ); oBmp = (Bitmap)tmp;
