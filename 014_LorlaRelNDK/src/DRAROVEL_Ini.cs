@@ -1270,7 +1270,7 @@ System.Exception
 						// test, so for example "Zone1" also removes "Zone10".
 						for( j = 1; j <= 9; j++ ) {
 							if ( LorlaRel.RTL.__Global.Pos( LorlaRel.RTL.__Global.UpperCase( LorlaRel.RTL.__Global.Format(eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(282114), new object[]{ _name, j } ) ), key ) == __Global.StringFirst() ) 
-							FIniObj.DeleteKey( self.Section, key );
+							{ FIniObj.DeleteKey( self.Section, key ); FMustSave = true; }
 						}
 					}
 				}
