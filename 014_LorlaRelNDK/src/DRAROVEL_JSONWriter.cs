@@ -21,7 +21,7 @@ namespace LorlaRel.NDK
 			}
 		}
 
-		internal byte[]  FBuf;
+		internal char[]  FBuf;
         internal int FBPos;
         internal int FSize;
 
@@ -54,7 +54,7 @@ namespace LorlaRel.NDK
 				}
 
 				for ( i = 0 ; i <= _size - 1 ; i ++ )
-					FBuf[FBPos + i] = ( byte )_buf;
+					FBuf[FBPos + i] = _buf;
 				FBPos += _size;
 			}
 			return r;
