@@ -181,6 +181,10 @@ namespace LorlaRel.NDK
 						__Global.FreeObject( ref obj ) ;
 					}
 				}
+				catch {
+					abort = true ;
+					throw ;
+				}
 				finally {
 					_layer.Scope = scope ;
 
