@@ -154,7 +154,7 @@ namespace LorlaRel.NDK
 			// to 0.
 			ica = len / LorlaRel.RTL.__Global.Max(4, num);
 			ang = angStart;
-			for (i = 0; i <= num; i++)
+			for (i = 0; i <= LorlaRel.RTL.__Global.Max(4, num); i++)
 			{
 				pt_p.Y = -height * LorlaRel.RTL.__Global.Sin(ang) * cosa + width * LorlaRel.RTL.__Global.Cos(ang) * sina + pt.Y;
 				pt_p.X = width * LorlaRel.RTL.__Global.Cos(ang) * cosa + height * LorlaRel.RTL.__Global.Sin(ang) * sina + pt.X;
