@@ -31,6 +31,7 @@ using System.Collections.Generic;
       bool             first    ;
       string           blockname = null ;
       bool             opened    = false ;
+      string           oldLayerName = defaultLayerName ;
 
       oldmatrix  = new double[5,5] ;
       basematrix = new double[5,5] ;
@@ -213,7 +214,10 @@ using System.Collections.Generic;
           openInsertBlocks.Remove( blockname ) ;
         // The matrix and the default layer name are reset even if reading throws.
         transformMatrix  = oldmatrix ;
-        defaultLayerName = AliasResources.KeyVerifier.GetString( 305976 ) ;
+        if ( openInsertBlocks.Count > 0 )
+          defaultLayerName = oldLayerName ;
+        else
+          defaultLayerName = AliasResources.KeyVerifier.GetString( 305976 ) ;
       }
     }
 
