@@ -97,7 +97,7 @@ namespace LorlaRel.NDK
             }
             // Flag 1 marks a closed polyline, so a copy of the first vertex, bulge included, is
             // appended. For example, 4 vertices become 5, with the last equal to the first.
-            if (polyFlag == 1)
+            if ((polyFlag & 1) == 1)
             {
                 // A closed polyline with no vertices gets a single default vertex rather than
                 // failing on null.
