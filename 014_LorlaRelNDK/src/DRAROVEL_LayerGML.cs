@@ -749,6 +749,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
 
     }
@@ -822,6 +823,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
 
     }
@@ -897,6 +899,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
     
@@ -1017,6 +1020,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
 
@@ -1048,6 +1052,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
     
@@ -1074,6 +1079,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
 
@@ -1109,6 +1115,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
 
@@ -1146,6 +1153,7 @@ namespace LorlaRel.NDK
       }
       catch (System.Exception)
       {
+        throw;
       }
     }
 
@@ -1499,8 +1507,14 @@ namespace LorlaRel.NDK
         }
         // Read the schema file and parse it
         reader = new XmlTextReader( path );
-
-        s = XmlSchema.Read( reader, new ValidationEventHandler( validationCallback ) );
+        try
+        {
+          s = XmlSchema.Read( reader, new ValidationEventHandler( validationCallback ) );
+        }
+        finally
+        {
+          reader.Close();
+        }
 
         if (s == null) return;
 
@@ -2508,6 +2522,11 @@ namespace LorlaRel.NDK
             }
 
             writeSchema( __Global.GetTemporaryName( udrive ) );
+          }
+          catch
+          {
+            cancel = true;
+            throw;
           }
           finally
           {
