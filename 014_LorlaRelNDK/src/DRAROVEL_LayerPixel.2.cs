@@ -254,7 +254,10 @@ namespace LorlaRel.NDK {
         _buffer[ptr+2] =  (byte) (rr>>16);
         ptr = ptr+3;
       }
-      rr = (int)GetColorRamp( pr );
+      if (pr==FNoDataValue)
+        rr = colorNoData;
+      else
+        rr = (int)GetColorRamp( pr );
       _buffer[ptr] = (byte) (rr & 255);
       _buffer[ptr+1] = (byte) (rr>>8 & 255);
       _buffer[ptr+2] =  (byte) (rr>>16);
@@ -484,7 +487,7 @@ namespace LorlaRel.NDK {
             try {
               System.Runtime.InteropServices.Marshal.Copy(
                   (System.IntPtr)bdata[ (Int32)_linenr ]+_start,
-                  _buffer, _offset, (Int32)_bytes );
+                  _buffer, _offset, (Int32)wBytes );
             }
             finally {
               object obj = bdata ;
@@ -996,7 +999,7 @@ namespace LorlaRel.NDK {
             alphaGr = gr;
             // Each alpha line is stretched once for every output row that the source row covers,
             // and never beyond the bitmap height.
-            while ( ( alphaGr > 1 ) && ( baseheight > 0 ) )  {
+            while ( ( alphaGr >= 1 ) && ( baseheight > 0 ) )  {
               this.zoomAlphaLine( bmpAlphaLine,0,alphaBuffer, bmpAlphaPtr, downPix, vpWidth, alphaPos );
               bmpAlphaPtr = bmpAlphaPtr + vpWidth;
               baseheight = baseheight - 1;
