@@ -481,7 +481,7 @@ namespace LorlaRel.NDK
         scaleX = (_extent.XMax - _extent.XMin) / _width;
         int Height = (int)_height;
         if (Height == 0)
-          Height = (int)LorlaRel.RTL.__Global.Round((_extent.YMin - _extent.YMax) / scaleX);
+          Height = (int)LorlaRel.RTL.__Global.Round((_extent.YMax - _extent.YMin) / scaleX);
         // scaleY is negative because rows run down from the top: Y 0 to 100 over 50 rows gives -2.
         scaleY = (_extent.YMin - _extent.YMax) / Height;
 
@@ -496,14 +496,14 @@ namespace LorlaRel.NDK
           redTransp[    0 ]= 1 ;
           greenTransp[  0 ]= 1 ;
           blueTransp[  0 ]= 1 ;
-          LorlaRel.RTL.__Global.SetLength<float>(ref impGrid, (int)_height, (int)_width);
+          LorlaRel.RTL.__Global.SetLength<float>(ref impGrid, Height, (int)_width);
           int x, y;
           // Every cell starts as NoDataValue, so cells that are never written read as no-data.
-          for (y = 0; y <= (int)_height - 1; y++)
+          for (y = 0; y <= Height - 1; y++)
             for (x = 0; x <= (int)_width - 1; x++)
               impGrid[y][x] = NoDataValue;
         } else {
-          impBmp = new Bitmap((int)_width, (int)_height, PixelFormat.Format24bppRgb);
+          impBmp = new Bitmap((int)_width, Height, PixelFormat.Format24bppRgb);
         }
 
         FExtent               = _extent ;
@@ -1258,6 +1258,9 @@ namespace LorlaRel.NDK
             if( currViewPos >= baseCellHeight )
               break;
 
+            if( currViewPos > currLineNo )
+              break;
+
             currLineAccumulator += xZoom;
             if(currLineAccumulator >= 1)
             {
@@ -1275,7 +1278,7 @@ namespace LorlaRel.NDK
 
                 while(true)
                 {
-                if( Loop1 >= Bounds.Right )
+                if( Loop1 > Bounds.Right )
                     break;
 
                 if( Loop1 >= baseCellWidth )
@@ -1398,7 +1401,7 @@ namespace LorlaRel.NDK
           }
           else
           {
-            getGridData( _extent, _grid ) ;
+            retValue = getGridData( _extent, _grid ) ;
           }
 
           return retValue;
