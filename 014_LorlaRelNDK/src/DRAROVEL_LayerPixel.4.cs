@@ -230,6 +230,7 @@ namespace LorlaRel.NDK
                         g = (Graphics)obj ;
                     }
                 }
+                bmp.Dispose();
             }
 
             return retval ;
@@ -540,6 +541,9 @@ namespace LorlaRel.NDK
 		    FBitHeight = (int)(  _bitHeight );
 		    FCellHeight = (int)(  _bitHeight );
 
+		    baseCellWidth = FCellWidth ;
+		    baseCellHeight = FCellHeight ;
+
 		    setExtent( currentE );
 
             Params.Pixel.GridNoValue = NoDataValue;
@@ -745,6 +749,7 @@ namespace LorlaRel.NDK
 				return result;
 
 			// The single value is read through the shared gridValBuf field.
+			LorlaRel.RTL.__Global.SetLength<float>( ref gridValBuf, 1 ) ;
 			if( getNativeLine( ref gridValBuf, 
 								_line, 
 								_left, 
@@ -1179,13 +1184,13 @@ finally
 				baseRotation = true;
 			}
 
+			scaleY = _e;
 			if (scaleY>0) {
 				scaleY = -scaleY;
 				scaleYFactor = (int)(  -1 ) ;
 				baseRotation = true;
 			}
 		  
-			scaleY = _e;
 			// The extent starts as a single point at the top-left corner.
 			extent.XMin = _c;
 			extent.XMax = _c;
