@@ -680,7 +680,7 @@ namespace LorlaRel.NDK
 			   else
 					gH = 0;
 			   // The width is taken from the first row, so every row must be at least that long.
-			   float[] t = impGrid[0] ;
+			   float[] t = ( gH > 0 ) ? impGrid[0] : null ;
 			   if ( t != null )
 					gW = t.Length ;
 			   else
@@ -699,10 +699,12 @@ namespace LorlaRel.NDK
 								FNoDataValue = tt[cnt] ;
 								lp.Params.Pixel.GridNoValue = FNoDataValue ;
 						   }
-						   else if ( tt[cnt] < FMinZ )
-							   FMinZ = tt[cnt] ;
-						   else if ( tt[cnt] > FMaxZ )
-							   FMaxZ = tt[cnt] ;
+						   else {
+							   if ( tt[cnt] < FMinZ )
+								   FMinZ = tt[cnt] ;
+							   if ( tt[cnt] > FMaxZ )
+								   FMaxZ = tt[cnt] ;
+						   }
 						}
 				   }
 			   }
