@@ -172,11 +172,12 @@ namespace LorlaRel.NDK {
 				v = _extent.XMax - _extent.XMin ;
 				// Base sizes shrink by the share of the extent cut away. Extent X 0..1000, clip
 				// XMin 200 and base width 500 remove round(0.2 * 500) = 100 cells. The Y steps
-				// divide by the same X span v.
+				// divide by the Y span held in v.
 				if ( _extent.XMin < clipExtProjNew.XMin )
 					baseCellWidth -= ( int )LorlaRel.RTL.__Global.Round( ( clipExtProjNew.XMin - _extent.XMin ) / v * r_baseCellWidth ) ;
 				if ( _extent.XMax > clipExtProjNew.XMax )
 					baseCellWidth -= ( int )LorlaRel.RTL.__Global.Round( ( _extent.XMax - clipExtProjNew.XMax ) / v * r_baseCellWidth ) ;
+				v = _extent.YMax - _extent.YMin ;
 				if ( _extent.YMin < clipExtProjNew.YMin )
 					baseCellHeight -= ( int )LorlaRel.RTL.__Global.Round( ( clipExtProjNew.YMin - _extent.YMin ) / v * r_baseCellHeight ) ;
 				if ( _extent.YMax > clipExtProjNew.YMax )
