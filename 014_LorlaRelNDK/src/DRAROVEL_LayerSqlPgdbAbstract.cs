@@ -482,7 +482,7 @@ namespace LorlaRel.NDK
       FSQLCommands[ 47] =
                            "SELECT * FROM {0} WHERE {0}.{1} IN (SELECT GEO_UID FROM {1} WHERE GEO_XMAX>={2} AND GEO_XMIN<={3} AND GEO_YMAX>={4} AND GEO_YMIN<={5})" ;
       FSQLCommands[ 48] =
-                           "SELECT * FROM {0} WHERE {0}.{1} IN (SELECT GEO_UID FROM {1} WHERE GEO_XMAX>={4} AND GEO_XMIN<={3} AND GEO_YMAX>={6} AND GEO_YMIN<={5}) AND {2} AND {0}.GEO_UID={7}" ;
+                           "SELECT * FROM {0} WHERE {0}.{1} IN (SELECT GEO_UID FROM {1} WHERE GEO_XMAX>={3} AND GEO_XMIN<={4} AND GEO_YMAX>={5} AND GEO_YMIN<={6}) AND {2} AND {0}.GEO_UID={7}" ;
       FSQLCommands[ 49] =
                            "SELECT * FROM {0}" ;
       FSQLCommands[ 50] =
@@ -581,7 +581,7 @@ namespace LorlaRel.NDK
       FSQLCommands[ 89] =
                            "ALTER TABLE {0} ALTER COLUMN {1} INTEGER" ;
       FSQLCommands[ 90] =
-                           "ALTER TABLE {0} ALTER COLUMN {1} DECIMAL(0,0)" ;
+                           "ALTER TABLE {0} ALTER COLUMN {1} DOUBLE" ;
       FSQLCommands[ 91] =
                            "" ;
       FSQLCommands[ 92] =
@@ -1391,7 +1391,7 @@ namespace LorlaRel.NDK
 
       try
       {
-        oGisDb.sqlExec( Format( getCmd( 61 ),
+        oGisDb.sqlExec( Format( getCmd( 60 ),
                                 new object[]{ typeId,
                                               DotFloatToStr( _extent.XMin ),
                                               DotFloatToStr( _extent.YMin ),
@@ -2175,7 +2175,7 @@ namespace LorlaRel.NDK
     /// </returns>
     protected virtual int macroUidLast()
     {
-      oGisDb.sqlQueryOpen( Format( getCmd( 41 ), new object[]{ Table } ), 0 ) ;
+      oGisDb.sqlQueryOpen( Format( getCmd( 41 ), new object[]{ nameColumnUID, Table } ), 0 ) ;
       try
       {
         try
