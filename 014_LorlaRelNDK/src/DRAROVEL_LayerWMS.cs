@@ -364,6 +364,9 @@ namespace LorlaRel.NDK
                 IncrementalPaint = false;
                 if (SubLayers == null)
                     SubLayers = new DRAROVEL_ObjectList(false);
+                else
+                    SubLayers.Clear();
+                foundLayers.Clear();
                 // With predefined layers, only the listed names become sublayers, but every
                 // advertised name still goes into foundLayers.
                 if (useLayers.Count > 0)
