@@ -277,10 +277,10 @@ namespace LorlaRel.NDK
                     width  = (int)RtlGlobal.Round( width * ( ext_common.XMax - ext_common.XMin ) /
                                                    ( ext_view.XMax - ext_view.XMin )
                                                  ) ;
-                    // The height keeps the view's aspect using the new width. At width 512 over a
-                    // 1000-unit view, 800 units tall gives 409.6, which rounds to 410.
-                    height = (int)RtlGlobal.Round( ( ext_view.YMax - ext_view.YMin ) *
-                                                   ( width / ( ext_view.XMax - ext_view.XMin ) )
+                    // The height keeps the common extent's aspect using the new width. At width 512
+                    // over a 1000-unit extent, 800 units tall gives 409.6, which rounds to 410.
+                    height = (int)RtlGlobal.Round( ( ext_common.YMax - ext_common.YMin ) *
+                                                   ( width / ( ext_common.XMax - ext_common.XMin ) )
                                                  ) ;
                 }
                 else
