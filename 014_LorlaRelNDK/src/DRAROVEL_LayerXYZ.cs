@@ -211,23 +211,23 @@ namespace LorlaRel.NDK
 			string s = @"";
 			parseList.Clear ();
 			// Header lines shaped like "# <anything> NAME" add NAME to parseList, so a column's
-			// index in parseList is its token index in the data lines. The loop ends only on a
-			// line that reads exactly #ENDHEADER after trimming.
+			// index in parseList is its token index in the data lines. The loop ends on a line
+			// that reads exactly #ENDHEADER after trimming, or at the end of the file.
 			do  {
 				s = LorlaRel.RTL.__Global.Trim ( fileStreamXYZ.ReadLine() ) ;
 				Tokenizer.Execute(s,  new char[] {',', ' ', '\t', '\n'});
 				if (Tokenizer.Result.Count == 3 && ( Tokenizer.Result[0] == @"#" )) {
 					parseList.Add (Tokenizer.Result[2]);
 				}
-			} while ( (s != @"#ENDHEADER") );
+			} while ( (s != @"#ENDHEADER") && !fileStreamXYZ.Eof() );
 
-			// XYZ_RGB is set here when X, Y and Z are all named, and parsingRules when R, G and B
+			// parsingRules is set here when X, Y and Z are all named, and XYZ_RGB when R, G and B
 			// are all named.
 			if ( (parseList.IndexOf (@"X")> -1 && parseList.IndexOf (@"Y")> -1) && parseList.IndexOf(@"Z") > -1)
-				XYZ_RGB = true ;
+				parsingRules = true ;
 
 			if ( (parseList.IndexOf (@"R")> -1 && parseList.IndexOf (@"G")> -1) && parseList.IndexOf(@"B") > -1)
-				parsingRules = true ;
+				XYZ_RGB = true ;
 
 			// Data reading starts after the header, so cursorFirst rewinds to this position and
 			// never to 0.
