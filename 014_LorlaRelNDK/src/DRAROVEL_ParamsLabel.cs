@@ -115,7 +115,12 @@ namespace LorlaRel.NDK {
                 get        {
                                     return getFontColor();
                 }
-                set { FFontColor = value; }
+                set {
+                                    DRAROVEL_ParamsLabel self = (DRAROVEL_ParamsLabel)prepareParams() ;
+                    if ( self.FFontColor == value ) return ;
+                    self.FFontColor = value ;
+                    self.Touch();
+                }
             }
 
             /// <summary>
@@ -565,8 +570,8 @@ namespace LorlaRel.NDK {
                         ctx.Add( "Alignment", new T_readAlignment( new T_setAlignment( setAlignment ), self.Alignment  )  ) ;
                         ctx.Add( "Rotate", new T_readFloat( new T_setFloat( setRotate ), self.Rotate  )  ) ;
                         ctx.Add( "RotateEx", new T_readField( _ini, self.RotateEx, self.RotateEx ) ) ;
-                        ctx.Add( "OutlineColor", new T_readColor( new T_setColor( setColor ), self.Color  )  ) ;
-                        ctx.Add( "OutlineColorEx", new T_readField( _ini, self.ColorEx, self.ColorEx ) ) ;
+                        ctx.Add( "Color", new T_readColor( new T_setColor( setColor ), self.Color  )  ) ;
+                        ctx.Add( "ColorEx", new T_readField( _ini, self.ColorEx, self.ColorEx ) ) ;
                         ctx.Add( "Bitmap", new T_readBitmapSafe( new T_setBitmapSafe( setBitmapSafe ), self.RestoreBitmap()  )  ) ;
                         ctx.Add( "Pattern", new T_readPattern( new T_setPattern( setPattern ), self.Pattern  )  ) ;
                         ctx.Add( "OutlineStyle", new T_readPen( new T_setPen( setOutlineStyle ), self.OutlineStyle  )  ) ;
@@ -624,8 +629,8 @@ namespace LorlaRel.NDK {
                     _ini.WriteAlignment( "Alignment", self.Alignment, def.Alignment);
                     _ini.WriteFloat( "Rotate", self.Rotate, def.Rotate);
                     self.RotateEx.WriteToIni( _ini, "RotateEx", def.RotateEx);
-                    _ini.WriteColor( "OutlineColor", self.Color, def.Color);
-                    self.ColorEx.WriteToIni( _ini, "OutlineColorEx", def.ColorEx);
+                    _ini.WriteColor( "Color", self.Color, def.Color);
+                    self.ColorEx.WriteToIni( _ini, "ColorEx", def.ColorEx);
                     _ini.WriteBitmap( "Bitmap", self.RestoreBitmap(), def.RestoreBitmap());
                     _ini.WritePattern( "Pattern", self.Pattern, def.Pattern);
                     _ini.WritePen( "OutlineStyle", self.OutlineStyle, def.OutlineStyle);
