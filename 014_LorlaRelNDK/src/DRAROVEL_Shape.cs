@@ -534,7 +534,8 @@ namespace LorlaRel.NDK
           shp = _layer.LocateEx( pt_sel, _prec, -1, ref prc, ref psel, ref pt_sel ) ;
           if ( shp != null ) {
             pt_ref = pt_sel ;
-            pt_ref = Layer.Unproject( pt_sel ) ;
+            if ( Layer != null )
+              pt_ref = Layer.Unproject( pt_sel ) ;
           }
         }
 
