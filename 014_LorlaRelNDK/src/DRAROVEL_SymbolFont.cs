@@ -106,7 +106,8 @@ namespace LorlaRel.NDK
 
       // Orientation is in tenths of a degree over 0..3600; negating the rotation and adding 2π
       // keeps it non-negative, e.g. a rotation of 0.5 rad gives -0.5 → 5.78 rad → 3314.
-      symCanvas.Font.Orientation = (int)Math.Round(RTL.__Global.RadToDeg(ang) * 10);
+      if (symCanvas != null)
+        symCanvas.Font.Orientation = (int)Math.Round(RTL.__Global.RadToDeg(ang) * 10);
     }
 
     /// <inheritdoc/>
@@ -154,7 +155,8 @@ namespace LorlaRel.NDK
       if (ang < 0)
         ang = (2 * Math.PI) + ang;
 
-      symCanvas.Font.Orientation = (int)Math.Round(RTL.__Global.RadToDeg(ang) * 10);
+      if (symCanvas != null)
+        symCanvas.Font.Orientation = (int)Math.Round(RTL.__Global.RadToDeg(ang) * 10);
     }
 
     internal protected void set_symbol_font()
