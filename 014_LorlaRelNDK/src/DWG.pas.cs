@@ -343,9 +343,8 @@ namespace LorlaRel.NDK
         }
         
         /// <summary>
-        /// Reads up to two 16-bit words, each with a continuation flag in bit 15. The shift only
-        /// grows by 1 per word, so a second word is merged overlapping the first, not placed above
-        /// its 15 bits.
+        /// Reads up to two 16-bit words, each with a continuation flag in bit 15. The shift
+        /// grows by 15 per word, so a second word is placed above the first word's 15 bits.
         /// </summary>
         public
         uint bit_read_MS( ref T_DWG_Bits _data )
@@ -368,7 +367,7 @@ namespace LorlaRel.NDK
                 buf[ i ] = ( buf[ i ] ) & 0x7FFF;
                 word |= ( ( buf[ i ] ) << ( shift ) );
                 i--;
-                shift++;
+                shift += 15;
             }
             MS = (uint) 0x0;
             return MS;
