@@ -204,6 +204,10 @@ namespace LorlaRel.NDK
             size = bit_read_BS( ref _data ) ;
             bit_read_H( ref _data, ref handler ) ;
             numEntries = handler.value ;
+            for ( int r = 0 ; r <= numReactors - 1 ; ++r )
+            {
+                bit_read_H( ref _data, ref handler ) ;
+            }
             bit_read_H( ref _data, ref handler ) ;
             xDicObjHandle = handler.value ;
 
