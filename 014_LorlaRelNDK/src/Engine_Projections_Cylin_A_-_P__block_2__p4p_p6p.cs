@@ -391,7 +391,7 @@ namespace LorlaRel.NDK
 					break;
 			}
 			while (--i >= 0);
-			if (i == 0)
+			if (i < 0)
 			{
 				if (a < 0)
 					y = -1.732050807568877;
