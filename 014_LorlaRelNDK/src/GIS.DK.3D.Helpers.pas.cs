@@ -781,8 +781,8 @@ namespace LorlaRel.NDK
 		}
 		/// <summary>
 		/// Output parameters other than the first few are set only for a plane basement. _baseZ is
-		/// defaultZ unless that branch finds a vertex at _zMin. The point loop uses the shape-wide
-		/// point count for every part.
+		/// defaultZ unless that branch finds a vertex at _zMin. The point loop uses each part's own
+		/// point count.
 		/// </summary>
 		private void prepareShapeParams(
 			DRAROVEL_Shape _shp,
@@ -832,7 +832,7 @@ namespace LorlaRel.NDK
 					  part++ )
 				{
 					for ( point = 0;
-						  point <= _numPoints - 1;
+						  point <= _shp.GetPartSize ( part ) - 1;
 						  point++ )
 					{
 						_ptg =
