@@ -16,9 +16,9 @@ namespace LorlaRel.NDK
         {
             // The first group, with row 0, covers latitudes from 47 to 75 degrees and runs columns
             // 0 to 18 around the globe.
-            _cs.Add(1324, "af#grid$(east,west=4.0,-4.0;south,north=49.0,61.0)$0,0");
+            _cs.Add(1324, "af#grid$(east,west=-4.0,4.0;south,north=49.0,61.0)$0,0");
             _cs.Add(1325, "af#grid$(east,west=8.0,8.0;south,north=49.0,61.0)$1,0");
-            _cs.Add(1326, "af#grid$(east,west=16.0,10.0;south,north=47.0,63.0)$2,0");
+            _cs.Add(1326, "af#grid$(east,west=10.0,16.0;south,north=47.0,63.0)$2,0");
             _cs.Add(1327, "af#grid$(east,west=24.0,26.0;south,north=47.0,72.0)$3,0");
             _cs.Add(1328, "af#grid$(east,west=36.0,46.0;south,north=47.0,72.0)$4,0");
             _cs.Add(1329, "af#grid$(east,west=50.0,74.0;south,north=47.0,72.0)$5,0");
