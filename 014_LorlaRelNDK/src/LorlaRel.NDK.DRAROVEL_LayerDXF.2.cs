@@ -113,7 +113,7 @@ namespace LorlaRel.NDK
                             angle = 4.71238898038469;
                     }
                     else
-                        angle = LorlaRel.RTL.__Global.ArcTan(alignPoint.Y / alignPoint.X);
+                        angle = System.Math.Atan2(alignPoint.Y, alignPoint.X);
                     currentShape.Params.Labels.Rotate = -angle;
                     currentShape.SetField(AliasResources.KeyVerifier.GetString(307166), LorlaRel.RTL.__Global.RadToDeg(angle));
                 }
