@@ -153,6 +153,8 @@ namespace LorlaRel.NDK
 				{
 					ReadVertex( elevation );
 				}
+				else
+					ReadNextGroup();
 			}
 
 			ReadNextGroup();
