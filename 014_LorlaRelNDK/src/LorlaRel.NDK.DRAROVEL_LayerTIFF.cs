@@ -89,7 +89,7 @@ namespace LorlaRel.NDK {
           LorlaRel.RTL.__Global.SetLength<Byte>( ref chunkBuf, i ) ;
           fileOfs = _offset / iPixelDeep * ( iPixelDeep + ExtraSamples ) ;
           // Decompressed data lands in chunkBuf; _buffer is filled only by unpackExtraSamples.
-          res = this.decompressLine( chunkBuf, fileOfs, row, lBitCount, i, -1 ) ;
+          res = this.decompressLine( chunkBuf, 0, row, lBitCount, i, -1 ) ;
 
           this.unpackExtraSamples( _bytes, iPixelDeep,
                                    ref j, ref p, ref chunkBuf, ref hBuf,
@@ -589,7 +589,8 @@ namespace LorlaRel.NDK {
       int i;
       int tbw = 0 ;
       ushort[] plBuf = null ;
-      int j, k, tmpOfs;
+      int j, k;
+      long tmpOfs;
       DRAROVEL_FileTIFF_StripInfo64 si ;
       ushort p ;
 
@@ -620,7 +621,7 @@ namespace LorlaRel.NDK {
 
           LorlaRel.RTL.__Global.SetLength<ushort>( ref plBuf, _bytes ) ;
           // Samples are 2 bytes each, hence the doubled offset.
-          tmpOfs = ( int ) ( si.StripOffsets + ( ( long ) ( realLineWidth * _vlin ) + _start ) * 2 ) ;
+          tmpOfs = si.StripOffsets + ( ( long ) realLineWidth * _vlin + _start ) * 2 ;
 
           fileStream.Position = tmpOfs ;
 
@@ -636,7 +637,7 @@ namespace LorlaRel.NDK {
           // There is one 16-bit sample per pixel here, so a row spans 2 * (realLineWidth / 3)
           // bytes.
           j = 2 * ( realLineWidth / 3 );
-          tmpOfs = ( int ) ( si.StripOffsets + j * _vlin + vpstart * 2 ) ;
+          tmpOfs = si.StripOffsets + ( long ) j * _vlin + vpstart * 2 ;
           LorlaRel.RTL.__Global.SetLength<ushort>( ref plBuf, sz ) ;
 
           fileStream.Position = tmpOfs ;
