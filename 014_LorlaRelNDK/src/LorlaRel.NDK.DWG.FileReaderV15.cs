@@ -668,7 +668,7 @@ namespace LorlaRel.NDK
 			// everything after it.
 			if (LorlaRel.RTL.__Global.VarToInt32(obj) == 3) {
 				reader.bit_read_H(ref dwgFile.dwgData, ref handle);
-				dwgFile.addVariable(e2rUp6TJM8DlbQfiat.erdrg8r7JKZytuAh5F.eqv82WI1g(299308), obj);
+				dwgFile.addVariable(e2rUp6TJM8DlbQfiat.erdrg8r7JKZytuAh5F.eqv82WI1g(299308), handle.value);
 			}
 			obj = reader.bit_read_T(ref dwgFile.dwgData);
 			dwgFile.addVariable(e2rUp6TJM8DlbQfiat.erdrg8r7JKZytuAh5F.eqv82WI1g(299324), obj);
@@ -817,7 +817,7 @@ namespace LorlaRel.NDK
 						obj.ReadObject(ref dwgFile.dwgData);
 						dwgFile.dwgObjects.Add(obj);
 						// Type ids route objects to their managers. Type 51 goes to layers; types
-						// 10, 11 and 6 go to vertices; type 49 goes to blocks; types above 500 go
+						// 10, 11 and 6 go to vertices; type 49 goes to blocks; types of 500 or more go
 						// to layouts. Every object read without error is also added to dwgObjects
 						// first.
 						if (obj.typeId == 51) {
@@ -830,7 +830,7 @@ namespace LorlaRel.NDK
 							dwgFile.dwgVertexManager.AddVertex(obj);
 						} else if (obj.typeId == 49) {
 							dwgFile.dwgBlockManager.AddBlock(obj);
-						} else if (obj.typeId > 500) {
+						} else if (obj.typeId >= 500) {
 							dwgFile.dwgLayoutManager.AddLayout(obj);
 						}
 					}
