@@ -147,7 +147,7 @@ namespace LorlaRel.NDK
 		{
 			T_DWG_Object_LwPLine self = this;
 
-			if ( DebugUtils.IsDebugBreakPoint( "ApplyExtrusion_LwPLine_" ) )
+			if ( !DebugUtils.IsDebugBreakPoint( "ApplyExtrusion_LwPLine_" ) )
 			{
 				// 2d polyline has no extrusion and always has elevation
 				if( extrusion.X == 0 && extrusion.Y == 0 && extrusion.Z == 0 )
@@ -210,7 +210,7 @@ namespace LorlaRel.NDK
 				_shp.AddPoint3D( ptg[i] );
 			}
 
-			if( flag == 512 || flag == 776 || flag == 768 )
+			if( ( flag & 512 ) != 0 )
 			{
 				_shp.AddPoint3D( ptg[0] );
 			}
