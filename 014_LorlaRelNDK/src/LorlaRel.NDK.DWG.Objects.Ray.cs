@@ -66,16 +66,16 @@ namespace LorlaRel.NDK
 			DRAROVEL_Shape _shp
 		)
 		{
-			if ( DebugUtils.IsDebugBreakPoint( "BuildShape_Ray_" ) )
+			if ( !DebugUtils.IsDebugBreakPoint( "BuildShape_Ray_" ) )
 			{
 				_shp.Lock( DRAROVEL_Lock.gisLockInternal );
 				_shp.Reset();
 				_shp.AddPart();
 
 				_shp.AddPoint3D(  point);
-				_shp.AddPoint3D( __Global.GisPoint3D( point.X - vector.X, 
-													point.Y - vector.Y,
-													point.Z - vector.Z));
+				_shp.AddPoint3D( __Global.GisPoint3D( point.X + vector.X, 
+													point.Y + vector.Y,
+													point.Z + vector.Z));
 
 				_shp.Params.Line.Color =
 					__Global.ConvertColor( ( _sender as DRAROVEL_DWGFile ).
