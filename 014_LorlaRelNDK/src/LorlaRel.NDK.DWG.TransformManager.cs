@@ -275,10 +275,10 @@ namespace LorlaRel.NDK
 
             const double _inv = Math.PI/180;
 
-            // Atan gives a result only in (-π/2, π/2). When the X component is zero, the rotation
+            // Atan2 gives the full direction in (-π, π]. When both components are zero, the rotation
             // is taken as 0.
-            if( _majorAxis.X != 0 ) 
-                mAxisAngle = Math.Atan(_majorAxis.Y/_majorAxis.X);
+            if( _majorAxis.X != 0 || _majorAxis.Y != 0 ) 
+                mAxisAngle = Math.Atan2(_majorAxis.Y, _majorAxis.X);
             else
                 mAxisAngle = 0;
 
