@@ -569,7 +569,7 @@ namespace LorlaRel.NDK {
         }
       }
       else
-        if ( impBmp == null )
+        if ( ( impBmp == null ) && ( FBitHeight != 0 ) )
           impBmp       = new System.Drawing.Bitmap( _value, FBitHeight, System.Drawing.Imaging.PixelFormat.Format24bppRgb );
     }
     }
