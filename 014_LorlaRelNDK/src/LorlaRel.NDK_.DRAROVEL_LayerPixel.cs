@@ -823,14 +823,14 @@ namespace LorlaRel.NDK
 
             if ( ( _buffPrec > 0 ) && ( P_ImgEnv.Right < FBitWidth ) )
             {
-              P_ImgEnv = LorlaRel.RTL.__Global.Rect( P_ImgEnv.Left, P_ImgEnv.Top, P_ImgEnv.Right, P_ImgEnv.Bottom );
+              P_ImgEnv = LorlaRel.RTL.__Global.Rect( P_ImgEnv.Left, P_ImgEnv.Top, P_ImgEnv.Right + 1, P_ImgEnv.Bottom );
               _rescalW += 1;
               _scrW += ( int )LorlaRel.RTL.__Global.Round( _ratioX );
             }
 
             if ( ( _fitY > 0 ) && ( P_ImgEnv.Bottom < FBitHeight ) )
             {
-              P_ImgEnv = LorlaRel.RTL.__Global.Rect( P_ImgEnv.Left, P_ImgEnv.Top, P_ImgEnv.Right, P_ImgEnv.Bottom );
+              P_ImgEnv = LorlaRel.RTL.__Global.Rect( P_ImgEnv.Left, P_ImgEnv.Top, P_ImgEnv.Right, P_ImgEnv.Bottom + 1 );
               _rescalH += 1 ;
               _scrH += ( int )LorlaRel.RTL.__Global.Round( _ratioY );
             }
