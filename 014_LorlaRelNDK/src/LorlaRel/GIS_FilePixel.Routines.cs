@@ -137,7 +137,10 @@ namespace LorlaRel {
 							__Global.FreeObject( ref bmpObj ) ;
 							FPixelStore.objBmp = (System.Drawing.Bitmap)bmpObj ;
 							objLru.objStream.Position = 0 ;
-							FPixelStore.objBmp = new System.Drawing.Bitmap( objLru.objStream ) ;
+							System.IO.MemoryStream bmpStream = new System.IO.MemoryStream() ;
+							objLru.objStream.CopyTo( bmpStream ) ;
+							bmpStream.Position = 0 ;
+							FPixelStore.objBmp = new System.Drawing.Bitmap( bmpStream ) ;
 						}
 						// A hit moves the item to the front, so the tail always holds the least
 						// recently used entry.
@@ -216,7 +219,9 @@ namespace LorlaRel {
 				_item.ScopePos.X = _scopePos.X ;
 				_item.ScopePos.Y = _scopePos.Y ;
 
-				// Saving writes at the stream's current position and never resets it first.
+				// The stream is emptied and rewound before saving.
+				_item.objStream.SetLength( 0 ) ;
+				_item.objStream.Position = 0 ;
 				if( FPixelStore.FIsGrid )
 					FPixelStore.objGrid.SaveToStream( _item.objStream ) ;
 				else
@@ -464,7 +469,7 @@ namespace LorlaRel {
 							Width,
 							0,
 							__Global.DotFloatToStr( Extent.XMax - 0.5 * cellX ),
-							__Global.DotFloatToStr( Extent.YMin - 0.5 * cellY ),
+							__Global.DotFloatToStr( Extent.YMin + 0.5 * cellY ),
 							Width,
 							Height,
 							__Global.GisMapinfoCsToText( _cs )
