@@ -225,7 +225,7 @@ public static partial class SetTypes
 
         public static bool operator <=(Set<T> a, Set<T> b)
         {
-            // Swaps the operands, so a <= b holds when every member of b is also in a.
+            // Swaps the operands, so a <= b holds when every member of a is also in b.
             return b >= a;
         }
 
@@ -248,11 +248,11 @@ public static partial class SetTypes
             {
                 b = new Set<T>();
             }
-            // True only when every member of a is also in b; bytes past b's end count as zero.
-            for (int i = 0; i < a.fValue.Length; i++)
+            // True only when every member of b is also in a; bytes past a's end count as zero.
+            for (int i = 0; i < b.fValue.Length; i++)
             {
-                int left = a.fValue[i];
-                int right = i < b.fValue.Length ? b.fValue[i] : 0;
+                int left = b.fValue[i];
+                int right = i < a.fValue.Length ? a.fValue[i] : 0;
                 if ((left & right) != left)
                 {
                     return false;
