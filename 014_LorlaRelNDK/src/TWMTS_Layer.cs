@@ -146,7 +146,8 @@ namespace LorlaRel.NDK
                     {
                         val = null;
                     }
-                    FTileMatrixSetLink.Add(val);
+                    if (val != null)
+                        FTileMatrixSetLink.Add(val);
                 }
                 else if (nd.NodeName == LorlaRel.RTL.CRC32.CRC(108180))
                     FResourceURL.Add(
