@@ -467,14 +467,14 @@ namespace LorlaRel.NDK
       _shp.Reset();
       _shp.AddPart();
 
-      // The two radii passed here are the axis end point's X and Y components, each multiplied by
-      // the ratio. For example, an end point of (4, 0) with ratio 0.5 gives radii 2 and 0.
+      // The two radii passed here are the axis end point's length and that length multiplied by
+      // the ratio. For example, an end point of (4, 0) with ratio 0.5 gives radii 4 and 2.
       _shp.StrokeArc(
         fCenter,
-        fSAxisEndPoint.X*fRatio,
-        fSAxisEndPoint.Y*fRatio,
-        RTL.__Global.RadToDeg(fStartAngle), 
-        RTL.__Global.RadToDeg(fEndAngle),               
+        Math.Sqrt( fSAxisEndPoint.X*fSAxisEndPoint.X + fSAxisEndPoint.Y*fSAxisEndPoint.Y + fSAxisEndPoint.Z*fSAxisEndPoint.Z ),
+        Math.Sqrt( fSAxisEndPoint.X*fSAxisEndPoint.X + fSAxisEndPoint.Y*fSAxisEndPoint.Y + fSAxisEndPoint.Z*fSAxisEndPoint.Z )*fRatio,
+        fStartAngle, 
+        fEndAngle,               
         0
       );
 
