@@ -35,6 +35,10 @@ __Global.SetLength<int>(ref entryHandles, numEntries);
 // match the file.
 obj.bit_read_H(ref _data, ref handle);
 nullHandle = (int)handle.value;
+for (int r = 0; r < numReactors; r++)
+{
+obj.bit_read_H(ref _data, ref handle);
+}
 obj.bit_read_H(ref _data, ref handle);
 xDicObjHandle = handle.value;
 int i = 0;
