@@ -127,8 +127,8 @@ namespace LorlaRel.NDK
 			
 			startNode = _xline.ChildNodes.FindNode("Start");
 			endNode = _xline.ChildNodes.FindNode("End");
-			startStationNode = startNode.AttributeNodes.FindNode("sta");
-			endStationNode = endNode.AttributeNodes.FindNode("sta");
+			startStationNode = startNode.AttributeNodes.FindNode("cgPointRef");
+			endStationNode = endNode.AttributeNodes.FindNode("cgPointRef");
 			
 			if ( startStationNode != null )
 			{
@@ -360,7 +360,8 @@ namespace LorlaRel.NDK
 				  nodeFace = nodeFaces.ChildNodes[ii];
 				  if ( nodeFace.NodeName == "F" ) 
 				  {
-				    loadSurfaceFaces(nodeFace,nodePnts);
+				    loadSurfaceFaces(nodeFaces,nodePnts);
+				    break;
 				  }
 				
 				  ii++;
