@@ -65,6 +65,8 @@ namespace LorlaRel.NDK
 
 			a = 0 ;
 			locIDSize = ( Fdata[0] >> 6 ) & 0x03;
+			if ( locIDSize == 3 ) 
+				locIDSize = 4;
 			if ( locIDSize > 0 ) 
 			{ 
 				locForI = locIDSize-1;
