@@ -258,12 +258,12 @@ namespace LorlaRel.NDK
 		}
 
 		/// <summary>
-		/// Index entries are 8 bytes with an 8-byte header, so entry _pos (1-based) starts at 8 *
-		/// _pos, e.g. entry 1 at byte 8.
+		/// Index entries are 8 bytes with a 24-byte header, so entry _pos (1-based) starts at 24 +
+		/// 8 * (_pos - 1), e.g. entry 1 at byte 24.
 		/// </summary>
 		public override void SetPosition( long _pos )
 		{
-			Finput.Position = 8 * _pos;
+			Finput.Position = 24 + 8 * ( _pos - 1 );
 		}
 
 		public new class MetaClass : VPFInputStream.MetaClass
