@@ -410,7 +410,7 @@ namespace LorlaRel.NDK
                                     {
                                         double offset;
 
-                                        offset = -1 * LorlaRel.RTL.__Global.ArcTan2(vprev.Y - curves[ncur].v1, vprev.X - curves[ncur].v1);
+                                        offset = -1 * LorlaRel.RTL.__Global.ArcTan2(vprev.Y - curves[ncur].v2, vprev.X - curves[ncur].v1);
                                         result.StrokeArc(GisPoint3DFrom2D(GisPoint(curves[ncur].v1, curves[ncur].v2)),
                                                      curves[ncur].v4, curves[ncur].v4 * curves[ncur].v5, offset,
                                                      offset + TWOPI, -curves[ncur].v3, 90);
