@@ -289,13 +289,14 @@ namespace VELVATEC.GPS
 				}
 				else
                 {
-					// Parsing failed leave it as zero.
+					// Parsing failed, return NaN.
 					Trace.WriteLine("Failed to parse NMEA position string: '" + nmeaText + "'", 
                         typeof(GpsUtils.Parse).Name);
+
+					decimalDegrees = Double.NaN;
 				}
 
-				// A parse failure returns 0, not NaN, so 0 is a valid position to callers. NaN
-				// comes only from null or empty arguments.
+				// A parse failure returns NaN, as do null or empty arguments.
 				return decimalDegrees;
 			}
 
