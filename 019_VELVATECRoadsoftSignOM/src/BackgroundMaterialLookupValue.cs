@@ -65,10 +65,10 @@ namespace VELVATEC.Roadsoft.Sign.OM
         public override IEnhancedLookup Lookup => Lookups.BackgroundMaterialLookup;
 
         /// <summary>
-        /// Name length is capped at 1 here only; the other sign lookups keep the base value.
+        /// Name length keeps the base value, as in the other sign lookups.
         /// </summary>
         [Browsable(false)]
-        public override int NameMaxLength => 1;
+        public override int NameMaxLength => base.NameMaxLength;
 
         public const String TABLE = "zlkSIGN_BackgroundMaterial";
         public override String Table => TABLE;
