@@ -46,12 +46,11 @@ namespace VELVATEC.Roadsoft.Sign.OM
         public SupportCustomFieldsAddOn() :
             base(SupportCustomFieldsApp.DBContext, SupportCustomFieldsApp.DBContext.SupportCustomFields)
         {
-            // Both flags are set before the definition-change subscription so the entity is
+            // Both flags are set in the constructor so the entity is
             // custom-field capable as soon as it is constructed.
             HasCustomFields = true;
             AllowCustomization = true;
             _InEdit = false;
-            ((DBSetInternal<SupportCustomFieldsAddOn>)SupportCustomFieldsApp.DBContext.SupportCustomFields).CustomFieldHelper.CustomFieldsDefinitionChanging += new EventHandler<CustomFieldsDefinitionChangingEventArgs>(CustomFieldHelper_CustomFieldsDefinitionChanging);
         }
 
         #region Browsable Properties
@@ -76,14 +75,33 @@ namespace VELVATEC.Roadsoft.Sign.OM
             OnCustomFieldsDefinitionChanging(e);
         }
 
-        public event EventHandler<CustomFieldsDefinitionChangingEventArgs> CustomFieldsDefinitionChanging;
+        private EventHandler<CustomFieldsDefinitionChangingEventArgs> _CustomFieldsDefinitionChanging;
+
+        public event EventHandler<CustomFieldsDefinitionChangingEventArgs> CustomFieldsDefinitionChanging
+        {
+            add
+            {
+                bool wasEmpty = _CustomFieldsDefinitionChanging == null;
+                _CustomFieldsDefinitionChanging += value;
+                if (wasEmpty && _CustomFieldsDefinitionChanging != null)
+                    ((DBSetInternal<SupportCustomFieldsAddOn>)SupportCustomFieldsApp.DBContext.SupportCustomFields).CustomFieldHelper.CustomFieldsDefinitionChanging += new EventHandler<CustomFieldsDefinitionChangingEventArgs>(CustomFieldHelper_CustomFieldsDefinitionChanging);
+            }
+            remove
+            {
+                bool hadAny = _CustomFieldsDefinitionChanging != null;
+                _CustomFieldsDefinitionChanging -= value;
+                if (hadAny && _CustomFieldsDefinitionChanging == null)
+                    ((DBSetInternal<SupportCustomFieldsAddOn>)SupportCustomFieldsApp.DBContext.SupportCustomFields).CustomFieldHelper.CustomFieldsDefinitionChanging -= new EventHandler<CustomFieldsDefinitionChangingEventArgs>(CustomFieldHelper_CustomFieldsDefinitionChanging);
+            }
+        }
 
         protected virtual void OnCustomFieldsDefinitionChanging(CustomFieldsDefinitionChangingEventArgs e)
         {
             // The null check skips raising the event when nobody is subscribed.
-            if (CustomFieldsDefinitionChanging != null)
+            EventHandler<CustomFieldsDefinitionChangingEventArgs> handler = _CustomFieldsDefinitionChanging;
+            if (handler != null)
             {
-                CustomFieldsDefinitionChanging(this, e);
+                handler(this, e);
             }
         }
 
