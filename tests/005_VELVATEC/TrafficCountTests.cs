@@ -125,12 +125,14 @@ namespace Tests.TrafficCount
             StationAADT aadt = DAL.OMDAL.StationAADTDAL.GetLatestAADT(1);
             Assert.Equal(5400, aadt.AADT);
             Assert.Equal(2021, aadt.AADTYear);
+            Assert.Equal("MDOT", aadt.Source);
             StationAWDT awdt = DAL.OMDAL.StationAWDTDAL.GetLatestAWDT(1);
             Assert.Equal(6100, awdt.AWDT);
             Assert.Equal(2020, awdt.AWDTYear);
 
             // A station without rows gets zeros and no ADT date.
             Assert.Equal(0, DAL.OMDAL.StationAADTDAL.GetLatestAADT(9).AADTYear);
+            Assert.Equal("", DAL.OMDAL.StationAADTDAL.GetLatestAADT(9).Source);
             Assert.Equal(0, DAL.OMDAL.StationAWDTDAL.GetLatestAWDT(9).AWDT);
             Assert.Equal(DateTime.MinValue, DAL.OMDAL.StationADTDAL.GetLatestADT(9).ADTDate);
         }
