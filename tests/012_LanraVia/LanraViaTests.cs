@@ -206,6 +206,7 @@ namespace Tests.LanraViaPart
             Assert.Equal("bunks", wp.Description);
             Assert.Equal(47.25, wp.Position.Lat);
             Assert.Equal(11.5, wp.Position.Lon);
+            Assert.Equal("Hut", ((Waypoint)new KmlManager(kml).Marks.Single()).Name);
         }
     }
 
