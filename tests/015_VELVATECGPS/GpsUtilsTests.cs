@@ -23,7 +23,7 @@ namespace Tests.GPS
             Assert.Equal(new TimeSpan(12, 35, 19), GpsUtils.Parse.NMEATimeStamp("123519").TimeOfDay);
             Assert.Equal(48.1173, GpsUtils.Parse.NMEAPositionToDecimalDegrees("4807.038", "N"), 4);
             Assert.Equal(-11.516667, GpsUtils.Parse.NMEAPositionToDecimalDegrees("01131.000", "W"), 5);
-            Assert.Equal(0, GpsUtils.Parse.NMEAPositionToDecimalDegrees("4.5", "N"));
+            Assert.True(double.IsNaN(GpsUtils.Parse.NMEAPositionToDecimalDegrees("4.5", "N")));
             Assert.True(double.IsNaN(GpsUtils.Parse.NMEAPositionToDecimalDegrees("", "N")));
         }
 
