@@ -48,8 +48,14 @@ namespace LorlaRel.NDK
         /// <inheritdoc/>
         public override void Assign(Object _source)
         {
-            // Only base fields are copied; the offsets stay as set by this instance's constructor.
             base.Assign(_source);
+            DRAROVEL_CSTransformGeographicalAndHighOffsets src = _source as DRAROVEL_CSTransformGeographicalAndHighOffsets;
+            if (src != null)
+            {
+                XOffset = src.XOffset;
+                YOffset = src.YOffset;
+                ZOffset = src.ZOffset;
+            }
         }
         #endregion // Assign
 

@@ -28,6 +28,19 @@ namespace LorlaRel.NDK
         public override void Assign(Object _source)
         {
             base.Assign(_source);
+            DRAROVEL_CSTransformPositionVector7Params src = _source as DRAROVEL_CSTransformPositionVector7Params;
+            if (src != null)
+            {
+                XOffset = src.XOffset;
+                YOffset = src.YOffset;
+                ZOffset = src.ZOffset;
+                XRotation = src.XRotation;
+                YRotation = src.YRotation;
+                ZRotation = src.ZRotation;
+                ScaleDiff = src.ScaleDiff;
+                fm = src.fm == null ? null : (double[,])src.fm.Clone();
+                rm = src.rm == null ? null : (double[,])src.rm.Clone();
+            }
         }
         #endregion // Assign
 
