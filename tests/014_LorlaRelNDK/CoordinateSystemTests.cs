@@ -114,6 +114,20 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(4707084.2, pt.Y, 1);
         }
 
+        // Rectangular Polyconic takes the tangent formula for a southern standard parallel too (PROJ: |lat_ts|)
+        [Fact]
+        public void RectangularPolyconicGivesTheSamePointForASouthernStandardParallel()
+        {
+            var prj = __Global.CSProjList().ByEPSG(810105).CreateCopy();
+            prj.Datum = __Global.CSDatumList().ByEPSG(6326);
+            var p = prj.Parameters; var north = Pt(30, 40); var south = north;
+            prj.Project3D_Ref(ref north);
+            p.StandardParallel_1 = -45 * D; prj.Parameters = p;
+            prj.Project3D_Ref(ref south);
+            Assert.Equal(north.X, south.X, 3);
+            Assert.Equal(north.Y, south.Y, 3);
+        }
+
         [Fact]
         public void AProjectedSystemRefusesWhileItsIntegrityCheckFails()
         {
@@ -172,6 +186,12 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(4 * D, back.X, 10);
                 Assert.Equal(55 * D, back.Y, 10);
                 Assert.Equal(0, back.Z, 3);
+                // a transform of the same kind, assigned from this one, shifts alike
+                var copy = (DRAROVEL_CSTransformAbstract)Activator.CreateInstance(t.GetType(),
+                    new object[] { -1, "copy", 7030, 0, 0 }.Concat(Enumerable.Repeat((object)0.0, 10)).ToArray());
+                copy.Assign(t);
+                var a = t.ToWGS3D(Wgs72Point()); var b = copy.ToWGS3D(Wgs72Point());
+                Assert.True(Math.Abs(a.X - b.X) < 1e-12 && Math.Abs(a.Y - b.Y) < 1e-12 && Math.Abs(a.Z - b.Z) < 1e-6, t.WKT);
             }
         }
     }

@@ -54,6 +54,12 @@ namespace Tests.LorlaRelNDK
             Assert.True(b.LocalParams);
             Assert.False(b.Params.Visible);
             Assert.True(lv.Params.Visible);
+
+            DRAROVEL_Shape c = lv.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint);
+            c.Params.Labels.FontColor = Color.Green;
+            Assert.True(c.LocalParams);
+            Assert.Equal(Color.Green, c.Params.Labels.FontColor);
+            Assert.NotEqual(Color.Green, lv.Params.Labels.FontColor);
         }
 
         // A value bound to a field (…Ex) is read from the field of the shape drawn; a shape without a value, or

@@ -37,6 +37,17 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(49, lp.MaxHeight);
         }
 
+        // CopyRect (a grid is stored [x][y]) copies a non-square grid whole, its last row and column too
+        [Fact]
+        public void GridCopyRectCopiesEveryCell()
+        {
+            var src = new DRAROVEL_GridClass(3, 2);
+            for (int x = 0; x < 3; x++) for (int y = 0; y < 2; y++) src.Grid[x][y] = 10 * x + y;
+            var dst = new DRAROVEL_GridClass(3, 2);
+            dst.CopyRect(new Rectangle(0, 0, 3, 2), src.Grid, new Rectangle(0, 0, 3, 2));
+            Assert.Equal(src.Grid, dst.Grid);
+        }
+
         private static DRAROVEL_LayerPixel filledGrid()
         {
             var lp = grid();

@@ -20,6 +20,14 @@ namespace Tests.LorlaRelNDK
         }
 
         [Fact]
+        public void SetInclusionHoldsFromTheSupersetSide()
+        {
+            SetTypes.Set<int> big = SetTypes.Set<int>.FromData(1, 2, 9), small = SetTypes.Set<int>.FromData(2);
+            Assert.True(big >= small && small <= big);
+            Assert.False(small >= big || big <= small);
+        }
+
+        [Fact]
         public void LinesWrittenToAFileAreReadBackWhateverTheLineEnd()
         {
             string path = System.IO.Path.GetTempFileName();

@@ -107,6 +107,11 @@ namespace Tests.LorlaRelNDK
             pt.AddPoint(Ndk.GisPoint(10, 10));
             pt.SetPosition(Ndk.GisPoint(13, 14), null, 0);
             Assert.Equal(Ndk.GisPoint(13, 14), pt.GetPoint(0, 0));
+            // also onto a shape of a snapping layer
+            var snap = new DRAROVEL_LayerVector();
+            snap.CreateShape(DRAROVEL_ShapeType.gisShapeTypePoint).AddPoint(Ndk.GisPoint(20, 20));
+            pt.SetPosition(Ndk.GisPoint(20, 20), snap, 1);
+            Assert.Equal(Ndk.GisPoint(20, 20), pt.GetPoint(0, 0));
         }
 
         [Fact]
