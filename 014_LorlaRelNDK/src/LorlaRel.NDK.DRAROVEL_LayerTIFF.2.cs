@@ -73,11 +73,13 @@ namespace LorlaRel.NDK
               FNoDataValue = ExtData[ jj ] ;
               ll.Params.Pixel.GridNoValue = FNoDataValue ;
             }
-            else if ( ExtData[ jj ] < FMinZ )
-              FMinZ = ExtData[ jj ] ;
             else
+            {
+              if ( ExtData[ jj ] < FMinZ )
+                FMinZ = ExtData[ jj ] ;
               if ( ExtData[ jj ] > FMaxZ )
-              FMaxZ = ExtData[ jj ] ;
+                FMaxZ = ExtData[ jj ] ;
+            }
           }
         }
         else if ( SLData != null )
@@ -93,8 +95,7 @@ namespace LorlaRel.NDK
 
             if ( SLData[ jj ] < FMinZ )
               FMinZ = SLData[ jj ] ;
-            else
-              if ( SLData[ jj ] > FMaxZ )
+            if ( SLData[ jj ] > FMaxZ )
               FMaxZ = SLData[ jj ] ;
           }
         }
@@ -114,8 +115,6 @@ namespace LorlaRel.NDK
             else if ( val <= FNoDataValue )
               continue ;
 
-            // Unlike the other branches, both bounds are tested here, so one value can set both
-            // min and max.
             if ( val < FMinZ )
               FMinZ = val ;
             if ( val > FMaxZ )
@@ -132,8 +131,7 @@ namespace LorlaRel.NDK
             {
               if ( IData[ jj ] < FMinZ )
                 FMinZ = IData[ jj ] ;
-              else
-                if ( IData[ jj ] > FMaxZ )
+              if ( IData[ jj ] > FMaxZ )
                 FMaxZ = IData[ jj ] ;
             }
           }
@@ -146,8 +144,7 @@ namespace LorlaRel.NDK
             {
               if ( UData[ jj ] < FMinZ )
                 FMinZ = UData[ jj ] ;
-              else
-                if ( UData[ jj ] > FMaxZ )
+              if ( UData[ jj ] > FMaxZ )
                 FMaxZ = UData[ jj ] ;
             }
           }
