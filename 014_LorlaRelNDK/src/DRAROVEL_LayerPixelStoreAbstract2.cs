@@ -1002,7 +1002,7 @@ namespace LorlaRel.NDK {
 				FCellHeight = 512;
 			}
 			else
-				getGridData( _extent, _grid ) ; 
+				result = getGridData( _extent, _grid ) ; 
 				
 		    return result ;
 		}
