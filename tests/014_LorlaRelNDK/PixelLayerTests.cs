@@ -48,6 +48,56 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(src.Grid, dst.Grid);
         }
 
+        // The range takes both ends whatever the order of the values (here falling from 49 to 0).
+        [Fact]
+        public void GridRangeTakesBothEndsOfFallingValues()
+        {
+            var lp = grid();
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = 49 - (r * 10 + c); }
+            Assert.True(lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src));
+            Assert.Equal(0, lp.MinHeight);
+            Assert.Equal(49, lp.MaxHeight);
+        }
+
+        // A height of 0 is taken from the extent: 50 units at 10 units a column give 5 rows.
+        [Fact]
+        public void BuildWithoutAHeightTakesItFromTheExtent()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 100, 50), 10, 0, true, 0);
+            Assert.Equal(5, lp.BitHeight);
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = r; }
+            Assert.True(lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src));
+            var line = new float[10];
+            Assert.Equal(10, lp.ReadGridLine(ref line, 4, 0, 10));
+            Assert.Equal(4, line[9]);
+        }
+
+        // A grid made by InitializeGrid takes and gives back single values.
+        [Fact]
+        public void InitializedGridWritesAndReadsAValue()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.InitializeGrid(4, 3, 0, 10, -9999, Ndk.GisExtent(0, 0, 40, 30));
+            lp.WriteGridValue(2, 3, 7.5f);
+            Assert.Equal(7.5f, lp.ReadGridValue(2, 3));
+            Assert.Equal(-9999f, lp.ReadGridValue(0, 0));
+        }
+
+        // Cells counted in a window: the whole grid, then its upper part (rows 0 to 2, the window ending mid-row 2).
+        [Fact]
+        public void CountPixelsCountsTheCellsOfTheWindow()
+        {
+            var lp = grid();
+            var src = new float[5][];
+            for (int r = 0; r < 5; r++) { src[r] = new float[10]; for (int c = 0; c < 10; c++) src[r][c] = 1; }
+            lp.PutGrid(Ndk.GisExtent(0, 0, 100, 50), src);
+            Assert.Equal(50, lp.CountPixels(new double[] { 0 }, new double[] { 2 }, Ndk.GisExtent(0, 0, 100, 50)));
+            Assert.Equal(30, lp.CountPixels(new double[] { 0 }, new double[] { 2 }, Ndk.GisExtent(0, 25, 95, 50)));
+        }
+
         private static DRAROVEL_LayerPixel filledGrid()
         {
             var lp = grid();
@@ -92,6 +142,29 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), dst.GetPixel(3, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), dst.GetPixel(2, 1).ToArgb());
                 Assert.Equal(Color.FromArgb(100, 100, 100).ToArgb(), dst.GetPixel(3, 1).ToArgb());
+            }
+        }
+
+        // Grey scale weighs the channels 0.35, 0.45 and 0.2: 200, 10, 20 paints 70 + 4 + 4 = 78.
+        [Fact]
+        public void GrayScalePaintsTheWeightedGreyOfEachPixel()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 40, 20), 4, 2, false, 0);
+            using (var src = new Bitmap(4, 2, PixelFormat.Format24bppRgb))
+            using (var screen = new Bitmap(80, 40, PixelFormat.Format24bppRgb))
+            {
+                using (var g = Graphics.FromImage(src)) g.Clear(Color.FromArgb(200, 10, 20));
+                var v = new DRAROVEL_Viewer { CS = new DRAROVEL_CSCoordinateSystem(), Zoom = 2, Viewport = Ndk.GisPoint(0, 20), VisibleExtent = Ndk.GisExtent(0, 0, 40, 20) };
+                v.Canvas = new DRAROVEL_ViewerCanvas(screen);
+                lp.Viewer = v;
+                v.Items.Add(lp);
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 40, 20), src);
+                lp.Params.Pixel.GrayScale = true;
+                lp.Open();
+                lp.RecalcProjectedExtent();
+                lp.Paint();
+                Assert.Equal(Color.FromArgb(78, 78, 78).ToArgb(), screen.GetPixel(40, 10).ToArgb());
             }
         }
 
@@ -208,6 +281,30 @@ namespace Tests.LorlaRelNDK
                 lp.Paint();
                 Assert.Equal(Color.FromArgb(160, 120, 7).ToArgb(), screen.GetPixel(89, 69).ToArgb());
                 Assert.Equal(Color.FromArgb(180, 140, 7).ToArgb(), screen.GetPixel(95, 75).ToArgb());
+            }
+        }
+
+        // Zoomed in (2 pixels a unit) on a window that starts mid-cell (X 15, Y 65): the last cells drawn on the
+        // right and at the bottom are still their own.
+        [Fact]
+        public void DrawZoomedInFromMidCellKeepsTheLastCellsInPlace()
+        {
+            var lp = new DRAROVEL_LayerPixel();
+            lp.Build(null, Ndk.GisExtent(0, 0, 100, 80), 10, 8, false, 0);
+            using (var src = new Bitmap(10, 8, PixelFormat.Format24bppRgb))
+            using (var screen = new Bitmap(100, 80, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 10; x++) for (int y = 0; y < 8; y++) src.SetPixel(x, y, Color.FromArgb(20 * x + 10, 20 * y + 10, 7));
+                var v = new DRAROVEL_Viewer { CS = new DRAROVEL_CSCoordinateSystem(), Zoom = 2, Viewport = Ndk.GisPoint(15, 65), VisibleExtent = Ndk.GisExtent(15, 25, 65, 65) };
+                v.Canvas = new DRAROVEL_ViewerCanvas(screen);
+                lp.Viewer = v;
+                v.Items.Add(lp);
+                lp.PutBitmap(Ndk.GisExtent(0, 0, 100, 80), src);
+                lp.Open();
+                lp.RecalcProjectedExtent();
+                lp.Paint();
+                Assert.Equal(Color.FromArgb(30, 30, 7).ToArgb(), screen.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.FromArgb(130, 110, 7).ToArgb(), screen.GetPixel(95, 75).ToArgb());
             }
         }
 

@@ -251,19 +251,25 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(new float[] { 1.5f, 2.5f, 3.5f }, line);
         }
 
-        // A float grid paints the grey ramp of its values over their minimum and maximum (0 and 255 here).
-        [Fact]
-        public void FloatGridTiffPaintsTheGreysOfItsValues()
+        // Opening a float grid finds its minimum and maximum (0 and 255 here) whether its values rise or fall,
+        // and it paints the grey ramp of its values over them.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void FloatGridTiffPaintsTheGreysOfItsValues(bool _falling)
         {
             var values = new float[] { 0f, 51f, 102f, 153f, 204f, 255f };
+            if (_falling) Array.Reverse(values);
             var bytes = new byte[24];
             Buffer.BlockCopy(values, 0, bytes, 0, 24);
             var l = Open(WriteTiff(3, 2, 1, 1, bytes, null, null, 32, 3));
+            Assert.Equal(0, l.MinHeight);
+            Assert.Equal(255, l.MaxHeight);
             using (var bmp = new Bitmap(3, 2, PixelFormat.Format24bppRgb))
             {
                 Assert.True(l.GetBitmap(l.Extent, bmp));
-                Assert.Equal(Color.FromArgb(51, 51, 51).ToArgb(), bmp.GetPixel(1, 0).ToArgb());
-                Assert.Equal(Color.FromArgb(204, 204, 204).ToArgb(), bmp.GetPixel(1, 1).ToArgb());
+                Assert.Equal(Color.FromArgb(51, 51, 51).ToArgb(), bmp.GetPixel(1, _falling ? 1 : 0).ToArgb());
+                Assert.Equal(Color.FromArgb(204, 204, 204).ToArgb(), bmp.GetPixel(1, _falling ? 0 : 1).ToArgb());
             }
         }
 
