@@ -241,6 +241,17 @@ namespace Tests.LorlaRelNDK
             var first = lx.FindFirst(Ndk.GisWholeWorld());
             Assert.Equal(Ndk.GisPoint3D(1, 2, 9), first.GetPoint3D(0, 0));
             Assert.Equal(Ndk.GisExtent(1, 2, 3, 4), lx.Extent);
+            Assert.Equal(-1, lx.FindField("RGB"));   // no R, G, B columns: no colour field
+            lx.Free();
+        }
+
+        [Fact]
+        public void XybWithoutEndOfHeaderOpensEmpty()
+        {
+            string path = WriteFile(".xyb", "# 1 X\n# 2 Y\n# 3 Z\n");
+            var lx = new DRAROVEL_LayerXYZ { Path = path };
+            Assert.True(System.Threading.Tasks.Task.Run(() => lx.Open()).Wait(10000));
+            Assert.Null(lx.FindFirst(Ndk.GisWholeWorld()));
             lx.Free();
         }
     }
