@@ -81,8 +81,10 @@ namespace LorlaRel.NDK
 			LorlaRel.RTL.__Global.SetLength(ref self.entryHandles, self.numEntries);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.ownerHandle = (int)HANDLE_tool15.value;
-			// Handles come in a fixed order, owner first, then extension dictionary, then entries;
+			// Handles come in a fixed order, owner first, then reactors, extension dictionary, entries;
 			// reordering these reads misaligns every field that follows.
+			for (int r = 0; r < self.numReactors; r++)
+				self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.xDicObjHandle = HANDLE_tool15.value;
 			{

@@ -85,6 +85,8 @@ namespace LorlaRel.NDK
 			LorlaRel.RTL.__Global.SetLength(ref self.entryHandles, self.numEntries);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.ownerHandle = (int)HANDLE_tool15.value;
+			for (int r = 0; r < self.numReactors; r++)
+				self.bit_read_H(ref _data, ref HANDLE_tool15);
 			// The same handler object is reused for every read, so each value must be copied out
 			// before the next bit_read_H overwrites it.
 			self.bit_read_H(ref _data, ref HANDLE_tool15);

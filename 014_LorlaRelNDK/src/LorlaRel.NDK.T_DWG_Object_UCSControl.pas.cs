@@ -80,6 +80,8 @@ namespace LorlaRel.NDK
 			LorlaRel.RTL.__Global.SetLength(ref self.entryHandles, self.numEntries);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.ownerHandle = (int)HANDLE_tool15.value;
+			for (int r = 0; r < self.numReactors; r++)
+				self.bit_read_H(ref _data, ref HANDLE_tool15);
 			// The shared handler is overwritten by each read, so each value is copied out at once.
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.xDicObjHandle = HANDLE_tool15.value;

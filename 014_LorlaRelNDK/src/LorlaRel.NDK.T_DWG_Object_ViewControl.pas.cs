@@ -80,6 +80,8 @@ namespace LorlaRel.NDK
 			LorlaRel.RTL.__Global.SetLength(ref self.entryHandles, self.numEntries);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.ownerHandle = (int)HANDLE_tool15.value;
+			for (int r = 0; r < self.numReactors; r++)
+				self.bit_read_H(ref _data, ref HANDLE_tool15);
 			// The handler is shared across reads, so its value is copied out right after each
 			// call.
 			self.bit_read_H(ref _data, ref HANDLE_tool15);

@@ -83,6 +83,8 @@ namespace LorlaRel.NDK
 			// each value to the wrong field.
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.ownerHandle = (int)HANDLE_tool15.value;
+			for (int r = 0; r < self.numReactors; r++)
+				self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.bit_read_H(ref _data, ref HANDLE_tool15);
 			self.xDicObjHandle = HANDLE_tool15.value;
 			{

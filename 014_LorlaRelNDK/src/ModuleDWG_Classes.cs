@@ -19,6 +19,8 @@ namespace LorlaRel.NDK
 			numDimStyleHandles = ( int )self.bit_read_BS( ref _data ); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			NULL_handle = ( int )_handle.value; 
+			for ( int _r = 0 ; _r < numReactors ; _r++ ) 
+				self.bit_read_H(ref _data,ref  _handle); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			xDicObjHandle = _handle.value; 
 			LorlaRel.RTL.__Global.SetLength(ref DimStyleHandles, numDimStyleHandles); {
@@ -83,6 +85,8 @@ namespace LorlaRel.NDK
 			numVPorts = ( int )self.bit_read_BS( ref _data ); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			NULL_handle = ( int )_handle.value; 
+			for ( int _r = 0 ; _r < numReactors ; _r++ ) 
+				self.bit_read_H(ref _data,ref  _handle); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			xDicObjHandle = _handle.value; 
 			LorlaRel.RTL.__Global.SetLength(ref VPorts, numVPorts); {
@@ -301,6 +305,8 @@ namespace LorlaRel.NDK
 			numApplications = ( int )self.bit_read_BS( ref _data ); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			NULL_handle = ( int )_handle.value; 
+			for ( int _r = 0 ; _r < numReactors ; _r++ ) 
+				self.bit_read_H(ref _data,ref  _handle); 
 			self.bit_read_H(ref _data,ref  _handle); 
 			xDicObjHandle = _handle.value; 
 			LorlaRel.RTL.__Global.SetLength(ref Applications, numApplications); {
