@@ -70,21 +70,21 @@ namespace CertificateSelection
 		}
 
 		/// <summary>Store type.</summary>
-		public int U() { return storeType; }
+		public int GetStoreType() { return storeType; }
 		/// <summary>Store: name, path or data.</summary>
-		public byte[] W() { return store; }
+		public byte[] GetStore() { return store; }
 		/// <summary>Store password.</summary>
-		public string k() { return storePassword; }
+		public string GetStorePassword() { return storePassword; }
 		/// <summary>Subject (issued to).</summary>
-		public string GE() { return subject; }
+		public string GetSubject() { return subject; }
 		/// <summary>Issuer (issued by).</summary>
-		public string Gy() { return issuer; }
+		public string GetIssuer() { return issuer; }
 		/// <summary>Expiration date as dd-MMM-yyyy HH:mm:ss.</summary>
-		public string Gc() { return expiration; }
+		public string GetExpirationDate() { return expiration; }
 		/// <summary>Private key, PEM-encoded; empty when there is none.</summary>
-		public string GI() { return privateKey; }
+		public string GetPrivateKey() { return privateKey; }
 		/// <summary>Certificate or public key as text: PEM, or an SSH public key line.</summary>
-		public byte[] Gh() { return encoded; }
+		public byte[] GetEncoded() { return encoded; }
 
 		private X509Certificate2 FindCertificate(string wanted)
 		{

@@ -1101,8 +1101,8 @@ namespace CertificateSelection
 					else
 					{
 						// Pasted text is passed through EncodingHelper.UK before the entry is
-						// built. The entry is then shown back using the text formed from W or Gh,
-						// so the box may be reformatted.
+						// built. The entry is then shown back using the text formed from GetStore or
+						// GetEncoded, so the box may be reformatted.
 						ShowPublicKeyEntry(new CertificateEntry(EncodingHelper.UK(pem)));
 					}
 				}
@@ -1124,17 +1124,17 @@ namespace CertificateSelection
 			}
 			else
 			{
-				// Entries of type 8 carry a path in W and the key data in Gh. Other types shown
-				// here carry the data itself in W and have no path.
-				if (cert.U() == 8)
+				// Entries of type 8 carry a path in GetStore and the key data in GetEncoded. Other
+				// types shown here carry the data itself in GetStore and have no path.
+				if (cert.GetStoreType() == 8)
 				{
-					PublicKeyPathText.Text = EncodingHelper.Uf(cert.W());
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.Gh());
+					PublicKeyPathText.Text = EncodingHelper.Uf(cert.GetStore());
+					PublicKeyDataText.Text = EncodingHelper.Uf(cert.GetEncoded());
 				}
 				else
 				{
 					PublicKeyPathText.Text = "";
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.W());
+					PublicKeyDataText.Text = EncodingHelper.Uf(cert.GetStore());
 				}
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
@@ -1206,13 +1206,13 @@ namespace CertificateSelection
 			{
 				CertificateEntry certificate = (CertificateEntry)enumerator.Current;
 				ListViewItem item = new ListViewItem();
-				item.Text = certificate.GE();
-				item.SubItems.Add(certificate.Gy());
+				item.Text = certificate.GetSubject();
+				item.SubItems.Add(certificate.GetIssuer());
 				// The manager's expiration text must match "dd-MMM-yyyy HH:mm:ss" exactly. Month
 				// abbreviations are read in the invariant culture. For example, "05-Mar-2025
 				// 14:30:00" becomes the short date of the current culture, such as 3/5/2025. Any
 				// other shape throws, and the list stops filling at that certificate.
-				item.SubItems.Add((FormatExpirationDate(certificate.Gc())));
+				item.SubItems.Add((FormatExpirationDate(certificate.GetExpirationDate())));
 				// The entry travels with its row in Tag. CertList_Click and SelectEntryInList read
 				// the selection back from there.
 				item.Tag = certificate;
@@ -1239,10 +1239,10 @@ namespace CertificateSelection
 			{
 				ListViewItem item = (ListViewItem)enumerator.Current;
 				CertificateEntry listCert = (CertificateEntry)item.Tag;
-				// Rows are matched by comparing GE values, the text shown in the Issued To column.
+				// Rows are matched by comparing GetSubject values, the text shown in the Issued To column.
 				// Every matching row is selected, and currentEntry ends up as the last match. If
 				// nothing matches, the selection stays empty and currentEntry is not changed.
-				if (EncodingHelper.L(c.GE(), listCert.GE()))
+				if (EncodingHelper.L(c.GetSubject(), listCert.GetSubject()))
 				{
 					item.Selected = true;
 					item.Focused = true;
@@ -1360,12 +1360,12 @@ namespace CertificateSelection
 
 		private void ShowPemEntry(CertificateEntry cert)
 		{
-			PemPathText.Text = EncodingHelper.Uf(cert.W());
-			PemPasswordText.Text = cert.k();
-			PemKeyText.Text = cert.GI();
-			// If Gh holds further text, it is appended below GI on its own line. When Gh is empty,
-			// only GI is shown.
-			string secondPass = EncodingHelper.Uf(cert.Gh());
+			PemPathText.Text = EncodingHelper.Uf(cert.GetStore());
+			PemPasswordText.Text = cert.GetStorePassword();
+			PemKeyText.Text = cert.GetPrivateKey();
+			// If GetEncoded holds further text, it is appended below GetPrivateKey on its own
+			// line. When GetEncoded is empty, only GetPrivateKey is shown.
+			string secondPass = EncodingHelper.Uf(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PemKeyText.Text += "\r\n" + secondPass;
@@ -1376,10 +1376,10 @@ namespace CertificateSelection
 
 		private void ShowPpkEntry(CertificateEntry cert)
 		{
-			PpkPathText.Text = EncodingHelper.Uf(cert.W());
-			PpkPasswordText.Text = cert.k();
-			PpkKeyText.Text = cert.GI();
-			string secondPass = EncodingHelper.Uf(cert.Gh());
+			PpkPathText.Text = EncodingHelper.Uf(cert.GetStore());
+			PpkPasswordText.Text = cert.GetStorePassword();
+			PpkKeyText.Text = cert.GetPrivateKey();
+			string secondPass = EncodingHelper.Uf(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PpkKeyText.Text += "\r\n" + secondPass;
@@ -1420,7 +1420,7 @@ namespace CertificateSelection
 		{
 			if (cert != null)
 			{
-				SshKeyDataText.Text = EncodingHelper.Uf(cert.Gh());
+				SshKeyDataText.Text = EncodingHelper.Uf(cert.GetEncoded());
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
 			else
@@ -1522,7 +1522,7 @@ namespace CertificateSelection
 						// The entry type picks the tab: 0 user store, 1 system store, 2 PFX, 6
 						// PEM, 14 PPK, 8 or 9 public key, 10 or 13 SSH. An unknown type leaves the
 						// current tab selected.
-						switch (value.U())
+						switch (value.GetStoreType())
 						{
 							case 0:
 								MainTabs.SelectedTab = UserStoreTab;
@@ -1562,7 +1562,7 @@ namespace CertificateSelection
 
 					if (value != null)
 					{
-						switch (value.U())
+						switch (value.GetStoreType())
 						{
 							case 0:
 								SelectEntryInList(UserCertList, value);
@@ -1574,8 +1574,8 @@ namespace CertificateSelection
 								// A PFX entry is reopened from its stored path and password, then
 								// matched in the fresh list. If the password no longer works, the
 								// error box below is shown instead of the prompt.
-								PfxPathText.Text = EncodingHelper.Uf(value.W());
-								PfxPasswordText.Text = value.k();
+								PfxPathText.Text = EncodingHelper.Uf(value.GetStore());
+								PfxPasswordText.Text = value.GetStorePassword();
 								this.OpenStore(2, PfxPathText.Text, PfxPasswordText.Text);
 								PopulateCertificateList(PfxCertList);
 								SelectEntryInList(PfxCertList, value);

@@ -24,10 +24,10 @@ namespace CertificateSelectionExample
 			{
 				if (selector.ShowDialog() == DialogResult.OK && selector.Entry != null)
 				{
-					Console.WriteLine("Store type: " + selector.Entry.U());
-					Console.WriteLine("Subject:    " + selector.Entry.GE());
-					Console.WriteLine("Issuer:     " + selector.Entry.Gy());
-					Console.WriteLine(EncodingHelper.Uf(selector.Entry.Gh()));
+					Console.WriteLine("Store type: " + selector.Entry.GetStoreType());
+					Console.WriteLine("Subject:    " + selector.Entry.GetSubject());
+					Console.WriteLine("Issuer:     " + selector.Entry.GetIssuer());
+					Console.WriteLine(EncodingHelper.Uf(selector.Entry.GetEncoded()));
 				}
 				else
 				{

@@ -118,8 +118,8 @@ namespace Tests.CertificateSelectionTests
 				list.SelectedItems.Clear();
 				row.Selected = true;
 				typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-				Assert.Equal(0, form.Entry.U());
-				Assert.Equal("CN=" + cn, form.Entry.GE());
+				Assert.Equal(0, form.Entry.GetStoreType());
+				Assert.Equal("CN=" + cn, form.Entry.GetSubject());
 				Assert.True(form.Get<Button>("OkBtn").Enabled);
 
 				// The entry reloads into the store tab from another tab.
@@ -127,7 +127,7 @@ namespace Tests.CertificateSelectionTests
 				Select("PemTab");
 				form.Entry = chosen;
 				Assert.Same(form.Get<TabPage>("UserStoreTab"), form.Get<TabControl>("MainTabs").SelectedTab);
-				Assert.Equal("CN=" + cn, form.Entry.GE());
+				Assert.Equal("CN=" + cn, form.Entry.GetSubject());
 			}
 			finally
 			{
@@ -164,8 +164,8 @@ namespace Tests.CertificateSelectionTests
 			Assert.Equal("secret", form.Get<TextBox>("PfxPasswordText").Text);
 			ListView list = form.Get<ListView>("PfxCertList");
 			Assert.Equal("CN=" + cn, list.Items[0].Text);
-			Assert.Equal(2, form.Entry.U());
-			Assert.Contains("BEGIN RSA PRIVATE KEY", form.Entry.GI());
+			Assert.Equal(2, form.Entry.GetStoreType());
+			Assert.Contains("BEGIN RSA PRIVATE KEY", form.Entry.GetPrivateKey());
 		}
 
 		[Fact]
@@ -182,8 +182,8 @@ namespace Tests.CertificateSelectionTests
 			Assert.Contains("-----BEGIN RSA PRIVATE KEY-----", shown);
 			Assert.DoesNotContain("ENCRYPTED", shown);
 			Assert.Contains("-----BEGIN CERTIFICATE-----", shown);
-			Assert.Equal(6, form.Entry.U());
-			Assert.Equal("CN=" + cn, form.Entry.GE());
+			Assert.Equal(6, form.Entry.GetStoreType());
+			Assert.Equal("CN=" + cn, form.Entry.GetSubject());
 
 			// A wrong password is reported and the entry stays.
 			string caption = null;
@@ -191,7 +191,7 @@ namespace Tests.CertificateSelectionTests
 			OnNextDialog(box => { caption = box.Text; box.DialogResult = DialogResult.OK; });
 			form.Get<Button>("PemOpenBtn").PerformClick();
 			Assert.Equal("Error Opening File", caption);
-			Assert.Equal(6, form.Entry.U());
+			Assert.Equal(6, form.Entry.GetStoreType());
 		}
 
 		[Fact]
@@ -223,8 +223,8 @@ namespace Tests.CertificateSelectionTests
 			string shown = form.Get<TextBox>("PpkKeyText").Text;
 			Assert.Contains("-----BEGIN RSA PRIVATE KEY-----", shown);
 			Assert.Contains("ssh-rsa " + Convert.ToBase64String(publicBlob) + " " + comment, shown);
-			Assert.Equal(14, form.Entry.U());
-			PemReader reader = new PemReader(new StringReader(form.Entry.GI()));
+			Assert.Equal(14, form.Entry.GetStoreType());
+			PemReader reader = new PemReader(new StringReader(form.Entry.GetPrivateKey()));
 			Assert.Equal(rsa.Exponent, ((RsaPrivateCrtKeyParameters)((AsymmetricCipherKeyPair)reader.ReadObject()).Private).Exponent);
 
 			string message = null;
@@ -241,16 +241,16 @@ namespace Tests.CertificateSelectionTests
 			TextBox data = form.Get<TextBox>("PublicKeyDataText");
 			data.Text = Pem(key.Public);
 			data.Modified = true;
-			Assert.Equal(9, form.Entry.U());
-			Assert.Contains("-----BEGIN PUBLIC KEY-----", EncodingHelper.Uf(form.Entry.Gh()));
+			Assert.Equal(9, form.Entry.GetStoreType());
+			Assert.Contains("-----BEGIN PUBLIC KEY-----", EncodingHelper.Uf(form.Entry.GetEncoded()));
 			Assert.True(form.Get<Button>("OkBtn").Enabled);
 
 			string path = Path.Combine(dir, "test.cer");
 			File.WriteAllBytes(path, cert.GetEncoded());
 			form.Get<TextBox>("PublicKeyPathText").Text = path;
 			form.Get<Button>("PublicKeyOpenBtn").PerformClick();
-			Assert.Equal(8, form.Entry.U());
-			Assert.Equal("CN=" + cn, form.Entry.GE());
+			Assert.Equal(8, form.Entry.GetStoreType());
+			Assert.Equal("CN=" + cn, form.Entry.GetSubject());
 			Assert.StartsWith("-----BEGIN CERTIFICATE-----", data.Text);
 			Assert.Equal(path, form.Get<TextBox>("PublicKeyPathText").Text);
 
@@ -271,15 +271,15 @@ namespace Tests.CertificateSelectionTests
 			TextBox data = form.Get<TextBox>("SshKeyDataText");
 			data.Text = "  " + line + "\n";
 			data.Modified = true;
-			Assert.Equal(10, form.Entry.U());
+			Assert.Equal(10, form.Entry.GetStoreType());
 			Assert.Equal(line, data.Text);
-			Assert.Equal("me@host", form.Entry.GE());
+			Assert.Equal("me@host", form.Entry.GetSubject());
 
 			string path = Path.Combine(dir, "id_rsa.pub");
 			File.WriteAllText(path, line + "\n");
 			form.Get<TextBox>("SshPathText").Text = path;
 			form.Get<Button>("SshOpenBtn").PerformClick();
-			Assert.Equal(13, form.Entry.U());
+			Assert.Equal(13, form.Entry.GetStoreType());
 			Assert.Equal(line, data.Text);
 
 			// Data whose inner type is not the named one is refused.
@@ -288,7 +288,7 @@ namespace Tests.CertificateSelectionTests
 			data.Text = line.Replace("ssh-rsa ", "ssh-ed25519 ");
 			data.Modified = true;
 			Assert.Equal("Error Parsing SSH Public Key Data", caption);
-			Assert.Equal(13, form.Entry.U());
+			Assert.Equal(13, form.Entry.GetStoreType());
 		}
 
 		[Fact]
