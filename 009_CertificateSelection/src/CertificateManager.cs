@@ -24,22 +24,22 @@ namespace CertificateSelection
 		}
 
 		/// <summary>Sets the store type (0 user, 1 machine, 2 PFX file).</summary>
-		public void p(int value) { storeType = value; }
-		public int W() { return storeType; }
+		public void SetStoreType(int value) { storeType = value; }
+		public int GetStoreType() { return storeType; }
 
 		/// <summary>Sets the store password (the PFX password).</summary>
-		public void k(string value) { storePassword = value ?? ""; }
-		public string m() { return storePassword; }
+		public void SetStorePassword(string value) { storePassword = value ?? ""; }
+		public string GetStorePassword() { return storePassword; }
 
 		/// <summary>Sets the store: its name, or the PFX file path.</summary>
-		public void Y(byte[] value) { store = value ?? new byte[0]; }
-		public byte[] L() { return store; }
+		public void SetStore(byte[] value) { store = value ?? new byte[0]; }
+		public byte[] GetStore() { return store; }
 
 		/// <summary>Sets the chosen certificate.</summary>
-		public void c(CertificateEntry value) { certificate = value; }
+		public void SetCertificate(CertificateEntry value) { certificate = value; }
 
 		/// <summary>Lists the certificates of the current store.</summary>
-		public void SP()
+		public void ListStoreCertificates()
 		{
 			foreach (X509Certificate2 cert in OpenCertificates(storeType, store, storePassword))
 			{
@@ -49,10 +49,10 @@ namespace CertificateSelection
 		}
 
 		/// <summary>Lists the current user's stores.</summary>
-		public void SY() { ListStores(StoreLocation.CurrentUser); }
+		public void ListUserStores() { ListStores(StoreLocation.CurrentUser); }
 
 		/// <summary>Lists the machine's stores.</summary>
-		public void Sv() { ListStores(StoreLocation.LocalMachine); }
+		public void ListMachineStores() { ListStores(StoreLocation.LocalMachine); }
 
 		internal static X509Certificate2Collection OpenCertificates(int type, byte[] store, string password)
 		{

@@ -92,13 +92,13 @@ namespace CertificateSelection
 		private UserAccountManager userAccountManager = null;
 
 		/// <summary>
-		/// This buffer is filled by FireCertList during SP and emptied right after the list is
-		/// built.
+		/// This buffer is filled by FireCertList during ListStoreCertificates and emptied right
+		/// after the list is built.
 		/// </summary>
 		private System.Collections.ArrayList certificateEntries = new System.Collections.ArrayList();
 		/// <summary>
-		/// This buffer is filled by FireStoreList during SY or Sv and emptied once the combo is
-		/// filled.
+		/// This buffer is filled by FireStoreList during ListUserStores or ListMachineStores and
+		/// emptied once the combo is filled.
 		/// </summary>
 		private System.Collections.ArrayList storeNames = new System.Collections.ArrayList();
 
@@ -1054,15 +1054,15 @@ namespace CertificateSelection
 			// The location is passed to the manager first, then the matching store enumeration
 			// runs. Value 0 is used for the user store tab and 1 for the system store tab. Any
 			// other value sets the location but lists no stores.
-			this.certificateManager.p(location);
+			this.certificateManager.SetStoreType(location);
 
 			switch (location)
 			{
 				case 0:
-					certificateManager.SY();
+					certificateManager.ListUserStores();
 					break;
 				case 1:
-					certificateManager.Sv();
+					certificateManager.ListMachineStores();
 					break;
 			}
 
@@ -1159,7 +1159,7 @@ namespace CertificateSelection
 				this.currentEntry = (CertificateEntry)obj.SelectedItems[0].Tag;
 				// The chosen entry is also handed to the certificate manager, not only stored in
 				// currentEntry.
-				this.certificateManager.c(this.currentEntry);
+				this.certificateManager.SetCertificate(this.currentEntry);
 				this.ClearBtn.Enabled = this.OkBtn.Enabled = true;
 			}
 		}
@@ -1184,9 +1184,9 @@ namespace CertificateSelection
 		/// </summary>
 		private void OpenStore(int category, string store, string subject)
 		{
-			this.certificateManager.p(category);
-			this.certificateManager.k(subject);
-			this.certificateManager.Y(EncodingHelper.UK(store));
+			this.certificateManager.SetStoreType(category);
+			this.certificateManager.SetStorePassword(subject);
+			this.certificateManager.SetStore(EncodingHelper.UK(store));
 		}
 
 		private void PopulateCertificateList(ListView list)
@@ -1194,12 +1194,12 @@ namespace CertificateSelection
 			// clear the list
 			list.Items.Clear();
 			list.Focus();
-			// certificateEntries is only a staging buffer for one SP call. FireCertList appends to
-			// it, and it is emptied before and after each use.
+			// certificateEntries is only a staging buffer for one ListStoreCertificates call.
+			// FireCertList appends to it, and it is emptied before and after each use.
 			certificateEntries.Clear();
 
 			//populate local list of CertificateEntry
-			certificateManager.SP();
+			certificateManager.ListStoreCertificates();
 
 			//populate ListView from local list
 			for (System.Collections.IEnumerator enumerator = certificateEntries.GetEnumerator();enumerator.MoveNext();)
@@ -1623,10 +1623,11 @@ namespace CertificateSelection
 			// never reach certificateEntries, so they never appear in any list.
 			if (privateKeyOnly && !hasPrivateKey) return;
 
-			// Called once for every certificate the manager reports while SP runs. The entry is
-			// built from the manager's current W, L and m values, so OpenStore must set them
-			// before SP is called. Only the subject comes from the callback arguments.
-			certificateEntries.Add(new CertificateEntry(certificateManager.W(), certificateManager.L(), certificateManager.m(), certSubject));
+			// Called once for every certificate the manager reports while ListStoreCertificates
+			// runs. The entry is built from the manager's current store type, store and store
+			// password, so OpenStore must set them before ListStoreCertificates is called. Only
+			// the subject comes from the callback arguments.
+			certificateEntries.Add(new CertificateEntry(certificateManager.GetStoreType(), certificateManager.GetStore(), certificateManager.GetStorePassword(), certSubject));
 		}
 
 		void ICertificateEvents.FireKeyList(string keyName, int keyType, string algorithm, int keyLength)
@@ -1637,8 +1638,9 @@ namespace CertificateSelection
 		}
 		void ICertificateEvents.FireStoreList(string store)
 		{
-			// Store names arrive through this callback while SY or Sv runs. LoadStoreList reads
-			// storeNames right after that call, so it only sees the names added during the call.
+			// Store names arrive through this callback while ListUserStores or ListMachineStores
+			// runs. LoadStoreList reads storeNames right after that call, so it only sees the
+			// names added during the call.
 			this.storeNames.Add(store);
 		}
 	}
