@@ -30,7 +30,7 @@ namespace CertificateSelection
 		private byte[] encoded = new byte[0];
 
 		public CertificateEntry(int storeType, string store, string storePassword, string subject)
-			: this(storeType, EncodingHelper.UK(store), storePassword, subject)
+			: this(storeType, EncodingHelper.ToBytes(store), storePassword, subject)
 		{
 		}
 
@@ -49,7 +49,7 @@ namespace CertificateSelection
 			this.storeType = storeType;
 			this.store = store;
 			this.storePassword = storePassword ?? "";
-			string text = EncodingHelper.Uf(store);
+			string text = EncodingHelper.ToText(store);
 			switch (storeType)
 			{
 				case 0:
@@ -101,7 +101,7 @@ namespace CertificateSelection
 			subject = cert.Subject;
 			issuer = cert.Issuer;
 			expiration = cert.NotAfter.ToString("dd-MMM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-			encoded = EncodingHelper.UK(ToPem(DotNetUtilities.FromX509Certificate(cert)));
+			encoded = EncodingHelper.ToBytes(ToPem(DotNetUtilities.FromX509Certificate(cert)));
 			if (cert.HasPrivateKey && cert.PrivateKey is RSA)
 				privateKey = ToPem(DotNetUtilities.GetRsaKeyPair((RSA)cert.PrivateKey).Private);
 		}
@@ -135,14 +135,14 @@ namespace CertificateSelection
 				}
 			}
 			if (publicKey != null)
-				encoded = EncodingHelper.UK(ToPem(publicKey));
+				encoded = EncodingHelper.ToBytes(ToPem(publicKey));
 			if (privateKey.Length == 0 && encoded.Length == 0)
 				throw new CryptographicException("No key or certificate found in the PEM data.");
 		}
 
 		private void ReadPublic(byte[] data)
 		{
-			string text = EncodingHelper.Uf(data).Trim();
+			string text = EncodingHelper.ToText(data).Trim();
 			if (text.Contains("-----BEGIN"))
 			{
 				ReadPem(text);
@@ -156,7 +156,7 @@ namespace CertificateSelection
 			}
 			catch (CryptographicException)
 			{
-				encoded = EncodingHelper.UK(ToPem(PublicKeyFactory.CreateKey(der)));
+				encoded = EncodingHelper.ToBytes(ToPem(PublicKeyFactory.CreateKey(der)));
 			}
 		}
 
@@ -169,7 +169,7 @@ namespace CertificateSelection
 			if (Encoding.ASCII.GetString(new SshReader(blob).ReadString()) != parts[0])
 				throw new FormatException("SSH public key type " + parts[0] + " does not match its data.");
 			subject = parts.Length > 2 ? parts[2].Trim() : "";
-			encoded = EncodingHelper.UK(parts[0] + " " + parts[1] + (subject.Length > 0 ? " " + subject : ""));
+			encoded = EncodingHelper.ToBytes(parts[0] + " " + parts[1] + (subject.Length > 0 ? " " + subject : ""));
 		}
 
 		/// <summary>
@@ -251,7 +251,7 @@ namespace CertificateSelection
 			privateKey = ToPem(new RsaPrivateCrtKeyParameters(n, e, d, p, q,
 				d.Mod(p.Subtract(BigInteger.One)), d.Mod(q.Subtract(BigInteger.One)), iqmp));
 			subject = comment;
-			encoded = EncodingHelper.UK(algorithm + " " + Convert.ToBase64String(publicBlob) + (comment.Length > 0 ? " " + comment : ""));
+			encoded = EncodingHelper.ToBytes(algorithm + " " + Convert.ToBase64String(publicBlob) + (comment.Length > 0 ? " " + comment : ""));
 		}
 
 		private static string ToPem(object item)

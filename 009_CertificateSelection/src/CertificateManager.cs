@@ -59,12 +59,12 @@ namespace CertificateSelection
 			if (type == 2)
 			{
 				X509Certificate2Collection pfx = new X509Certificate2Collection();
-				pfx.Import(EncodingHelper.Uf(store), password, X509KeyStorageFlags.Exportable);
+				pfx.Import(EncodingHelper.ToText(store), password, X509KeyStorageFlags.Exportable);
 				return pfx;
 			}
 			if (type != 0 && type != 1)
 				throw new NotSupportedException("Store type " + type + " is no certificate store.");
-			X509Store x509 = new X509Store(EncodingHelper.Uf(store), type == 0 ? StoreLocation.CurrentUser : StoreLocation.LocalMachine);
+			X509Store x509 = new X509Store(EncodingHelper.ToText(store), type == 0 ? StoreLocation.CurrentUser : StoreLocation.LocalMachine);
 			x509.Open(OpenFlags.ReadOnly);
 			try
 			{

@@ -1100,10 +1100,10 @@ namespace CertificateSelection
 					}
 					else
 					{
-						// Pasted text is passed through EncodingHelper.UK before the entry is
+						// Pasted text is passed through EncodingHelper.ToBytes before the entry is
 						// built. The entry is then shown back using the text formed from GetStore or
 						// GetEncoded, so the box may be reformatted.
-						ShowPublicKeyEntry(new CertificateEntry(EncodingHelper.UK(pem)));
+						ShowPublicKeyEntry(new CertificateEntry(EncodingHelper.ToBytes(pem)));
 					}
 				}
 				catch (Exception ex)
@@ -1128,13 +1128,13 @@ namespace CertificateSelection
 				// types shown here carry the data itself in GetStore and have no path.
 				if (cert.GetStoreType() == 8)
 				{
-					PublicKeyPathText.Text = EncodingHelper.Uf(cert.GetStore());
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.GetEncoded());
+					PublicKeyPathText.Text = EncodingHelper.ToText(cert.GetStore());
+					PublicKeyDataText.Text = EncodingHelper.ToText(cert.GetEncoded());
 				}
 				else
 				{
 					PublicKeyPathText.Text = "";
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.GetStore());
+					PublicKeyDataText.Text = EncodingHelper.ToText(cert.GetStore());
 				}
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
@@ -1167,7 +1167,7 @@ namespace CertificateSelection
 		private void UserStoreCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// The user store tab always opens location 0 with an empty subject. The store name is
-			// converted by EncodingHelper.UK before it reaches the manager.
+			// converted by EncodingHelper.ToBytes before it reaches the manager.
 			this.OpenStore(0, (string)((ComboBox)sender).SelectedItem, "");
 			this.PopulateCertificateList(this.UserCertList);
 		}
@@ -1186,7 +1186,7 @@ namespace CertificateSelection
 		{
 			this.certificateManager.SetStoreType(category);
 			this.certificateManager.SetStorePassword(subject);
-			this.certificateManager.SetStore(EncodingHelper.UK(store));
+			this.certificateManager.SetStore(EncodingHelper.ToBytes(store));
 		}
 
 		private void PopulateCertificateList(ListView list)
@@ -1242,7 +1242,7 @@ namespace CertificateSelection
 				// Rows are matched by comparing GetSubject values, the text shown in the Issued To column.
 				// Every matching row is selected, and currentEntry ends up as the last match. If
 				// nothing matches, the selection stays empty and currentEntry is not changed.
-				if (EncodingHelper.L(c.GetSubject(), listCert.GetSubject()))
+				if (EncodingHelper.TextEquals(c.GetSubject(), listCert.GetSubject()))
 				{
 					item.Selected = true;
 					item.Focused = true;
@@ -1360,12 +1360,12 @@ namespace CertificateSelection
 
 		private void ShowPemEntry(CertificateEntry cert)
 		{
-			PemPathText.Text = EncodingHelper.Uf(cert.GetStore());
+			PemPathText.Text = EncodingHelper.ToText(cert.GetStore());
 			PemPasswordText.Text = cert.GetStorePassword();
 			PemKeyText.Text = cert.GetPrivateKey();
 			// If GetEncoded holds further text, it is appended below GetPrivateKey on its own
 			// line. When GetEncoded is empty, only GetPrivateKey is shown.
-			string secondPass = EncodingHelper.Uf(cert.GetEncoded());
+			string secondPass = EncodingHelper.ToText(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PemKeyText.Text += "\r\n" + secondPass;
@@ -1376,10 +1376,10 @@ namespace CertificateSelection
 
 		private void ShowPpkEntry(CertificateEntry cert)
 		{
-			PpkPathText.Text = EncodingHelper.Uf(cert.GetStore());
+			PpkPathText.Text = EncodingHelper.ToText(cert.GetStore());
 			PpkPasswordText.Text = cert.GetStorePassword();
 			PpkKeyText.Text = cert.GetPrivateKey();
-			string secondPass = EncodingHelper.Uf(cert.GetEncoded());
+			string secondPass = EncodingHelper.ToText(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PpkKeyText.Text += "\r\n" + secondPass;
@@ -1405,7 +1405,7 @@ namespace CertificateSelection
 					{
 						// Text typed into the SSH box becomes a type 10 entry built from the data.
 						// The Open button instead builds type 13 from a file path.
-						ShowSshKeyEntry(new CertificateEntry(10, EncodingHelper.UK(pem), "", "*"));
+						ShowSshKeyEntry(new CertificateEntry(10, EncodingHelper.ToBytes(pem), "", "*"));
 					}
 				}
 				catch (Exception e2)
@@ -1420,7 +1420,7 @@ namespace CertificateSelection
 		{
 			if (cert != null)
 			{
-				SshKeyDataText.Text = EncodingHelper.Uf(cert.GetEncoded());
+				SshKeyDataText.Text = EncodingHelper.ToText(cert.GetEncoded());
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
 			else
@@ -1574,7 +1574,7 @@ namespace CertificateSelection
 								// A PFX entry is reopened from its stored path and password, then
 								// matched in the fresh list. If the password no longer works, the
 								// error box below is shown instead of the prompt.
-								PfxPathText.Text = EncodingHelper.Uf(value.GetStore());
+								PfxPathText.Text = EncodingHelper.ToText(value.GetStore());
 								PfxPasswordText.Text = value.GetStorePassword();
 								this.OpenStore(2, PfxPathText.Text, PfxPasswordText.Text);
 								PopulateCertificateList(PfxCertList);

@@ -27,7 +27,7 @@ namespace CertificateSelectionExample
 					Console.WriteLine("Store type: " + selector.Entry.GetStoreType());
 					Console.WriteLine("Subject:    " + selector.Entry.GetSubject());
 					Console.WriteLine("Issuer:     " + selector.Entry.GetIssuer());
-					Console.WriteLine(EncodingHelper.Uf(selector.Entry.GetEncoded()));
+					Console.WriteLine(EncodingHelper.ToText(selector.Entry.GetEncoded()));
 				}
 				else
 				{

@@ -242,7 +242,7 @@ namespace Tests.CertificateSelectionTests
 			data.Text = Pem(key.Public);
 			data.Modified = true;
 			Assert.Equal(9, form.Entry.GetStoreType());
-			Assert.Contains("-----BEGIN PUBLIC KEY-----", EncodingHelper.Uf(form.Entry.GetEncoded()));
+			Assert.Contains("-----BEGIN PUBLIC KEY-----", EncodingHelper.ToText(form.Entry.GetEncoded()));
 			Assert.True(form.Get<Button>("OkBtn").Enabled);
 
 			string path = Path.Combine(dir, "test.cer");
