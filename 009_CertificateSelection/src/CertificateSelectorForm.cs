@@ -1319,7 +1319,7 @@ namespace CertificateSelection
 				{
 					if (System.Windows.Forms.DialogResult.OK == store.ShowDialog(this))
 					{
-						this.OpenStore(2, PfxPathText.Text, store.W());
+						this.OpenStore(2, PfxPathText.Text, store.GetPassword());
 						this.PopulateCertificateList(PfxCertList);
 						success = true;
 					}
@@ -1336,7 +1336,7 @@ namespace CertificateSelection
 
 			// The password box is updated only after a successful open. After a cancel, it keeps
 			// what was typed before.
-			if (success) PfxPasswordText.Text = store.W();
+			if (success) PfxPasswordText.Text = store.GetPassword();
 			// The prompt dialog is reused across all retries and disposed only once the loop ends.
 			store.Dispose();
 		}
@@ -1470,20 +1470,20 @@ namespace CertificateSelection
 			{
 				UserChangeDialog dialog = new UserChangeDialog();
 				// The dialog gets this form's resource manager before it is shown.
-				dialog.s(Resources);
+				dialog.ApplyResources(Resources);
 				if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
 					// After a successful change, the user store list is reloaded. The account
 					// label and stores then reflect the account now in use.
-					this.userAccountManager.A(dialog.E(), dialog.T());
+					this.userAccountManager.LogOn(dialog.GetUserName(), dialog.GetPassword());
 					this.LoadUserStores();
 				}
 			}
 			catch (Exception ex)
 			{
-				// On any failure during the change, D is called on the account manager before the
+				// On any failure during the change, LogOff is called on the account manager before the
 				// error is shown.
-				this.userAccountManager.D();
+				this.userAccountManager.LogOff();
 				System.Windows.Forms.MessageBox.Show(this, ex.Message, "Failed User Change", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}

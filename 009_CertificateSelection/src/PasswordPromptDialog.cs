@@ -28,6 +28,6 @@ namespace CertificateSelection
 		}
 
 		/// <summary>The password typed.</summary>
-		public string W() { return PasswordText.Text; }
+		public string GetPassword() { return PasswordText.Text; }
 	}
 }

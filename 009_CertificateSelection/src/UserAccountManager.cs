@@ -13,7 +13,7 @@ namespace CertificateSelection
 		private string currentUser;
 
 		/// <summary>Logs on as the user and acts as that account.</summary>
-		public void A(string user, string password)
+		public void LogOn(string user, string password)
 		{
 			if (string.IsNullOrEmpty(user))
 				throw new ArgumentException("A user name is required.");
@@ -24,7 +24,7 @@ namespace CertificateSelection
 		}
 
 		/// <summary>Returns to the process's own account.</summary>
-		public void D()
+		public void LogOff()
 		{
 			currentUser = null;
 		}

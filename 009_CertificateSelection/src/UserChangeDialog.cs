@@ -32,16 +32,16 @@ namespace CertificateSelection
 		}
 
 		/// <summary>Takes the caller's resources; a caption found there replaces the default.</summary>
-		public void s(ResourceManager resources)
+		public void ApplyResources(ResourceManager resources)
 		{
 			string caption = resources == null ? null : resources.GetString("UserChangeDialog.Text");
 			if (caption != null) Text = caption;
 		}
 
 		/// <summary>The user name typed.</summary>
-		public string E() { return UserText.Text; }
+		public string GetUserName() { return UserText.Text; }
 
 		/// <summary>The password typed.</summary>
-		public string T() { return PasswordText.Text; }
+		public string GetPassword() { return PasswordText.Text; }
 	}
 }
