@@ -1,6 +1,6 @@
 // Stands in for the LDC host program's map layers (its VELVATEC.Tatuk wrapper of the GIS kit's
 // layers): a named layer with its legend, and the SQL layer whose shapes the user selects by UID.
-// The GIS kit layer they wrap is in MapLayer.014.cs.
+// The GIS kit layer they wrap is in MapLayer.GisKit.cs.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
