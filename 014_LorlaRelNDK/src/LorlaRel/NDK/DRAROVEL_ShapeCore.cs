@@ -68,8 +68,7 @@ namespace LorlaRel.NDK
       get
       {
         if (IsEmpty) return __Global.GisNoWorld();
-        DRAROVEL_Extent ext = __Global.GisExtent(FParts.ReadDouble(0), FParts.ReadDouble(8), FParts.ReadDouble(16), FParts.ReadDouble(24));
-        return ext;
+        return __Global.GisExtent(FParts.ReadDouble(0), FParts.ReadDouble(8), FParts.ReadDouble(16), FParts.ReadDouble(24));
       }
     }
 
