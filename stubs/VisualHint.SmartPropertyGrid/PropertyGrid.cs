@@ -456,8 +456,7 @@ namespace VisualHint.SmartPropertyGrid
             {
                 base.OnMouseDown(e);
                 Focus();
-                int top;
-                Property row = RowAt(e.Y, out top);
+                Property row = RowAt(e.Y, out _);
                 if (row == null)
                     return;
                 if (row.Children.Count > 0 && e.X < Indent(row) && e.X >= Indent(row) - 14)
@@ -473,8 +472,7 @@ namespace VisualHint.SmartPropertyGrid
             protected override void OnMouseDoubleClick(MouseEventArgs e)
             {
                 base.OnMouseDoubleClick(e);
-                int top;
-                Property row = RowAt(e.Y, out top);
+                Property row = RowAt(e.Y, out _);
                 if (row != null && row.Children.Count > 0 && e.X >= Indent(row))
                     _Grid.Toggle(row);
             }
