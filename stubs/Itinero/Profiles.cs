@@ -66,7 +66,7 @@ namespace Itinero.Osm.Vehicles
     /// <summary>The default OSM vehicles.</summary>
     public static class Vehicle
     {
-        static Dictionary<string, float> S(params object[] kv)
+        static Dictionary<string, float> Speeds(params object[] kv)
         {
             var d = new Dictionary<string, float>();
             for (int i = 0; i < kv.Length; i += 2)
@@ -74,12 +74,12 @@ namespace Itinero.Osm.Vehicles
             return d;
         }
 
-        public static readonly Profiles.Vehicle Car = new Profiles.Vehicle("car", S(
+        public static readonly Profiles.Vehicle Car = new Profiles.Vehicle("car", Speeds(
             "motorway", 120, "motorway_link", 80, "trunk", 100, "trunk_link", 70, "primary", 90, "primary_link", 60,
             "secondary", 70, "secondary_link", 50, "tertiary", 60, "tertiary_link", 40, "unclassified", 50,
             "residential", 30, "living_street", 10, "service", 20, "road", 30, "track", 15));
 
-        public static readonly Profiles.Vehicle Bicycle = new Profiles.Vehicle("bicycle", S(
+        public static readonly Profiles.Vehicle Bicycle = new Profiles.Vehicle("bicycle", Speeds(
             "primary", 15, "primary_link", 15, "secondary", 15, "secondary_link", 15, "tertiary", 15, "tertiary_link", 15,
             "unclassified", 15, "residential", 15, "living_street", 15, "service", 15, "road", 15, "track", 12,
             "cycleway", 18, "path", 12), "balanced");
