@@ -92,13 +92,13 @@ namespace CertificateSelection
 		private UserAccountManager userAccountManager = null;
 
 		/// <summary>
-		/// This buffer is filled by FireCertList during SP and emptied right after the list is
-		/// built.
+		/// This buffer is filled by FireCertList during ListStoreCertificates and emptied right
+		/// after the list is built.
 		/// </summary>
 		private System.Collections.ArrayList certificateEntries = new System.Collections.ArrayList();
 		/// <summary>
-		/// This buffer is filled by FireStoreList during SY or Sv and emptied once the combo is
-		/// filled.
+		/// This buffer is filled by FireStoreList during ListUserStores or ListMachineStores and
+		/// emptied once the combo is filled.
 		/// </summary>
 		private System.Collections.ArrayList storeNames = new System.Collections.ArrayList();
 
@@ -1054,15 +1054,15 @@ namespace CertificateSelection
 			// The location is passed to the manager first, then the matching store enumeration
 			// runs. Value 0 is used for the user store tab and 1 for the system store tab. Any
 			// other value sets the location but lists no stores.
-			this.certificateManager.p(location);
+			this.certificateManager.SetStoreType(location);
 
 			switch (location)
 			{
 				case 0:
-					certificateManager.SY();
+					certificateManager.ListUserStores();
 					break;
 				case 1:
-					certificateManager.Sv();
+					certificateManager.ListMachineStores();
 					break;
 			}
 
@@ -1100,10 +1100,10 @@ namespace CertificateSelection
 					}
 					else
 					{
-						// Pasted text is passed through EncodingHelper.UK before the entry is
-						// built. The entry is then shown back using the text formed from W or Gh,
-						// so the box may be reformatted.
-						ShowPublicKeyEntry(new CertificateEntry(EncodingHelper.UK(pem)));
+						// Pasted text is passed through EncodingHelper.ToBytes before the entry is
+						// built. The entry is then shown back using the text formed from GetStore or
+						// GetEncoded, so the box may be reformatted.
+						ShowPublicKeyEntry(new CertificateEntry(EncodingHelper.ToBytes(pem)));
 					}
 				}
 				catch (Exception ex)
@@ -1124,17 +1124,17 @@ namespace CertificateSelection
 			}
 			else
 			{
-				// Entries of type 8 carry a path in W and the key data in Gh. Other types shown
-				// here carry the data itself in W and have no path.
-				if (cert.U() == 8)
+				// Entries of type 8 carry a path in GetStore and the key data in GetEncoded. Other
+				// types shown here carry the data itself in GetStore and have no path.
+				if (cert.GetStoreType() == 8)
 				{
-					PublicKeyPathText.Text = EncodingHelper.Uf(cert.W());
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.Gh());
+					PublicKeyPathText.Text = EncodingHelper.ToText(cert.GetStore());
+					PublicKeyDataText.Text = EncodingHelper.ToText(cert.GetEncoded());
 				}
 				else
 				{
 					PublicKeyPathText.Text = "";
-					PublicKeyDataText.Text = EncodingHelper.Uf(cert.W());
+					PublicKeyDataText.Text = EncodingHelper.ToText(cert.GetStore());
 				}
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
@@ -1159,7 +1159,7 @@ namespace CertificateSelection
 				this.currentEntry = (CertificateEntry)obj.SelectedItems[0].Tag;
 				// The chosen entry is also handed to the certificate manager, not only stored in
 				// currentEntry.
-				this.certificateManager.c(this.currentEntry);
+				this.certificateManager.SetCertificate(this.currentEntry);
 				this.ClearBtn.Enabled = this.OkBtn.Enabled = true;
 			}
 		}
@@ -1167,7 +1167,7 @@ namespace CertificateSelection
 		private void UserStoreCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// The user store tab always opens location 0 with an empty subject. The store name is
-			// converted by EncodingHelper.UK before it reaches the manager.
+			// converted by EncodingHelper.ToBytes before it reaches the manager.
 			this.OpenStore(0, (string)((ComboBox)sender).SelectedItem, "");
 			this.PopulateCertificateList(this.UserCertList);
 		}
@@ -1184,9 +1184,9 @@ namespace CertificateSelection
 		/// </summary>
 		private void OpenStore(int category, string store, string subject)
 		{
-			this.certificateManager.p(category);
-			this.certificateManager.k(subject);
-			this.certificateManager.Y(EncodingHelper.UK(store));
+			this.certificateManager.SetStoreType(category);
+			this.certificateManager.SetStorePassword(subject);
+			this.certificateManager.SetStore(EncodingHelper.ToBytes(store));
 		}
 
 		private void PopulateCertificateList(ListView list)
@@ -1194,25 +1194,25 @@ namespace CertificateSelection
 			// clear the list
 			list.Items.Clear();
 			list.Focus();
-			// certificateEntries is only a staging buffer for one SP call. FireCertList appends to
-			// it, and it is emptied before and after each use.
+			// certificateEntries is only a staging buffer for one ListStoreCertificates call.
+			// FireCertList appends to it, and it is emptied before and after each use.
 			certificateEntries.Clear();
 
 			//populate local list of CertificateEntry
-			certificateManager.SP();
+			certificateManager.ListStoreCertificates();
 
 			//populate ListView from local list
 			for (System.Collections.IEnumerator enumerator = certificateEntries.GetEnumerator();enumerator.MoveNext();)
 			{
 				CertificateEntry certificate = (CertificateEntry)enumerator.Current;
 				ListViewItem item = new ListViewItem();
-				item.Text = certificate.GE();
-				item.SubItems.Add(certificate.Gy());
+				item.Text = certificate.GetSubject();
+				item.SubItems.Add(certificate.GetIssuer());
 				// The manager's expiration text must match "dd-MMM-yyyy HH:mm:ss" exactly. Month
 				// abbreviations are read in the invariant culture. For example, "05-Mar-2025
 				// 14:30:00" becomes the short date of the current culture, such as 3/5/2025. Any
 				// other shape throws, and the list stops filling at that certificate.
-				item.SubItems.Add((FormatExpirationDate(certificate.Gc())));
+				item.SubItems.Add((FormatExpirationDate(certificate.GetExpirationDate())));
 				// The entry travels with its row in Tag. CertList_Click and SelectEntryInList read
 				// the selection back from there.
 				item.Tag = certificate;
@@ -1239,10 +1239,10 @@ namespace CertificateSelection
 			{
 				ListViewItem item = (ListViewItem)enumerator.Current;
 				CertificateEntry listCert = (CertificateEntry)item.Tag;
-				// Rows are matched by comparing GE values, the text shown in the Issued To column.
+				// Rows are matched by comparing GetSubject values, the text shown in the Issued To column.
 				// Every matching row is selected, and currentEntry ends up as the last match. If
 				// nothing matches, the selection stays empty and currentEntry is not changed.
-				if (EncodingHelper.L(c.GE(), listCert.GE()))
+				if (EncodingHelper.TextEquals(c.GetSubject(), listCert.GetSubject()))
 				{
 					item.Selected = true;
 					item.Focused = true;
@@ -1319,7 +1319,7 @@ namespace CertificateSelection
 				{
 					if (System.Windows.Forms.DialogResult.OK == store.ShowDialog(this))
 					{
-						this.OpenStore(2, PfxPathText.Text, store.W());
+						this.OpenStore(2, PfxPathText.Text, store.GetPassword());
 						this.PopulateCertificateList(PfxCertList);
 						success = true;
 					}
@@ -1336,7 +1336,7 @@ namespace CertificateSelection
 
 			// The password box is updated only after a successful open. After a cancel, it keeps
 			// what was typed before.
-			if (success) PfxPasswordText.Text = store.W();
+			if (success) PfxPasswordText.Text = store.GetPassword();
 			// The prompt dialog is reused across all retries and disposed only once the loop ends.
 			store.Dispose();
 		}
@@ -1360,12 +1360,12 @@ namespace CertificateSelection
 
 		private void ShowPemEntry(CertificateEntry cert)
 		{
-			PemPathText.Text = EncodingHelper.Uf(cert.W());
-			PemPasswordText.Text = cert.k();
-			PemKeyText.Text = cert.GI();
-			// If Gh holds further text, it is appended below GI on its own line. When Gh is empty,
-			// only GI is shown.
-			string secondPass = EncodingHelper.Uf(cert.Gh());
+			PemPathText.Text = EncodingHelper.ToText(cert.GetStore());
+			PemPasswordText.Text = cert.GetStorePassword();
+			PemKeyText.Text = cert.GetPrivateKey();
+			// If GetEncoded holds further text, it is appended below GetPrivateKey on its own
+			// line. When GetEncoded is empty, only GetPrivateKey is shown.
+			string secondPass = EncodingHelper.ToText(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PemKeyText.Text += "\r\n" + secondPass;
@@ -1376,10 +1376,10 @@ namespace CertificateSelection
 
 		private void ShowPpkEntry(CertificateEntry cert)
 		{
-			PpkPathText.Text = EncodingHelper.Uf(cert.W());
-			PpkPasswordText.Text = cert.k();
-			PpkKeyText.Text = cert.GI();
-			string secondPass = EncodingHelper.Uf(cert.Gh());
+			PpkPathText.Text = EncodingHelper.ToText(cert.GetStore());
+			PpkPasswordText.Text = cert.GetStorePassword();
+			PpkKeyText.Text = cert.GetPrivateKey();
+			string secondPass = EncodingHelper.ToText(cert.GetEncoded());
 			if (secondPass.Length > 0)
 			{
 				PpkKeyText.Text += "\r\n" + secondPass;
@@ -1405,7 +1405,7 @@ namespace CertificateSelection
 					{
 						// Text typed into the SSH box becomes a type 10 entry built from the data.
 						// The Open button instead builds type 13 from a file path.
-						ShowSshKeyEntry(new CertificateEntry(10, EncodingHelper.UK(pem), "", "*"));
+						ShowSshKeyEntry(new CertificateEntry(10, EncodingHelper.ToBytes(pem), "", "*"));
 					}
 				}
 				catch (Exception e2)
@@ -1420,7 +1420,7 @@ namespace CertificateSelection
 		{
 			if (cert != null)
 			{
-				SshKeyDataText.Text = EncodingHelper.Uf(cert.Gh());
+				SshKeyDataText.Text = EncodingHelper.ToText(cert.GetEncoded());
 				ClearBtn.Enabled = OkBtn.Enabled = true;
 			}
 			else
@@ -1470,20 +1470,20 @@ namespace CertificateSelection
 			{
 				UserChangeDialog dialog = new UserChangeDialog();
 				// The dialog gets this form's resource manager before it is shown.
-				dialog.s(Resources);
+				dialog.ApplyResources(Resources);
 				if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
 					// After a successful change, the user store list is reloaded. The account
 					// label and stores then reflect the account now in use.
-					this.userAccountManager.A(dialog.E(), dialog.T());
+					this.userAccountManager.LogOn(dialog.GetUserName(), dialog.GetPassword());
 					this.LoadUserStores();
 				}
 			}
 			catch (Exception ex)
 			{
-				// On any failure during the change, D is called on the account manager before the
+				// On any failure during the change, LogOff is called on the account manager before the
 				// error is shown.
-				this.userAccountManager.D();
+				this.userAccountManager.LogOff();
 				System.Windows.Forms.MessageBox.Show(this, ex.Message, "Failed User Change", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 			}
 		}
@@ -1522,7 +1522,7 @@ namespace CertificateSelection
 						// The entry type picks the tab: 0 user store, 1 system store, 2 PFX, 6
 						// PEM, 14 PPK, 8 or 9 public key, 10 or 13 SSH. An unknown type leaves the
 						// current tab selected.
-						switch (value.U())
+						switch (value.GetStoreType())
 						{
 							case 0:
 								MainTabs.SelectedTab = UserStoreTab;
@@ -1562,7 +1562,7 @@ namespace CertificateSelection
 
 					if (value != null)
 					{
-						switch (value.U())
+						switch (value.GetStoreType())
 						{
 							case 0:
 								SelectEntryInList(UserCertList, value);
@@ -1574,8 +1574,8 @@ namespace CertificateSelection
 								// A PFX entry is reopened from its stored path and password, then
 								// matched in the fresh list. If the password no longer works, the
 								// error box below is shown instead of the prompt.
-								PfxPathText.Text = EncodingHelper.Uf(value.W());
-								PfxPasswordText.Text = value.k();
+								PfxPathText.Text = EncodingHelper.ToText(value.GetStore());
+								PfxPasswordText.Text = value.GetStorePassword();
 								this.OpenStore(2, PfxPathText.Text, PfxPasswordText.Text);
 								PopulateCertificateList(PfxCertList);
 								SelectEntryInList(PfxCertList, value);
@@ -1623,10 +1623,11 @@ namespace CertificateSelection
 			// never reach certificateEntries, so they never appear in any list.
 			if (privateKeyOnly && !hasPrivateKey) return;
 
-			// Called once for every certificate the manager reports while SP runs. The entry is
-			// built from the manager's current W, L and m values, so OpenStore must set them
-			// before SP is called. Only the subject comes from the callback arguments.
-			certificateEntries.Add(new CertificateEntry(certificateManager.W(), certificateManager.L(), certificateManager.m(), certSubject));
+			// Called once for every certificate the manager reports while ListStoreCertificates
+			// runs. The entry is built from the manager's current store type, store and store
+			// password, so OpenStore must set them before ListStoreCertificates is called. Only
+			// the subject comes from the callback arguments.
+			certificateEntries.Add(new CertificateEntry(certificateManager.GetStoreType(), certificateManager.GetStore(), certificateManager.GetStorePassword(), certSubject));
 		}
 
 		void ICertificateEvents.FireKeyList(string keyName, int keyType, string algorithm, int keyLength)
@@ -1637,8 +1638,9 @@ namespace CertificateSelection
 		}
 		void ICertificateEvents.FireStoreList(string store)
 		{
-			// Store names arrive through this callback while SY or Sv runs. LoadStoreList reads
-			// storeNames right after that call, so it only sees the names added during the call.
+			// Store names arrive through this callback while ListUserStores or ListMachineStores
+			// runs. LoadStoreList reads storeNames right after that call, so it only sees the
+			// names added during the call.
 			this.storeNames.Add(store);
 		}
 	}
