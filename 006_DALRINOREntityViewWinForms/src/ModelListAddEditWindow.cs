@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Input;
 using DALRINOR.Common.DB.PCL;
 using DALRINOR.Common.PCL;
 using DALRINOR.Common.Utils;
@@ -446,7 +445,7 @@ namespace DALRINOR.Entity.View.WinForms
         {
             try
             {
-                ((ICommand)_List.CreateItem).Execute(null);
+                _List.CreateItem.Execute(null);
             }
             catch (Exception ex)
             {

@@ -689,7 +689,7 @@ namespace QmvViewer
             foreach (var singleQmv in _layerMultiQmv.AllQmvs)
             {
                 var set = singleQmv._map.Vecmapsettings;
-                set.LineFactor = (float)(float)nudLinewitdhFactor.Value;
+                set.LineFactor = (float)nudLinewitdhFactor.Value;
                 singleQmv._map.Vecmapsettings = set;
 
             }

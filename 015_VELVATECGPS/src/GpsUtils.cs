@@ -280,7 +280,7 @@ namespace VELVATEC.GPS
                 {
 					// Any direction other than S or W keeps the value positive, including
 					// unrecognised letters.
-					decimalDegrees = (double)degrees + (minutes / 60);
+					decimalDegrees = degrees + (minutes / 60);
 
 					// Convert to 'negative' if the direction has that connotation.
 					if (dir.Equals("s", StringComparison.OrdinalIgnoreCase) || 

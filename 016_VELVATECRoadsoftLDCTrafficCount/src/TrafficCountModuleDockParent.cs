@@ -577,7 +577,7 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
                 // turns true only after the UPDATE has run without an exception.
                 bool newShapeSaved = false;
 
-                using (var conn = (VELVATEC.Roadsoft.TrafficCount.OM.DAL.OMDAL.ConnectionProvider as IDBConnectionProvider).CreateConnection(true))
+                using (var conn = VELVATEC.Roadsoft.TrafficCount.OM.DAL.OMDAL.ConnectionProvider.CreateConnection(true))
                 {
                     conn.Open();
 

@@ -144,7 +144,7 @@ namespace VELVATEC.Roadsoft.LDC.PointPMark
                 byte workType;
                 byte.TryParse(row["WorkType"].ToString(), out workType);
 
-                WorkTypeLookupValue lookupWorkType = (WorkTypeLookupValue)Lookups.WorkTypeLookup.GetByID(workType);
+                WorkTypeLookupValue lookupWorkType = Lookups.WorkTypeLookup.GetByID(workType);
                 string memo = row["Memo"].ToString();
                 bool isNew = false;
 

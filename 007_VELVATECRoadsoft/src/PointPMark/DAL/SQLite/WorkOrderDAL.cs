@@ -243,7 +243,7 @@ namespace VELVATEC.Roadsoft.PointPMark.DAL.SQLite
             {
                 int id = (int)row["ID"];
                 string UserWorkOrderID = row["UserWorkOrderID"].ToString();
-                ActivityLookupValue activity = (ActivityLookupValue)Lookups.ActivityLookup.GetByID(Byte.Parse(row["Activity"].ToString()));
+                ActivityLookupValue activity = Lookups.ActivityLookup.GetByID(Byte.Parse(row["Activity"].ToString()));
                 DateTime enteredDate = (DateTime)row["EnteredDate"];
                 DateTime compDate = (DateTime)row["ComplDate"];
                 short stat = (short)row["Status"];

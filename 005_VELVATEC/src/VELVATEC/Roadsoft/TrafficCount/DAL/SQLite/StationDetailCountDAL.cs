@@ -52,9 +52,8 @@ namespace VELVATEC.Roadsoft.TrafficCount.DAL.SQLite
                     Int32 scId = Int32.Parse(dr["StationCountID"].ToString());
                     DateTime countDate = DateTime.Parse(dr["CountDate"].ToString());
                     Int32 countHour = Int32.Parse(dr["CountHour"].ToString());
-                    // The hour from the row is resolved through the count hour lookup; the cast
-                    // assumes that lookup only holds CountHourLookupValue entries.
-                    CountHourLookupValue countHourLookupValue = (CountHourLookupValue)Lookups.CountHourAllLookup.GetByID(countHour);
+                    // The hour from the row is resolved through the count hour lookup.
+                    CountHourLookupValue countHourLookupValue = Lookups.CountHourAllLookup.GetByID(countHour);
                     Int32 trafficCount = Int32.Parse(dr["TrafficCount"].ToString());
                     stationDetailCounts.Add(new StationDetailCount(id, sId, scId, countDate, countHourLookupValue, trafficCount));
                 }
