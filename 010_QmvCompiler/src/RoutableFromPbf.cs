@@ -46,19 +46,19 @@ namespace QmvCompiler
                 var pedestrian_veh = DynamicVehicle.LoadFromStream(file_pedestrian);
 
                 // what profiles to compile?
-                var ss = new List<Vehicle>();
+                var vehicles = new List<Vehicle>();
                 // Either car contraction needs the car vehicle at load time, because AddContracted
                 // only works for profiles of vehicles that were loaded.
                 if (current.ContractCarFastest || current.ContractCarShortest)
-                    ss.Add(car_veh);
+                    vehicles.Add(car_veh);
                 if (current.ContractBicycleFastest)
-                    ss.Add(bicycle_veh);
+                    vehicles.Add(bicycle_veh);
                 if (current.ContractPedestrianFastest)
-                    ss.Add(pedestrian_veh);
+                    vehicles.Add(pedestrian_veh);
 
                 // With no vehicle selected the load would produce nothing routable, so the build
                 // stops before reading the source.
-                if (ss.Count ==0)
+                if (vehicles.Count ==0)
                 {
                     throw new Exception("please check at least one vehicle type");
                 }
@@ -75,7 +75,7 @@ namespace QmvCompiler
                 {
                     var read_relations = true;
                     var is_pbf = true;
-                    router_db.LoadOsmData(stream, is_pbf, read_relations, ss.ToArray());
+                    router_db.LoadOsmData(stream, is_pbf, read_relations, vehicles.ToArray());
                 }
 
                 if (current.ContractCarOverlandFastest)

@@ -348,8 +348,8 @@ namespace QmvViewer
 
                         if (mapControl1.MapCenter.Latitude == 0)
                         {
-                            var ce = qmv.Map.Area(0).Center;
-                            mapControl1.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(ce.Latitude, ce.Longitude);
+                            var center = qmv.Map.Area(0).Center;
+                            mapControl1.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(center.Latitude, center.Longitude);
                             mapControl1.MapZoom = 4;
                         }
 
@@ -795,10 +795,10 @@ namespace QmvViewer
         private void btnCounts_Click(object sender, EventArgs e)
         {
             // The counts are read before the refresh is requested.
-            var ss = _layerMultiQmv.StyleCounts;
+            var styleCounts = _layerMultiQmv.StyleCounts;
             _layerMultiQmv.NeedRefresh();
             mapControl1.NotifyMapViewChanged();
-            richTextBox1.Text += Environment.NewLine + ss;
+            richTextBox1.Text += Environment.NewLine + styleCounts;
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
