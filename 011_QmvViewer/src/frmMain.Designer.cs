@@ -421,7 +421,7 @@ namespace QmvViewer
             this.chkRenderUnknown.TabIndex = 29;
             this.chkRenderUnknown.Text = "RenderUnknownElements";
             this.chkRenderUnknown.UseVisualStyleBackColor = true;
-            this.chkRenderUnknown.CheckedChanged += new System.EventHandler(this.chkHideNoStyle_CheckedChanged);
+            this.chkRenderUnknown.CheckedChanged += new System.EventHandler(this.chkRenderUnknown_CheckedChanged);
             // 
             // label7
             // 

@@ -636,7 +636,7 @@ namespace QmvViewer
             mapControl1.Focus();
         }
 
-        private void chkHideNoStyle_CheckedChanged(object sender, EventArgs e)
+        private void chkRenderUnknown_CheckedChanged(object sender, EventArgs e)
         {
             _layerMultiQmv.RenderUnknown = chkRenderUnknown.Checked;
 
