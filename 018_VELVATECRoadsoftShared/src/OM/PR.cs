@@ -101,8 +101,8 @@ namespace VELVATEC.Roadsoft.Shared.OM
         public static implicit operator int(PR pr)
         {
             // The cast to object avoids calling the overloaded == and so avoids recursion. A null
-            // PR yields -1, which matches NULL_PRNo.
-            return ((object)pr != null) ? pr._PRNo : -1;
+            // PR yields NULL_PRNo.
+            return ((object)pr != null) ? pr._PRNo : NULL_PRNo;
         }
 
         /// <summary>
