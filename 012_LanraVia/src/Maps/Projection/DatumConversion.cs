@@ -28,19 +28,15 @@ namespace LanraVia.Maps.Projection
 		double[] zz = new double[1];
 		public void LatLon2XY(double lat, double lon, out double x, out double y)
 		{
-			double[] y2 = new double[] { lat * Proj4CSharp.Proj4CSharp.DEG_TO_RAD }; //latitude;
-			double[] x2 = new double[] { lon * Proj4CSharp.Proj4CSharp.DEG_TO_RAD };//longitude
-			x = x2[0];
-			y = y2[0];
+			x = lon * Proj4CSharp.Proj4CSharp.DEG_TO_RAD;
+			y = lat * Proj4CSharp.Proj4CSharp.DEG_TO_RAD;
 
 		}
 
 		public void XY2LatLon(double x, double y, out double lat, out double lon)
 		{
-			double[] yy = new double[] { y };
-			double[] xx = new double[] { x };
-			lon = xx[0] * Proj4CSharp.Proj4CSharp.RAD_TO_DEG;
-			lat = yy[0] * Proj4CSharp.Proj4CSharp.RAD_TO_DEG;
+			lon = x * Proj4CSharp.Proj4CSharp.RAD_TO_DEG;
+			lat = y * Proj4CSharp.Proj4CSharp.RAD_TO_DEG;
 		}
 	}
 }
