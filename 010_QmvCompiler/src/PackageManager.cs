@@ -17,15 +17,15 @@ namespace QmvCompiler
         {
             try
             {
-                var temp_output_qmp = Path.Combine(output_path, name + ".qmp");
+                var output_qmp = Path.Combine(output_path, name + ".qmp");
                 reportprogress(string.Format("----------------------------------------------"),
                     eReportStatus.Text, 0);
-                reportprogress(string.Format("Creating package " + temp_output_qmp),
+                reportprogress(string.Format("Creating package " + output_qmp),
                     eReportStatus.Text, 0);
 
                 // delete old file
-                if (File.Exists(temp_output_qmp))
-                    File.Delete(temp_output_qmp);
+                if (File.Exists(output_qmp))
+                    File.Delete(output_qmp);
 
                 // The shared builder gets a stub data source that supports only stream and exists
                 // calls.
