@@ -348,8 +348,8 @@ namespace QmvViewer
 
                         if (mapControl1.MapCenter.Latitude == 0)
                         {
-                            var ce = qmv.Map.Area(0).Center;
-                            mapControl1.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(ce.Latitude, ce.Longitude);
+                            var center = qmv.Map.Area(0).Center;
+                            mapControl1.MapCenter = new OsmSharp.Math.Geo.GeoCoordinate(center.Latitude, center.Longitude);
                             mapControl1.MapZoom = 4;
                         }
 
@@ -636,7 +636,7 @@ namespace QmvViewer
             mapControl1.Focus();
         }
 
-        private void chkHideNoStyle_CheckedChanged(object sender, EventArgs e)
+        private void chkRenderUnknown_CheckedChanged(object sender, EventArgs e)
         {
             _layerMultiQmv.RenderUnknown = chkRenderUnknown.Checked;
 
@@ -689,7 +689,7 @@ namespace QmvViewer
             foreach (var singleQmv in _layerMultiQmv.AllQmvs)
             {
                 var set = singleQmv._map.Vecmapsettings;
-                set.LineFactor = (float)(float)nudLinewitdhFactor.Value;
+                set.LineFactor = (float)nudLinewitdhFactor.Value;
                 singleQmv._map.Vecmapsettings = set;
 
             }
@@ -795,10 +795,10 @@ namespace QmvViewer
         private void btnCounts_Click(object sender, EventArgs e)
         {
             // The counts are read before the refresh is requested.
-            var ss = _layerMultiQmv.StyleCounts;
+            var styleCounts = _layerMultiQmv.StyleCounts;
             _layerMultiQmv.NeedRefresh();
             mapControl1.NotifyMapViewChanged();
-            richTextBox1.Text += Environment.NewLine + ss;
+            richTextBox1.Text += Environment.NewLine + styleCounts;
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
