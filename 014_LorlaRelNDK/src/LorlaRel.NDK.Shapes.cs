@@ -19,7 +19,7 @@ namespace LorlaRel.NDK
         {
             // The count is widened to Int64 so an unsigned count above Int32.MaxValue compares
             // correctly instead of turning negative.
-            Int64 cnt = (Int64)( pp( le, _wkb, ref vr_off ) );
+            Int64 cnt = (Int64)( wkbReadUInt32( le, _wkb, ref vr_off ) );
 
             // Dividing the bytes left, rather than multiplying the count, keeps the comparison
             // free of overflow for any count.
@@ -37,11 +37,11 @@ namespace LorlaRel.NDK
         {
             // Every sub-geometry starts with its own byte-order flag, so le is refreshed here and
             // used for every later read of this element.
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
             // The type header must be consumed before the coordinates; it may also update the SRID
             // and the Z and M flags.
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             // Multi-point members share one part: the first point opens it and later points append
             // to it.
@@ -51,9 +51,9 @@ namespace LorlaRel.NDK
             // A dimension of zero means plain X,Y coordinates; any other value goes through the 3D
             // reader with that dimension.
             if ( wkbDim == 0 )
-                _shp.AddPoint( qd( le, _wkb, ref vr_off ) );
+                _shp.AddPoint( wkbReadPoint2D( le, _wkb, ref vr_off ) );
             else
-                _shp.AddPoint3D( qj( le, wkbDim, _wkb, ref  vr_off ) );
+                _shp.AddPoint3D( wkbReadPoint3D( le, wkbDim, _wkb, ref  vr_off ) );
         }
 
         private static void wkbReadLineString( DRAROVEL_Shape _shp, ref bool le, ref System.UInt32 wkbtype,
@@ -62,9 +62,9 @@ namespace LorlaRel.NDK
         {
             var l_n = 0;
 
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             // Each line string opens a new part, so the members of a multi-line-string stay
             // separate parts of one arc shape.
@@ -75,9 +75,9 @@ namespace LorlaRel.NDK
             for ( int i = 0; i < l_n; i++ )
             {
                 if ( wkbDim == 0 )
-                    _shp.AddPoint( qd( le, _wkb, ref vr_off ) );
+                    _shp.AddPoint( wkbReadPoint2D( le, _wkb, ref vr_off ) );
                 else
-                    _shp.AddPoint3D( qj( le, wkbDim, _wkb, ref vr_off ) );
+                    _shp.AddPoint3D( wkbReadPoint3D( le, wkbDim, _wkb, ref vr_off ) );
             }
         }
 
@@ -105,9 +105,9 @@ namespace LorlaRel.NDK
             DRAROVEL_Point3D l_prev3D = new DRAROVEL_Point3D();
             DRAROVEL_Point3D l_cur3D = new DRAROVEL_Point3D();
 
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             // The extra part is added only when the shape is still empty, so a multi-polygon does
             // not get one per polygon.
@@ -140,7 +140,7 @@ namespace LorlaRel.NDK
                         l_min.Y = 1e+308;
                         for ( int j = 0; j < l_cnt; j++ )
                         {
-                            l_prev = qd( le, _wkb, ref vr_off );
+                            l_prev = wkbReadPoint2D( le, _wkb, ref vr_off );
                             arpart[j] = l_prev;
 
                             l_min.X = LorlaRel.RTL.__Global.Min( l_min.X, l_prev.X );
@@ -230,7 +230,7 @@ namespace LorlaRel.NDK
                         l_min3D.Y = 1e+308;
                         for ( int j = 0; j < l_cnt; j++ )
                         {
-                            l_prev3D = qj( le, wkbDim, _wkb, ref vr_off );
+                            l_prev3D = wkbReadPoint3D( le, wkbDim, _wkb, ref vr_off );
 
                             arpart3D[j] = l_prev3D;
 
@@ -295,9 +295,9 @@ namespace LorlaRel.NDK
         {
             var l_n = 0;
 
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             // A minimum of 5 bytes per member is used: one byte-order byte plus a 4-byte type.
             l_n = wkbReadCount( le, _wkb, ref vr_off, 5 );
@@ -313,9 +313,9 @@ namespace LorlaRel.NDK
         {
             var l_n = 0;
 
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             l_n = wkbReadCount( le, _wkb, ref vr_off, 5 );
             for ( int i = 0; i < l_n; i++ )
@@ -330,9 +330,9 @@ namespace LorlaRel.NDK
         {
             var l_n = 0;
 
-            le = ( pg( _wkb, ref vr_off ) ) == 1;
+            le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-            rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+            wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
             l_n = wkbReadCount( le, _wkb, ref vr_off, 5 );
             for ( int i = 0; i < l_n; i++ )
@@ -480,22 +480,22 @@ namespace LorlaRel.NDK
                     // The collection's own header is read here, because the collection case has no
                     // separate reader.
                     le = (
-                        pg( _wkb, ref vr_off )
+                        wkbReadByte( _wkb, ref vr_off )
                     ) == 1;
 
-                    rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+                    wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
                     l_n = wkbReadCount( le, _wkb, ref vr_off, 5 );
                     for ( int i = 0; i < l_n; i++ )
                     {
                         // Peeks at the member's byte order and type so that wkbtype picks the
                         // right case in the nested call.
-                        le = ( pg( _wkb, ref vr_off ) ) == 1;
+                        le = ( wkbReadByte( _wkb, ref vr_off ) ) == 1;
 
-                        rq( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
+                        wkbReadType( ref wkbtype, ref srid, ref hasz, ref hasm, le, _wkb, ref vr_off );
 
                         // Steps back over the 5 header bytes just read, because the member readers
-                        // expect to read the header again. This assumes rq consumed exactly 5
+                        // expect to read the header again. This assumes wkbReadType consumed exactly 5
                         // bytes, meaning no SRID is present.
                         vr_off = (Int32)( vr_off  - 5 );
 

@@ -24,9 +24,9 @@ namespace LorlaRel.NDK
   public static partial class __Global
   {
     // ---- WKB body readers: a byte, a 32-bit count, a point of 2, 3 or 4 doubles, the type header
-    private static byte pg(byte[] _wkb, ref int _off) { return _wkb[_off++]; }
+    private static byte wkbReadByte(byte[] _wkb, ref int _off) { return _wkb[_off++]; }
 
-    private static uint pp(bool _le, byte[] _wkb, ref int _off)
+    private static uint wkbReadUInt32(bool _le, byte[] _wkb, ref int _off)
     {
       byte[] b = new byte[4];
       Array.Copy(_wkb, _off, b, 0, 4);
@@ -35,7 +35,7 @@ namespace LorlaRel.NDK
       return BitConverter.ToUInt32(b, 0);
     }
 
-    private static double pd(bool _le, byte[] _wkb, ref int _off)
+    private static double wkbReadDouble(bool _le, byte[] _wkb, ref int _off)
     {
       byte[] b = new byte[8];
       Array.Copy(_wkb, _off, b, 0, 8);
@@ -44,26 +44,26 @@ namespace LorlaRel.NDK
       return BitConverter.ToDouble(b, 0);
     }
 
-    private static DRAROVEL_Point qd(bool _le, byte[] _wkb, ref int _off)
+    private static DRAROVEL_Point wkbReadPoint2D(bool _le, byte[] _wkb, ref int _off)
     {
-      double x = pd(_le, _wkb, ref _off);
-      return GisPoint(x, pd(_le, _wkb, ref _off));
+      double x = wkbReadDouble(_le, _wkb, ref _off);
+      return GisPoint(x, wkbReadDouble(_le, _wkb, ref _off));
     }
 
     /// <summary>A point of dimension 1 (XYZ), 2 (XYM) or 3 (XYZM).</summary>
-    private static DRAROVEL_Point3D qj(bool _le, int _dim, byte[] _wkb, ref int _off)
+    private static DRAROVEL_Point3D wkbReadPoint3D(bool _le, int _dim, byte[] _wkb, ref int _off)
     {
-      DRAROVEL_Point3D p = GisPoint3DFrom2D(qd(_le, _wkb, ref _off));
-      if (_dim == 1 || _dim == 3) p.Z = pd(_le, _wkb, ref _off);
-      if (_dim == 2 || _dim == 3) p.M = pd(_le, _wkb, ref _off);
+      DRAROVEL_Point3D p = GisPoint3DFrom2D(wkbReadPoint2D(_le, _wkb, ref _off));
+      if (_dim == 1 || _dim == 3) p.Z = wkbReadDouble(_le, _wkb, ref _off);
+      if (_dim == 2 || _dim == 3) p.M = wkbReadDouble(_le, _wkb, ref _off);
       return p;
     }
 
     /// <summary>Reads a type (ISO codes, or EWKB flags with an optional SRID) and gives it as an ISO code.</summary>
-    private static void rq(ref uint _type, ref int _srid, ref bool _hasz, ref bool _hasm, bool _le, byte[] _wkb, ref int _off)
+    private static void wkbReadType(ref uint _type, ref int _srid, ref bool _hasz, ref bool _hasm, bool _le, byte[] _wkb, ref int _off)
     {
-      uint t = pp(_le, _wkb, ref _off);
-      if ((t & 0x20000000) != 0) _srid = (int)pp(_le, _wkb, ref _off);
+      uint t = wkbReadUInt32(_le, _wkb, ref _off);
+      if ((t & 0x20000000) != 0) _srid = (int)wkbReadUInt32(_le, _wkb, ref _off);
       uint code = t & 0x0FFFFFFF;
       uint iso = code / 1000;
       _hasz = (t & 0x80000000) != 0 || iso == 1 || iso == 3;
@@ -79,8 +79,8 @@ namespace LorlaRel.NDK
       DRAROVEL_Point[] ar = null;
       DRAROVEL_Point3D[] ar3 = null;
       if (_wkb == null || _wkb.Length < 5) return null;
-      bool le = pg(_wkb, ref off) == 1;
-      rq(ref type, ref srid, ref hasz, ref hasm, le, _wkb, ref off);
+      bool le = wkbReadByte(_wkb, ref off) == 1;
+      wkbReadType(ref type, ref srid, ref hasz, ref hasm, le, _wkb, ref off);
       off = 0;  // the readers read the header again
       return wkbReadShape(ref type, ref dim, null, null, false, -1, null, ref le, ref off, _ewkb, _wkb, ref srid, ref hasz, ref hasm, ref ar, ref ar3);
     }
