@@ -85,8 +85,8 @@ namespace LorlaRel.NDK {
 					FDecoders[_part].LZWDecodeLine(_line, _index);
 					break;
 				case DRAROVEL_CompressionType.JPEG:
-					FDecoders[_part].JpegScale(FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL);
-					FDecoders[_part].ComponentsJpeg(ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF);
+					FDecoders[_part].JpegScale(FJpegReduction);
+					FDecoders[_part].ComponentsJpeg(FJpegComponents);
 					FDecoders[_part].JpegDecodeLine(_line, _index);
 					break;
 				case DRAROVEL_CompressionType.ZLIB:
@@ -116,7 +116,7 @@ namespace LorlaRel.NDK {
 			}
 			FTags = null;
 			FStripList = null;
-            if (EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH == 1)
+            if (FOverviewsCount == 1)
             {
 				scaleX = 0;
 				scaleY = 0;
@@ -139,7 +139,7 @@ namespace LorlaRel.NDK {
 			HashSet<long> visited=new HashSet<long>();
 
 			if(this.FIsBigTiff) {
-						w64 = this.ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG;
+						w64 = this.FBigTiffFirstIfdOffset;
 						readL3264.Add(w64);
 						visited.Add(w64);
 			}
@@ -211,21 +211,21 @@ namespace LorlaRel.NDK {
         
 		private bool prepareOverviews() {
 			
-			__Global.SetLength(ref MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB, FPagesCount);
-            __Global.SetLength(ref BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ, FPagesCount);
+			__Global.SetLength(ref FOverviewScales, FPagesCount);
+            __Global.SetLength(ref FOverviewPages, FPagesCount);
             __Global.SetLength(ref FPageFlags, FPagesCount);
 				
 
-			MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0] = 1;
-			BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[0] = 1;
+			FOverviewScales[0] = 1;
+			FOverviewPages[0] = 1;
 			FPageFlags[0] = true;
             int cnt = 0, ccnt = 0;
 
 			
 			for (int i = 1, _TV_1022_step__ = FPagesCount - 1; i <= _TV_1022_step__; i++) {
 				setPageInternal(i + 1);
-				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]= ((double)FImageWidth / FBitWidth);
-				BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i]=(ushort)(i + 1);
+				FOverviewScales[i]= ((double)FImageWidth / FBitWidth);
+				FOverviewPages[i]=(ushort)(i + 1);
 
 				if ( FImageWidth > FBitWidth && FImageWidth > cnt ) {
 					cnt = FImageWidth;
@@ -233,20 +233,20 @@ namespace LorlaRel.NDK {
 				}
 			}
 
-			BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[FPagesCount - 1];
+			FPageScale = FOverviewScales[FPagesCount - 1];
 			while (true) {
 				
 				
 				bool swap = true;
 				for (int i = 0, _TV_1130_step__ = FPagesCount - 2; i <= _TV_1130_step__; i++) {
-					if(MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i] < MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1]) {
-						double swapD= MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i];
-						MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]=MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1];
-						MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i+1]=swapD;
+					if(FOverviewScales[i] < FOverviewScales[i+1]) {
+						double swapD= FOverviewScales[i];
+						FOverviewScales[i]=FOverviewScales[i+1];
+						FOverviewScales[i+1]=swapD;
 
-						int temp = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i];
-						BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i] = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i+1];
-						BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[i+1] = (ushort)(temp);
+						int temp = FOverviewPages[i];
+						FOverviewPages[i] = FOverviewPages[i+1];
+						FOverviewPages[i+1] = (ushort)(temp);
 
 						swap = false;
 
@@ -259,11 +259,11 @@ namespace LorlaRel.NDK {
 
 
 			if (cnt > 0) {
-				double tempS = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0];
-				MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[0] = 1;
+				double tempS = FOverviewScales[0];
+				FOverviewScales[0] = 1;
 
 				for (int ik = 1, _TV_1295_step__ = FPagesCount - 1; ik <= _TV_1295_step__; ik++)
-					MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ik] = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ik] / tempS;
+					FOverviewScales[ik] = FOverviewScales[ik] / tempS;
 
 				FBitHeight = ccnt;
 				FBitWidth = cnt;
@@ -271,10 +271,10 @@ namespace LorlaRel.NDK {
 
 			bool ret = true; 
 			for (int i = 1, _TV_1314_step__ = FPagesCount - 1; i <= _TV_1314_step__; i++)
-				if (MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i - 1] * 0.8 <= MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i]) {
-					if (i >= 3 && MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i - 1] == MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[i])
+				if (FOverviewScales[i - 1] * 0.8 <= FOverviewScales[i]) {
+					if (i >= 3 && FOverviewScales[i - 1] == FOverviewScales[i])
 						continue;
-					BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1;
+					FPageScale = 1;
 					ret = false;
 					break;
 				}
@@ -283,7 +283,7 @@ namespace LorlaRel.NDK {
 		}
 
 		protected internal override void prepAltitudeMapTbl() {
-			if (this.CFCDOBMPAOJNKHMFJPOOKEDDKLPCDJLECDLE)
+			if (this.FMinMaxZPending)
 				this.prepareMinMaxZ(-1);
 			base.prepAltitudeMapTbl();
 		}
@@ -291,8 +291,8 @@ namespace LorlaRel.NDK {
 
 
 		protected internal override void setLineFuncAddr(ref T_GetLineFunc _func) {
-			if(FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB) {
-				if(JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN) _func=getGridLine64;
+			if(FHasGridSamples) {
+				if(FIsFloat64Grid) _func=getGridLine64;
 				else
 				_func = getGridLine;
 			}
@@ -300,7 +300,7 @@ namespace LorlaRel.NDK {
 				_func = get8BLine;
 			else if(FIsGridImage && is48BitsPerPixel) 
 				_func = getGridLine48;
-			else if(CILOMLHMEIEAGGOIGDLDKHNAOIKEEGFNOALH)
+			else if(FLineAsStored)
 				_func = getLine; 
 			else 
 				_func = getLine2;
@@ -309,20 +309,20 @@ namespace LorlaRel.NDK {
 		protected internal override double setFileScale(double _dwidth,double _swidth ) {
             int pgNie = FCurrentPage;
 
-			if(EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH > 1) {
+			if(FOverviewsCount > 1) {
 				if(_swidth!=0) {
 					double dtu1 = _dwidth/_swidth;
 					if(dtu1>0 && dtu1<1 ) {
 						int ii=0;
-						for(int _TV_1392_step__ = EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH-2; ii<=_TV_1392_step__; ii++) {
-							if(MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ii+1]<dtu1)
+						for(int _TV_1392_step__ = FOverviewsCount-2; ii<=_TV_1392_step__; ii++) {
+							if(FOverviewScales[ii+1]<dtu1)
 								break;
 						}
-						pgNie = BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ[ii];
-						BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB[ii];
+						pgNie = FOverviewPages[ii];
+						FPageScale = FOverviewScales[ii];
 					} else {
-						if(BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF!=1){
-							BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF=1;
+						if(FPageScale!=1){
+							FPageScale=1;
 							pgNie = 1;
 						}
 					}
@@ -331,13 +331,13 @@ namespace LorlaRel.NDK {
 				if(FCurrentPage!=pgNie)
 					setPageInternal(pgNie);
 			}else if(FCompression==DRAROVEL_CompressionType.JPEG) {
-				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL= FDecoders[0].JpegScale((int)__Global.Trunc(_swidth/_dwidth));
-				BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1.0 / FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL;
+				FJpegReduction= FDecoders[0].JpegScale((int)__Global.Trunc(_swidth/_dwidth));
+				FPageScale = 1.0 / FJpegReduction;
 			}else {
-				FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL=1;
-				BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL;
+				FJpegReduction=1;
+				FPageScale = FJpegReduction;
 			}
-			return BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF;
+			return FPageScale;
 
 		}
 		protected internal override void setUp() {
@@ -348,15 +348,15 @@ namespace LorlaRel.NDK {
 
 			if (FHeaderByteOrder == 0x4949 /* 'II'*/) {
 				FSwapBytes = false; // Little-Endian
-				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
+				FIsTiffHeader = true;
 			} else if (FHeaderByteOrder == 0x4D4D /* 'MM'*/) {
 				FSwapBytes = true; // Big-Endian
-				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = true;
+				FIsTiffHeader = true;
 				FHeaderVersion = __Global.Swap(FHeaderVersion) ;
 			} else
-				EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
+				FIsTiffHeader = false;
 
-			if (EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI) {
+			if (FIsTiffHeader) {
 				if (FHeaderVersion == 42) //MAGIC
 					FIsBigTiff = false;
 				else if (FHeaderVersion == 43) //MAGIC
@@ -367,23 +367,23 @@ namespace LorlaRel.NDK {
 				if (FIsBigTiff) {
 
 					// read 64bit info
-					fileStream.Read(ref HGODGFNOIJBIBHHBIKJLGNDFGKEAGMGHODME, 2); //U16 OffsetSize 
-					fileStream.Read(ref JEDADODALIPBDFBJGNCGKJDPLEJJEAFLMHCH, 2); //U16 (Reserved)
+					fileStream.Read(ref FBigTiffOffsetSize, 2); //U16 OffsetSize 
+					fileStream.Read(ref FBigTiffReserved, 2); //U16 (Reserved)
 
-					fileStream.Read(ref ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG, 8); //U64 Offset to IFDs
+					fileStream.Read(ref FBigTiffFirstIfdOffset, 8); //U64 Offset to IFDs
 
 				} else // read 32bit info
 					fileStream.Read(ref FFirstIfdOffset, 4); //DWORD Addres of first IFD
 
 			}
 			
-			if (EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI) {
+			if (FIsTiffHeader) {
 				FIsGridImage = false;
-				FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB =
+				FHasGridSamples =
 					false;
 				PODCFKNMLNCOIMOMEKGHIHJKELOOIHBPDOGB = false;
 				NDGJHEENOBDIIBPOCIPMDAPLELGNJGBGOBMK = false;
-				JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN = false;
+				FIsFloat64Grid = false;
 			
 				FBandsCount = 3;
 
@@ -391,22 +391,22 @@ namespace LorlaRel.NDK {
 					FFirstIfdOffset = __Global.SwapLongInt(FFirstIfdOffset);
 				}
 				if (FHeaderVersion !=42 && FHeaderVersion!=43)
-					EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI = false;
+					FIsTiffHeader = false;
 			}
 
 			FPagesCount = readIFDOffsets();
-			EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH =  FPagesCount;
-			BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF = 1;
+			FOverviewsCount =  FPagesCount;
+			FPageScale = 1;
 
 			FCurrentPage = 1;
-			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(FCurrentPage);
+			readPage(FCurrentPage);
 
-			if (!EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI)
+			if (!FIsTiffHeader)
 				return;
 
 			
 
-			IGNNOLHOPBCEPNOGHKNCEOPHAPNKHCGLDJDM = true;
+			FInPageSetUp = true;
 
 			if (FPagesCount > 1) {
 				if (prepareOverviews())
@@ -416,12 +416,12 @@ namespace LorlaRel.NDK {
 						if (!FPageFlags[i])
 							FPagesCount--;
 					}
-					EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH = 1;
+					FOverviewsCount = 1;
 					setPage(1);
 				}
 			}
 
-			IGNNOLHOPBCEPNOGHKNCEOPHAPNKHCGLDJDM = false;
+			FInPageSetUp = false;
 
 			if (__Global.SafeFileExists(Path))
 				FAge = __Global.GisFileAge(Path);
@@ -450,7 +450,7 @@ namespace LorlaRel.NDK {
 
 			FBitWidth=0;
 
-			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(_page);
+			readPage(_page);
 
 			FCellWidth = FBitWidth;
 			baseCellWidth = FBitWidth;
@@ -465,7 +465,7 @@ namespace LorlaRel.NDK {
 		protected internal void setPageInternal(int _page) {
 			releasePage();
 
-			AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(_page);
+			readPage(_page);
 
 			FCurrentPage = _page;
 

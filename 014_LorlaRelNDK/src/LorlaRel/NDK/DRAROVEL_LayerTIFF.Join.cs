@@ -20,23 +20,23 @@ namespace LorlaRel.NDK
       public const string EMPTY = "";
     }
 
-    private bool EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI;          // the header is a TIFF header
-    private ushort HGODGFNOIJBIBHHBIKJLGNDFGKEAGMGHODME;        // BigTIFF: size of an offset
-    private ushort JEDADODALIPBDFBJGNCGKJDPLEJJEAFLMHCH;        // BigTIFF: reserved
-    private long ADJDHINFGMANMJCOLIIDIMKFAPAIAHCLNMLG;          // BigTIFF: offset of the first IFD
-    private bool FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB;          // samples are grid values (16, 32, 64 bits)
+    private bool FIsTiffHeader;               // the header is a TIFF header
+    private ushort FBigTiffOffsetSize;        // BigTIFF: size of an offset
+    private ushort FBigTiffReserved;          // BigTIFF: reserved
+    private long FBigTiffFirstIfdOffset;      // BigTIFF: offset of the first IFD
+    private bool FHasGridSamples;             // samples are grid values (16, 32, 64 bits)
     private bool PODCFKNMLNCOIMOMEKGHIHJKELOOIHBPDOGB;
     private bool NDGJHEENOBDIIBPOCIPMDAPLELGNJGBGOBMK;
-    private bool JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN;          // grid values are 64-bit floats
-    private bool CILOMLHMEIEAGGOIGDLDKHNAOIKEEGFNOALH;          // getLine reads the pixels as stored
-    private int EAOMHOEBFCDBIBJHMJOOHPKJGENKOCGKHCAH;           // pages read as overviews of the first
-    private double BABFPAOHNBJADLLBPONCJJNKPKEGNEIGOABF;        // scale of the page in use
-    private double[] MBMNKNMJOHPKICDKFANBIHPMKJBPJAINFMBB;      // scale of each overview
-    private ushort[] BELKKDEAFJKABKBIIMHCONLMBNBHOHLCGLBJ;      // page of each overview
-    private bool IGNNOLHOPBCEPNOGHKNCEOPHAPNKHCGLDJDM;          // the pages are being set up
-    private bool CFCDOBMPAOJNKHMFJPOOKEDDKLPCDJLECDLE;          // grid minimum and maximum still to sample
-    private int FCIFAOLIEGIOOHNNCFBCOIGKFFCLFPAHLIFL = 1;       // JPEG reduction
-    private int ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF = 3;       // JPEG colour components
+    private bool FIsFloat64Grid;              // grid values are 64-bit floats
+    private bool FLineAsStored;               // getLine reads the pixels as stored
+    private int FOverviewsCount;              // pages read as overviews of the first
+    private double FPageScale;                // scale of the page in use
+    private double[] FOverviewScales;         // scale of each overview
+    private ushort[] FOverviewPages;          // page of each overview
+    private bool FInPageSetUp;                // the pages are being set up
+    private bool FMinMaxZPending;             // grid minimum and maximum still to sample
+    private int FJpegReduction = 1;           // JPEG reduction
+    private int FJpegComponents = 3;          // JPEG colour components
 
     // One line of grid values, by sample type.
     private float[] ExtData;
@@ -83,7 +83,7 @@ namespace LorlaRel.NDK
     private bool HasShortData { get { return IData != null; } }
     private bool HasIntData { get { return SLData != null; } }
     private int CachedLineIndex { get { return prevLineNr; } }
-    private bool MinMaxPending { get { return CFCDOBMPAOJNKHMFJPOOKEDDKLPCDJLECDLE; } }
+    private bool MinMaxPending { get { return FMinMaxZPending; } }
     private bool IsInterleaved { get { return FIsContiguous; } }
     private bool IsByteSwapped { get { return FSwapBytes; } }
     private bool WordSwapNeeded { get { return FSwapBytes; } }
@@ -91,9 +91,9 @@ namespace LorlaRel.NDK
     // --- the page reader --------------------------------------------------------------
 
     /// <summary>Reads the IFD of page _page (1-based) and sets the layer up for its pixels.</summary>
-    private void AIDKINGFLNGEECGJDDPPLPDAAJHMGGJEAGIH(int _page)
+    private void readPage(int _page)
     {
-      if (!EHOJPBAKDCDOHMLJFHMNFMLLCHACAGHPNHGI || FPageOffsets == null || _page < 1 || _page > FPageOffsets.Length)
+      if (!FIsTiffHeader || FPageOffsets == null || _page < 1 || _page > FPageOffsets.Length)
         return;
       if (fileStream == null)
         fileStream = new DRAROVEL_FileStream(Path, DRAROVEL_FileMode.Read);
@@ -174,8 +174,8 @@ namespace LorlaRel.NDK
       FBandsCount = FSamplesPerPixel;
       FBytesPerPixel = (FBitsPerSample + 7) / 8;
       FExtraBytes = 0;
-      FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB = false;
-      JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN = false;
+      FHasGridSamples = false;
+      FIsFloat64Grid = false;
       is48BitsPerPixel = false;
       ExtData = null; SLData = null; FData = null; IData = null; UData = null;
       FIsInt16Data = false;
@@ -186,18 +186,18 @@ namespace LorlaRel.NDK
       {
         // one band of grid values
         FSizeOfDataType = FBytesPerPixel;
-        if (FIsFloat && FBitsPerSample == 64) { FData = new double[FImageWidth]; JCPFINHOBIHHHBKMJLGJPMGPLIHLNFDHDEDN = true; }
+        if (FIsFloat && FBitsPerSample == 64) { FData = new double[FImageWidth]; FIsFloat64Grid = true; }
         else if (FIsFloat) ExtData = new float[FImageWidth];
         else if (FBitsPerSample == 32) SLData = new int[FImageWidth];
         else if (FIsSigned) { IData = new short[FImageWidth]; FIsInt16Data = true; }
         else UData = new ushort[FImageWidth];
-        FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB = true;
+        FHasGridSamples = true;
         FIsNativeGridImage = true;
         FIsGridImage = true;
         FBandsCount = 1;
         realBitCount = 24;
         realLineWidth = ((3 * (FImageWidth + 1)) >> 2) << 2;
-        CFCDOBMPAOJNKHMFJPOOKEDDKLPCDJLECDLE = true;
+        FMinMaxZPending = true;
         FMinZ = float.MaxValue;
         FMaxZ = -float.MaxValue;
         string nodata = tagString(42113);
@@ -229,12 +229,12 @@ namespace LorlaRel.NDK
         if (realBitCount == 8 && FBitsPerSample != 8)
           throw new EGIS_Exception(__Global._rsrc(ref __Global.GIS_RS_ERR_BADPIXELFORMAT), Path, FBitsPerSample);
       }
-      CILOMLHMEIEAGGOIGDLDKHNAOIKEEGFNOALH = FIsContiguous && !is48BitsPerPixel;
+      FLineAsStored = FIsContiguous && !is48BitsPerPixel;
 
       // palette: the file's colour map or a grey ramp
       int cidx = findTagIndex(320);
       FHasColorMap = cidx >= 0 && FPhotometric == 3;
-      if (!FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB && realBitCount != 24)
+      if (!FHasGridSamples && realBitCount != 24)
       {
         int colours = 1 << realBitCount;
         for (int i = 0; i < colours; i++)
@@ -263,7 +263,7 @@ namespace LorlaRel.NDK
         }
         else
           buildJpegTables();
-        ELNOAEFHNFAJCGHHEGOMKNJIELBDDJNIHANF = colourSamples >= 3 ? 3 : 1;
+        FJpegComponents = colourSamples >= 3 ? 3 : 1;
       }
 
       // georeference
@@ -440,7 +440,7 @@ namespace LorlaRel.NDK
     private int decompressLine(byte[] _buffer, int _offset, int _line, int _start, int _bytes, int _index)
     {
       int res = decodeLine(_buffer, _offset, _line, _start, _bytes, _index);
-      if (realBitCount == 24 && FExtraBytes == 0 && FIsContiguous && !is48BitsPerPixel && !FAIPAJLNONFMPONMCNACNCONCLKCDNENPEKB)
+      if (realBitCount == 24 && FExtraBytes == 0 && FIsContiguous && !is48BitsPerPixel && !FHasGridSamples)
         for (int i = _offset; i + 2 < _offset + _bytes; i += 3)
         {
           byte b = _buffer[i]; _buffer[i] = _buffer[i + 2]; _buffer[i + 2] = b;
