@@ -12,15 +12,15 @@ namespace LorlaRel.NDK
     {
         #region declaration
 
-        private DRAROVEL_StringList PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG;
-        private DRAROVEL_StringList FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH;
-        private DRAROVEL_StringList MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE;
-        private DRAROVEL_StringList HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL;
-        private DRAROVEL_StringList KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN;
-        private DRAROVEL_StringList IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ;
-        private DRAROVEL_StringList HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE;
+        private DRAROVEL_StringList FTransparentZones;
+        private DRAROVEL_StringList FGrayMapZones;
+        private DRAROVEL_StringList FRedMapZones;
+        private DRAROVEL_StringList FGreenMapZones;
+        private DRAROVEL_StringList FBlueMapZones;
+        private DRAROVEL_StringList FFullRGBMapZones;
+        private DRAROVEL_StringList FAltitudeMapZones;
 
-        private double POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM;
+        private double FGridNoValue;
         private int CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN;
         private int ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC;
         private int MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE;
@@ -36,7 +36,7 @@ namespace LorlaRel.NDK
         private bool KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP;
         private bool HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA;
         private bool GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK;
-        private string AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC;
+        private string FHistogramPath;
         #endregion // declaration
 
         #region properties internal
@@ -159,9 +159,9 @@ namespace LorlaRel.NDK
         {
             // The comparison is exact equality on doubles. A NaN no-data value never equals
             // itself, so setting NaN always touches the parent and this object again.
-            if (POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM == _value) return;
+            if (FGridNoValue == _value) return;
 
-            POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM = _value;
+            FGridNoValue = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -332,9 +332,9 @@ namespace LorlaRel.NDK
         {
             // The string comparison is by value, so assigning an equal string held in a different
             // instance does nothing.
-            if (AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC == _value) return;
+            if (FHistogramPath == _value) return;
 
-            AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC = _value;
+            FHistogramPath = _value;
 
             // Only this object is touched here; the parent section is not notified.
             Touch();
@@ -462,57 +462,57 @@ namespace LorlaRel.NDK
                 // Each list is freed through a temporary object variable, because the by-ref free
                 // call takes an Object. The field is then reassigned from the temporary, so it
                 // holds whatever the free call left there.
-                Object tmp_TransparentZones = PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG;
+                Object tmp_TransparentZones = FTransparentZones;
                 __Global.FreeObject( ref tmp_TransparentZones ) ;
-                PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG = (DRAROVEL_StringList)tmp_TransparentZones;
+                FTransparentZones = (DRAROVEL_StringList)tmp_TransparentZones;
 
                 #endregion
 
                 #region free property GrayMapZones
                 
-                Object tmp_GrayMapZones = FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH;
+                Object tmp_GrayMapZones = FGrayMapZones;
                 __Global.FreeObject( ref tmp_GrayMapZones ) ;
-                FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH = (DRAROVEL_StringList)tmp_GrayMapZones;
+                FGrayMapZones = (DRAROVEL_StringList)tmp_GrayMapZones;
 
                 #endregion
 
                 #region free property RedMapZones
                 
-                Object tmp_RedMapZones = MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE;
+                Object tmp_RedMapZones = FRedMapZones;
                 __Global.FreeObject( ref tmp_RedMapZones ) ;
-                MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE = (DRAROVEL_StringList)tmp_RedMapZones;
+                FRedMapZones = (DRAROVEL_StringList)tmp_RedMapZones;
 
                 #endregion
 
                 #region free property GreenMapZones
                 
-                Object tmp_GreenMapZones = HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL;
+                Object tmp_GreenMapZones = FGreenMapZones;
                 __Global.FreeObject( ref tmp_GreenMapZones ) ;
-                HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL = (DRAROVEL_StringList)tmp_GreenMapZones;
+                FGreenMapZones = (DRAROVEL_StringList)tmp_GreenMapZones;
 
                 #endregion
 
                 #region free property BlueMapZones
                 
-                Object tmp_BlueMapZones = KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN;
+                Object tmp_BlueMapZones = FBlueMapZones;
                 __Global.FreeObject( ref tmp_BlueMapZones ) ;
-                KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN = (DRAROVEL_StringList)tmp_BlueMapZones;
+                FBlueMapZones = (DRAROVEL_StringList)tmp_BlueMapZones;
 
                 #endregion
 
                 #region free property FullRGBMapZones
                 
-                Object tmp_FullRGBMapZones = IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ;
+                Object tmp_FullRGBMapZones = FFullRGBMapZones;
                 __Global.FreeObject( ref tmp_FullRGBMapZones ) ;
-                IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ = (DRAROVEL_StringList)tmp_FullRGBMapZones;
+                FFullRGBMapZones = (DRAROVEL_StringList)tmp_FullRGBMapZones;
 
                 #endregion
 
                 #region free property AltitudeMapZones
                 
-                Object tmp_AltitudeMapZones = HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE;
+                Object tmp_AltitudeMapZones = FAltitudeMapZones;
                 __Global.FreeObject( ref tmp_AltitudeMapZones ) ;
-                HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE = (DRAROVEL_StringList)tmp_AltitudeMapZones;
+                FAltitudeMapZones = (DRAROVEL_StringList)tmp_AltitudeMapZones;
 
                 #endregion
             }
@@ -548,7 +548,7 @@ namespace LorlaRel.NDK
                     ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO = (l_Source as DRAROVEL_ParamsPixel).BlueBand;
                     OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF = (l_Source as DRAROVEL_ParamsPixel).AlphaBand;
                     GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO = (l_Source as DRAROVEL_ParamsPixel).GridBand;
-                    POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM = (l_Source as DRAROVEL_ParamsPixel).GridNoValue;
+                    FGridNoValue = (l_Source as DRAROVEL_ParamsPixel).GridNoValue;
                     LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG = (l_Source as DRAROVEL_ParamsPixel).GridShadow;
                     NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO = (l_Source as DRAROVEL_ParamsPixel).Red;
                     ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC = (l_Source as DRAROVEL_ParamsPixel).Green;
@@ -558,16 +558,16 @@ namespace LorlaRel.NDK
                     GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK = (l_Source as DRAROVEL_ParamsPixel).Inversion;
                     KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP = (l_Source as DRAROVEL_ParamsPixel).GrayScale;
                     HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA = (l_Source as DRAROVEL_ParamsPixel).Histogram;
-                    AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC = (l_Source as DRAROVEL_ParamsPixel).HistogramPath;
+                    FHistogramPath = (l_Source as DRAROVEL_ParamsPixel).HistogramPath;
                     // Zone lists are copied by content into this instance's own lists, so later
                     // edits to the source's lists do not affect this object.
-                    PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG.Assign((l_Source as DRAROVEL_ParamsPixel).TransparentZones);
-                    FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH.Assign((l_Source as DRAROVEL_ParamsPixel).GrayMapZones);
-                    MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE.Assign((l_Source as DRAROVEL_ParamsPixel).RedMapZones);
-                    HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL.Assign((l_Source as DRAROVEL_ParamsPixel).GreenMapZones);
-                    KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN.Assign((l_Source as DRAROVEL_ParamsPixel).BlueMapZones);
-                    IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ.Assign((l_Source as DRAROVEL_ParamsPixel).FullRGBMapZones);
-                    HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE.Assign((l_Source as DRAROVEL_ParamsPixel).AltitudeMapZones);
+                    FTransparentZones.Assign((l_Source as DRAROVEL_ParamsPixel).TransparentZones);
+                    FGrayMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).GrayMapZones);
+                    FRedMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).RedMapZones);
+                    FGreenMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).GreenMapZones);
+                    FBlueMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).BlueMapZones);
+                    FFullRGBMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).FullRGBMapZones);
+                    FAltitudeMapZones.Assign((l_Source as DRAROVEL_ParamsPixel).AltitudeMapZones);
                 }
 
                 // Base-class settings are copied after the pixel-specific ones, and this also
@@ -812,7 +812,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM;
+                return FGridNoValue;
             }
             set
             {
@@ -1012,7 +1012,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC;
+                return FHistogramPath;
             }
             set
             {
@@ -1034,7 +1034,7 @@ namespace LorlaRel.NDK
             // keeps ownership and frees the list in doDestroy.
             get
             {
-                return PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG;
+                return FTransparentZones;
             }
         }
 
@@ -1045,7 +1045,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH;
+                return FGrayMapZones;
             }
         }
 
@@ -1056,7 +1056,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE;
+                return FRedMapZones;
             }
         }
 
@@ -1067,7 +1067,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL;
+                return FGreenMapZones;
             }
         }
 
@@ -1078,7 +1078,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN;
+                return FBlueMapZones;
             }
         }
 
@@ -1089,7 +1089,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ;
+                return FFullRGBMapZones;
             }
         }
 
@@ -1100,7 +1100,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE;
+                return FAltitudeMapZones;
             }
         }
 

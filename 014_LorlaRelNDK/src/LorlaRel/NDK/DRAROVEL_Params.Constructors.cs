@@ -68,15 +68,15 @@ namespace LorlaRel.NDK
   {
     public DRAROVEL_ParamsPixel()
     {
-      PDNADCHBBLHMCJLKJFHLCDCDNELIAPFFGBIG = new DRAROVEL_StringList(); // TransparentZones
-      FGPMGAKDFCACIGDNCIBPAEAMEHCDLDDJDFDH = new DRAROVEL_StringList(); // GrayMapZones
-      MAILGADECDACAEJDLFCIDANCFIEIGJBAPJDE = new DRAROVEL_StringList(); // RedMapZones
-      HKAHJCKPGOHNKACGJLMKNIBPDNGGJBPPKHDL = new DRAROVEL_StringList(); // GreenMapZones
-      KDNBOGNFOOPEDPIPIDOCDMPCMIFOFOMCIGAN = new DRAROVEL_StringList(); // BlueMapZones
-      IBGHCCOAPGEKFBBJJNFOEBHNDJCFJIJBCCMJ = new DRAROVEL_StringList(); // FullRGBMapZones
-      HONPDMAINCEJNOGPHOMAIOOANBACDKKJPOEE = new DRAROVEL_StringList(); // AltitudeMapZones
-      POIMDPAALOGNPGCAOFFJNOLLPCNJNMMDGMMM = -9999;                    // GridNoValue
-      AECAENNCABMPHFIBGCFGKIMEBFBAMCFCCIJC = "";                       // HistogramPath
+      FTransparentZones = new DRAROVEL_StringList();
+      FGrayMapZones = new DRAROVEL_StringList();
+      FRedMapZones = new DRAROVEL_StringList();
+      FGreenMapZones = new DRAROVEL_StringList();
+      FBlueMapZones = new DRAROVEL_StringList();
+      FFullRGBMapZones = new DRAROVEL_StringList();
+      FAltitudeMapZones = new DRAROVEL_StringList();
+      FGridNoValue = -9999;
+      FHistogramPath = "";
     }
   }
 }
