@@ -21,21 +21,21 @@ namespace LorlaRel.NDK
         private DRAROVEL_StringList FAltitudeMapZones;
 
         private double FGridNoValue;
-        private int CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN;
-        private int ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC;
-        private int MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE;
-        private int ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO;
-        private int OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF;
-        private int GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO;
-        private int NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI;
-        private int KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO;
-        private int NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO;
-        private int CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH;
-        private int FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ;
-        private bool LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG;
-        private bool KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP;
-        private bool HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA;
-        private bool GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK;
+        private int FPage;
+        private int FGreen;
+        private int FGreenBand;
+        private int FBlueBand;
+        private int FAlphaBand;
+        private int FGridBand;
+        private int FBrightness;
+        private int FContrast;
+        private int FRed;
+        private int FBlue;
+        private int FRedBand;
+        private bool FGridShadow;
+        private bool FGrayScale;
+        private bool FHistogram;
+        private bool FInversion;
         private string FHistogramPath;
         #endregion // declaration
 
@@ -48,13 +48,13 @@ namespace LorlaRel.NDK
         {
             // An equal value returns early, so setting a page to its current value sends no change
             // notification.
-            if (CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN == _value) return;
+            if (FPage == _value) return;
 
             // Negative page numbers are stored as 0. For example, -5 becomes 0 and 3 stays 3.
             if (_value < 0)
-                CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN = 0;
+                FPage = 0;
             else
-                CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN = _value;
+                FPage = _value;
 
             // The owning section is notified before this object. If the parent is not a
             // DRAROVEL_ParamsSection, the cast yields null and the Touch call throws.
@@ -70,14 +70,14 @@ namespace LorlaRel.NDK
         {
             // -1 is the only negative value ever stored. Any negative input collapses to it, so -7
             // and -1 both store -1.
-            if (FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ == _value) return;
+            if (FRedBand == _value) return;
 
             // Values of 0 and above are kept as given. No upper bound against the real band count
             // is applied here.
             if (_value < 0)
-                FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ = -1;
+                FRedBand = -1;
             else
-                FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ = _value;
+                FRedBand = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -89,12 +89,12 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setGreenBand(int _value)
         {
-            if (MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE == _value) return;
+            if (FGreenBand == _value) return;
 
             if (_value < 0)
-                MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE = -1;
+                FGreenBand = -1;
             else
-                MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE = _value;
+                FGreenBand = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -106,12 +106,12 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setBlueBand(int _value)
         {
-            if (ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO == _value) return;
+            if (FBlueBand == _value) return;
 
             if (_value < 0)
-                ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO = -1;
+                FBlueBand = -1;
             else
-                ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO = _value;
+                FBlueBand = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -123,12 +123,12 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setAlphaBand(int _value)
         {
-            if (OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF == _value) return;
+            if (FAlphaBand == _value) return;
 
             if (_value < 0)
-                OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF = -1;
+                FAlphaBand = -1;
             else
-                OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF = _value;
+                FAlphaBand = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -140,12 +140,12 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setGridBand(int _value)
         {
-            if (GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO == _value) return;
+            if (FGridBand == _value) return;
 
             if (_value < 0)
-                GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO = -1;
+                FGridBand = -1;
             else
-                GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO = _value;
+                FGridBand = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -173,9 +173,9 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setGridShadow(bool _value)
         {
-            if (LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG == _value) return;
+            if (FGridShadow == _value) return;
 
-            LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG = _value;
+            FGridShadow = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -189,16 +189,16 @@ namespace LorlaRel.NDK
         {
             // Colour corrections are clamped to the range -100 to 100. For example, 150 becomes
             // 100, -250 becomes -100, and 40 stays 40.
-            if (NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO == _value) return;
+            if (FRed == _value) return;
 
             // The equality check above runs before clamping, so re-setting an out-of-range value,
             // such as 150 when 100 is stored, still triggers the notifications.
             if (_value > 100)
-                NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO = 100;
+                FRed = 100;
             else if (_value < -100)
-                NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO = -100;
+                FRed = -100;
             else
-                NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO = _value;
+                FRed = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -210,14 +210,14 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setGreen(int _value)
         {
-            if (ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC == _value) return;
+            if (FGreen == _value) return;
 
             if (_value > 100)
-                ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC = 100;
+                FGreen = 100;
             else if (_value < -100)
-                ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC = -100;
+                FGreen = -100;
             else
-                ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC = _value;
+                FGreen = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -229,14 +229,14 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setBlue(int _value)
         {
-            if (CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH == _value) return;
+            if (FBlue == _value) return;
 
             if (_value > 100)
-                CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH = 100;
+                FBlue = 100;
             else if (_value < -100)
-                CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH = -100;
+                FBlue = -100;
             else
-                CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH = _value;
+                FBlue = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -249,14 +249,14 @@ namespace LorlaRel.NDK
         protected void setBrightness(int _value)
         {
             // Brightness uses the same -100 to 100 clamp as the channel corrections.
-            if (NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI == _value) return;
+            if (FBrightness == _value) return;
 
             if (_value > 100)
-                NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI = 100;
+                FBrightness = 100;
             else if (_value < -100)
-                NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI = -100;
+                FBrightness = -100;
             else
-                NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI = _value;
+                FBrightness = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -269,14 +269,14 @@ namespace LorlaRel.NDK
         protected void setContrast(int _value)
         {
             // Contrast uses the same -100 to 100 clamp as the channel corrections.
-            if (KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO == _value) return;
+            if (FContrast == _value) return;
 
             if (_value > 100)
-                KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO = 100;
+                FContrast = 100;
             else if (_value < -100)
-                KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO = -100;
+                FContrast = -100;
             else
-                KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO = _value;
+                FContrast = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -288,9 +288,9 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setInversion(bool _value)
         {
-            if (GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK == _value) return;
+            if (FInversion == _value) return;
 
-            GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK = _value;
+            FInversion = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -302,9 +302,9 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setGrayScale(bool _value)
         {
-            if (KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP == _value) return;
+            if (FGrayScale == _value) return;
 
-            KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP = _value;
+            FGrayScale = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -316,9 +316,9 @@ namespace LorlaRel.NDK
         /// </summary>
         protected void setHistogram(bool _value)
         {
-            if (HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA == _value) return;
+            if (FHistogram == _value) return;
 
-            HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA = _value;
+            FHistogram = _value;
 
             if (FParent != null)
                 ((FParent as DRAROVEL_ParamsSection)).Touch();
@@ -542,22 +542,22 @@ namespace LorlaRel.NDK
                     // Fields are written directly instead of through the setters, so clamping,
                     // equality checks and Touch notifications are all bypassed while copying. The
                     // source's values are expected to be in range already.
-                    CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN = (l_Source as DRAROVEL_ParamsPixel).Page;
-                    FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ = (l_Source as DRAROVEL_ParamsPixel).RedBand;
-                    MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE = (l_Source as DRAROVEL_ParamsPixel).GreenBand;
-                    ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO = (l_Source as DRAROVEL_ParamsPixel).BlueBand;
-                    OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF = (l_Source as DRAROVEL_ParamsPixel).AlphaBand;
-                    GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO = (l_Source as DRAROVEL_ParamsPixel).GridBand;
+                    FPage = (l_Source as DRAROVEL_ParamsPixel).Page;
+                    FRedBand = (l_Source as DRAROVEL_ParamsPixel).RedBand;
+                    FGreenBand = (l_Source as DRAROVEL_ParamsPixel).GreenBand;
+                    FBlueBand = (l_Source as DRAROVEL_ParamsPixel).BlueBand;
+                    FAlphaBand = (l_Source as DRAROVEL_ParamsPixel).AlphaBand;
+                    FGridBand = (l_Source as DRAROVEL_ParamsPixel).GridBand;
                     FGridNoValue = (l_Source as DRAROVEL_ParamsPixel).GridNoValue;
-                    LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG = (l_Source as DRAROVEL_ParamsPixel).GridShadow;
-                    NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO = (l_Source as DRAROVEL_ParamsPixel).Red;
-                    ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC = (l_Source as DRAROVEL_ParamsPixel).Green;
-                    CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH = (l_Source as DRAROVEL_ParamsPixel).Blue;
-                    NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI = (l_Source as DRAROVEL_ParamsPixel).Brightness;
-                    KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO = (l_Source as DRAROVEL_ParamsPixel).Contrast;
-                    GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK = (l_Source as DRAROVEL_ParamsPixel).Inversion;
-                    KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP = (l_Source as DRAROVEL_ParamsPixel).GrayScale;
-                    HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA = (l_Source as DRAROVEL_ParamsPixel).Histogram;
+                    FGridShadow = (l_Source as DRAROVEL_ParamsPixel).GridShadow;
+                    FRed = (l_Source as DRAROVEL_ParamsPixel).Red;
+                    FGreen = (l_Source as DRAROVEL_ParamsPixel).Green;
+                    FBlue = (l_Source as DRAROVEL_ParamsPixel).Blue;
+                    FBrightness = (l_Source as DRAROVEL_ParamsPixel).Brightness;
+                    FContrast = (l_Source as DRAROVEL_ParamsPixel).Contrast;
+                    FInversion = (l_Source as DRAROVEL_ParamsPixel).Inversion;
+                    FGrayScale = (l_Source as DRAROVEL_ParamsPixel).GrayScale;
+                    FHistogram = (l_Source as DRAROVEL_ParamsPixel).Histogram;
                     FHistogramPath = (l_Source as DRAROVEL_ParamsPixel).HistogramPath;
                     // Zone lists are copied by content into this instance's own lists, so later
                     // edits to the source's lists do not affect this object.
@@ -690,7 +690,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return CKPAOKEBIJIFHKKEIOIMIGKJHLEKGBNAGAMN;
+                return FPage;
             }
             set
             {
@@ -712,7 +712,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return FFKEJONIKGGMKCIGAMGBMGFIIDGGGCGONIDJ;
+                return FRedBand;
             }
             set
             {
@@ -732,7 +732,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return MJKAGBNCLJMJMMJGKMBJMMCCEFDMLCGLNEPE;
+                return FGreenBand;
             }
             set
             {
@@ -752,7 +752,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return ONBHLLLGGDKHJMHHMEOFANJHGDFJKOKOPBIO;
+                return FBlueBand;
             }
             set
             {
@@ -772,7 +772,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return OMNHDCAPOEBPCALNABLOGBLODEABMECPIPAF;
+                return FAlphaBand;
             }
             set
             {
@@ -792,7 +792,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return GGDBGMKDJKLMPGAICECDPODOEKPJEOCNJFMO;
+                return FGridBand;
             }
             set
             {
@@ -832,7 +832,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return LNIMEBBIGNOGDGBKPONPMHNBKCABDECKCMFG;
+                return FGridShadow;
             }
             set
             {
@@ -852,7 +852,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return NDPBJDKDPAELKINJDCCLALHAIPCHKDGBIIJO;
+                return FRed;
             }
             set
             {
@@ -872,7 +872,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return ONOPLACGJCNJHIMNLBNELKNMMMGOHIHHGGNC;
+                return FGreen;
             }
             set
             {
@@ -892,7 +892,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return CANDNHCPBPDIJFKNPHNNFOHMKNIJIJOOPOMH;
+                return FBlue;
             }
             set
             {
@@ -912,7 +912,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return NMGPMFGEBOFPCANHJAOOMFDBCJNGHPFIOMAI;
+                return FBrightness;
             }
             set
             {
@@ -932,7 +932,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return KJNMEJGPCHBLMNGKNHPKBMHMLJFCKGKDEMBO;
+                return FContrast;
             }
             set
             {
@@ -952,7 +952,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return GGOHBGLICPAGKKPNCFOJBDNPDDLLDPFGIMBK;
+                return FInversion;
             }
             set
             {
@@ -972,7 +972,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return KCAOCAEDGLELHMLOGPJKDBHPBOJFFEIIBPOP;
+                return FGrayScale;
             }
             set
             {
@@ -992,7 +992,7 @@ namespace LorlaRel.NDK
         {
             get
             {
-                return HGFAIBODILCMKKFHFHPHCLBFCIJFMOBOJIDA;
+                return FHistogram;
             }
             set
             {
