@@ -111,7 +111,7 @@ namespace LorlaRel.NDK
 		/// </returns>
 		protected internal override bool getCanRead()
 		{
-			return ee.CanRead ;
+			return FInnerStream.CanRead ;
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace LorlaRel.NDK
 		/// </returns>
 		protected internal override bool getCanSeek()
 		{
-			return ee.CanSeek ;
+			return FInnerStream.CanSeek ;
 		}
 
 		/// <summary>
@@ -133,7 +133,7 @@ namespace LorlaRel.NDK
 		/// </returns>
 		protected internal override bool getCanWrite()
 		{
-			return ee.CanWrite ;
+			return FInnerStream.CanWrite ;
 		}
 
 		/// <summary>
@@ -144,7 +144,7 @@ namespace LorlaRel.NDK
 		/// </returns>
 		protected internal override long getLength()
 		{
-			return ee.Length ;
+			return FInnerStream.Length ;
 		}
 
 		/// <summary>
@@ -155,7 +155,7 @@ namespace LorlaRel.NDK
 		/// </returns>
 		protected internal override long getPosition()
 		{
-			return ee.Position ;
+			return FInnerStream.Position ;
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace LorlaRel.NDK
 		/// </param>
 		protected internal override void setPosition( long _i )
 		{
-		    ee.Position = _i;
+		    FInnerStream.Position = _i;
 		}
 
        /// <summary>
@@ -195,7 +195,7 @@ namespace LorlaRel.NDK
             // assigned and no patrol-read logging has been started.
             convertMode(_mode, out fmode, out faccess, out fshare );
 
-            ee = new System.IO.FileStream(_name, fmode, faccess, fshare);
+            FInnerStream = new System.IO.FileStream(_name, fmode, faccess, fshare);
 		}
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace LorlaRel.NDK
             System.IO.SeekOrigin _origin
         )
         {
-            return ee.Seek(_offset, _origin);
+            return FInnerStream.Seek(_offset, _origin);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace LorlaRel.NDK
         /// </param>
         public override void SetLength(long _value)
         {
-            ee.SetLength(_value);
+            FInnerStream.SetLength(_value);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace LorlaRel.NDK
         /// </returns>
         public override int Read(byte[] _buffer, int _offset, int _count)
         {
-            return ee.Read(_buffer, _offset, _count);
+            return FInnerStream.Read(_buffer, _offset, _count);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace LorlaRel.NDK
         /// </param> 
         public override void Write(byte[] _buffer, int _offset, int _count)
         {
-            ee.Write(_buffer, _offset, _count);
+            FInnerStream.Write(_buffer, _offset, _count);
         }
 
          /// <summary>
@@ -271,7 +271,7 @@ namespace LorlaRel.NDK
         /// </summary>
         public override void Flush()
         {
-            ee.Flush();
+            FInnerStream.Flush();
         }
 
 		/// <summary>
@@ -299,7 +299,7 @@ namespace LorlaRel.NDK
 		{
 			// End of file means the position is at or past the length; a seek past the end also
 			// counts as end of file.
-			return ee.Position >= ee.Length;
+			return FInnerStream.Position >= FInnerStream.Length;
 		}
 
 		/// <summary>

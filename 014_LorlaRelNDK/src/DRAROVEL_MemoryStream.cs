@@ -16,7 +16,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override bool getCanRead()
 		{
-			return ee.CanRead ;
+			return FInnerStream.CanRead ;
 		}
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override bool getCanSeek()
 		{
-			return ee.CanSeek ;
+			return FInnerStream.CanSeek ;
 		}
 
 		/// <summary>
@@ -36,7 +36,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override bool getCanWrite()
 		{
-  		    return ee.CanWrite ;
+  		    return FInnerStream.CanWrite ;
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override long getLength()
 		{
-			return ee.Length ;
+			return FInnerStream.Length ;
 		}
 
 		/// <summary>
@@ -56,7 +56,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override long getPosition()
 		{
-			return ee.Position ;
+			return FInnerStream.Position ;
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace LorlaRel.NDK
 		/// </summary>
 		protected internal override void setPosition( long _i )
 		{
-		    ee.Position = _i;
+		    FInnerStream.Position = _i;
 		}
 
       /// <summary>
@@ -79,9 +79,9 @@ namespace LorlaRel.NDK
 		)
 		{
             // GetBuffer returns the whole internal array, which can be longer than the stream, so
-            // only the first Length bytes hold data. This cast only works when ee is a
+            // only the first Length bytes hold data. This cast only works when FInnerStream is a
             // System.IO.MemoryStream; otherwise the null result throws here.
-            return (ee as System.IO.MemoryStream).GetBuffer();
+            return (FInnerStream as System.IO.MemoryStream).GetBuffer();
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace LorlaRel.NDK
 		{
 		   	// The parameterless form owns a fresh, growable memory stream; the other constructor
 		   	// passes a stream to the base.
-		   	ee = new System.IO.MemoryStream() ;
+		   	FInnerStream = new System.IO.MemoryStream() ;
 		}
 
       /// <summary>
@@ -158,7 +158,7 @@ namespace LorlaRel.NDK
 		   System.IO.SeekOrigin _origin
 		)
 		{
-            return ee.Seek(_offset, _origin);
+            return FInnerStream.Seek(_offset, _origin);
 		}
 
 		/// <summary>
@@ -171,7 +171,7 @@ namespace LorlaRel.NDK
 		   long _value
 		)
 		{
-            ee.SetLength(_value);
+            FInnerStream.SetLength(_value);
 		}
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace LorlaRel.NDK
 		   int      _count
 		)
 		{
-            return ee.Read(_buffer, _offset, _count);
+            return FInnerStream.Read(_buffer, _offset, _count);
 		}
 
 		/// <summary>
@@ -219,7 +219,7 @@ namespace LorlaRel.NDK
 		   int      _count
 		)
 		{
-            ee.Write(_buffer, _offset, _count);
+            FInnerStream.Write(_buffer, _offset, _count);
 		}
 
 		/// <summary>
@@ -228,7 +228,7 @@ namespace LorlaRel.NDK
 		public override void Flush(
 		)
 		{
-            ee.Flush();
+            FInnerStream.Flush();
 		}
 
         /// <summary>
@@ -238,8 +238,8 @@ namespace LorlaRel.NDK
         {
             // Clear disposes the current memory stream and starts an empty one, so a byte array
             // taken earlier from Memory keeps the old contents and does not follow later writes.
-            ee.Dispose();
-            ee = new System.IO.MemoryStream(); 
+            FInnerStream.Dispose();
+            FInnerStream = new System.IO.MemoryStream(); 
         }
 
 		/// <summary>

@@ -1,5 +1,5 @@
-// The stream root of the kit: a System.IO.Stream over an inner stream (ee), with the virtuals the kit's
-// streams override, typed little-endian Read/Write of a value by reference, and doDestroy.
+// The stream root of the kit: a System.IO.Stream over an inner stream (FInnerStream), with the virtuals the
+// kit's streams override, typed little-endian Read/Write of a value by reference, and doDestroy.
 using System;
 using System.IO;
 
@@ -8,29 +8,29 @@ namespace LorlaRel.NDK
   public abstract class DRAROVEL_BaseStream : LorlaRel.RTL.TStream
   {
     /// <summary>The inner stream, when the stream wraps one.</summary>
-    protected internal Stream ee;
+    protected internal Stream FInnerStream;
     private bool destroyed;
 
     protected DRAROVEL_BaseStream() { }
-    protected DRAROVEL_BaseStream(Stream _stream) { ee = _stream; }
+    protected DRAROVEL_BaseStream(Stream _stream) { FInnerStream = _stream; }
 
-    protected internal virtual bool getCanRead() { return ee != null && ee.CanRead; }
-    protected internal virtual bool getCanSeek() { return ee != null && ee.CanSeek; }
-    protected internal virtual bool getCanWrite() { return ee != null && ee.CanWrite; }
-    protected internal virtual long getLength() { return ee.Length; }
-    protected internal virtual long getPosition() { return ee.Position; }
-    protected internal virtual void setPosition(long _i) { ee.Position = _i; }
+    protected internal virtual bool getCanRead() { return FInnerStream != null && FInnerStream.CanRead; }
+    protected internal virtual bool getCanSeek() { return FInnerStream != null && FInnerStream.CanSeek; }
+    protected internal virtual bool getCanWrite() { return FInnerStream != null && FInnerStream.CanWrite; }
+    protected internal virtual long getLength() { return FInnerStream.Length; }
+    protected internal virtual long getPosition() { return FInnerStream.Position; }
+    protected internal virtual void setPosition(long _i) { FInnerStream.Position = _i; }
 
     public override bool CanRead { get { return getCanRead(); } }
     public override bool CanSeek { get { return getCanSeek(); } }
     public override bool CanWrite { get { return getCanWrite(); } }
     public override long Length { get { return getLength(); } }
     public override long Position { get { return getPosition(); } set { setPosition(value); } }
-    public override long Seek(long _offset, SeekOrigin _origin) { return ee.Seek(_offset, _origin); }
-    public override void SetLength(long _value) { ee.SetLength(_value); }
-    public override int Read(byte[] _buffer, int _offset, int _count) { return ee.Read(_buffer, _offset, _count); }
-    public override void Write(byte[] _buffer, int _offset, int _count) { ee.Write(_buffer, _offset, _count); }
-    public override void Flush() { if (ee != null) ee.Flush(); }
+    public override long Seek(long _offset, SeekOrigin _origin) { return FInnerStream.Seek(_offset, _origin); }
+    public override void SetLength(long _value) { FInnerStream.SetLength(_value); }
+    public override int Read(byte[] _buffer, int _offset, int _count) { return FInnerStream.Read(_buffer, _offset, _count); }
+    public override void Write(byte[] _buffer, int _offset, int _count) { FInnerStream.Write(_buffer, _offset, _count); }
+    public override void Flush() { if (FInnerStream != null) FInnerStream.Flush(); }
     public virtual bool Eof() { return Position >= Length; }
     /// <summary>Reads _count bytes into the start of _buf.</summary>
     public int Read(byte[] _buf, int _count) { return Read(_buf, 0, _count); }
@@ -38,7 +38,7 @@ namespace LorlaRel.NDK
     public int Write(byte[] _buf, int _count) { Write(_buf, 0, _count); return _count; }
 
     /// <summary>Releases what the stream holds; runs once.</summary>
-    protected virtual void doDestroy() { if (ee != null) { ee.Dispose(); ee = null; } }
+    protected virtual void doDestroy() { if (FInnerStream != null) { FInnerStream.Dispose(); FInnerStream = null; } }
     protected override void Dispose(bool _disposing)
     {
       if (!destroyed) { destroyed = true; if (_disposing) doDestroy(); }
