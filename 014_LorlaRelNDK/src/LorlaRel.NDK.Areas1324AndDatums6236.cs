@@ -135,7 +135,7 @@ namespace LorlaRel.NDK
         /// lookup keys with AddAlias(-1, key, datum code). Every alias here passes -1 as its first
         /// argument. Every alias names the target datum by its numeric code, not by its name.
         /// </summary>
-        private static void iu(DRAROVEL_CSDatumList _cs)
+        private static void AddDatums6236To6304(DRAROVEL_CSDatumList _cs)
         {
             if (true)
             {

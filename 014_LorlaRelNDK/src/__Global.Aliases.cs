@@ -31,7 +31,7 @@ namespace LorlaRel.NDK
                 _cs.AddAlias(-1, "ALIAS_" + code.ToString(), code);
         }
 
-        private static void mx
+        private static void AddUnitAliases
             (
                 DRAROVEL_CSUnitsList _cs
             )
@@ -41,7 +41,7 @@ namespace LorlaRel.NDK
             _cs.Alias(9102, 9122);
         }
 
-        private static void my
+        private static void AddEllipsoidAliases
             (
                 DRAROVEL_CSEllipsoidList _cs
             )
@@ -54,7 +54,7 @@ namespace LorlaRel.NDK
             _cs.Alias(7023, 7050);
         }
 
-        private static void mz
+        private static void AddDatumAliases1060To6896
             (
                 DRAROVEL_CSDatumList _cs
             )

@@ -130,7 +130,7 @@ namespace LorlaRel.NDK
         /// an ellipsoid code and a transformation code. Each AddAlias passes -1, a name, and the
         /// datum code the name refers to.
         /// </summary>
-        private static void ji(DRAROVEL_CSDatumList _cs)
+        private static void AddDatums6644To6699(DRAROVEL_CSDatumList _cs)
         {
             // Entries are added only when this check returns true, which is the reverse of the
             // early return in the area method above.

@@ -8,7 +8,7 @@ namespace LorlaRel.NDK
 		/// order, and the codes skip values, so gaps such as 6017, 6023 or 6046 are not registered
 		/// here.
 		/// </summary>
-		private static void ht(DRAROVEL_CSDatumList _cs)
+		private static void AddDatums6014To6164(DRAROVEL_CSDatumList _cs)
 		{
 			// Nothing is registered unless this check on 13812 returns true; when it fails the
 			// list is left exactly as it was passed in.

@@ -21,7 +21,7 @@ namespace LorlaRel.NDK
       __handle_csunits(_cs);
       __handle_csareaunits(_cs);
       prepareInternalCATF(_cs);
-      mx(_cs);
+      AddUnitAliases(_cs);
     }
 
     internal static void fillCSEllipsoids(DRAROVEL_CSEllipsoidList _cs)
@@ -62,7 +62,7 @@ namespace LorlaRel.NDK
       _cs.Add(7054, "PZ_1990", 6378136, 298.257839303);
       _cs.Add(7057, "International_1924_Authalic_Sphere", 6371228, 0);
       _cs.Add(7059, "Popular_Visualisation_Sphere", 6378137, 0);
-      my(_cs);
+      AddEllipsoidAliases(_cs);
     }
 
     internal static void fillCSPrimeMeridians(DRAROVEL_CSPrimeMeridianList _cs)
@@ -89,12 +89,12 @@ namespace LorlaRel.NDK
     {
       _cs.Add(6326, "WGS_1984", 7030, 0);
       AddDatumsBlock(_cs);
-      iu(_cs);
+      AddDatums6236To6304(_cs);
       AddDatumEntries(_cs);
-      ji(_cs);
+      AddDatums6644To6699(_cs);
       addDatums6700(_cs);
-      ht(_cs);
-      mz(_cs);
+      AddDatums6014To6164(_cs);
+      AddDatumAliases1060To6896(_cs);
       AddDatumAliases(_cs);
     }
 
