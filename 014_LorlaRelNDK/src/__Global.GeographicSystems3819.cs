@@ -10,7 +10,7 @@ namespace LorlaRel.NDK
             /// in this block. Codes are added in strictly ascending order from 3819 to 4167. Keep
             /// that order when inserting rows, so a missing or repeated code is easy to spot.
             /// </summary>
-            private static void gr(DRAROVEL_CSGeographicCoordinateSystemList _cs)
+            private static void AddGeographicCoordinateSystems3819To4167(DRAROVEL_CSGeographicCoordinateSystemList _cs)
             {
                 // These first rows use datum numbers in the 10xx range instead of the
                 // code-plus-2000 pattern that most of the rows below follow. An example is 4001
@@ -43,7 +43,7 @@ namespace LorlaRel.NDK
                 _cs.Add( 4015, @"Unknown_datum_based_upon_the_Everest_1830_Modified_(1967)_ellipsoid", 6015, 8901,  9122, true, 1263 );
                 _cs.Add( 4016, @"Unknown_datum_based_upon_the_Everest_1830_(1962)_ellipsoid", 6016, 8901,  9122, true, 1263 );
                 // Codes 4017, 4026 and 4037 to 4040 are not registered in this block. Lookups for
-                // them get nothing from gr.
+                // them get nothing from AddGeographicCoordinateSystems3819To4167.
                 _cs.Add( 4018, @"Unknown_datum_based_upon_the_Everest_1830_(1975)_ellipsoid", 6018, 8901,  9122, true, 1263 );
                 _cs.Add( 4019, @"Unknown_datum_based_upon_the_GRS_1980_ellipsoid", 6019, 8901,  9122, true, 1263 );
                 _cs.Add( 4020, @"Unknown_datum_based_upon_the_Helmert_1906_ellipsoid", 6020, 8901,  9122, true, 1263 );
@@ -135,11 +135,12 @@ namespace LorlaRel.NDK
             /// <summary>
             /// Mixes two kinds of entries. AddAlias registers a second code and name that refer to
             /// a system by its code. Add uses the shorter five-argument form, which takes a code, a
-            /// name and three numbers, without the flag and the final number used in gr. Alias
-            /// targets here include codes registered in gr, such as 4052, 4167 and 4171, as well as
-            /// codes outside that block.
+            /// name and three numbers, without the flag and the final number used in
+            /// AddGeographicCoordinateSystems3819To4167. Alias targets here include codes registered in
+            /// AddGeographicCoordinateSystems3819To4167, such as 4052, 4167 and 4171, as well as codes
+            /// outside that block.
             /// </summary>
-            private static void gs(DRAROVEL_CSGeographicCoordinateSystemList _cs)
+            private static void AddGeographicCoordinateSystems37001To104305(DRAROVEL_CSGeographicCoordinateSystemList _cs)
             {
                 // The triple underscores and doubled underscore are part of the alias name.
                 // Lookups must match them exactly.

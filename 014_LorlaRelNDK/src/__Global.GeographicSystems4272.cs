@@ -37,7 +37,7 @@ namespace LorlaRel.NDK
 		/// and area. Entries run in ascending EPSG order, and codes such as 4290, 4305, 4320, 4321,
 		/// 4323 and 4325 are not added here.
 		/// </summary>
-		private static void			ia						(
+		private static void			AddGeographicCoordinateSystems4272To4643						(
 									DRAROVEL_CSGeographicCoordinateSystemList _cs
 								) {
 			  // For most entries the datum is the EPSG code plus 2000, e.g. 4272 gives 6272. The

@@ -17,7 +17,7 @@ namespace LorlaRel.NDK
         /// name, datum code, prime meridian code, angular unit code, a flag that is true for every
         /// row, and area-of-use code.
         /// </summary>
-        private static void iz( DRAROVEL_CSGeographicCoordinateSystemList _cs ) {
+        private static void AddGeographicCoordinateSystems4754To6135( DRAROVEL_CSGeographicCoordinateSystemList _cs ) {
           #region csdata
           _cs.Add( 4754, "NGO48(Oslo)", 6754, 8901, 9122, true, 1143 );
           _cs.Add( 4755, "SVY21", 6755, 8901, 9122, true, 1122 );

@@ -102,10 +102,10 @@ namespace LorlaRel.NDK
     {
       AddGeographicCoordinateSystems4168(_cs);
       AddGeographicCoordinateSystems4644(_cs);
-      iz(_cs);
-      gr(_cs);
-      gs(_cs);
-      ia(_cs);
+      AddGeographicCoordinateSystems4754To6135(_cs);
+      AddGeographicCoordinateSystems3819To4167(_cs);
+      AddGeographicCoordinateSystems37001To104305(_cs);
+      AddGeographicCoordinateSystems4272To4643(_cs);
       doCSAliases1(_cs);
       doCSAliases2(_cs);
     }
