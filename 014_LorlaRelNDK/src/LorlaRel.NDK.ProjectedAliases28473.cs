@@ -24,7 +24,7 @@ namespace LorlaRel.NDK
         /// Registers one alias name for each projected code in this run on the given list. Every
         /// alias goes to the same list, so _cs must be non-null and already built before this runs.
         /// </summary>
-        static void op(DRAROVEL_CSProjectedCoordinateSystemList _cs)
+        static void AddProjectedAliases28473To31600(DRAROVEL_CSProjectedCoordinateSystemList _cs)
         {
             // The whole block depends on this single check with key 14468. When the call returns
             // true, no alias is added at all: the run is skipped as a whole, never in part.

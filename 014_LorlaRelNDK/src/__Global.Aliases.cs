@@ -5,7 +5,7 @@ namespace LorlaRel.NDK
 {
     public static partial class __Global
     {
-        private static void mw
+        private static void AddProjectedAliases2007To2139
             (
                 DRAROVEL_CSProjectedCoordinateSystemList _cs
             )

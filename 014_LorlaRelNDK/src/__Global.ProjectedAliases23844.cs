@@ -16,7 +16,7 @@ namespace LorlaRel.NDK
 		/// state of its own and returns nothing, so calling it again repeats every call on the same
 		/// list.
 		/// </summary>
-		private static void ok(DRAROVEL_CSProjectedCoordinateSystemList _cs)
+		private static void AddProjectedAliases23844To26714(DRAROVEL_CSProjectedCoordinateSystemList _cs)
 		{
 			{
 							

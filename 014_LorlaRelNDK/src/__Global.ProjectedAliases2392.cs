@@ -10,7 +10,7 @@ namespace LorlaRel.NDK
 		/// Registers display-name aliases for projected coordinate systems in the given list, each
 		/// mapping a name to a numeric code so that lookups by either resolve to the same system.
 		/// </summary>
-		static void nt(DRAROVEL_CSProjectedCoordinateSystemList _cs)
+		static void AddProjectedAliases2392To2552(DRAROVEL_CSProjectedCoordinateSystemList _cs)
 		{
 			// Every alias is added only when guard 14388 is enabled; when it is disabled the
 			// method returns without touching the list, so none of these names resolve.

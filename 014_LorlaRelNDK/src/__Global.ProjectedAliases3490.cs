@@ -11,7 +11,7 @@ public static partial class __Global
   /// inclusive, which is 100 codes with no gaps and no repeats. It returns nothing and only adds to
   /// the list passed in, so the caller owns the list and decides when this runs.
   /// </summary>
-  private static void ob( DRAROVEL_CSProjectedCoordinateSystemList _cs )
+  private static void AddProjectedAliases3490To3589( DRAROVEL_CSProjectedCoordinateSystemList _cs )
   {
     // When the guard reports skip for this key, the method returns before any alias is added, so
     // the list is left exactly as the caller passed it. None of the range is registered on that

@@ -12,7 +12,7 @@ namespace LorlaRel.NDK
         /// Each call passes the same -1 as the first argument, so every alias is registered the
         /// same way and differs only in its name and target code.
         /// </summary>
-        private static void oi(DRAROVEL_CSProjectedCoordinateSystemList _cs)
+        private static void AddProjectedAliases5651To20355(DRAROVEL_CSProjectedCoordinateSystemList _cs)
         {
 		// When this check returns false, nothing is added and the list is left exactly as it was
 		// passed in. Any alias added later must go inside this block to stay under the same

@@ -112,23 +112,23 @@ namespace LorlaRel.NDK
 
     internal static void fillCSProjected(DRAROVEL_CSProjectedCoordinateSystemList _cs)
     {
-      op(_cs);
+      AddProjectedAliases28473To31600(_cs);
       InitializeCSAliases(_cs);
       AddProjectedAliases2968To3115(_cs);
       coord_sys_3857(_cs);
-      mw(_cs);
-      nt(_cs);
+      AddProjectedAliases2007To2139(_cs);
+      AddProjectedAliases2392To2552(_cs);
       AddProjectedAliases2553To2653(_cs);
       AddProjectedAliases2757To2856(_cs);
       AddProjectedAliases_2857_2967(_cs);
       _pe_list(_cs);
-      ob(_cs);
+      AddProjectedAliases3490To3589(_cs);
       RegisterEPSG(_cs);
       addProjectedAliasesFrom3826(_cs);
       AddProjectedAliases4437To5116(_cs);
-      oi(_cs);
+      AddProjectedAliases5651To20355(_cs);
       AddProjectedAliases_20356_23843(_cs);
-      ok(_cs);
+      AddProjectedAliases23844To26714(_cs);
       __initPrjProjectedCSList(_cs);
       AddProjectedAliases26870To26996(_cs);
       AddProjectedAliases26997To28472(_cs);
