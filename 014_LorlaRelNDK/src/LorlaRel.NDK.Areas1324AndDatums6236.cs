@@ -12,7 +12,7 @@ namespace LorlaRel.NDK
         /// first number counts up from 0 inside each of those groups and restarts at 0 when the
         /// second number changes.
         /// </summary>
-        private static void ir(DRAROVEL_CSAreaList _cs)
+        private static void AddAreas1324To1423(DRAROVEL_CSAreaList _cs)
         {
             // The first group, with row 0, covers latitudes from 47 to 75 degrees and runs columns
             // 0 to 18 around the globe.

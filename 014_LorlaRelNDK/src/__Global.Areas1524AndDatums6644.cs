@@ -11,7 +11,7 @@ namespace LorlaRel.NDK
         /// Codes 1599 to 1722 are not added here, so a lookup for them in this list finds nothing
         /// from this method.
         /// </summary>
-        private static void jh(DRAROVEL_CSAreaList _cs)
+        private static void AddAreas1524To1747(DRAROVEL_CSAreaList _cs)
         {
             // The whole method is skipped when this check returns true. The datum method below
             // uses the opposite sense: it adds its entries only when its check returns true. Keep

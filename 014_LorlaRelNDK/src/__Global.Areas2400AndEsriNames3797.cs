@@ -11,7 +11,7 @@ namespace LorlaRel.NDK {
         /// consecutive with no gaps. Entries are added in rising code order, so a new code belongs
         /// where its number falls and must not repeat an existing key.
         /// </summary>
-        static void kv(DRAROVEL_CSAreaList _cs) {
+        static void AddAreas2400To2499(DRAROVEL_CSAreaList _cs) {
             _cs.Add(2400, "Alaska (Excluding Aleutian Islands)");
             _cs.Add(2401, "Alaska Aleutian Islands East of 180");
             _cs.Add(2402, "Alaska Aleutian Islands West of 180");
@@ -119,9 +119,9 @@ namespace LorlaRel.NDK {
             _cs.Add(2499, "Virginia North");
         }  
         /// <summary>
-        /// Fills the names map with codes from 3797 to 4094 in rising order. Unlike kv the codes
-        /// have gaps, so the absence of a number between two entries does not mean it was skipped
-        /// by mistake, and neighbouring codes cannot be inferred by counting.
+        /// Fills the names map with codes from 3797 to 4094 in rising order. Unlike AddAreas2400To2499
+        /// the codes have gaps, so the absence of a number between two entries does not mean it was
+        /// skipped by mistake, and neighbouring codes cannot be inferred by counting.
         /// </summary>
         static void kw(T_esriNamesMap _cs) {
             _cs.Add ( 3797, "Popular Visualisation CRS / Mercator" );

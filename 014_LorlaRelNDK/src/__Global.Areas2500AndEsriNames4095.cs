@@ -24,7 +24,7 @@ using LorlaRel.NDK;
 		/// Adds the projected coordinate system names for the contiguous block 2500 to 2599, one
 		/// entry per code and a hundred in all, to the given area list.
 		/// </summary>
-		private static void ky(
+		private static void AddAreas2500To2599(
 			DRAROVEL_CSAreaList _cs
 		) {
             // Registration is skipped when the check returns true; the names below are added only
@@ -134,7 +134,7 @@ using LorlaRel.NDK;
 			_cs.Add( 2597, "ESRI_53045" );
 			_cs.Add( 2598, "ESRI_53046" );
 			_cs.Add( 2599, "ESRI_53047" );
-		} // ky
+		} // AddAreas2500To2599
 
 
 		/// <summary>
@@ -145,8 +145,8 @@ using LorlaRel.NDK;
 		private static void kz(
 			T_esriNamesMap _cs
 		) {
-            // Same early exit as in ky, on a different check code: when Check returns true, none
-            // of the mappings below are added.
+            // Same early exit as in AddAreas2500To2599, on a different check code: when Check returns
+            // true, none of the mappings below are added.
             if ( LicenseHelper.Check (14124) )
               return;
 			// Some codes here are given an empty name rather than being left out, so they do have
@@ -172,8 +172,8 @@ using LorlaRel.NDK;
 			_cs.Add( 4414, "ST84_Ile_des_Pins" );
 			// 4415 and 4416 are not added, so those codes get no name from this block.
 			_cs.Add( 4417, "NEA74_Noumea" );
-			// These five names are the same strings registered under 2565 to 2569 in ky, but under
-			// different codes, so the two blocks do not share a numbering.
+			// These five names are the same strings registered under 2565 to 2569 in AddAreas2500To2599,
+			// but under different codes, so the two blocks do not share a numbering.
 			_cs.Add( 4418, "RGRDC_2005_Congo_TM_Zone_12" );
 			_cs.Add( 4419, "RGRDC_2005_Congo_TM_Zone_14" );
 			_cs.Add( 4420, "RGRDC_2005_Congo_TM_Zone_16" );

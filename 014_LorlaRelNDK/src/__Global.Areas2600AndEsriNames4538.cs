@@ -13,7 +13,7 @@ namespace LorlaRel.NDK
         /// holds whatever text the string table returns for that id. Duplicate-code behaviour
         /// depends on DRAROVEL_CSAreaList.Add, so a code should appear only once here.
         /// </summary>
-        static private void lb(LorlaRel.NDK.DRAROVEL_CSAreaList _cs)
+        static private void AddAreas2600To2699(LorlaRel.NDK.DRAROVEL_CSAreaList _cs)
 {
 	// The condition is constant, so the block always runs; it only groups the entries.
 	if (true)

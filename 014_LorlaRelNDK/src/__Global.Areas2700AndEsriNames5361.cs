@@ -19,7 +19,7 @@ namespace LorlaRel.NDK
 		/// gaps. The keys are contiguous, so entry n has code 2700 + n; for example, the 51st entry
 		/// is 2750.
 		/// </summary>
-		private static void lf( DRAROVEL_CSAreaList _cs )
+		private static void AddAreas2701To2799( DRAROVEL_CSAreaList _cs )
 		{
 			// The first code comes from PRINTER_TILE_SIZE rather than from a literal. The codes
 			// from 2701 onward continue the same run.

@@ -12,7 +12,7 @@ namespace LorlaRel.NDK
     /// ascending order. Every description repeats one name on both sides of " - ", so whatever
     /// splits the text at that separator gets the same name from either half.
     /// </summary>
-    private static void ll( DRAROVEL_CSAreaList _cs )
+    private static void AddAreas2900To2999( DRAROVEL_CSAreaList _cs )
     {
       _cs.Add( 2900, "USNationalAtlasEqualArea - USNationalAtlasEqualArea" ) ;
       _cs.Add( 2901, "USRepVicinitiesLambertAzimuthal - USRepVicinitiesLambertAzimuthal" ) ;

@@ -15,7 +15,7 @@ namespace LorlaRel.NDK
 		/// <param name="_cs">
 		/// list to be populated
 		/// </param>
-		private static void lr( DRAROVEL_CSAreaList _cs )
+		private static void AddAreas3100To3199( DRAROVEL_CSAreaList _cs )
 		{
 			// Covers every code from 3100 to 3199 inclusive, 100 entries in ascending order with
 			// no gaps or repeats. Adding a code outside this run, or inserting one out of order,

@@ -118,7 +118,7 @@ public static partial class __Global
 #region DRAROVEL_CSAreaList
 public static partial class __Global
 {
-    private static void lu(
+    private static void AddAreas3200To3299(
        DRAROVEL_CSAreaList _cs
     )
 	{

@@ -13,7 +13,7 @@ namespace LorlaRel.NDK
     /// Registers areas 3300 to 3399 in one contiguous run with no gaps. The order of the calls only
     /// sets the order of insertion; each code appears exactly once.
     /// </summary>
-    private static void lx( DRAROVEL_CSAreaList _cs )
+    private static void AddAreas3300To3399( DRAROVEL_CSAreaList _cs )
     {
         // Codes increase by one per call. A new area must take a code outside 3300 to 3399,
         // because every number in that range is already used here.
