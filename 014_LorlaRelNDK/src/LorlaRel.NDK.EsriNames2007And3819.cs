@@ -7,7 +7,7 @@ namespace LorlaRel.NDK {
 	{
         internal const int MRSID_LIBVERSION       = 4045;
 
-		private static void gp( T_esriNamesMap _cs )
+		private static void AddEsriNames3819To4171( T_esriNamesMap _cs )
 		{
 			if ( StringResources.Table.IsLoaded( 13712 ) ) {
 				_cs.Add( 3819, StringResources.Table.Get( 489466 ) );
@@ -113,7 +113,7 @@ namespace LorlaRel.NDK {
 			}
 		}
 
-		private static void gq( T_esriNamesMap _cs )
+		private static void AddEsriNames2007To2130( T_esriNamesMap _cs )
 		{
 			if ( StringResources.Table.IsLoaded( 13716 ) ) {
 				_cs.Add( 2007, StringResources.Table.Get( 493062 ) );

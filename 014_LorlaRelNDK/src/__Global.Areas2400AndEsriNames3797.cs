@@ -2,8 +2,9 @@ namespace LorlaRel.NDK {
     using sysglobc = System.Globalization;
     public static partial class __Global {
         /// <summary>
-        /// Its value 3840 is the same number as a Gauss-Kruger zone 10 code in kw, but kw writes
-        /// that code as a literal, so changing this mask does not touch that table.
+        /// Its value 3840 is the same number as a Gauss-Kruger zone 10 code in
+        /// AddEsriNames3797To4094, but AddEsriNames3797To4094 writes that code as a literal, so
+        /// changing this mask does not touch that table.
         /// </summary>
         public const int PS_ENDCAP_MASK = 3840;
         /// <summary>
@@ -123,7 +124,7 @@ namespace LorlaRel.NDK {
         /// the codes have gaps, so the absence of a number between two entries does not mean it was
         /// skipped by mistake, and neighbouring codes cannot be inferred by counting.
         /// </summary>
-        static void kw(T_esriNamesMap _cs) {
+        static void AddEsriNames3797To4094(T_esriNamesMap _cs) {
             _cs.Add ( 3797, "Popular Visualisation CRS / Mercator" );
             _cs.Add ( 3798, "World Mercator" );
             _cs.Add ( 3799, "Sweden Mercator" );

@@ -15,8 +15,8 @@ using LorlaRel.NDK;
 	{
 		internal const int ESCCHECK_INTERVAL    = 2500      ;
 		/// <summary>
-		/// Code blocks registered here can exceed this value; the names map in kz starts at 4095
-		/// and runs to 4537.
+		/// Code blocks registered here can exceed this value; the names map in
+		/// AddEsriNames4095To4537 starts at 4095 and runs to 4537.
 		/// </summary>
 		internal const int MAXMAXCODE           = 4095      ;
 
@@ -142,7 +142,7 @@ using LorlaRel.NDK;
 		/// 4416 and 4435 to 4436 have no entry, for example), so a lookup must handle an absent
 		/// code.
 		/// </summary>
-		private static void kz(
+		private static void AddEsriNames4095To4537(
 			T_esriNamesMap _cs
 		) {
             // Same early exit as in AddAreas2500To2599, on a different check code: when Check returns
@@ -261,7 +261,7 @@ using LorlaRel.NDK;
 			_cs.Add( 4535, "RGM04" );
 			_cs.Add( 4536, "RGF93" );
 			_cs.Add( 4537, "" );
-		} // kz
+		} // AddEsriNames4095To4537
 
 	}
 }

@@ -130,7 +130,7 @@ namespace LorlaRel.NDK
 /// the codes are sparse and ascend with gaps, and most names are literal strings rather than
 /// string-table lookups. Callers should treat a missing code as having no mapped name here.
 /// </summary>
-static private void lc(LorlaRel.NDK.T_esriNamesMap _cs)
+static private void AddEsriNames4538To5357(LorlaRel.NDK.T_esriNamesMap _cs)
 {
 	// Always true; the block exists only to group the entries.
 	if (true)

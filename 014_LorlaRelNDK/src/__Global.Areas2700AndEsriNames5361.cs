@@ -129,7 +129,7 @@ namespace LorlaRel.NDK
 		/// Adds 100 projection codes in ascending order in two runs. There are 81 scattered codes
 		/// from 5361 to 5680, then 19 contiguous codes from 20004 to 20022.
 		/// </summary>
-		private static void lg( T_esriNamesMap _cs )
+		private static void AddEsriNames5361To20022( T_esriNamesMap _cs )
 		{
 			// The first run has gaps. For example, 5363 to 5366 and 5584 to 5630 are not added, so
 			// missing codes here are skipped on purpose by this table.

@@ -129,7 +129,7 @@ namespace LorlaRel.NDK
     /// codes share one method name, so the map is many-to-one and cannot be inverted to find a
     /// single code from a method.
     /// </summary>
-    private static void lm( T_esriNamesMap _cs )
+    private static void AddEsriNames21423To23849( T_esriNamesMap _cs )
     {
       _cs.Add( 21423, "Mercator_2SP" ) ;
       // From 21473 to 21483, and at 21500, the value is the coordinate system's own name rather

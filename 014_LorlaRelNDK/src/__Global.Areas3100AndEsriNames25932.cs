@@ -129,7 +129,7 @@ namespace LorlaRel.NDK
 		/// <param name="_cs">
 		/// list to be populated
 		/// </param>
-		private static void ls( T_esriNamesMap _cs )
+		private static void AddEsriNames25932To26799( T_esriNamesMap _cs )
 		{
 			// Codes run in ascending order with gaps, each listed once; keep any new code in
 			// sequence and check it is not already present, since this method does not guard

@@ -6,7 +6,7 @@ namespace LorlaRel.NDK
 #region T_esriNamesMap
 public static partial class __Global
 {
-    private static void lv(
+    private static void AddEsriNames26801To26967(
        T_esriNamesMap _cs
     )
 	{

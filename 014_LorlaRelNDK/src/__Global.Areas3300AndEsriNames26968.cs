@@ -134,7 +134,7 @@ namespace LorlaRel.NDK
     /// Maps numeric projection codes to names in the other vendor's style. Unlike the area list,
     /// the codes are sparse and grouped by datum, with gaps between the groups.
     /// </summary>
-    private static void ly( T_esriNamesMap _cs )
+    private static void AddEsriNames26968To28403( T_esriNamesMap _cs )
     {
         // For this Nadcon block the zone is the last two digits of the code. For example, 26968
         // gives zone 68N and 26998 gives zone 98N.

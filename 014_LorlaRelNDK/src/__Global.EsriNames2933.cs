@@ -6,7 +6,7 @@ public static partial class __Global
 {
     /// <summary>
     /// Besides naming a projection, this value is the lookup key passed to eRBOVaylL for code 3041
-    /// in jx, so the two uses cannot be changed independently.
+    /// in AddEsriNames2933To3064, so the two uses cannot be changed independently.
     /// </summary>
     public const int CSPROJ_Murdoch_II = 810050;
     public const int CSPROJ_Laskowski = 810092;
@@ -17,7 +17,7 @@ public static partial class __Global
     /// returns for its key. Nothing is added unless eIyZVkxnm(14012) is true, so callers must not
     /// assume these codes are present.
     /// </summary>
-    private static void jx(T_esriNamesMap _cs)
+    private static void AddEsriNames2933To3064(T_esriNamesMap _cs)
     {
         // This condition gates the entire block: either every entry below is added or none is. No
         // codes are added when the condition is false.

@@ -16,7 +16,7 @@ namespace LorlaRel.NDK
 /// gaps (3068, 3103 to 3105, 3139, 3140, 3143 to 3145, 3152, 3173), so it cannot be read as a dense
 /// range.
 /// </summary>
-static void kb(  T_esriNamesMap _cs) { if(true){ _cs.Add( 3065 , "Layers" ) ; _cs.Add( 3066 , "Layers Properties" ) ; _cs.Add(
+static void AddEsriNames3065To3175(  T_esriNamesMap _cs) { if(true){ _cs.Add( 3065 , "Layers" ) ; _cs.Add( 3066 , "Layers Properties" ) ; _cs.Add(
 			3067 , "Layer" ) ; _cs.Add( 3069 , "Clear Selection" ) ; _cs.Add( 3070 , "Query By Attributes" ) ; _cs.Add( 3071 ,
 			"Query By Location" ) ; _cs.Add( 3072 , "Query Results" ) ; _cs.Add( 3073 , "Attribute Table" ) ; _cs.Add( 3074 ,
 			"Open Attribute Table" ) ; _cs.Add( 3075 , "Select By Attributes" ) ; _cs.Add( 3076 , "Zoom To Selected Features" ) ;

@@ -6,7 +6,7 @@ namespace LorlaRel.NDK
         /// Adds fixed identifier-to-name entries. Nothing is added when the table reports 14300
         /// unavailable, so callers must handle these keys being absent.
         /// </summary>
-        private static void ms(T_esriNamesMap _cs)
+        private static void AddEsriNames32751To32766(T_esriNamesMap _cs)
         {
             if (ProtectedStrings.Table.IsAvailable(14300))
             {
