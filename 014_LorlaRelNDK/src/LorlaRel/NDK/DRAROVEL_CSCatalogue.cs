@@ -1,6 +1,7 @@
 // The Init of each coordinate-system catalogue: joins the __Global tables of its kind, after the entries
-// that no table holds (linear units, ellipsoids, prime meridians// Mercator), in EPSG's values. (The projected systems' type refuses its integrity check, so the projected
-// catalogue holds the tables' aliases only.) An entry whose ellipsoid, datum or units the catalogue lacks is left out.
+// that no table holds (linear units, ellipsoids, prime meridians), in EPSG's values. (The projected
+// systems' type refuses its integrity check, so the projected catalogue holds the tables' aliases only.)
+// An entry whose ellipsoid, datum or units the catalogue lacks is left out.
 using System;
 
 namespace LorlaRel.NDK
