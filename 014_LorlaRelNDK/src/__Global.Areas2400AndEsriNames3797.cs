@@ -2,8 +2,9 @@ namespace LorlaRel.NDK {
     using sysglobc = System.Globalization;
     public static partial class __Global {
         /// <summary>
-        /// Its value 3840 is the same number as a Gauss-Kruger zone 10 code in kw, but kw writes
-        /// that code as a literal, so changing this mask does not touch that table.
+        /// Its value 3840 is the same number as a Gauss-Kruger zone 10 code in
+        /// AddEsriNames3797To4094, but AddEsriNames3797To4094 writes that code as a literal, so
+        /// changing this mask does not touch that table.
         /// </summary>
         public const int PS_ENDCAP_MASK = 3840;
         /// <summary>
@@ -11,7 +12,7 @@ namespace LorlaRel.NDK {
         /// consecutive with no gaps. Entries are added in rising code order, so a new code belongs
         /// where its number falls and must not repeat an existing key.
         /// </summary>
-        static void kv(DRAROVEL_CSAreaList _cs) {
+        static void AddAreas2400To2499(DRAROVEL_CSAreaList _cs) {
             _cs.Add(2400, "Alaska (Excluding Aleutian Islands)");
             _cs.Add(2401, "Alaska Aleutian Islands East of 180");
             _cs.Add(2402, "Alaska Aleutian Islands West of 180");
@@ -119,11 +120,11 @@ namespace LorlaRel.NDK {
             _cs.Add(2499, "Virginia North");
         }  
         /// <summary>
-        /// Fills the names map with codes from 3797 to 4094 in rising order. Unlike kv the codes
-        /// have gaps, so the absence of a number between two entries does not mean it was skipped
-        /// by mistake, and neighbouring codes cannot be inferred by counting.
+        /// Fills the names map with codes from 3797 to 4094 in rising order. Unlike AddAreas2400To2499
+        /// the codes have gaps, so the absence of a number between two entries does not mean it was
+        /// skipped by mistake, and neighbouring codes cannot be inferred by counting.
         /// </summary>
-        static void kw(T_esriNamesMap _cs) {
+        static void AddEsriNames3797To4094(T_esriNamesMap _cs) {
             _cs.Add ( 3797, "Popular Visualisation CRS / Mercator" );
             _cs.Add ( 3798, "World Mercator" );
             _cs.Add ( 3799, "Sweden Mercator" );

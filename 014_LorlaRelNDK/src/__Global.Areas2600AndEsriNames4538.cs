@@ -13,7 +13,7 @@ namespace LorlaRel.NDK
         /// holds whatever text the string table returns for that id. Duplicate-code behaviour
         /// depends on DRAROVEL_CSAreaList.Add, so a code should appear only once here.
         /// </summary>
-        static private void lb(LorlaRel.NDK.DRAROVEL_CSAreaList _cs)
+        static private void AddAreas2600To2699(LorlaRel.NDK.DRAROVEL_CSAreaList _cs)
 {
 	// The condition is constant, so the block always runs; it only groups the entries.
 	if (true)
@@ -130,7 +130,7 @@ namespace LorlaRel.NDK
 /// the codes are sparse and ascend with gaps, and most names are literal strings rather than
 /// string-table lookups. Callers should treat a missing code as having no mapped name here.
 /// </summary>
-static private void lc(LorlaRel.NDK.T_esriNamesMap _cs)
+static private void AddEsriNames4538To5357(LorlaRel.NDK.T_esriNamesMap _cs)
 {
 	// Always true; the block exists only to group the entries.
 	if (true)

@@ -6,7 +6,7 @@ namespace LorlaRel.NDK
 #region T_esriNamesMap
 public static partial class __Global
 {
-    private static void lv(
+    private static void AddEsriNames26801To26967(
        T_esriNamesMap _cs
     )
 	{
@@ -118,7 +118,7 @@ public static partial class __Global
 #region DRAROVEL_CSAreaList
 public static partial class __Global
 {
-    private static void lu(
+    private static void AddAreas3200To3299(
        DRAROVEL_CSAreaList _cs
     )
 	{

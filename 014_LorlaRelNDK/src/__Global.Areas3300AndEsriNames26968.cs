@@ -13,7 +13,7 @@ namespace LorlaRel.NDK
     /// Registers areas 3300 to 3399 in one contiguous run with no gaps. The order of the calls only
     /// sets the order of insertion; each code appears exactly once.
     /// </summary>
-    private static void lx( DRAROVEL_CSAreaList _cs )
+    private static void AddAreas3300To3399( DRAROVEL_CSAreaList _cs )
     {
         // Codes increase by one per call. A new area must take a code outside 3300 to 3399,
         // because every number in that range is already used here.
@@ -134,7 +134,7 @@ namespace LorlaRel.NDK
     /// Maps numeric projection codes to names in the other vendor's style. Unlike the area list,
     /// the codes are sparse and grouped by datum, with gaps between the groups.
     /// </summary>
-    private static void ly( T_esriNamesMap _cs )
+    private static void AddEsriNames26968To28403( T_esriNamesMap _cs )
     {
         // For this Nadcon block the zone is the last two digits of the code. For example, 26968
         // gives zone 68N and 26998 gives zone 98N.

@@ -1,6 +1,7 @@
 // The Init of each coordinate-system catalogue: joins the __Global tables of its kind, after the entries
-// that no table holds (linear units, ellipsoids, prime meridians// Mercator), in EPSG's values. (The projected systems' type refuses its integrity check, so the projected
-// catalogue holds the tables' aliases only.) An entry whose ellipsoid, datum or units the catalogue lacks is left out.
+// that no table holds (linear units, ellipsoids, prime meridians), in EPSG's values. (The projected
+// systems' type refuses its integrity check, so the projected catalogue holds the tables' aliases only.)
+// An entry whose ellipsoid, datum or units the catalogue lacks is left out.
 using System;
 
 namespace LorlaRel.NDK
@@ -21,7 +22,7 @@ namespace LorlaRel.NDK
       __handle_csunits(_cs);
       __handle_csareaunits(_cs);
       prepareInternalCATF(_cs);
-      mx(_cs);
+      AddUnitAliases(_cs);
     }
 
     internal static void fillCSEllipsoids(DRAROVEL_CSEllipsoidList _cs)
@@ -62,7 +63,7 @@ namespace LorlaRel.NDK
       _cs.Add(7054, "PZ_1990", 6378136, 298.257839303);
       _cs.Add(7057, "International_1924_Authalic_Sphere", 6371228, 0);
       _cs.Add(7059, "Popular_Visualisation_Sphere", 6378137, 0);
-      my(_cs);
+      AddEllipsoidAliases(_cs);
     }
 
     internal static void fillCSPrimeMeridians(DRAROVEL_CSPrimeMeridianList _cs)
@@ -89,12 +90,12 @@ namespace LorlaRel.NDK
     {
       _cs.Add(6326, "WGS_1984", 7030, 0);
       AddDatumsBlock(_cs);
-      iu(_cs);
+      AddDatums6236To6304(_cs);
       AddDatumEntries(_cs);
-      ji(_cs);
+      AddDatums6644To6699(_cs);
       addDatums6700(_cs);
-      ht(_cs);
-      mz(_cs);
+      AddDatums6014To6164(_cs);
+      AddDatumAliases1060To6896(_cs);
       AddDatumAliases(_cs);
     }
 
@@ -102,33 +103,33 @@ namespace LorlaRel.NDK
     {
       AddGeographicCoordinateSystems4168(_cs);
       AddGeographicCoordinateSystems4644(_cs);
-      iz(_cs);
-      gr(_cs);
-      gs(_cs);
-      ia(_cs);
+      AddGeographicCoordinateSystems4754To6135(_cs);
+      AddGeographicCoordinateSystems3819To4167(_cs);
+      AddGeographicCoordinateSystems37001To104305(_cs);
+      AddGeographicCoordinateSystems4272To4643(_cs);
       doCSAliases1(_cs);
       doCSAliases2(_cs);
     }
 
     internal static void fillCSProjected(DRAROVEL_CSProjectedCoordinateSystemList _cs)
     {
-      op(_cs);
+      AddProjectedAliases28473To31600(_cs);
       InitializeCSAliases(_cs);
       AddProjectedAliases2968To3115(_cs);
       coord_sys_3857(_cs);
-      mw(_cs);
-      nt(_cs);
+      AddProjectedAliases2007To2139(_cs);
+      AddProjectedAliases2392To2552(_cs);
       AddProjectedAliases2553To2653(_cs);
       AddProjectedAliases2757To2856(_cs);
       AddProjectedAliases_2857_2967(_cs);
       _pe_list(_cs);
-      ob(_cs);
+      AddProjectedAliases3490To3589(_cs);
       RegisterEPSG(_cs);
       addProjectedAliasesFrom3826(_cs);
       AddProjectedAliases4437To5116(_cs);
-      oi(_cs);
+      AddProjectedAliases5651To20355(_cs);
       AddProjectedAliases_20356_23843(_cs);
-      ok(_cs);
+      AddProjectedAliases23844To26714(_cs);
       __initPrjProjectedCSList(_cs);
       AddProjectedAliases26870To26996(_cs);
       AddProjectedAliases26997To28472(_cs);
@@ -142,22 +143,22 @@ namespace LorlaRel.NDK
       PopulateCSAreaList(_cs);
       addAreaListDhdnGaussKruger(_cs);
       AddAreaList18(_cs);
-      ir(_cs);
+      AddAreas1324To1423(_cs);
       AddAreaEntries(_cs);
       AddAreas2100(_cs);
       AddEPSGsTable(_cs);
-      jh(_cs);
+      AddAreas1524To1747(_cs);
       addAreasAustralia(_cs);
       AddAreas1900To1999(_cs);
       AddAreas2000(_cs);
-      kv(_cs);
-      ky(_cs);
-      lb(_cs);
-      lf(_cs);
-      ll(_cs);
-      lr(_cs);
-      lu(_cs);
-      lx(_cs);
+      AddAreas2400To2499(_cs);
+      AddAreas2500To2599(_cs);
+      AddAreas2600To2699(_cs);
+      AddAreas2701To2799(_cs);
+      AddAreas2900To2999(_cs);
+      AddAreas3100To3199(_cs);
+      AddAreas3200To3299(_cs);
+      AddAreas3300To3399(_cs);
       _CS_CsDatabaseNames(_cs);
       addAreas3500(_cs);
       addAreaNames(_cs);
@@ -173,34 +174,34 @@ namespace LorlaRel.NDK
       FillNameMap(_cs);
       initialization(_cs);
       AddESRIsTable(_cs);
-      gp(_cs);
-      gq(_cs);
+      AddEsriNames3819To4171(_cs);
+      AddEsriNames2007To2130(_cs);
       __static_fill_esriNamesMap(_cs);
       AddEsriNames2253To2367(_cs);
       fill_33(_cs);
       fill_34(_cs);
       addEsriPrjNames(_cs);
-      jx(_cs);
-      kb(_cs);
+      AddEsriNames2933To3064(_cs);
+      AddEsriNames3065To3175(_cs);
       AddEsriNamesFrom3374(_cs);
-      kw(_cs);
-      kz(_cs);
-      lc(_cs);
-      lg(_cs);
-      lm(_cs);
-      ls(_cs);
-      lv(_cs);
-      ly(_cs);
+      AddEsriNames3797To4094(_cs);
+      AddEsriNames4095To4537(_cs);
+      AddEsriNames4538To5357(_cs);
+      AddEsriNames5361To20022(_cs);
+      AddEsriNames21423To23849(_cs);
+      AddEsriNames25932To26799(_cs);
+      AddEsriNames26801To26967(_cs);
+      AddEsriNames26968To28403(_cs);
       _CS_CsFipsNames(_cs);
       addEsriNames29849(_cs);
       addEsriNames(_cs);
       AddEsriNames32237To32616(_cs);
-      ms(_cs);
+      AddEsriNames32751To32766(_cs);
       AddDatumNames6214To6668(_cs);
       AddGeographicNames4172To4276(_cs);
       AddEsriNames2131To2252(_cs);
-      hx(_cs);
-      hy(_cs);
+      AddEsriNames6670To6903(_cs);
+      AddEsriNames4277To4661(_cs);
       AddEsriNames3483(_cs);
       _addESRItoEPSG(_cs);
       addEsriNames3583(_cs);
