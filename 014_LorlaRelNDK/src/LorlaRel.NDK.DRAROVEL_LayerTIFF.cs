@@ -42,7 +42,6 @@ namespace LorlaRel.NDK {
       byte b ;
       DRAROVEL_FileTIFF_StripInfo64 si ;
       int iPixelDeep ;
-      int fileOfs ;
 
       int stripNo ;
       int stripNr ;
@@ -87,7 +86,6 @@ namespace LorlaRel.NDK {
           i = _bytes / iPixelDeep * ( iPixelDeep + ExtraSamples ) ;
           lBitCount = _start / iPixelDeep * ( iPixelDeep + ExtraSamples ) ;
           LorlaRel.RTL.__Global.SetLength<Byte>( ref chunkBuf, i ) ;
-          fileOfs = _offset / iPixelDeep * ( iPixelDeep + ExtraSamples ) ;
           // Decompressed data lands in chunkBuf; _buffer is filled only by unpackExtraSamples.
           res = this.decompressLine( chunkBuf, 0, row, lBitCount, i, -1 ) ;
 
