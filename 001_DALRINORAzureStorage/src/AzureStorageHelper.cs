@@ -148,7 +148,9 @@ namespace DALRINOR.AzureStorage
 		/// <param name="info">The container info.</param>
 		public void CreateContainer(ContainerInfo info)
 		{
-			CreateContainer(info.Key, info.Agency, info.URL);
+			// Run on the thread pool and waited for, so a caller on a UI thread does not block the
+			// context the async overload continues on.
+			Task.Run(() => CreateContainer(info.Key, info.Agency, info.URL)).Wait();
 		} // CreateContainer
 
 		/// <summary>
@@ -158,7 +160,7 @@ namespace DALRINOR.AzureStorage
 		/// <param name="agency">The agency.</param>
 		public void CreateContainer(string key, string agency)
 		{
-			CreateContainer(key, agency, string.Empty);
+			Task.Run(() => CreateContainer(key, agency, string.Empty)).Wait();
 		} // CreateContainer
 
 		/// <summary>
@@ -167,7 +169,7 @@ namespace DALRINOR.AzureStorage
 		/// <param name="key">The container key.</param>
 		public void CreateContainer(string key)
 		{
-			CreateContainer(key, "DALRINOR", string.Empty);
+			Task.Run(() => CreateContainer(key, "DALRINOR", string.Empty)).Wait();
 		} // CreateContainer
 
 		/// <summary>

@@ -61,6 +61,19 @@ namespace Tests.AzureStorage
 
             // The creating helper lists from its own cache, which holds what it created.
             Assert.Equal(0, (await helper.RetrieveContainerInfoList()).Single(c => c.Key == key).ItemCount);
+
+            // The synchronous overloads return once the container and its metadata are written, and pass a failure on.
+            // A caller on a UI thread, whose context the async work would post back to, does not hang.
+            var syncKey = Azurite.NewKey();
+            var ui = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                helper.CreateContainer(syncKey, "Sync agency");
+            }) { IsBackground = true };
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+            Assert.Equal("Sync agency", (await _Azurite.NewHelper().RetrieveContainerInfoList()).Single(c => c.Key == syncKey).Agency);
+            Assert.IsType<RequestFailedException>(Assert.Throws<AggregateException>(() => helper.CreateContainer(syncKey)).InnerException);
         }
 
         [Fact]
