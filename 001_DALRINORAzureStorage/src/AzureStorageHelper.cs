@@ -217,7 +217,7 @@ namespace DALRINOR.AzureStorage
 		{
 			BlobContainerClient container = GetBlobClient().GetBlobContainerClient(key);
 			if (container.ExistsAsync().Result)
-				container.DeleteAsync();
+				container.DeleteAsync().Wait();
 		}
 
 		// DeleteContainer

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Azure;
 using Azure.Storage.Blobs;
+using Azure.Storage.Blobs.Specialized;
 using DALRINOR.AzureStorage;
 using Xunit;
 
@@ -83,9 +84,13 @@ namespace Tests.AzureStorage
             var helper = _Azurite.NewHelper();
             await helper.CreateContainer(key, "Agency", "");
             helper.DeleteContainer(new ContainerInfo { Key = key });
-            for (var i = 0; i < 50 && helper.ContainerKeyIsValid(key); i++) Thread.Sleep(100);
             Assert.False(helper.ContainerKeyExists(key));
             helper.DeleteContainer(key); // a missing container is left alone
+
+            // A delete the service refuses, here for a leased container, is passed on.
+            await helper.CreateContainer(key, "Agency", "");
+            new BlobContainerClient(AzureStorageDocsHelper.ConnectionString, key).GetBlobLeaseClient().Acquire(TimeSpan.FromSeconds(15));
+            Assert.IsType<RequestFailedException>(Assert.Throws<AggregateException>(() => helper.DeleteContainer(key)).InnerException);
         }
 
         [Fact]
