@@ -263,10 +263,10 @@ namespace DALRINOR.AzureStorage
 		/// <param name="destinationPath">The destination path.</param>
 		public async Task DownloadFileFromContainer(string containerKey, string fileName, string destinationPath)
 		{
-			// The cached blob dictionary is loaded only when it is null. A cache filled earlier
-			// for another container, or with an extension filter, is reused as is, and the name
-			// check below runs against it.
-			if (_BlobClientList == null)
+			// The cached blob dictionary is reused only when it lists this name in this container.
+			// Otherwise, as when it was filled for another container or with an extension filter,
+			// the container is listed again before the name check below.
+			if (_BlobClientList == null || !_BlobClientList.TryGetValue(fileName, out BlobClient cached) || cached.BlobContainerName != containerKey)
 			{
 				await GetBlobList(containerKey);
 			}

@@ -174,6 +174,16 @@ namespace Tests.AzureStorage
             // Only listed names are downloaded.
             await Assert.ThrowsAsync<ArgumentException>(() => helper.DownloadFileFromContainer(key, "../a.pdf", folder));
 
+            // A filtered listing, or one of another container, loaded before does not decide what is downloaded.
+            await helper.GetBlobList(key, "pdf");
+            await helper.DownloadFileFromContainer(key, "c.txt", folder);
+            Assert.Equal("charlie", File.ReadAllText(Path.Combine(folder, "c.txt")));
+            var other = Azurite.NewKey();
+            await helper.CreateContainer(other, "DALRINOR", "");
+            await helper.UploadFileToContainer(other, TempFile("a.pdf", "other alpha"));
+            await helper.DownloadFileFromContainer(other, "a.pdf", folder);
+            Assert.Equal("other alpha", File.ReadAllText(Path.Combine(folder, "a.pdf")));
+
             var target = Path.Combine(folder, "c-copy.txt");
             helper.DownloadFileFromContainer(new BlobContainerClient(AzureStorageDocsHelper.ConnectionString, key), "c.txt", target);
             Assert.Equal("charlie", File.ReadAllText(target));
