@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DALRINOR.Common.DB.PCL;
@@ -35,6 +36,7 @@ namespace Tests.RoadsoftSharedPCL
             Assert.NotEqual(-1, note.ID);
 
             var loaded = new MapAnnotation(note.ID);
+            Assert.Contains(loaded, new HashSet<MapAnnotation> { note });
             Assert.Equal(("Crack", "line 1\nline 2", 100034, "Main", 1.234m, 7), (loaded.Title, loaded.Notes, loaded.PRNo, loaded.RoadName, loaded.MP, loaded.FWSegID));
             Assert.Equal((42.123457m, -84.5m, -1), (loaded.Latitude, loaded.Longitude, loaded.UID));
             Assert.Equal(note.CreatedDate, loaded.CreatedDate);

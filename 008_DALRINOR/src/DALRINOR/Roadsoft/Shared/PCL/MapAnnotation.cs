@@ -481,7 +481,7 @@ namespace DALRINOR.Roadsoft.Shared.PCL
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _ID.GetHashCode();
 		}
 
 		#endregion
