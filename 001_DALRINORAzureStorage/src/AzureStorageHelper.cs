@@ -148,7 +148,9 @@ namespace DALRINOR.AzureStorage
 		/// <param name="info">The container info.</param>
 		public void CreateContainer(ContainerInfo info)
 		{
-			CreateContainer(info.Key, info.Agency, info.URL);
+			// Run on the thread pool and waited for, so a caller on a UI thread does not block the
+			// context the async overload continues on.
+			Task.Run(() => CreateContainer(info.Key, info.Agency, info.URL)).Wait();
 		} // CreateContainer
 
 		/// <summary>
@@ -158,7 +160,7 @@ namespace DALRINOR.AzureStorage
 		/// <param name="agency">The agency.</param>
 		public void CreateContainer(string key, string agency)
 		{
-			CreateContainer(key, agency, string.Empty);
+			Task.Run(() => CreateContainer(key, agency, string.Empty)).Wait();
 		} // CreateContainer
 
 		/// <summary>
@@ -167,7 +169,7 @@ namespace DALRINOR.AzureStorage
 		/// <param name="key">The container key.</param>
 		public void CreateContainer(string key)
 		{
-			CreateContainer(key, "DALRINOR", string.Empty);
+			Task.Run(() => CreateContainer(key, "DALRINOR", string.Empty)).Wait();
 		} // CreateContainer
 
 		/// <summary>
@@ -215,7 +217,7 @@ namespace DALRINOR.AzureStorage
 		{
 			BlobContainerClient container = GetBlobClient().GetBlobContainerClient(key);
 			if (container.ExistsAsync().Result)
-				container.DeleteAsync();
+				container.DeleteAsync().Wait();
 		}
 
 		// DeleteContainer
@@ -261,10 +263,10 @@ namespace DALRINOR.AzureStorage
 		/// <param name="destinationPath">The destination path.</param>
 		public async Task DownloadFileFromContainer(string containerKey, string fileName, string destinationPath)
 		{
-			// The cached blob dictionary is loaded only when it is null. A cache filled earlier
-			// for another container, or with an extension filter, is reused as is, and the name
-			// check below runs against it.
-			if (_BlobClientList == null)
+			// The cached blob dictionary is reused only when it lists this name in this container.
+			// Otherwise, as when it was filled for another container or with an extension filter,
+			// the container is listed again before the name check below.
+			if (_BlobClientList == null || !_BlobClientList.TryGetValue(fileName, out BlobClient cached) || cached.BlobContainerName != containerKey)
 			{
 				await GetBlobList(containerKey);
 			}

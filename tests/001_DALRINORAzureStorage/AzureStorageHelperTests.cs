@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Azure;
 using Azure.Storage.Blobs;
+using Azure.Storage.Blobs.Specialized;
 using DALRINOR.AzureStorage;
 using Xunit;
 
@@ -61,6 +62,19 @@ namespace Tests.AzureStorage
 
             // The creating helper lists from its own cache, which holds what it created.
             Assert.Equal(0, (await helper.RetrieveContainerInfoList()).Single(c => c.Key == key).ItemCount);
+
+            // The synchronous overloads return once the container and its metadata are written, and pass a failure on.
+            // A caller on a UI thread, whose context the async work would post back to, does not hang.
+            var syncKey = Azurite.NewKey();
+            var ui = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                helper.CreateContainer(syncKey, "Sync agency");
+            }) { IsBackground = true };
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(30)));
+            Assert.Equal("Sync agency", (await _Azurite.NewHelper().RetrieveContainerInfoList()).Single(c => c.Key == syncKey).Agency);
+            Assert.IsType<RequestFailedException>(Assert.Throws<AggregateException>(() => helper.CreateContainer(syncKey)).InnerException);
         }
 
         [Fact]
@@ -70,9 +84,13 @@ namespace Tests.AzureStorage
             var helper = _Azurite.NewHelper();
             await helper.CreateContainer(key, "Agency", "");
             helper.DeleteContainer(new ContainerInfo { Key = key });
-            for (var i = 0; i < 50 && helper.ContainerKeyIsValid(key); i++) Thread.Sleep(100);
             Assert.False(helper.ContainerKeyExists(key));
             helper.DeleteContainer(key); // a missing container is left alone
+
+            // A delete the service refuses, here for a leased container, is passed on.
+            await helper.CreateContainer(key, "Agency", "");
+            new BlobContainerClient(AzureStorageDocsHelper.ConnectionString, key).GetBlobLeaseClient().Acquire(TimeSpan.FromSeconds(15));
+            Assert.IsType<RequestFailedException>(Assert.Throws<AggregateException>(() => helper.DeleteContainer(key)).InnerException);
         }
 
         [Fact]
@@ -155,6 +173,16 @@ namespace Tests.AzureStorage
 
             // Only listed names are downloaded.
             await Assert.ThrowsAsync<ArgumentException>(() => helper.DownloadFileFromContainer(key, "../a.pdf", folder));
+
+            // A filtered listing, or one of another container, loaded before does not decide what is downloaded.
+            await helper.GetBlobList(key, "pdf");
+            await helper.DownloadFileFromContainer(key, "c.txt", folder);
+            Assert.Equal("charlie", File.ReadAllText(Path.Combine(folder, "c.txt")));
+            var other = Azurite.NewKey();
+            await helper.CreateContainer(other, "DALRINOR", "");
+            await helper.UploadFileToContainer(other, TempFile("a.pdf", "other alpha"));
+            await helper.DownloadFileFromContainer(other, "a.pdf", folder);
+            Assert.Equal("other alpha", File.ReadAllText(Path.Combine(folder, "a.pdf")));
 
             var target = Path.Combine(folder, "c-copy.txt");
             helper.DownloadFileFromContainer(new BlobContainerClient(AzureStorageDocsHelper.ConnectionString, key), "c.txt", target);
