@@ -21,7 +21,7 @@ namespace LorlaRel.NDK {
                 // The outer loop ends at an EOF group or when the stream runs out.
                 while ( !endOfData && !IsGroupCodeValue( 0, "EOF" ) ) {
                     // layer table
-                    if ( IsGroupCodeValue( 0, "LTYPE" ) ) {
+                    if ( IsGroupCodeValue( 0, "LAYER" ) ) {
                         s1     = "" ;            // layer name
                         lt     =  0 ;            // color
                         val    =  0 ;            // line type
@@ -69,7 +69,7 @@ namespace LorlaRel.NDK {
                                 if ( !__Global.IsStringEmpty( LorlaRel.RTL.__Global.Trim( currentValue ) ) ) {
                                     ltname  = currentValue ;
                                     // Names resolve only against lineTypePatterns entries already
-                                    // read, so a STYLE record must come before the layer that
+                                    // read, so an LTYPE record must come before the layer that
                                     // names it. An unknown name keeps the val already set in this
                                     // record.
                                     if ( lineTypePatterns.Find( ltname , out idx) )
@@ -88,8 +88,8 @@ namespace LorlaRel.NDK {
                         }
                     }
 
-                    // style table
-                    if ( IsGroupCodeValue( 0, "STYLE" ) ) {
+                    // line type table
+                    if ( IsGroupCodeValue( 0, "LTYPE" ) ) {
                         s1  = "" ;
                         ReadNextGroup() ;
                         while ( !IsGroupCodeValue( 0, "" ) ) {
