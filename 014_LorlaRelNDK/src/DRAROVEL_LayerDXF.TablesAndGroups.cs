@@ -184,7 +184,8 @@ namespace LorlaRel.NDK {
                         }
                     }
 
-                    if ( !IsGroupCodeValue( 0, "SECTION") )
+                    // A layer record ends on the next record's 0 group, which the next pass takes.
+                    if ( !IsGroupCodeValue( 0, "LAYER") )
                         ReadNextGroup() ;
 
                 }
