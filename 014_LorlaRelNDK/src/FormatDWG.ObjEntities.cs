@@ -37,10 +37,10 @@ namespace LorlaRel.NDK
             // default of zero.
             if( rdr.since( 1021u ) )
                 rdr.fldBD( ref rectangleHeight ) ;
-            // The stream stores height before horizontal width, unlike the field order above. The
-            // reads must follow the stream order.
-            rdr.fldBD( ref height ) ;
+            // The stream stores the rectangle width before the text height. The reads must follow
+            // the stream order.
             rdr.fldBD( ref horizontalWidth ) ;
+            rdr.fldBD( ref height ) ;
             rdr.fldBS( ref attachment ) ;
             rdr.fldBS( ref drawingDirection ) ;
             rdr.fldBD( ref extentsHeight ) ;
