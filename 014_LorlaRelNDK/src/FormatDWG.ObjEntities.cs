@@ -75,15 +75,15 @@ namespace LorlaRel.NDK
             shp.Params.Marker.Size = 1;
             shp.Params.Labels.Alignment = DRAROVEL_LabelAlignment.gisLabelAlignmentCenter;
             shp.Params.Labels.Field = StringConsts.ATTRIBUTE_TEXT;
-            // A nearly vertical direction is handled apart so that y / x is never divided by a
-            // near-zero x. Direction (0, 1) gives π/2 and (0, -1) gives 3π/2.
+            // A nearly vertical direction is handled apart. Like the general branch, the angle is
+            // negated: direction (0, 1) gives 3π/2 and (0, -1) gives π/2.
             if( Math.Abs( drawingDir.x ) < 0.000001) {
                 if( drawingDir.y > 0 )
-                    shp.Params.Labels.Rotate = Math.PI / 2;
-                else
                     shp.Params.Labels.Rotate = 3 * Math.PI / 2;
+                else
+                    shp.Params.Labels.Rotate = Math.PI / 2;
             }else
-                shp.Params.Labels.Rotate = -LorlaRel.RTL.__Global.ArcTan( drawingDir.y / drawingDir.x );
+                shp.Params.Labels.Rotate = -LorlaRel.RTL.__Global.ArcTan2( drawingDir.y, drawingDir.x );
             // Label colour and font colour both come from the entity's own colour, so the text
             // keeps the source colouring.
             shp.Params.Labels.Color = __Global.ConvertColor(rdr.getColor( this) );
