@@ -128,12 +128,13 @@ namespace LorlaRel.NDK
 				_shp.Lock(DRAROVEL_Lock.gisLockInternal);
 				_shp.Reset();
 				_shp.AddPart();
-				// The corner order 2, 1, 3, 4 matches the solid, so both entity types produce
-				// rings with the same direction.
+				// A face stores its corners in order around the outline. The order 2, 1, 4, 3 walks
+				// it the way the solid's ring goes, so both entity types produce rings with the same
+				// direction.
 				_shp.AddPoint3D(corner2);
 				_shp.AddPoint3D(corner1);
-				_shp.AddPoint3D(corner3);
 				_shp.AddPoint3D(corner4);
+				_shp.AddPoint3D(corner3);
 				_shp.SetField(e2rUp6TJM8DlbQfiat.erdrg8r7JKZytuAh5F.eqv82WI1g(299672), e2rUp6TJM8DlbQfiat.erdrg8r7JKZytuAh5F.eqv82WI1g(299692));
 
 				_shp.Params.Area.Color = __Global.ConvertColor((_sender as DRAROVEL_DWGFile).getColor(_shp, color, layerHandle));
