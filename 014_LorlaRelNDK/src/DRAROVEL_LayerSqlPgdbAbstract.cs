@@ -525,9 +525,9 @@ namespace LorlaRel.NDK
       FSQLCommands[ 68] =
                            "INSERT INTO "+GEOMETRY_COLUMNS+" VALUES ('{0}', '{1}', '{2}', 2, NULL, '{3}', NULL)" ;
       FSQLCommands[ 69] =
-                           "INSERT INTO GISMASTER (MASTERID, GEO_XMIN, GEO_XMAX, GEO_YMIN, GEO_YMAX, GEO_TYPE, MINX, MINY, MAXX, MAXY, INDEXX, INDEXY, GRIDS, INDEXSRID, USEZ, USEM, MASTERTYPE, UIDNAME, GEONAME, GEOTYPE) VALUES (0, 0, 0, 0, 0, {5}, {7}, {8}, {9}, {10}, '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}')" ;
+                           "INSERT INTO GISMASTER (MASTERID, GEO_XMIN, GEO_XMAX, GEO_YMIN, GEO_YMAX, GEO_TYPE, MINX, MINY, MAXX, MAXY, INDEXX, INDEXY, GRIDS, INDEXSRID, USEZ, USEM, MASTERTYPE, UIDNAME, GEONAME, GEOTYPE) VALUES (0, 0, 0, 0, 0, {2}, {3}, {4}, {5}, {6}, '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{0}', '{13}', '{1}', '{2}')" ;
       FSQLCommands[ 70] =
-                           "INSERT INTO GISMASTER (MASTERID, GEO_XMIN, GEO_XMAX, GEO_YMIN, GEO_YMAX, GEO_TYPE, MINX, MINY, MAXX, MAXY, INDEXX, INDEXY, GRIDS, INDEXSRID, USEZ, USEM, MASTERTYPE, UIDNAME, GEONAME, GEOTYPE, ZMIN, ZMAX, MMIN, MMAX) VALUES (0, 0, 0, 0, 0, {5}, {7}, {8}, {9}, {10}, '{11}', '{12}', '{13}', '{14}', '{15}', '{16}', '{17}', '{18}', '{19}', '{20}', '{21}', '{22}', '{23}', '{24}')" ;
+                           "INSERT INTO GISMASTER (MASTERID, GEO_XMIN, GEO_XMAX, GEO_YMIN, GEO_YMAX, GEO_TYPE, MINX, MINY, MAXX, MAXY, INDEXX, INDEXY, GRIDS, INDEXSRID, USEZ, USEM, MASTERTYPE, UIDNAME, GEONAME, GEOTYPE, ZMIN, ZMAX, MMIN, MMAX) VALUES (0, 0, 0, 0, 0, {2}, {3}, {4}, {5}, {6}, '{7}', '{8}', '{9}', '{10}', '{11}', '{12}', '{0}', '{17}', '{1}', '{2}', '{13}', '{14}', '{15}', '{16}')" ;
       FSQLCommands[ 71] =
                            "INSERT INTO GDB_ITEMS (Name, PhysicalName, Path, Url, Type, Metadata, Definition, Documentation, Properties, DatasetSubtype1, DatasetSubtype2, HasGDBItemDefinitions, DatasetID) VALUES ('{0}', '{1}', '{2}', '{3}', 'Feature Class', NULL, '{4}', NULL, NULL, {5}, {6}, '{7}', '{8}')" ;
       FSQLCommands[ 72] =
@@ -1633,7 +1633,8 @@ namespace LorlaRel.NDK
                                                 DotFloatToStr( ZLow ),
                                                 DotFloatToStr( ZHigh ),
                                                 DotFloatToStr( MLow ),
-                                                DotFloatToStr( MHigh ) }
+                                                DotFloatToStr( MHigh ),
+                                                getCmdGEOUID( 0 ) }
                                 ) ) ;
         }
         catch ( Exception )
@@ -1651,7 +1652,8 @@ namespace LorlaRel.NDK
                                                 DotFloatToStr( idxGridSize ),
                                                 srId,
                                                 hasElevation ? 1 : 0,
-                                                hasMeasure ? 1 : 0 }
+                                                hasMeasure ? 1 : 0,
+                                                getCmdGEOUID( 0 ) }
                                 ) ) ;
         }
       }
