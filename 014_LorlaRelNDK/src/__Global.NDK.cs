@@ -92,11 +92,9 @@ namespace LorlaRel.NDK {
 	// This row has only five values in its first group, while the other CC rows have six.
 	_cs.Add(3059, "LCC65_CC50;2.148079167*49.04*0.5*50*50 1700000*0.99991944*2200000;Lambert 65 France CC50;Lambert Conformal Conic");
 	_cs.Add(3060, "TMg_LeVan;104*21.05*0.5*0*0.99995 500000*1*0;HN72 / Bach Long Vi;Transverse Mercator");
-	_cs.Add(3061, "UTM_Zone_48N_WGS_1984;93*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 48N;Transverse Mercator");
-	// Codes 3061 and 3062 carry identical parameters. A lookup by parameters cannot tell them
-	// apart, only a lookup by code can.
-	_cs.Add(3062, "UTM_Zone_49N_WGS_1984;93*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 49N;Transverse Mercator");
-	_cs.Add(3063, "UTM_Zone_50N_WGS_1984;99*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 50N;Transverse Mercator");
+	_cs.Add(3061, "UTM_Zone_48N_WGS_1984;105*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 48N;Transverse Mercator");
+	_cs.Add(3062, "UTM_Zone_49N_WGS_1984;111*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 49N;Transverse Mercator");
+	_cs.Add(3063, "UTM_Zone_50N_WGS_1984;117*0*0.5*0*0.9996 500000*1*0;WGS 84 / UTM zone 50N;Transverse Mercator");
 	_cs.Add(3064, "GK_z23_Gdansk;23.1666666666667*0*0.5*0*0.9993 277731.874*0.9993*5772672.669;GK z23 Gdansk;Transverse Mercator");
 	_cs.Add(3065, "GK_z17_Slupsk;17*0*0.5*0*0.9993 283150.361*0.9993*5743252.899;GK z17 Slupsk;Transverse Mercator");
 	_cs.Add(3066, "GK_z11_Elblag;20.9166666666667*0*0.5*0*0.9993 261367.134*0.9993*5948278.057;GK z11 Elblag;Transverse Mercator");

@@ -151,6 +151,17 @@ namespace Tests.LorlaRelNDK
             Assert.Null(DRAROVEL_CSFactory.ByEPSG(1));
         }
 
+        [Theory]
+        // a UTM row's central meridian is the one of the zone it names: -183 + 6 * zone
+        [InlineData(3061, 48)]
+        [InlineData(3062, 49)]
+        [InlineData(3063, 50)]
+        public void AUtmAreaRowCarriesItsZonesCentralMeridian(int _epsg, int _zone)
+        {
+            var wkt = __Global.CSAreaList().ByEPSG(_epsg).WKT;
+            Assert.StartsWith("UTM_Zone_" + _zone + "N_WGS_1984;" + (-183 + 6 * _zone) + "*", wkt);
+        }
+
         // EPSG guidance note 7-2: WGS72 (55N, 4E, h 0) to WGS84 by the position vector transformation
         // tz 4.5 m, rz 0.554", scale 0.219 ppm: geocentric 3657660.78, 255778.43, 5201387.75.
         static DRAROVEL_Point3D Wgs72Point() { var p = Pt(4, 55); p.Z = 0; return p; }
