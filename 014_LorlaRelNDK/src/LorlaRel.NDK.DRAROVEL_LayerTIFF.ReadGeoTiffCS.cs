@@ -183,20 +183,20 @@ namespace LorlaRel.NDK {
 
 				#region GeoKeys
 					// Defaults before the keys are read: -1 marks an absent code and NaN an absent
-					// value. Prime meridian, geographic linear unit, angular unit and projected
-					// linear unit get fixed codes instead, so they count as given by code even
-					// when the file leaves them out.
+					// value. The geographic linear unit gets a fixed code instead. Prime meridian,
+					// angular unit and projected linear unit fall back below to Greenwich, degree
+					// and metre when the file leaves them out, without counting as given by code.
 					valModelType    = -1 ;
 					valRasterType   = -1 ;
 					valCitation     = "" ;
 					valGCS          = -1 ;
 					valGeogCitation = "" ;
 					valDAT          = -1 ;
-					valPM           = 8901 ;
+					valPM           = -1 ;
 					valPMLon        = double.NaN ;
 					valGeogUNIT     = 9001 ;
 					valGeogUNITFact = double.NaN ;
-					valPPUNIT       = 9102 ;
+					valPPUNIT       = -1 ;
 					valPPUNITFact   = double.NaN ;
 					valELL          = -1 ;
 					valELLa         = double.NaN ;
@@ -206,7 +206,7 @@ namespace LorlaRel.NDK {
 					valPCSCitation  = "" ;
 					valProjection   = -1 ;
 					valCL           = -1 ;
-					valUNIT         = 9001 ;
+					valUNIT         = -1 ;
 					valUNITFact     = double.NaN ;
 					valCGStdParall1 = double.NaN ;
 					valCGStdParall2 = double.NaN ;
@@ -561,7 +561,8 @@ namespace LorlaRel.NDK {
 					} else
 					if ( !__Global.IsNan( valPPUNITFact ) ) {
 						punits = __Global.CSUnitsList().Prepare( -1, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123380), "", DRAROVEL_CSUnitsType.gisCSUnitsTypeAngular, valPPUNITFact ) ;
-					}
+					} else
+						punits = __Global.CSUnitsList().ByEPSG( 9102 ) ;
 					units = null ;
 					if ( ( valUNIT > 0 ) && ( valUNIT<32767 ) ) {
 						units = __Global.CSUnitsList().ByEPSG(valUNIT);
@@ -569,7 +570,8 @@ namespace LorlaRel.NDK {
 					} else
 					if (!__Global.IsNan(valUNITFact)) {
 						units = __Global.CSUnitsList().Prepare( -1, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123412), "", DRAROVEL_CSUnitsType.gisCSUnitsTypeLinear, valUNITFact ) ;
-					}
+					} else
+						units = __Global.CSUnitsList().ByEPSG( 9001 ) ;
 					ellipsoid = null ;
 					if ( ( valELL > 0 ) && ( valELL < 32767 ) ) {
 						ellipsoid = __Global.CSEllipsoidList().ByEPSG( valELL ) ;
@@ -595,7 +597,8 @@ namespace LorlaRel.NDK {
 							// The longitude is read in degrees and converted to radians for the
 							// prime meridian.
 							pm = __Global.CSPrimeMeridianList().Prepare( -1, eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eRBOVaylL(123478), LorlaRel.RTL.__Global.DegToRad(valPMLon) );
-					}
+					} else
+						pm = __Global.CSPrimeMeridianList().ByEPSG( 8901 ) ;
 					#endregion
 					datum = null ;
 					if ( ( valDAT > 0 ) && ( valDAT < 32767 ) ) {

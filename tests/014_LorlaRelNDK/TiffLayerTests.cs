@@ -306,6 +306,10 @@ namespace Tests.LorlaRelNDK
             var keys = new ushort[] { 1, 1, 0, 2, 1024, 0, 1, 2, 2048, 0, 1, 4326 };
             var l = Open(WriteTiff(5, 3, 1, 1, Grey(5, 3), new double[] { 0, 0, 0, 10, 50, 0 }, new double[] { 0.1, 0.1, 0 }, _geoKeys: keys));
             Assert.Equal(4326, l.CS.EPSG);
+            // GeographicType 4807 (Paris meridian, grads) with its datum 6807 and no meridian or angular unit keys
+            keys = new ushort[] { 1, 1, 0, 3, 1024, 0, 1, 2, 2048, 0, 1, 4807, 2050, 0, 1, 6807 };
+            l = Open(WriteTiff(5, 3, 1, 1, Grey(5, 3), new double[] { 0, 0, 0, 2, 50, 0 }, new double[] { 0.1, 0.1, 0 }, _geoKeys: keys));
+            Assert.Equal(4807, l.CS.EPSG);
         }
 
         // A projected system the keys define (user-defined, Transverse Mercator on WGS 84, metres) cannot be
