@@ -230,6 +230,7 @@ namespace LorlaRel.NDK
 				case 18:
 					prjcs = 9806;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124522);
+					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
 					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
 					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(0.0, _scaleAtNatOrigin, double.NaN, double.NaN);
