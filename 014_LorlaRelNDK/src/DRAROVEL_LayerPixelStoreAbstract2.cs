@@ -381,12 +381,6 @@ namespace LorlaRel.NDK {
 					bitmap = new TBitmapEx( FStore.CurrentCell().Bitmap ) ;
 					try {
 						ptr = bitmap[_linenr];
-					}
-					finally {
-						object tmpBitmap = bitmap ;
-						__Global.FreeObject( ref tmpBitmap );
-						bitmap = ( TBitmapEx )tmpBitmap ;
-					}
 
 					if( realBitCount == 32 ) {
 						dwidth = _start / 3 * 4;
@@ -404,6 +398,12 @@ namespace LorlaRel.NDK {
 					else
 						System.Runtime.InteropServices.Marshal.Copy(
 								(System.IntPtr)((long)ptr + (long)_start), _buffer, _offset, _bytes) ;
+					}
+					finally {
+						object tmpBitmap = bitmap ;
+						__Global.FreeObject( ref tmpBitmap );
+						bitmap = ( TBitmapEx )tmpBitmap ;
+					}
 						
 					result = _bytes ;
 				}
