@@ -121,8 +121,8 @@ namespace LorlaRel.NDK
 					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _falseOriginLat, _natOriginLat, double.NaN);
 					Params.StandardParallel_1 = GetDegreesRad(0.0, _stdParallel1, double.NaN, double.NaN);
 					Params.StandardParallel_2 = GetDegreesRad(0.0, _stdParallel2, double.NaN, double.NaN);
-					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
-					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
+					Params.FalseEasting = GetDegrees(0.0, _falseOriginEasting, _falseEasting, double.NaN);
+					Params.FalseNorthing = GetDegrees(0.0, _falseOriginNorthing, _falseNorthing, double.NaN);
 					break;
 				case 9:
 					prjcs = 9801;

@@ -657,7 +657,7 @@ namespace LorlaRel.NDK {
 						if ( ( geocs != null ) && ( units != null ) ) {
 							prjcs = BuildProjectedSystem( geocs, units, valCL, valCGNatOriginLon, valCGNatOriginLat,
 								  valCGScaleAtNatOrigin, valCGFalseEasting, valCGFalseNorthing, valCGCenterLon, valCGCenterLat, valCGAzimuth,
-								  valCGScaleAtCenter, valCGStdParall1, valCGCenterEasting, valCGCenterNorthing, valCGFalseOriginLon, valCGFalseOriginLat,
+								  valCGScaleAtCenter, valCGStdParall1, valCGFalseOriginEasting, valCGFalseOriginNorthing, valCGFalseOriginLon, valCGFalseOriginLat,
 								  valCGStdParall2, valCGStraightVertPoleLon, valPCSCitation, valProjection
 							);
 						}
