@@ -128,8 +128,8 @@ namespace LorlaRel.NDK
 					prjcs = 9801;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124118);
 					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
-					Params.CentralMeridian = GetDegrees(0.0, _natOriginLong, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(1.0, _scaleAtNatOrigin, double.NaN, double.NaN);
 					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
 					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
@@ -316,9 +316,9 @@ namespace LorlaRel.NDK
 					prjcs = 9809;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124824);
 					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
-					Params.CentralMeridian = GetDegrees(0.0, _natOriginLong, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(1.0, _scaleAtNatOrigin, double.NaN, double.NaN);
 					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
 					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
