@@ -121,15 +121,15 @@ namespace LorlaRel.NDK
 					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _falseOriginLat, _natOriginLat, double.NaN);
 					Params.StandardParallel_1 = GetDegreesRad(0.0, _stdParallel1, double.NaN, double.NaN);
 					Params.StandardParallel_2 = GetDegreesRad(0.0, _stdParallel2, double.NaN, double.NaN);
-					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
-					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
+					Params.FalseEasting = GetDegrees(0.0, _falseOriginEasting, _falseEasting, double.NaN);
+					Params.FalseNorthing = GetDegrees(0.0, _falseOriginNorthing, _falseNorthing, double.NaN);
 					break;
 				case 9:
 					prjcs = 9801;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124118);
 					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
-					Params.CentralMeridian = GetDegrees(0.0, _natOriginLong, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(1.0, _scaleAtNatOrigin, double.NaN, double.NaN);
 					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
 					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
@@ -230,6 +230,7 @@ namespace LorlaRel.NDK
 				case 18:
 					prjcs = 9806;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124522);
+					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
 					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
 					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(0.0, _scaleAtNatOrigin, double.NaN, double.NaN);
@@ -315,9 +316,9 @@ namespace LorlaRel.NDK
 					prjcs = 9809;
 					PrjcsName = AliasResources.KeyVerifier.GetString(124824);
 					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
-					Params.CentralMeridian = GetDegrees(0.0, _natOriginLong, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
-					Params.LatitudeOfOrigin = GetDegrees(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
+					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
 					Params.ScaleFactor = GetDegrees(1.0, _scaleAtNatOrigin, double.NaN, double.NaN);
 					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
 					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
