@@ -622,7 +622,8 @@ namespace LorlaRel.NDK {
                             // tags, for example when a relation merges several members, are not
                             // appended twice.
                             if ( LorlaRel.RTL.__Global.Pos( _s, _tags ) < __Global.StringFirst() ) {
-                                _shp.SetField( @"TAGS", _tags + _s );
+                                _tags = _tags + _s;
+                                _shp.SetField( @"TAGS", _tags );
                             }
 
                             // This widens the last field of the layer, not the field matched by
