@@ -128,11 +128,15 @@ namespace Tests.LorlaRelNDK
         {
             DRAROVEL_Shape line = Ndk.GisCreateShapeFromJSON("{\"type\":\"LineString\",\"coordinates\":[[1,2],[3,4],[5,6]]}");
             DRAROVEL_Shape poly = Ndk.GisCreateShapeFromJSON("{\"type\":\"Polygon\",\"coordinates\":[[[0,0],[4,0],[4,4],[0,0]]]}");
+            DRAROVEL_Shape lines = Ndk.GisCreateShapeFromJSON("{\"type\":\"MultiLineString\",\"coordinates\":[[[1,2],[3,4]],[[5,6],[7,8],[9,10]]]}");
             DRAROVEL_Shape multi = Ndk.GisCreateShapeFromJSON("{\"type\":\"MultiPolygon\",\"coordinates\":[[[[0,0],[1,0],[1,1],[0,0]]],[[[5,5],[6,5],[6,6],[5,5]]]]}");
             DRAROVEL_Shape pt = Ndk.GisCreateShapeFromJSON("{\"type\":\"Point\",\"coordinates\":[7.5,8.5,9]}");
 
             Assert.IsType<DRAROVEL_ShapeArc>(line);
             Assert.Equal(3, line.GetPartSize(0));
+            Assert.IsType<DRAROVEL_ShapeArc>(lines);
+            Assert.Equal(2, lines.GetNumParts());
+            Assert.Equal(Ndk.GisPoint3D(9, 10, 0), lines.GetPoint3D(1, 2));
             Assert.IsType<DRAROVEL_ShapePolygon>(poly);
             Assert.Equal(1, poly.GetNumParts());
             Assert.IsType<DRAROVEL_ShapePolygon>(multi);
