@@ -62,8 +62,7 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
       #region Private methods
 
       /// <summary>
-      /// Rebuilds the whole grid for the given ID each call. The value is matched against StationID
-      /// in the query, not a segment column.
+      /// Rebuilds the whole grid for the given FWSegMst segment ID each call.
       /// </summary>
       public void UpdateData(int segmentID)
       {
@@ -76,8 +75,8 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
             int countID = 0;
 
             // One row per count, newest first. The join keeps only counts whose station range
-            // covers at least one whole FWSegMst segment on the same PRNo. The LEFT JOIN keeps
-            // counts that have no road name, leaving RoadName empty.
+            // covers the whole FWSegMst segment on the same PRNo. The LEFT JOIN keeps counts that
+            // have no road name, leaving RoadName empty.
             string qry = @"SELECT distinct stationCount.StationID, stationCount.ID, stationSeg.Bmp, stationSeg.Emp, prNames.Name AS 'RoadName', stationCount.CountDate
                            FROM TCOUNT_StationCount stationCount
                               INNER JOIN TCOUNT_StationROADSegs stationSeg ON stationCount.StationID = stationSeg.StationID
@@ -85,7 +84,7 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
                                  AND fwSeg.Bmp >= stationSeg.Bmp
                                  AND fwSeg.Emp <= stationSeg.Emp
                               LEFT JOIN FWPRNames prNames ON stationSeg.PRNo = prNames.PRNo
-                           WHERE stationSeg.StationID = @SegmentID
+                           WHERE fwSeg.FWSegID = @SegmentID
                            ORDER BY stationCount.CountDate DESC ";
 
             using (DataTable dt = DALUtils.Inline.GetDataTable(DAL.OMDAL.ConnectionProvider, qry, "@SegmentID", segmentID))

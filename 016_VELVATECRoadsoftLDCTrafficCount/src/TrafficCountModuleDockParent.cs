@@ -270,7 +270,7 @@ namespace VELVATEC.Roadsoft.LDC.TrafficCount
                 {
                     // History is refreshed only when a station is selected. An empty selection
                     // leaves the previous history shown.
-                    this.TrafficCountHistoryForm.UpdateData(StationDataManager.CurrentStation.ID);
+                    this.TrafficCountHistoryForm.UpdateData(StationDataManager.CurrentStation.FWSegID);
                 }
             }
             catch(Exception ex) { ex.DisplayException(this); }

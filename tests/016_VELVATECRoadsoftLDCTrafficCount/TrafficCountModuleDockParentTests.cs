@@ -140,6 +140,10 @@ namespace Tests.TrafficCountModule
         public void SelectStationFromTheMap_ShowsItAndItsNeighbours()
         {
             Assert.Equal("MP: [0.000] [No Traffic Count Station Selected]", Selected);
+            Exec(@"INSERT INTO TCOUNT_StationCount (ID, StationID, CountType, CounterType, CountDate, NumberOfLanes, CountLane, TrafficCount, StartTime, EndTime,
+                   Duration, Interval, LaneOfTravel, Source, PeakAMHour, PeakAMCount, PeakPMHour, PeakPMCount, IsNew)
+                   VALUES (1, 1, 1, 1, '2021-05-03', 2, 1, 777, '2021-05-03 07:00:00', '2021-05-04 07:00:00', 1, 2, 1, 'County', 730, 30, 1645, 40, 0)");
+            Exec("INSERT INTO TCOUNT_StationROADSegs (StationID, PRNo, Bmp, Emp) VALUES (1, 100, 0, 3), (2, 100, 0, 3)");
 
             _Stations.SelectShape(Uid(2));
 
@@ -147,6 +151,7 @@ namespace Tests.TrafficCountModule
             Assert.Equal("MP: 0.500", Find(_Module, "_PreviousStationButton").Text);
             Assert.Equal("MP: 2.000", Find(_Module, "_NextStationButton").Text);
             Assert.Contains(Rows(Grid("StationForm")), r => r.Property.DisplayName == "Station Information");
+            Assert.Contains(Rows(Grid("SegmentTCHistoryForm")), r => r.Property.DisplayName == "5/3/2021 (24 Hour - 1 Hour) Count: 777 (from other station)");
         }
 
         [Fact]

@@ -295,15 +295,19 @@ namespace Tests.TrafficCountModule
         public void SegmentCountHistory_ListsTheCountsOfTheSegment()
         {
             AddCount(1, "24 Hour", 1, 777);
-            Exec("INSERT INTO TCOUNT_StationROADSegs (StationID, PRNo, Bmp, Emp) VALUES (1, 100, 0, 2)");
+            Exec(@"INSERT INTO TCOUNT_StationCount (ID, StationID, CountType, CounterType, CountDate, NumberOfLanes, CountLane, TrafficCount, StartTime, EndTime,
+                   Duration, Interval, LaneOfTravel, Source, PeakAMHour, PeakAMCount, PeakPMHour, PeakPMCount, IsNew)
+                   VALUES (2, 2, 1, 1, '2020-04-01', 2, 1, 640, '2020-04-01 07:00:00', '2020-04-02 07:00:00', 1, 2, 1, 'County', 730, 30, 1645, 40, 0)");
+            Exec("INSERT INTO TCOUNT_StationROADSegs (StationID, PRNo, Bmp, Emp) VALUES (1, 100, 0, 2), (2, 100, 0, 2)");
             var history = Show(new SegmentTCHistoryForm(_DataManager));
             _DataManager.CurrentStation = new Station(1);
 
-            history.UpdateData(1);
+            history.UpdateData(7);
 
             PropertyGrid grid = Grid(history);
             Assert.Equal(new[] { "Count History: Main St (0-2) ", "5/3/2021 (24 Hour - 1 Hour) Count: 777" },
                 Rows(grid).Take(2).Select(r => r.Property.DisplayName));
+            Assert.Contains(Rows(grid), r => r.Property.DisplayName == "4/1/2020 (24 Hour - 1 Hour) Count: 640 (from other station)");
         }
 
         [Fact]
