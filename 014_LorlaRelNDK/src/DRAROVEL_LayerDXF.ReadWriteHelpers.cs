@@ -265,7 +265,7 @@ namespace LorlaRel.NDK
 					Index++;
 				}
 			}
-			while (tmpByte != 0 || i <= 1);
+			while (tmpByte != 0);
 			byte[] tmp;
 			if (Index > 0)
 			{

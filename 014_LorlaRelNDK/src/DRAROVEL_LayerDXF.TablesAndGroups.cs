@@ -242,8 +242,8 @@ namespace LorlaRel.NDK {
                 // gives 50, b = 4 gives 6, and b = 1000 gives 256.
                 b1 = ( int ) LorlaRel.RTL.__Global.Min( LorlaRel.RTL.__Global.Max( LorlaRel.RTL.__Global.Round( b / 2 ), 6 ), 256 ) ;
                 double ftmp1 = Math.PI / 2 / b1;
-                // Steps over the sweep; with b = 100 and e = π this is 100.
-                a1 = ( int ) LorlaRel.RTL.__Global.Trunc( e / ( Math.PI / 2 ) * b1 ) ;
+                // Steps over the sweep, of either sign; with b = 100 and e = ±π this is 100.
+                a1 = ( int ) LorlaRel.RTL.__Global.Trunc( LorlaRel.RTL.__Global.Abs( e ) / ( Math.PI / 2 ) * b1 ) ;
                 double a2 = __Global.Sign( e ) * ftmp1 ;
                 p = __Global.GisPoint3D( b * LorlaRel.RTL.__Global.Cos( d ) + a.X, c * LorlaRel.RTL.__Global.Sin( d ) + a.Y, a.Z ) ;
                 currentShape.AddPoint3D( this.TransformPoint(p) );
@@ -393,11 +393,12 @@ namespace LorlaRel.NDK {
                 int i = 0, val ;
 
                 val = 1 ;
-                // Width comes from layerLineTypes under the name; a missing entry or 0 gives 1.
-                if ( layerLineTypes.Find( name, out i ) )
-                    val = ( int )layerLineTypes.GetObject( i ) ;
+                // Width comes from lineWeights under the name; a missing entry, 0 or a negative
+                // code (-1 BYLAYER, -2 BYBLOCK, -3 DEFAULT) gives 1.
+                if ( lineWeights.Find( name, out i ) )
+                    val = ( int )lineWeights.GetObject( i ) ;
 
-                if ( val == 0 )
+                if ( val <= 0 )
                     val = 1 ;
 
                 if( currentShape is DRAROVEL_ShapeArc )
