@@ -498,7 +498,7 @@ namespace LorlaRel.NDK
       FSQLCommands[ 55] =
                            "DELETE FROM "+GEOMETRY_COLUMNS+" WHERE TABLE_NAME='{0}'" ;
       FSQLCommands[ 56] =
-                           "DELETE FROM SPATIAL_REF_SYS" ;
+                           "DELETE FROM SPATIAL_REF_SYS WHERE SRID IN (SELECT INDEXSRID FROM GISMASTER WHERE MASTERID=0 AND UPPER(MASTERTYPE)=UPPER('{0}')) AND SRID NOT IN (SELECT INDEXSRID FROM GISMASTER WHERE MASTERID=0 AND UPPER(MASTERTYPE)<>UPPER('{0}'))" ;
       FSQLCommands[ 57] =
                            "DELETE FROM "+GEO_FIELDLIST+" WHERE TABLENAME='{0}'" ;
       FSQLCommands[ 58] =
@@ -1586,7 +1586,7 @@ namespace LorlaRel.NDK
               }
               catch ( Exception ) {}
             }
-            oGisDb.sqlExec( Format( getCmd( 67 ), new object[]{ Table, "", nameDataset } ) ) ;
+            oGisDb.sqlExec( Format( getCmd( 67 ), new object[]{ Table, "", nameDataset, srId } ) ) ;
           }
           oGisDb.sqlExec( Format( getCmd( 68 ),
                                   new object[]{ 1, typeId, getCmd( 116 ), Table }

@@ -326,7 +326,6 @@ namespace LorlaRel.NDK {
             ) {
                 DRAROVEL_ParamsLabel self = (DRAROVEL_ParamsLabel)this;
                                                 Font result_ = FFont;
-                FFontColor = self.GetParamColor( FFontColor, FFontColorEx );
                 return result_;
             }
 
@@ -340,8 +339,8 @@ namespace LorlaRel.NDK {
 
             ) {
                 DRAROVEL_ParamsLabel self = (DRAROVEL_ParamsLabel)this;
-                                                // The stored colour may be replaced by a value
-                                                // resolved through FontColorEx.
+                                                // The value resolved through FontColorEx is
+                                                // returned; the stored colour stays as it is.
                                                 Color result_ = self.GetParamColor( FFontColor, FFontColorEx );
                 return result_;
             }
@@ -477,7 +476,7 @@ namespace LorlaRel.NDK {
                             }
                         }
                         FFont = _font ;
-                        FFontColor = ( __src as DRAROVEL_ParamsLabel ).FontColor;
+                        FFontColor = ( __src as DRAROVEL_ParamsLabel ).FFontColor;
                         FInternalLeading = ( __src as DRAROVEL_ParamsLabel ).RestoreInternalLeadingFlag() ;
                     }
                     FFontColorEx.Assign( ( __src as DRAROVEL_ParamsLabel ).FontColorEx ) ;

@@ -83,6 +83,14 @@ namespace Tests.LorlaRelNDK
             Assert.Equal(Color.Green.ToArgb(), a.Params.Marker.Color.ToArgb());
             Assert.Equal(60, b.Params.Marker.Size);
             Assert.Equal(1, a.Params.Line.Width);
+
+            // Reading the label font, or a shape's own copy made from the layer's labels, keeps the stored colour.
+            lv.Params.Labels.FontColorEx.Field = "COLOR";
+            Assert.Equal(Color.Green.ToArgb(), a.Params.Labels.FontColor.ToArgb());
+            a.Params.Labels.Height = 5;
+            a.SetField("COLOR", "");
+            Assert.Equal(Color.Black.ToArgb(), a.Params.Labels.FontColor.ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), b.Params.Labels.FontColor.ToArgb());
         }
 
         // The pixel layer's ramps build a pixel section and assign it: the values and the zone lists are copied
