@@ -629,7 +629,16 @@ namespace LorlaRel.NDK {
 
       LorlaRel.RTL.__Global.SetLength(ref bufavl, len);
 
-      result = getNativeLine( ref bufavl, _pt.Y, _pt.X, 1 ) == 1;
+      if( len == 1 )
+        result = getNativeLine( ref bufavl, _pt.Y, _pt.X, 1 ) == 1;
+      else {
+        // getNativeLine gives one band a pixel, so an image point reads its three bytes, in file
+        // order, as Locate does.
+        byte[] bufpix = new byte[3];
+        result = getLineFunc( ref bufpix, 0, _pt.Y, 3 * _pt.X, 3 ) == 3;
+        for ( i = 0; i <= len-1; i++ )
+          bufavl[i] = bufpix[i];
+      }
       if( result ) {
         for ( i = 0; i <= len-1; i++ )
           _ar[i] = (double)bufavl[i];

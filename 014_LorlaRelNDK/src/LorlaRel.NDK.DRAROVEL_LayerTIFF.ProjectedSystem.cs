@@ -41,7 +41,7 @@ namespace LorlaRel.NDK
 					Params = __Global.CSProjectedCoordinateSystemList().DefaultParams(prjcs);
 					Params.CentralMeridian = GetDegreesRad(0.0, _natOriginLong, double.NaN, double.NaN);
 					Params.LatitudeOfOrigin = GetDegreesRad(0.0, _natOriginLat, double.NaN, double.NaN);
-					Params.ScaleFactor = GetDegrees(0.0, _scaleAtNatOrigin, double.NaN, double.NaN);
+					Params.ScaleFactor = GetDegrees(1.0, _scaleAtNatOrigin, double.NaN, double.NaN);
 					Params.FalseEasting = GetDegrees(0.0, _falseEasting, double.NaN, double.NaN);
 					Params.FalseNorthing = GetDegrees(0.0, _falseNorthing, double.NaN, double.NaN);
 					break;

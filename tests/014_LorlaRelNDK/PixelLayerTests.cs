@@ -142,6 +142,9 @@ namespace Tests.LorlaRelNDK
                 Assert.Equal(Color.FromArgb(10, 200, 20).ToArgb(), dst.GetPixel(3, 0).ToArgb());
                 Assert.Equal(Color.FromArgb(10, 20, 200).ToArgb(), dst.GetPixel(2, 1).ToArgb());
                 Assert.Equal(Color.FromArgb(100, 100, 100).ToArgb(), dst.GetPixel(3, 1).ToArgb());
+                var native = new double[3];
+                Assert.True(lp.getNativeValue(new Point(2, 0), native));
+                Assert.Equal(new double[] { 20, 10, 200 }, native);
             }
         }
 
