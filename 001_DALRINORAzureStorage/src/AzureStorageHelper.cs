@@ -122,11 +122,9 @@ namespace DALRINOR.AzureStorage
 			 */
 			var cont = new ContainerInfo(key, 0, agency, salesforceURL);
 
-			// The new entry is appended to the cached list even when the list has not been loaded
-			// yet. A later RetrieveContainerInfoList then sees a non-null list, skips the service
-			// listing, and returns only the containers added here.
-			if (_ContainerInfoList == null) _ContainerInfoList = new BindingList<ContainerInfo>();
-			_ContainerInfoList.Add(cont);
+			// Before the first listing there is no cached list; RetrieveContainerInfoList then
+			// lists the service, this container included.
+			if (_ContainerInfoList != null) _ContainerInfoList.Add(cont);
 		} // CreateContainer
 
 		/// <summary>

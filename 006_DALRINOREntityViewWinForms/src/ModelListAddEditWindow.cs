@@ -292,6 +292,9 @@ namespace DALRINOR.Entity.View.WinForms
             }
             #pragma warning restore 168
 
+            // The list is the caller's and outlives the window, so its handler is taken off here.
+            _List.Items.CollectionChanged -= OnItemsOnCollectionChanged;
+
             base.Dispose(disposing);
         }
 
@@ -301,7 +304,8 @@ namespace DALRINOR.Entity.View.WinForms
 
             InitializeItems();
 
-            // Any add, remove or move on the list rebuilds the grid items.
+            // Any add, remove or move on the list rebuilds the grid items, until the window is
+            // disposed.
             _List.Items.CollectionChanged += OnItemsOnCollectionChanged;
         }
 
@@ -337,6 +341,12 @@ namespace DALRINOR.Entity.View.WinForms
             while (currentProp.HasParent)
             {
                 currentProp = currentProp.Parent;
+            }
+
+            // With no row selected the enumerator has no property, and there is nothing to move.
+            if (currentProp.Property == null)
+            {
+                return;
             }
 
             // Move the custom field up/down in the collection and save that the user has unsaved changes

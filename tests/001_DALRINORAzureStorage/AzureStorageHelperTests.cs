@@ -60,8 +60,8 @@ namespace Tests.AzureStorage
             Assert.Equal(1, listed.ItemCount);
             Assert.False(listed.IsNew);
 
-            // The creating helper lists from its own cache, which holds what it created.
-            Assert.Equal(0, (await helper.RetrieveContainerInfoList()).Single(c => c.Key == key).ItemCount);
+            // A create before any listing does not stand in for it: the creating helper lists the service.
+            Assert.Equal(1, (await helper.RetrieveContainerInfoList()).Single(c => c.Key == key).ItemCount);
 
             // The synchronous overloads return once the container and its metadata are written, and pass a failure on.
             // A caller on a UI thread, whose context the async work would post back to, does not hang.

@@ -133,6 +133,9 @@ namespace Tests.EntityViewTests
         public void MoveItemUpAndDown()
         {
             window.Show();
+            // With no row selected the arrows move nothing.
+            Click("FieldUp");
+            Assert.Equal(new[] { a, b, c }, list.Items);
             grid.SelectProperty(Row("B", "Width"));
             Assert.Equal(Color.Red, Row("B", "Width").Parent.Property.ForeColor);
             Click("FieldUp");
@@ -209,6 +212,11 @@ namespace Tests.EntityViewTests
             Assert.Equal(DialogResult.OK, result);
             Assert.Empty(captions);
             Assert.Equal(new[] { b, a, c }, list.Items);
+
+            // Once the caller disposes the window, later list changes no longer reach it.
+            window.Dispose();
+            list.Items.Add(new Field { Name = "Later" });
+            Assert.Equal(new[] { "B", "A", "C" }, Categories());
         }
 
         [Fact]
