@@ -324,7 +324,6 @@ namespace LorlaRel.NDK {
             protected Font getFont(
 
             ) {
-                DRAROVEL_ParamsLabel self = (DRAROVEL_ParamsLabel)this;
                                                 Font result_ = FFont;
                 return result_;
             }
